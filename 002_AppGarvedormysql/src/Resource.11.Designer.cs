@@ -1,0 +1,23 @@
+#pragma warning disable 1591
+
+namespace App.Garvedor.mysql {
+	
+	
+	/// <summary>
+	/// Aggregates all resource definitions.
+	/// </summary>
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.2.120")]
+	public partial class Resource {
+		
+		public partial class String {
+			
+			static String() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private String() {
+			}
+		}
+	}
+}
+#pragma warning restore 1591

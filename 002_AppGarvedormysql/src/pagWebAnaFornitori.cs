@@ -1,0 +1,258 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Android.App;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using Newtonsoft.Json.Linq;
+using AndroidX.AppCompat.App;
+using Android.Graphics;
+using AndroidX.DrawerLayout.Widget;
+using Google.Android.Material.Navigation;
+using Android.Content;
+using Java.Lang;
+using App.Garvedor.mysql.Resources;
+using App.Garvedor.mysql.Resources.DataHelper;
+using App.Garvedor.Domain;
+
+namespace App.Garvedor.mysql
+{
+
+    [Activity(Label = "pagWebAnaFornitori")]
+    public class pagWebAnaFornitori : AppCompatActivity
+    {
+        UtilityArchivi ua = new UtilityArchivi();
+        private ListView listListaWebAnaFornitori;
+        private DrawerLayout drawerLayout;
+        private NavigationView navigationView;
+        private Database db;
+        private string scelta = "";
+        private List<Utente> lstSource = new List<Utente>();
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.pagListaWebAnaFornitori);
+
+            // Imposto l'intestazione toolbar
+            var toolbar = FindViewById<AndroidX.AppCompat.Widget.Toolbar>(Resource.Id.toolbar);
+            toolbar.Title = "Fornitori";
+            toolbar.SetNavigationIcon(Resource.Drawable.menu);
+            Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
+
+            drawerLayout = FindViewById<DrawerLayout>(Resource.Id.drawer_layout);
+            SetSupportActionBar(toolbar);
+            SupportActionBar.SetDisplayHomeAsUpEnabled(true);
+            SupportActionBar.SetHomeButtonEnabled(true);
+
+            var drawerToggle = new ActionBarDrawerToggle(this, drawerLayout,
+            toolbar, Resource.String.drawer_open, Resource.String.drawer_close);
+            drawerLayout.AddDrawerListener(drawerToggle);
+            drawerToggle.SyncState();
+
+            navigationView = FindViewById<NavigationView>(Resource.Id.nav_view);
+            setupDrawerContent(navigationView);
+
+            db = new Database();
+            db.CreateTables();
+
+            EditText editCerca = FindViewById<EditText>(Resource.Id.txtWebAnaFornitoriCerca);
+            editCerca.TextChanged += TxtWebAnaFornitoriCerca_TextChanged;
+
+            // Recupero i riferimenti dalla interfaccia utente
+            listListaWebAnaFornitori = FindViewById<ListView>(Resource.Id.listListaWebAnaFornitori);
+            listListaWebAnaFornitori.ItemClick += ListListaWebAnaFornitori_ItemClick;
+
+            // Carico le righe per l'interfaccia utente
+            aggiorna("");
+
+        }
+
+        void setupDrawerContent(NavigationView navigationView)
+        {
+            navigationView.NavigationItemSelected += (sender, e) =>
+            {
+                e.MenuItem.SetChecked(true);
+                drawerLayout.CloseDrawers();
+                // Verifiche di stato
+                lstSource = db.SelectUtente(1);
+                var contaGiorniScaduta = lstSource[0].ScadAttivazione;
+                var bloccaMovimenti = lstSource[0].Blocca.ToString();
+                var modAgenda = lstSource[0].Agenda.ToString();
+                var modAnagrafiche = lstSource[0].Anagrafica.ToString();
+                var modAssistenze = lstSource[0].Assistenze.ToString();
+                var modFatturazione = lstSource[0].Fatture.ToString();
+                var modContabilità = lstSource[0].Contabilita.ToString();
+                var modDocumenti = lstSource[0].Documenti.ToString();
+                var modMagazzino = lstSource[0].Magazzino.ToString();
+                if (e.MenuItem != null)
+                {
+                    switch (e.MenuItem.ItemId)
+                    {
+                        case Resource.Id.nav_fatturazioneclienti:
+                            if (contaGiorniScaduta > 0 && modFatturazione == "False")
+                            {
+                                var intent = new Intent(this, typeof(pagWebFatturazione));
+                                StartActivity(intent);
+                            }
+                            else
+                            {
+                                Toast.MakeText(this, "Accesso non consentito", ToastLength.Short).Show();
+                            }
+                            break;
+                        case Resource.Id.nav_tabelle:
+                            if (contaGiorniScaduta > 0 && bloccaMovimenti == "False")
+                            {
+                                var intent = new Intent(this, typeof(PagWebTabelle));
+                                StartActivity(intent);
+                            }
+                            else
+                            {
+                                Toast.MakeText(this, "Accesso non consentito", ToastLength.Short).Show();
+                            }
+                            break;
+                        case Resource.Id.nav_agenda:
+                            if (contaGiorniScaduta > 0 && modAgenda == "False")
+                            {
+                                var intent = new Intent(this, typeof(PagWebAgendaInterventi));
+                                StartActivity(intent);
+                            }
+                            else
+                            {
+                                Toast.MakeText(this, "Accesso non consentito", ToastLength.Short).Show();
+                            }
+                            break;
+                        case Resource.Id.nav_anagrafiche:
+                            if (contaGiorniScaduta > 0 && modAnagrafiche == "False")
+                            {
+                                var intent = new Intent(this, typeof(PagWebAnagrafiche));
+                                StartActivity(intent);
+                            }
+                            else
+                            {
+                                Toast.MakeText(this, "Accesso non consentito", ToastLength.Short).Show();
+                            }
+                            break;
+                        case Resource.Id.nav_assistenze:
+                            if (contaGiorniScaduta > 0 && modAssistenze == "False")
+                            {
+                                var intent = new Intent(this, typeof(PagWebAssistenze));
+                                StartActivity(intent);
+                            }
+                            else
+                            {
+                                Toast.MakeText(this, "Accesso non consentito", ToastLength.Short).Show();
+                            }
+                            break;
+                        case Resource.Id.nav_documenti:
+                            if (contaGiorniScaduta > 0 && modDocumenti == "False")
+                            {
+                                var intent = new Intent(this, typeof(PagWebDocumenti));
+                                StartActivity(intent);
+                            }
+                            else
+                            {
+                                Toast.MakeText(this, "Accesso non consentito", ToastLength.Short).Show();
+                            }
+                            break;
+                        case Resource.Id.nav_contabilita:
+                            if (contaGiorniScaduta > 0 && modContabilità == "False")
+                            {
+                                var intent = new Intent(this, typeof(PagWebContabilita));
+                                StartActivity(intent);
+                            }
+                            else
+                            {
+                                Toast.MakeText(this, "Accesso non consentito", ToastLength.Short).Show();
+                            }
+                            break;
+                        case Resource.Id.nav_magazzino:
+                            if (contaGiorniScaduta > 0 && modMagazzino == "False")
+                            {
+                                var intent = new Intent(this, typeof(PagWebMagazzino));
+                                StartActivity(intent);
+                            }
+                            else
+                            {
+                                Toast.MakeText(this, "Accesso non consentito", ToastLength.Short).Show();
+                            }
+                            break;
+                    }
+                }
+
+
+
+
+            };
+        }
+
+        public override bool OnCreateOptionsMenu(IMenu menu)
+        {
+
+            this.MenuInflater.Inflate(Resource.Menu.generale, menu);
+            navigationView.InflateMenu(Resource.Menu.nav_menu);
+
+            return true;
+        }
+
+        public override bool OnOptionsItemSelected(IMenuItem item)
+        {
+            if (item != null)
+            {
+                switch (item.ItemId)
+                {
+                    case Resource.Id.home:
+                        base.OnBackPressed();
+                        break;
+
+
+                    case Resource.Id.nav_home:
+                        var intent = new Intent(this, typeof(MainActivity));
+                        StartActivity(intent);
+                        break;
+
+                    case Resource.Id.nav_esci:
+                        JavaSystem.Exit(0);
+                        break;
+                }
+
+
+
+            }
+            return base.OnOptionsItemSelected(item);
+
+        }
+
+        private void ListListaWebAnaFornitori_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
+        {
+            Intent intent = new Intent(this, typeof(pagLGWeb));
+            intent.PutExtra("url", "LGAmministrazione/Anagrafica/Fornitore.aspx?idF=" + e.Id.ToString());
+            StartActivity(intent);
+        }
+
+        private void TxtWebAnaFornitoriCerca_TextChanged(object sender, Android.Text.TextChangedEventArgs e)
+        {
+            aggiorna("");
+        }
+
+        void aggiorna(string tipoRicerca)
+        {
+            EditText editCerca = FindViewById<EditText>(Resource.Id.txtWebAnaFornitoriCerca);
+            string filtro = "";
+            if (editCerca.Text.Length > 0)
+            {
+                filtro = filtro + " where RAG_SOC like '%" + editCerca.Text.Replace("'", "''") + "%' ";
+            }
+            string query = "SELECT      top 100 IDfornitore, RAG_SOC, PART_IVA, INDIRIZZO, LOCALITA, PROVINCIA, CAP, telefono, cellulare, idgruppo, cod_fisc, email, banca, sito, Iban, Fax,                                      DataInserimento, IDPagamento, Listino, Scontistica, Annotazioni, IdPianodeiConti                          FROM        fornitori  " + filtro + "                         order by    rag_soc";
+            ArrayList righe = ua.leggiRigheServer(query);
+            var t = new List<JObject>();
+            foreach (JObject r in righe) { t.Add(r); }
+
+            ListaListaWebAnaFornitori i = new ListaListaWebAnaFornitori(this, t);
+            listListaWebAnaFornitori.Adapter = i;
+        }
+
+
+    }
+
+}

@@ -1,0 +1,129 @@
+namespace AlveRen.GarveDor.Domain
+{
+  /// <summary>
+  /// Entity names used together with ActionNames. Each string equals the constant's name.
+  /// </summary>
+  public static class EntityNames
+  {
+    /// <summary>
+    /// The list is kept alphabetical, with a few exceptions, e.g. the Scadenza and Tipo entries.
+    /// </summary>
+    public const string AccontoIntervento = "AccontoIntervento";
+    public const string AccountCloud = "AccountCloud";
+    public const string AllegatoA12 = "AllegatoA12";
+    public const string AllegatoB12 = "AllegatoB12";
+    public const string AllegatoH40 = "AllegatoH40";
+    public const string AllegatoI40 = "AllegatoI40";
+    public const string AllegatoTecnico = "AllegatoTecnico";
+    public const string Appuntamento = "Appuntamento";
+    public const string Articolo = "Articolo";
+    public const string ArticoloRegolamentoContratto = "ArticoloRegolamentoContratto";
+    public const string Attrezzatura = "Attrezzatura";
+    public const string Autocertificazione = "Autocertificazione";
+    public const string Autofattura = "Autofattura";
+    public const string Banca = "Banca";
+    public const string Bollino = "Bollino";
+    public const string Bruciatore = "Bruciatore";
+    public const string Cantiere = "Cantiere";
+    public const string CategoriaComponenteImpianto = "CategoriaComponenteImpianto";
+    public const string CategoriaFatturaVendita = "CategoriaFatturaVendita";
+    public const string CausaleContabile = "CausaleContabile";
+    public const string CheckControllo = "CheckControllo";
+    public const string CircuitoClima = "CircuitoClima";
+    public const string Cliente = "Cliente";
+    public const string CodiceIva = "CodiceIva";
+    public const string Combustibile = "Combustibile";
+    public const string ComponenteImpianto = "ComponenteImpianto";
+    public const string Comune = "Comune";
+    public const string ConfigurazioneScontrini = "ConfigurazioneScontrini";
+    public const string ConfigurazioneStampa = "ConfigurazioneStampa";
+    public const string Contratto = "Contratto";
+    public const string ContrattoApparecchio = "ContrattoApparecchio";
+    public const string CostoDipendente = "CostoDipendente";
+    public const string DdtAcquisto = "DdtAcquisto";
+    public const string DdtVendita = "DdtVendita";
+    public const string Deposito = "Deposito";
+    public const string DestinatarioListaMessaggi = "DestinatarioListaMessaggi";
+    public const string DestinazioneCliente = "DestinazioneCliente";
+    public const string DichiarazioneConformita = "DichiarazioneConformita";
+    public const string DichiarazioneProvaTenuta = "DichiarazioneProvaTenuta";
+    public const string DichiarazioneRispondenza = "DichiarazioneRispondenza";
+    public const string Dipendente = "Dipendente";
+    public const string Ditta = "Ditta";
+    public const string DocumentoCaricoScarico = "DocumentoCaricoScarico";
+    public const string EmailAccount = "EmailAccount";
+    public const string Esploso = "Esploso";
+    public const string FatturaAcquisto = "FatturaAcquisto";
+    public const string FatturaProforma = "FatturaProforma";
+    public const string FatturaVendita = "FatturaVendita";
+    public const string Fornitore = "Fornitore";
+    public const string GruppoArticolo = "GruppoArticolo";
+    public const string Impianto = "Impianto";
+    public const string Installatore = "Installatore";
+    public const string Intervento = "Intervento";
+    public const string InterventoApparecchio = "InterventoApparecchio";
+    public const string InterventoManutenzioneFgas = "InterventoManutenzioneFgas";
+    public const string Lettera = "Lettera";
+    public const string LibrettoImpianto = "LibrettoImpianto";
+    public const string LibrettoUsoManutenzione = "LibrettoUsoManutenzione";
+    public const string ListaInvioMassivo = "ListaInvioMassivo";
+    public const string ListaInvioMessaggi = "ListaInvioMessaggi";
+    public const string LogAccesso = "LogAccesso";
+    public const string Macchina = "Macchina";
+    public const string ManutenzioneFgas = "ManutenzioneFgas";
+    public const string Marca = "Marca";
+    public const string MessaggioBroadcast = "MessaggioBroadcast";
+    public const string Mezzo = "Mezzo";
+    public const string NotaCliente = "NotaCliente";
+    public const string NotaVendita = "NotaVendita";
+    public const string OrdineAcquisto = "OrdineAcquisto";
+    public const string OrdineVendita = "OrdineVendita";
+    public const string PianoDeiConti = "PianoDeiConti";
+    public const string Preventivo = "Preventivo";
+    public const string RapportoControllo = "RapportoControllo";
+    public const string RapportoControlloArchiviato = "RapportoControlloArchiviato";
+    public const string RapportoLavorazione = "RapportoLavorazione";
+    public const string RapportoTecnicoCompatibilita = "RapportoTecnicoCompatibilita";
+    public const string RcmApparecchioGas = "RcmApparecchioGas";
+    public const string RecapitoCliente = "RecapitoCliente";
+    public const string RecapitoFornitore = "RecapitoFornitore";
+    public const string Refrigerante = "Refrigerante";
+    public const string RegistroIva = "RegistroIva";
+    public const string RicevutaFiscale = "RicevutaFiscale";
+    public const string RigoAutofattura = "RigoAutofattura";
+    public const string RigoDdtAcquisto = "RigoDdtAcquisto";
+    public const string RigoDdtVendita = "RigoDdtVendita";
+    public const string RigoDocumentoCaricoScarico = "RigoDocumentoCaricoScarico";
+    public const string RigoFatturaAcquisto = "RigoFatturaAcquisto";
+    public const string RigoFatturaProforma = "RigoFatturaProforma";
+    public const string RigoFatturaVendita = "RigoFatturaVendita";
+    public const string RigoIntervento = "RigoIntervento";
+    public const string RigoNotaVendita = "RigoNotaVendita";
+    public const string RigoOrdineAcquisto = "RigoOrdineAcquisto";
+    public const string RigoOrdineVendita = "RigoOrdineVendita";
+    public const string RigoPreventivo = "RigoPreventivo";
+    public const string RigoRicevutaFiscale = "RigoRicevutaFiscale";
+    public const string RigoScontrino = "RigoScontrino";
+    public const string ScadenzaContratto = "ScadenzaContratto";
+    public const string ScadenzaMezzo = "ScadenzaMezzo";
+    public const string ScadenzaPreventivo = "ScadenzaPreventivo";
+    public const string ScadenzaFatturaAcquisto = "ScadenzaFatturaAcquisto";
+    public const string ScadenzaFatturaProforma = "ScadenzaFatturaProforma";
+    public const string ScadenzaFatturaVendita = "ScadenzaFatturaVendita";
+    public const string ScadenzaRicevutaFiscale = "ScadenzaRicevutaFiscale";
+    public const string SchedaCarburante = "SchedaCarburante";
+    public const string Scontrino = "Scontrino";
+    public const string Tecnico = "Tecnico";
+    public const string TipoAnagraficaCliente = "TipoAnagraficaCliente";
+    public const string TipoAbbonamentoContratto = "TipoAbbonamentoContratto";
+    public const string TipoMovimento = "TipoMovimento";
+    public const string TipoMovimentoIntervento = "TipoMovimentoIntervento";
+    public const string TipoPagamento = "TipoPagamento";
+    public const string TipoScadenzaAssistenza = "TipoScadenzaAssistenza";
+    public const string Utente = "Utente";
+    public const string UtenteLocale = "UtenteLocale";
+    public const string VoceContratto = "VoceContratto";
+    public const string VocePredefinitaScontrino = "VocePredefinitaScontrino";
+    public const string Zona = "Zona";
+  }
+}

@@ -1,0 +1,184 @@
+using iText.Kernel.Geom;
+using iText.Kernel.Pdf;
+using iText.Layout;
+using iText.Layout.Borders;
+using iText.Layout.Element;
+using iText.Layout.Properties;
+
+using AlveRen.GarveDor.Reports.IText7.Helpers;
+
+namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
+{
+    /// <summary>
+    /// Report Rapporto di Controllo & Manutenzione Impianto Termico
+    /// Report "mini"
+    /// </summary>
+    public class Rct1PiemonteMiniReport : RctMiniReportBase
+    {
+        /// <summary>
+        /// We need to compute the page bottom margin and thus it's height
+        /// This extra height will ensure good margin between page bottom margin and 3rd fieldset
+        /// </summary>
+        public const float PageExtraHeight = 15;
+        /// <summary>
+        /// 226 pt wide. Minus 3 pt on each side, this leaves 220 pt of content width.
+        /// </summary>
+        public const float PageWidth = 226;
+        public const float PagHeight = 1400;
+
+        /// <summary>
+        /// The 1400 pt height is used only through ContentAvailableWidth. GetReport builds its own
+        /// page whose height follows the content.
+        /// </summary>
+        public static iText.Kernel.Geom.PageSize PageSize = new iText.Kernel.Geom.PageSize(226, 1400);
+        public static Types.PageMargins PageMargins = new Types.PageMargins()
+        {
+            Top = 5,
+            Right = 3,
+            Bottom = 12,
+            Left = 3,
+        };
+
+        /// <summary>
+        /// Larghezza contenuti pagina rimanente dopo la sottrazione dei margini
+        /// </summary>
+        public float ContentAvailableWidth
+        {
+            // This uses PageMargins directly, because the mini layout has no header band.
+            get { return PageSize.GetWidth() - PageMargins.Left - PageMargins.Right; }
+        }
+
+        public App.Garvedor.Domain.RapportoControlloReportDataSet DataSet { get; set; }
+
+        public Rct1PiemonteMiniReport(App.Garvedor.Domain.RapportoControlloReportDataSet dataSet)
+        {
+            // The data set is required. Null is rejected at construction.
+            DataSet = dataSet ?? throw new System.ArgumentNullException("dataSet");
+        }
+
+        /// <summary>
+        /// Builds a single page just tall enough for the content, then returns the PDF bytes.
+        /// </summary>
+        public byte[] GetReport()
+        {
+            byte[] pdfcontent = System.Array.Empty<byte>();
+
+            using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+            {
+                // get page height per content
+                float pageContentHeight = PdfDocumentHelper.GetPageHeightByContent(GetReportContent(), ContentAvailableWidth);
+                // Page height = content height + 5 top + 12 bottom + 15 extra. Example: 900 pt of
+                // content gives a 932 pt page.
+                PageSize customPageSize = new PageSize(PageWidth, pageContentHeight + PageMargins.Top + PageMargins.Bottom + PageExtraHeight);
+
+                PdfWriter writer = new PdfWriter(ms);
+                PdfDocument pdfDoc = new PdfDocument(writer);
+                // The page is sized to fit everything, so the content is expected to fit on one
+                // page.
+                Document doc = new Document(pdfDoc, customPageSize);
+                doc.SetMargins(PageMargins.Top, PageMargins.Right, PageMargins.Bottom, PageMargins.Left);
+
+                // A new Div is built instead of reusing the one that was measured. Its height must
+                // match that measurement for the page size to fit.
+                doc.Add(GetReportContent());
+                doc.Close();
+                pdfDoc.Close();
+                writer.Close();
+
+                // Read the bytes only after closing, which finishes writing the PDF.
+                pdfcontent = ms.ToArray();
+                ms.Close();
+            }
+
+            return pdfcontent;
+        }
+
+        #region Content
+
+        /// <summary>
+        /// The same sections as the A4 form, without the lettered headers. The firm and document
+        /// headings appear inline at the top of the page.
+        /// </summary>
+        private Div GetReportContent()
+        {
+            Div reportContent = new Div()
+                .SetWidth(ContentAvailableWidth)
+                .SetMaxWidth(ContentAvailableWidth)
+                .SetMargin(0)
+                .SetPadding(0)
+                .SetBorder(Border.NO_BORDER);
+
+            #region HEADER AREA
+            // Intestazione Ditta
+            reportContent.Add(DocumentoHelper.Mini.GetIntestazioneDittaMinimalBlock(
+                DataSet.Ditta,
+                ContentAvailableWidth));
+            // Dati dell'impianto termico e documento + Intestazione documento ecc
+            reportContent.Add(GetIntestazioneDocumentoRctBlock(DataSet, ContentAvailableWidth));
+            #endregion
+
+            reportContent.Add(GetDatiIdentificativiBlock(DataSet, ContentAvailableWidth));
+            reportContent.Add(ElementsFactory.GetEmptySpacerDiv(ContentAvailableWidth, 2));
+
+            reportContent.Add(GetDocumentazioneTecnicaBlock(DataSet, ContentAvailableWidth));
+            reportContent.Add(ElementsFactory.GetEmptySpacerDiv(ContentAvailableWidth, 2));
+
+            reportContent.Add(GetTrattamentoAcquaBlock(DataSet, ContentAvailableWidth));
+            reportContent.Add(ElementsFactory.GetEmptySpacerDiv(ContentAvailableWidth, 2));
+
+            reportContent.Add(GetControlloImpiantoTermicoBlock(DataSet, ContentAvailableWidth));
+            reportContent.Add(ElementsFactory.GetEmptySpacerDiv(ContentAvailableWidth, 2));
+
+            reportContent.Add(GetControlloGruppoTermicoBlock(DataSet, ContentAvailableWidth));
+            reportContent.Add(ElementsFactory.GetEmptySpacerDiv(ContentAvailableWidth, 2));
+
+            reportContent.Add(GetCheckListTermicoBlock(DataSet, ContentAvailableWidth));
+            // Thin rules, instead of spacers, mark off the observations block from the sections
+            // before and after it.
+            reportContent.Add(ElementsFactory.GetSolidLineSeparator(0.5f, 6, 4));
+
+            reportContent.Add(GetOsservazioniRaccomandazioniPrescrizioniBlock(
+                DataSet.Osservazioni,
+                DataSet.Raccomandazioni,
+                DataSet.Prescrizioni,
+                ContentAvailableWidth));
+            reportContent.Add(ElementsFactory.GetSolidLineSeparator(0.5f, 6, 4));
+
+            reportContent.Add(GetTecnicoDichiaraImpiantoFunzionanteBlock(ContentAvailableWidth));
+            reportContent.Add(ElementsFactory.GetEmptySpacerDiv(ContentAvailableWidth, 2));
+
+            reportContent.Add(GetIdoneitaFunzionamentoImpianto(
+                DataSet.IdoneitaFunzionamentoImpianto,
+                ContentAvailableWidth));
+            reportContent.Add(ElementsFactory.GetEmptySpacerDiv(ContentAvailableWidth, 2));
+
+            reportContent.Add(GetTecnicoDeclinaResponsabilitaBlock(
+                DataSet.DataProssimoControllo,
+                ContentAvailableWidth));
+            reportContent.Add(ElementsFactory.GetEmptySpacerDiv(ContentAvailableWidth, 2));
+
+            reportContent.Add(GetInfoControlloBlock(DataSet, ContentAvailableWidth));
+            reportContent.Add(ElementsFactory.GetEmptySpacerDiv(ContentAvailableWidth, 2));
+
+            #region FOOTER AREA
+
+            reportContent.Add(DocumentoHelper.Mini.GetFirmaTecnicoFirmaResponsabileImpiantoBlock(
+                DataSet.FirmaTecnico,
+                DataSet.FirmaCliente,
+                ContentAvailableWidth));
+            // The privacy block reuses the client signature, which was already shown next to the
+            // technician's.
+            reportContent.Add(ElementsFactory.GetSolidLineSeparator(0.5f, 6, 4));
+
+            reportContent.Add(DocumentoHelper.Mini.GetTrattamentoDatiPersonaliBlock(
+                DataSet.FirmaCliente,
+                ContentAvailableWidth));
+
+            #endregion
+
+            return reportContent;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,30 @@
+using FluentValidation.Validators;
+
+namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
+{
+    /// <summary>
+    /// Валидатор строки из печатаемых символов ASCII.<br />
+    /// Validator - StringAsciiPrintable
+    /// </summary>    
+    /// <typeparam name="T">Тип проверяемого объекта</typeparam>
+    public class StringAsciiPrintableValidator<T> : PropertyValidator<T, string>
+    {
+        /// <summary>Конструктор</summary>
+        public StringAsciiPrintableValidator()
+        {
+        }
+
+        /// <summary>Имя валидатора</summary>
+        public override string Name => nameof(StringAsciiPrintableValidator<T>);
+
+        /// <summary>Валидация</summary>
+        /// <param name="context">Контекст текущего исполнения</param>
+        /// <param name="value">Проверяемое значение</param>
+        /// <returns>true - если проверка успешно пройдена, false - если проверка не пройдена</returns>
+        public override bool IsValid(FluentValidation.ValidationContext<T> context, string value)
+        {
+            // Fails for null, for empty strings and for any character outside ' ' to 'z'.
+            return Assertions.IsAsciiPrintable(value);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace AlveRen.Services.DataAccess.Contracts.Requests
+{
+    /// <summary>
+    /// A single primary key value of a known type.
+    /// </summary>
+    public interface IPrimaryKeyValueRequest2<TPrimaryKey>
+    {
+        TPrimaryKey PrimaryKeyValue { get; }  
+    }
+}

@@ -1,0 +1,71 @@
+using AlveRen.Services.DataAccess.Contracts.Requests;
+using AlveRen.Services.DataAccess.Resources;
+using System;
+using System.Linq.Dynamic.Core;
+using System.Linq.Expressions;
+
+namespace AlveRen.Services.DataAccess.Requests
+{
+    /// <summary>
+    /// A filter kept as text and as a typed expression; a null or blank input leaves both null.
+    /// </summary>
+    public class FilterRequest<TSource> : IFilterRequest<TSource>
+    {
+        private Expression<Func<TSource, bool>> filterExpression;
+        private string filter;
+
+        public string Filter
+        {
+            get => this.filter;
+        }
+
+        public FilterRequest()
+        {
+        }
+
+        public FilterRequest(Expression<Func<TSource, bool>> filterExpression)
+        {
+            if (filterExpression == null)
+            {
+                this.filterExpression = null;
+                this.filter = null;
+            }
+            else
+            {
+                this.filterExpression = filterExpression;
+                // For an expression, Filter is only its ToString text and is not parsed back into
+                // the expression.
+                this.filter = filterExpression.ToString();
+            }
+        }
+
+        public FilterRequest(string filter)
+        {
+            if (string.IsNullOrWhiteSpace(filter))
+            {
+                this.filter = null;
+                this.filterExpression = null;
+            }
+            else
+            {
+                this.filter = filter;
+                // Text is parsed with Dynamic LINQ into a TSource-to-bool lambda; malformed text
+                // throws here.
+                this.filterExpression = DynamicExpressionParser.ParseLambda<TSource, bool>(new ParsingConfig(), true, filter);
+            }
+        }
+
+        /// <summary>
+        /// Copies by text, so an expression-built source is re-parsed from its ToString output.
+        /// </summary>
+        public FilterRequest(IFilterRequest<TSource> request)
+            : this(request.Filter)
+        {
+        }
+
+        public Expression<Func<TSource, bool>> GetFilterExpression()
+        {
+            return filterExpression;
+        }
+    }
+}
