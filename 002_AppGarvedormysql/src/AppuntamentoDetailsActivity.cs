@@ -19,7 +19,6 @@ using AlveRen.GarveDor.Domain.Aggregates.RapportiControllo;
 using AlveRen.GarveDor.Domain.Types.Indirizzi;
 using AlveRen.Parsing;
 
-using Helper = App.Garvedor.mysql.Helpers;
 using Domain = App.Garvedor.Domain;
 using AlveRen.GarveDor.Domain.Helpers;
 using AlveRen.GarveDor.Domain.Aggregates.Appuntamenti;
@@ -517,7 +516,7 @@ namespace App.Garvedor.mysql
             // No matching form type: the user is told no report is available for this appliance.
             if (targetType == null)
             {
-                Helper.AlertDialogHelper.PopupMessage(this, Resource.String.generic_appname, Resource.String.apuntamento_rct_non_disponibile);
+                Helpers.AlertDialogHelper.PopupMessage(this, Resource.String.generic_appname, Resource.String.apuntamento_rct_non_disponibile);
                 return;
             }
 
@@ -665,7 +664,7 @@ namespace App.Garvedor.mysql
             if (string.IsNullOrEmpty(number)) return;
 
             AlertDialogHelper.ConfirmAction(this, GetString(Resource.String.generic_appname), string.Format(GetString(Resource.String.dial_call_number), number), GetDrawable(Resource.Drawable.ic_phone_light),
-                                            (s, a) => Helper.ActivityHelper.ActionCall(this, number),
+                                            (s, a) => Helpers.ActivityHelper.ActionCall(this, number),
                                             (s, a) => { });
         }
 
@@ -689,7 +688,7 @@ namespace App.Garvedor.mysql
 
             var url = number;
 
-            Helper.ActivityHelper.ActionSms(this, url);
+            Helpers.ActivityHelper.ActionSms(this, url);
         }
 
         /// <summary>
@@ -712,7 +711,7 @@ namespace App.Garvedor.mysql
             {
             }
 
-            if (ValidationHelper.IsEmailAddress(email)) Helper.ActivityHelper.ActionEmail(this, email);
+            if (ValidationHelper.IsEmailAddress(email)) Helpers.ActivityHelper.ActionEmail(this, email);
         }
 
         private void MapImageViewOnClick(object sender, EventArgs eventArgs)
@@ -728,7 +727,7 @@ namespace App.Garvedor.mysql
                             indirizzogiso.Cap
                             );
 
-            if (!string.IsNullOrEmpty(address)) Helper.ActivityHelper.StartMapsActivity(this, address);
+            if (!string.IsNullOrEmpty(address)) Helpers.ActivityHelper.StartMapsActivity(this, address);
         }
 
         private void WhatsAppImageViewOnClick(object sender, EventArgs eventArgs)
@@ -749,7 +748,7 @@ namespace App.Garvedor.mysql
 
             if (string.IsNullOrEmpty(number)) return;
 
-            Helper.ActivityHelper.ActionWhatsApp(this, number);
+            Helpers.ActivityHelper.ActionWhatsApp(this, number);
         }
 
 

@@ -17,7 +17,6 @@ using Google.Android.Material.Navigation;
 using Google.Android.Material.Snackbar;
 using App.Garvedor.mysql.Resources;
 using Android.Database.Sqlite;
-using System.Data.SQLite;
 using App.Garvedor.Domain;
 using App.Garvedor.mysql.Resources.DataHelper;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
 using Android.App;
 using Android.OS;
 using AndroidX.DrawerLayout.Widget;

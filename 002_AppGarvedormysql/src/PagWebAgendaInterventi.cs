@@ -28,7 +28,6 @@ using AndroidX.DrawerLayout.Widget;
 using AndroidX.AppCompat.Widget;
 using Java.Lang;
 using App.Garvedor.mysql.Resources;
-using System.Data.SQLite;
 using SQLite;
 using System.IO;
 using Application = Android.App.Application;

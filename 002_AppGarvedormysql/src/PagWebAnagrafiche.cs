@@ -17,7 +17,6 @@ using App.Garvedor.Domain;
 using App.Garvedor.mysql.Resources.DataHelper;
 using Java.Lang;
 using Newtonsoft.Json.Linq;
-using System.Data.SQLite;
 using System.Net;
 using Xamarin.Essentials;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Data.SQLite;
 using Android.App;
 using Android.OS;
 using AndroidX.DrawerLayout.Widget;

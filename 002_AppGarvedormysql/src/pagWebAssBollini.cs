@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using System.Data.SQLite;
 using App.Garvedor.mysql.Resources;
 using System.Collections;
 using Java.Lang;

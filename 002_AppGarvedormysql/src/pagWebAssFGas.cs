@@ -6,7 +6,6 @@ using Android.Text;
 using Android.Widget;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using System.Data.SQLite;
 using App.Garvedor.mysql.Resources;
 using System.Collections;
 

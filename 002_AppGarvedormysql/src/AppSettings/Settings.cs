@@ -106,6 +106,22 @@ namespace App.Garvedor.mysql.AppSettings
             }
         }
 
+        /// <summary>
+        /// Host of the e-mail queue database that DsSendEmail writes the no-reply messages to.
+        /// </summary>
+        static readonly string SendEmailDbHostDefault = "mysql.example";
+        public static string SendEmailDbHost
+        {
+            get
+            {
+                return AppSettings.GetValueOrDefault(nameof(SendEmailDbHost), SendEmailDbHostDefault);
+            }
+            set
+            {
+                AppSettings.AddOrUpdateValue(nameof(SendEmailDbHost), value);
+            }
+        }
+
         static readonly string ArubaFattAuthBaseUrlDefault = GlobalSettings.Instance.ArubaFattAuthBaseUrl;
         public static string ArubaFattAuthBaseUrl
         {

@@ -51,7 +51,7 @@ namespace App.Garvedor.mysql.Helpers
             return bytes;
         }
 
-        public static Bitmap BytesToBitmap(byte[] bytes)
+        public static Bitmap BytesToBitmap(this byte[] bytes)
         {
             if (bytes?.Length > 0)
             {

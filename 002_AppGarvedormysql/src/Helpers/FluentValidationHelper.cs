@@ -54,7 +54,7 @@ namespace App.Garvedor.mysql.Helpers
         /// </summary>
         /// <param name="validationResult">Risultato della validazione.</param>
         /// <returns>Chiavi e messaggi di errore da validazione.</returns>
-        public static Dictionary<string, IEnumerable<string>> GetValidationErrors(ValidationResult validationResult)
+        public static Dictionary<string, IEnumerable<string>> GetValidationErrors(this ValidationResult validationResult)
         {
             // Same grouping and empty-input rules as GetAllValidationFailures, applied after the
             // severity filter.
@@ -87,7 +87,7 @@ namespace App.Garvedor.mysql.Helpers
         /// </summary>
         /// <param name="validationResult">Risultato della validazione.</param>
         /// <returns>Chiavi e messaggi informativi da validazione.</returns>
-        public static Dictionary<string, IEnumerable<string>> GetValidationInfos(ValidationResult validationResult)
+        public static Dictionary<string, IEnumerable<string>> GetValidationInfos(this ValidationResult validationResult)
         {
             Dictionary<string, List<string>> validationFailures = new Dictionary<string, List<string>>();
 
@@ -118,7 +118,7 @@ namespace App.Garvedor.mysql.Helpers
         /// </summary>
         /// <param name="validationResult">Risultato della validazione.</param>
         /// <returns>Chiavi e messaggi di avviso di validazione.</returns>
-        public static Dictionary<string, IEnumerable<string>> GetValidationWarnings(ValidationResult validationResult)
+        public static Dictionary<string, IEnumerable<string>> GetValidationWarnings(this ValidationResult validationResult)
         {
             Dictionary<string, List<string>> validationFailures = new Dictionary<string, List<string>>();
 

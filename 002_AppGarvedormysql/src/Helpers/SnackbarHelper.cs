@@ -15,7 +15,7 @@ namespace App.Garvedor.mysql.Helpers
         /// or a time in milliseconds. Any exception, such as Make finding no suitable parent for
         /// the view, is caught, and then nothing is shown.
         /// </summary>
-        public static void ShowError(View parentView, int messageId, int duration)
+        public static void ShowError(View parentView, int messageId, int duration = Snackbar.LengthLong)
         {
             try
             {
@@ -42,7 +42,7 @@ namespace App.Garvedor.mysql.Helpers
             catch { }
         }
 
-        public static void ShowError(View parentView, string message, int duration)
+        public static void ShowError(View parentView, string message, int duration = Snackbar.LengthLong)
         {
             try
             {
@@ -63,7 +63,7 @@ namespace App.Garvedor.mysql.Helpers
             catch { }
         }
 
-        public static void ShowSuccess(View parentView, int messageId, int duration)
+        public static void ShowSuccess(View parentView, int messageId, int duration = Snackbar.LengthLong)
         {
             try
             {
@@ -86,7 +86,7 @@ namespace App.Garvedor.mysql.Helpers
             catch { }
         }
 
-        public static void ShowSuccess(View parentView, string message, int duration)
+        public static void ShowSuccess(View parentView, string message, int duration = Snackbar.LengthLong)
         {
             try
             {

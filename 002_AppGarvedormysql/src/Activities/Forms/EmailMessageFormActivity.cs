@@ -58,7 +58,7 @@ namespace App.Garvedor.mysql.Activities.Forms
         protected EditText fieldMessage;
         protected ImageButton buttonAddRecipient;
 
-        public override EmailMessageFormViewModel ViewModel { get; set; } = new EmailMessageFormViewModel();
+        public override EmailMessageFormViewModel ViewModel { get; set; } = new EmailMessageFormViewModel(GarveDorApplication.Instance);
 
         protected override int ContentViewResourceId => Resource.Layout.activity_form_email;
         protected override int MenuResourceId => Resource.Menu.menu_activity_form_email;

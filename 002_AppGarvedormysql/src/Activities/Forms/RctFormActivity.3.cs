@@ -12,6 +12,7 @@ using AlveRen.Parsing;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Resource_String = App.Garvedor.mysql.Resource.String;
 
 namespace App.Garvedor.mysql.Activities.Forms
 {

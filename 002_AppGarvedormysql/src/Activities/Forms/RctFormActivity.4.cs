@@ -442,9 +442,6 @@ namespace App.Garvedor.mysql.Activities.Forms
 
 
 
-        // Select modello stampa
-        protected bool fieldModelloStampaUserSelected = false;
-
         /// <summary>
         /// Sets a flag that the next spinner selection comes from the user. Only ACTION_DOWN sets
         /// it, so programmatic SetSelection calls (adapter setup, restoring state) leave it false

@@ -67,6 +67,11 @@ namespace App.Garvedor.mysql.Dialogs.Forms
         protected ScontrinoRigoFormValidator Validator => 
             validator ??= new ScontrinoRigoFormValidator(Android.App.Application.Context);
 
+        public RigoScontrinoFormDialog(Activity activity, ScontriniDettagli initData) : base(activity)
+        {
+            this.initData = initData;
+        }
+
         
         protected void AggiornaDaArticolo(Deposito articolo)
         {

@@ -34,7 +34,7 @@ namespace App.Garvedor.mysql.Dialogs.Select
 		/// A null options map becomes an empty one and a null selected key becomes "", so later
 		/// code never dereferences null.
 		/// </summary>
-		public ReportParamsSelectDialog(Activity activity, Dictionary<string, string> modelloStampaOptions, string selected) : base(activity)
+		public ReportParamsSelectDialog(Activity activity, Dictionary<string, string> modelloStampaOptions = null, string selected = null) : base(activity)
 		{
 			Activity = activity;
 			ModelloStampaOptions = modelloStampaOptions ?? new Dictionary<string, string>();

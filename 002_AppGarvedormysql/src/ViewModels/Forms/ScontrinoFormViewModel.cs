@@ -54,8 +54,8 @@ public class ScontrinoFormViewModel : EntityFormViewModel<Scontrino>
         {
             DataOraCreazione = DateTime.Today,
             Operatore = string.Empty,
-            MetodoPagamento = (int)MetodoPagamento.Contanti,
-            StatoStampa = (sbyte)StatoStampa.DaStampare
+            MetodoPagamento = (int)ScontrinoMetodoPagamentoValues.Contanti,
+            StatoStampa = (sbyte)ScontrinoStatoStampaValues.NonStampato
         };
     }
     

@@ -1,0 +1,54 @@
+using System;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using App.Garvedor.mysql.Helpers;
+using App.Garvedor.mysql.Resources.DataHelper;
+using Result = LanguageExt.Common.Result<bool>;
+
+namespace App.Garvedor.mysql
+{
+    /// <summary>
+    /// Home screen and launcher: the drawer screen every home/close item returns to. On creation
+    /// it makes the local tables; without a valid activation it opens the connection screen,
+    /// otherwise it refreshes the local store from the company database.
+    /// </summary>
+    [Activity(Label = "GarveDor", MainLauncher = true, Theme = "@style/AppTheme.NoActionBar")]
+    public class MainActivity : MainDrawerActivity
+    {
+        protected override int ContentViewResourceId => Resource.Layout.activity_main;
+
+        protected override int DisbledNavItemId => Resource.Id.nav_inizio1;
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+
+            new Database().CreateTables();
+
+            if (!new ConfiguraMobile().Riattiva())
+            {
+                StartActivity(new Intent(this, typeof(ConfigurazioniFormActivity)));
+                return;
+            }
+
+            // Local tables emptied and the reference tables (company, VAT, payments, brands...)
+            // downloaded again.
+            ActivityHelper.LockUiAndRunTask(
+                this,
+                () =>
+                {
+                    try
+                    {
+                        return new Result(new LeggiTabelle().PuliscieAggiorna());
+                    }
+                    catch (Exception ex)
+                    {
+                        return new Result(ex);
+                    }
+                },
+                Resource.String.doingSincronizzazione,
+                Resource.String.attendere);
+        }
+    }
+}
