@@ -1,5 +1,4 @@
 using App.Garvedor.mysql;
-using AlveRen.GarveDor.Domain.Entities.Agende;
 using System;
 
 using MySql.Data.MySqlClient;

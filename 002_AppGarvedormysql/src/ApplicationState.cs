@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using AlveRen.GarveDor.Services.Dtos.Output;
 
 namespace App.Garvedor.mysql
 {

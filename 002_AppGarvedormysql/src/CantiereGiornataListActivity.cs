@@ -20,8 +20,6 @@ using System.Linq;
 using App.Garvedor.mysql.Resources.DataHelper;
 using Java.Lang;
 using AlveRen.GarveDor.Domain.Helpers;
-using AlveRen.GarveDor.Reports.IText7.Json.Models;
-using AlveRen.GarveDor.Reports.IText7.Json;
 
 namespace App.Garvedor.mysql
 {

@@ -10,9 +10,7 @@ using AlveRen.GarveDor.Services.Api;
 using AlveRen.GarveDor.Services.Dtos.Aggregates.Users;
 using Android.Provider;
 using Android.Media.Session;
-using AlveRen.GarveDor.Services.Validators.Aggregates.Users;
 using FluentValidation;
-using AlveRen.GarveDor.Services.Api.Exceptions;
 
 namespace App.Garvedor.mysql
 {

@@ -15,7 +15,6 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using App.Garvedor.Domain;
-using App.Garvedor.Domain.Data.Helpers;
 using App.Garvedor.Domain.Reports;
 using App.Garvedor.mysql.Dialogs;
 using App.Garvedor.mysql.Dialogs.Forms;

@@ -8,7 +8,6 @@ using Android.Util;
 using Android.Widget;
 using App.Garvedor.Domain;
 using App.Garvedor.mysql.Resources.DataHelper;
-using App.Garvedor.mysql.Utility;
 using AlveRen.GarveDor.Domain.Aggregates.Appuntamenti;
 using AlveRen.Parsing;
 using Newtonsoft.Json.Linq;

@@ -7,13 +7,10 @@ using App.Garvedor.mysql.Resources.DataHelper;
 using Android.Provider;
 using Newtonsoft.Json.Linq;
 using Android.Database;
-using static App.Garvedor.mysql.Resources.DataHelper.DatabaseConstants;
-using static App.Garvedor.mysql.Utility;
 using MySqlDataReader = MySqlConnector.MySqlDataReader;
 
 using System.IO;
 using SQLite;
-using AlveRen.Parsing.ExtensionMethods;
 using App.Garvedor.mysql;
 
 namespace App.Garvedor.mysql

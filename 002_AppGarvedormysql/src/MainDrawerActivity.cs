@@ -14,7 +14,6 @@ using App.Garvedor.mysql.Helpers;
 using App.Garvedor.Domain;
 
 using Google.Android.Material.Navigation;
-using AlveRen.GarveDor.Services.Dtos.Input;
 using LanguageExt.Common;
 using Xamarin.Essentials;
 using Result = LanguageExt.Common.Result<bool>;

@@ -16,7 +16,6 @@ using System.Collections.Generic;
 using View = Android.Views.View;
 using System.Text.RegularExpressions;
 using AndroidX.AppCompat.Widget;
-using App.Garvedor.mysql.Resources.DataHelper.Parameters;
 
 using System;
 

@@ -24,7 +24,6 @@ using File = Java.IO.File;
 using Java.Lang;
 using Exception = System.Exception;
 using System;
-using App.Garvedor.mysql.Resources.DataHelper.Parameters;
 
 namespace App.Garvedor.mysql
 {

@@ -14,7 +14,6 @@ using AndroidX.DrawerLayout.Widget;
 using App.Garvedor.Domain;
 using App.Garvedor.mysql;
 using App.Garvedor.mysql.Resources.DataHelper;
-using App.Garvedor.mysql.Resources.Portable_Class;
 using Java.IO;
 using Android.OS;
 using Google.Android.Material.Navigation;

@@ -41,6 +41,7 @@ using System.Net.Http;
 using App.Garvedor.Domain;
 using AlveRen.GarveDor.Domain;
 using Android.OS;
+using DataHelper = App.Garvedor.mysql.Resources.DataHelper;
 
 namespace App.Garvedor.mysql
 {

@@ -15,7 +15,6 @@ using App.Garvedor.mysql.Helpers;
 using App.Garvedor.mysql.Resources;
 using App.Garvedor.mysql.Resources.DataHelper;
 using App.Garvedor.Domain;
-using AlveRen.GarveDor.Services.Dtos.Actions;
 using AlveRen.Parsing;
 using LanguageExt.Common;
 using System;

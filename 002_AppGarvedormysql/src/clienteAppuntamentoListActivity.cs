@@ -11,12 +11,12 @@ using App.Garvedor.mysql;
 using App.Garvedor.mysql.Activities.Details;
 using App.Garvedor.mysql.Resources; 
 using AlveRen.Parsing;
-using Messages=App.Garvedor.mysql.Resources.Messages; 
 using Newtonsoft.Json.Linq;
 using Android.Graphics.Drawables;
 using Android.Graphics;
 using App.Garvedor.mysql.Resources.DataHelper;
 using System.Collections.Generic;
+using DataHelper = App.Garvedor.mysql.Resources.DataHelper;
 
 namespace App.Garvedor.mysql
 {

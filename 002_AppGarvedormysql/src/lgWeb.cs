@@ -9,6 +9,7 @@ using Android.Webkit;
 using App.Garvedor.mysql.Resources.DataHelper;
 using App.Garvedor.Domain;
 using System.Collections.Generic;
+using DataHelper = App.Garvedor.mysql.Resources.DataHelper;
 
 namespace App.Garvedor.mysql
 {

@@ -20,7 +20,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using App.Garvedor.Domain;
 
-using Domain.GarveDor.DataStore;
 namespace App.Garvedor.mysql
 {
     [Activity(Label = "pagListaRicevute")]

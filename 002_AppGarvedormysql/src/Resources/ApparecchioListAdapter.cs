@@ -15,9 +15,6 @@ using App.Garvedor.mysql.Helper;
 using App.Garvedor.Domain;
 
 using AlveRen.GarveDor.Domain.Helpers;
-using AlveRen.GarveDor.Domain.Aggregates.ControlliPeriodici;
-using AlveRen.GarveDor.Domain.Aggregates.Impianti;
-using AlveRen.GarveDor.Domain.Aggregates.Clienti;
 using AlveRen.Parsing;
 
 namespace App.Garvedor.mysql.Resources

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Android.Content;
 using Android.Views;
 using Android.Widget;
-using AlveRen.Domain.SeedWork.Framework;
 using Android.App;
 using App.Garvedor.Domain;
 

@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using Newtonsoft.Json.Linq;
 
-using AlveRen.Domain.SeedWork.Framework;
 
 namespace App.Garvedor.mysql.Resources
 {

@@ -4,7 +4,6 @@ using Android.App;
 using Android.Views;
 using Android.Widget;
 using Newtonsoft.Json.Linq;
-using AlveRen.Domain.SeedWork.Framework;
 
 namespace App.Garvedor.mysql.Resources
 {

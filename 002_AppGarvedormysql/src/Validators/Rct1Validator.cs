@@ -1,7 +1,6 @@
 using Android.Content;
 using FluentValidation;
 using AlveRen.GarveDor.Domain.Aggregates.Macchine;
-using AlveRen.GarveDor.Domain.Entities.EsitoControllo;
 using AlveRen.Parsing;
 using System;
 using App.Garvedor.Domain;

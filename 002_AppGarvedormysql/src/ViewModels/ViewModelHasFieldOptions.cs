@@ -6,13 +6,9 @@ using Android.App;
 
 using AndroidX.Lifecycle;
 
-using AlveRen.Domain.SeedWork.Converters;
 using AlveRen.Domain.SeedWork.Metadata;
 using AlveRen.GarveDor.Domain;
 using AlveRen.GarveDor.Services.Api;
-using AlveRen.GarveDor.Services.Api.Serialization;
-using AlveRen.GarveDor.Services.Dtos.Request.Factories;
-using AlveRen.GarveDor.Services.Dtos.Response;
 
 using LanguageExt.Common;
 

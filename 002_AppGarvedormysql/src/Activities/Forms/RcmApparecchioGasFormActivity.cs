@@ -19,15 +19,6 @@ namespace App.Garvedor.mysql.Activities.Forms
     using AndroidX.RecyclerView.Widget;
 
     using Domain;
-    using Domain.Aggregates.Macchine;
-    using Domain.Aggregates.Ubicazioni;
-    using Domain.Collections;
-    using Domain.Dtos;
-    using Domain.Entities;
-    using Domain.Helpers;
-    using Domain.Identities;
-    using Domain.Specifications.Impianti;
-    using Domain.Specifications.Ubicazioni;
 
     using global::Android.Content.PM;
     using Dialogs;
@@ -38,7 +29,6 @@ namespace App.Garvedor.mysql.Activities.Forms
     using AlveRen.GarveDor.Domain.Helpers;
     using AlveRen.Parsing;
 
-    using App.Garvedor.Domain.Aggregates.SchedaAccertamento;
 
     [Activity(
         Label = "@string/activity_label_form_rcm_apparecchio_gas",

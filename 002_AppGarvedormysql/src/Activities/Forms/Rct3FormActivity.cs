@@ -9,7 +9,6 @@ using Google.Android.Material.Tabs;
 using Android.Widget;
 using Android.Text;
 using AlveRen.GarveDor.Services.Validators;
-using AlveRen.Validations;
 using AlveRen.Parsing;
 using App.Garvedor.mysql.Helpers;
 using AlveRen.GarveDor.Domain.Helpers;

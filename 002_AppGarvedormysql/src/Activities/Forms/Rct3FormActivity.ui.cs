@@ -10,7 +10,6 @@ using AlveRen.Domain.SeedWork.ValueOptions;
 using AlveRen.GarveDor.Domain.Aggregates.RapportiControllo;
 using System.Collections.Generic;
 using System.Linq;
-using AlveRen.Validations;
 using AlveRen.Parsing;
 using App.Garvedor.mysql.Helpers;
 

@@ -6,14 +6,8 @@ using Android.Widget;
 using App.Garvedor.Domain;
 using App.Garvedor.mysql.Activities.Forms.Adapters;
 using App.Garvedor.mysql.Adapters;
-using App.Garvedor.mysql.Builders;
-using App.Garvedor.mysql.Managers;
-using App.Garvedor.mysql.Managers.Base;
-using App.Garvedor.mysql.Managers.Providers;
-using App.Garvedor.mysql.Services;
 using App.Garvedor.mysql.ViewModels;
 using AlveRen.Parsing;
-using AlveRen.GarveDor.Reports.IText7.Builders;
 using System.Collections.Generic;
 using System.Linq;
 

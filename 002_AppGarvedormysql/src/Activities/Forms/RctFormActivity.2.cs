@@ -12,8 +12,6 @@ using App.Garvedor.mysql.Dialogs.Select;
 using App.Garvedor.mysql.Helpers;
 using App.Garvedor.mysql.ExtensionMethods;
 using App.Garvedor.mysql.Models.Validation;
-using App.Garvedor.Mysql.Data_Access.Dao;
-using App.Garvedor.Mysql.Data_Access.DAL;
 using AlveRen.Parsing;
 using AlveRen.GarveDor.Domain.Helpers;
 using AlveRen.GarveDor.Domain.Aggregates.Macchine;

@@ -1,10 +1,8 @@
 using Android.Content.Res;
 using Android.Views;
 using Android.Widget;
-using App.Garvedor.Application;
 using App.Garvedor.Domain;
 using App.Garvedor.mysql.Dialogs.Select;
-using App.Garvedor.mysql.Enums;
 using App.Garvedor.mysql.Helpers;
 using AlveRen.Domain.SeedWork.ValueOptions;
 using AlveRen.GarveDor.Domain.Aggregates.RapportiControllo;

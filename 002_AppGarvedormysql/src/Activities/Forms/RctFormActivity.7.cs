@@ -7,7 +7,6 @@ using Android.Locations;
 using Android.Widget;
 
 using App.Garvedor.Domain;
-using App.Garvedor.mysql.Activities.Forms.Comum;
 using App.Garvedor.mysql.ExtensionMethods;
 using App.Garvedor.mysql.Helpers;
 using AlveRen.GarveDor.Domain.Helpers;

@@ -3,20 +3,17 @@ using AndroidX.AppCompat.App;
 using AlveRen.Domain.SeedWork.Enumerations;
 using AlveRen.Domain.SeedWork.ValueOptions;
 using AlveRen.GarveDor.Domain.Aggregates.RapportiControllo;
-using AlveRen.GarveDor.Reports.IText7.Report.PdfHelpers;
 using LanguageExt;
 using LanguageExt.Common;
 
 using System;
 using System.Threading;
 
-using App.Garvedor.mysql.Activities.Genumerated;
 using App.Garvedor.mysql.Helpers;
 using App.Garvedor.Domain;
 using AlveRen.Parsing;
 using AlveRen.GarveDor.Domain.Helpers;
 using AlveRen.GarveDor.Domain.Aggregates.Macchine;
-using App.Garvedor.mysql.Data.Dao;
 using AlveRen.GarveDor.Domain;
 
 namespace App.Garvedor.mysql.Activities.Forms;

@@ -2,11 +2,9 @@ using Android.Widget;
 using App.Garvedor.mysql.Helpers;
 using Google.Android.Material.FloatingActionButton;
 using Google.Android.Material.Tabs;
-using AlveRen.Domain.Uploader;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using App.Garvedor.mysql.DataServices.Entities;
 using AndroidCheckBox = Android.Widget.CheckBox;
 using Android.Views;
 using Android.Content;
@@ -14,7 +12,6 @@ using static Android.Provider.ContactsContract.CommonDataKinds;
 using Android.Hardware;
 using AndroidX.Core.Widget;
 using App.Garvedor.Domain;
-using App.Garvedor.mysql.Utils;
 
 namespace App.Garvedor.mysql.Activities.Forms;
 

@@ -9,10 +9,7 @@ using AndroidX.AppCompat.Widget;
 using AndroidX.DrawerLayout.Widget;
 using AndroidX.Lifecycle;
 using App.Garvedor.Domain;
-using App.Garvedor.mysql.Activities.Schede;
 using App.Garvedor.mysql.Adapters;
-using App.Garvedor.mysql.Dialogs.AlertDialogs;
-using App.Garvedor.mysql.Dialogs.Forms.RctTabContainer;
 using App.Garvedor.mysql.Helpers;
 using App.Garvedor.mysql.Models;
 using App.Garvedor.mysql.ViewModels.Forms.Models;
@@ -22,13 +19,6 @@ using LanguageExt;
 using Newtonsoft.Json;
 using Plugin.Settings;
 using AlveRen.Domain.SeedWork;
-using AlveRen.GarveDor.Dtos.v2_0.Ditte;
-using AlveRen.GarveDor.Services.Api.CaptchaSecurity;
-using AlveRen.GarveDor.Services.Api.Controllo;
-using AlveRen.GarveDor.Services.Api.Controllo.Applyx;
-using AlveRen.GarveDor.Services.Api.Tecnico;
-using AlveRen.GarveDor.Services.Api.Withers;
-using AlveRen.GarveDor.Services.Dtos.Libretti;
 using AlveRen.GarveDor.Services.Validators;
 using AlveRen.Parsing;
 using System;
@@ -38,7 +28,6 @@ using App.Garvedor.mysql.Dialogs.Forms;
 using Google.Android.Material.FloatingActionButton;
 using Google.Android.Material.Snackbar;
 using Google.Android.Material.TextField;
-using App.Garvedor.mysql.Bindlers.Forms;
 
 namespace App.Garvedor.mysql.Activities.Forms {
     public abstract partial class RctFormActivity : EntityFormActivity<RapportoControllo>, Android.Animation.Animator.IAnimatorListener {

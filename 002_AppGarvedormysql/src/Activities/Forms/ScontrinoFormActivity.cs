@@ -8,7 +8,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using App.Garvedor.Domain;
-using App.Garvedor.Domain.Helpers;
 using App.Garvedor.mysql.Activities.Forms.Adapters;
 using App.Garvedor.mysql.Dialogs;
 using App.Garvedor.mysql.Dialogs.Forms;

@@ -25,15 +25,11 @@ using AndroidX.RecyclerView.Widget;
 using AndroidX.RecyclerView.Widget.Util;
 
 using App.Garvedor.mysql;
-using App.Garvedor.mysql.Adapters.RecyclerView;
 using App.Garvedor.mysql.ExtensionMethods;
 using App.Garvedor.mysql.Helpers;
 using App.Garvedor.mysql.Models;
-using App.Garvedor.mysql.Models.Parameters;
-using App.Garvedor.mysql.Resources.AccettazioniServizi;
 using App.Garvedor.mysql.Resources.DataHelper;
 
-using Com.Airbnb.Lottie;
 
 using Google.Android.Material.BottomNavigation;
 using Google.Android.Material.Bottomsheet;
@@ -53,7 +49,6 @@ using Java.Util;
 
 using Xamarin.Essentials;
 
-using ZXing;
 
 using static Android.Graphics.Paint;
 using static Android.Preferences.PreferenceGroup;

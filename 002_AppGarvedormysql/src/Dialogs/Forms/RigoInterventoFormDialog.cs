@@ -10,7 +10,6 @@ using App.Garvedor.mysql.Dialogs.Select;
 using App.Garvedor.mysql.ExtensionMethods;
 using App.Garvedor.mysql.Helpers;
 using Xamarin.Essentials;
-using App.Garvedor.mysql.Resources.ArrayAdapter;
 using App.Garvedor.Domain;
 using AlveRen.Parsing;
 using Parser = AlveRen.Parsing.Parser;

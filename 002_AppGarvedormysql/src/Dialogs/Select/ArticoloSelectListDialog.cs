@@ -10,9 +10,7 @@ using App.Garvedor.mysql.Dialogs.Select.Adapters;
 using App.Garvedor.mysql.Helpers;
 using App.Garvedor.mysql.Resources.DataHelper;
 using AlveRen.GarveDor.Domain.Helpers;
-using AlveRen.GarveDor.Services.Api.Rest;
 using AlveRen.GarveDor.Services.Dtos;
-using AlveRen.Parsing.Values;
 using Java.Lang;
 
 namespace App.Garvedor.mysql.Dialogs.Select

@@ -8,7 +8,6 @@ using App.Garvedor.mysql;
 using App.Garvedor.mysql.Dialogs.Select.Adapters;
 using App.Garvedor.mysql.Helpers;
 using AndroidX.AppCompat.App;
-using Specification.Garvedor.mySql.Clienti;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -9,7 +9,6 @@ using App.Garvedor.Domain;
 using App.Garvedor.mysql.Helpers;
 using AlveRen.GarveDor.Domain.Helpers;
 using AlveRen.GarveDor.Services.Dtos;
-using AlveRen.Parsing.Values;
 
 namespace App.Garvedor.mysql.Dialogs.Select
 {

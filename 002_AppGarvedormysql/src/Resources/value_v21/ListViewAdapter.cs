@@ -9,7 +9,6 @@ using Android.Widget;
 using AndroidX.AppCompat.App;
 using App.Garvedor.Domain;
 using App.Garvedor.mysql.Helper;
-using App.Garvedor.mysql.Resources.AppCode.Helper;
 using Java.Lang;
 using Newtonsoft.Json;
 using System;

@@ -11,7 +11,6 @@ using AndroidX.Core.Content;
 using App.Garvedor.mysql.Helper;
 using System;
 using System.Net.NetworkInformation;
-using App.Garvedor.mysql.Resources.AppCode.Helper;
 using Android.App;
 using App.Garvedor.Domain;
 using static Android.Text.Style.TextAppearanceSpan;

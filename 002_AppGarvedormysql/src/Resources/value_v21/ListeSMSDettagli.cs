@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Widget;
 using static Android.Graphics.Paint;
 using AndroidX.RecyclerView.Widget;
-using AlveRen.GarveDor.Domain.Services;
 
 namespace App.Garvedor.mysql.Resources.value_v21
 {

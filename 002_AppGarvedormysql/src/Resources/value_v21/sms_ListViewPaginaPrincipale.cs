@@ -11,7 +11,6 @@ using Android.Runtime;
 using AndroidX.AppCompat.App;
 using App.Garvedor.Domain;
 using Android.App;
-using App.Garvedor.mysql.Resources.AppCode.Helper;
 
 namespace App.Garvedor.mysql.Resources.value_v21
 {

@@ -14,11 +14,7 @@ using App.Garvedor.Domain;
 using Xamarin.Essentials;
 
 using App.Garvedor.mysql.Helpers;
-using App.Garvedor.mysql.Helpers.Definitions;
 using AlveRen.GarveDor.Services.Api;
-using AlveRen.GarveDor.Services.Api.Serialization;
-using AlveRen.GarveDor.Services.Dtos.Request.Factories;
-using AlveRen.GarveDor.Services.Dtos.Response;
 using LanguageExt.Common;
 
 namespace App.Garvedor.mysql.ViewModels.Forms

@@ -6,7 +6,6 @@ using System.Data.Common;
 using System.Linq;
 using System.Text.RegularExpressions;
 
-using App.Garvedor.mysql.Extensions;
 
 namespace App.Garvedor.mysql.ViewModels.Options
 {
