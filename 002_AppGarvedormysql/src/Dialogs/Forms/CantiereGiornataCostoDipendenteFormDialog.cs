@@ -51,7 +51,7 @@ namespace App.Garvedor.mysql.Dialogs.Forms
         TextView fieldOreLavorate;
 
         protected override int DialogContentResourceId { get; } = Resource.Layout.cantiere_giornata_costo_dipendente_form_dialog;
-        protected override int TitleResourceId { get; } = Resource.String.di_lavoro_costo_add_view_title;
+        protected override int TitleResourceId { get; set; } = Resource.String.di_lavoro_costo_add_view_title;
         protected override bool FullScreen { get; } = false;
 
         public CantiereGiornataCostoDipendenteFormDialog(Activity activity, GiornataCostiDipendenti initData) : base(activity)

@@ -47,7 +47,7 @@ namespace App.Garvedor.mysql.Dialogs.Forms
         EditText fieldQuantita;
 
         protected override int DialogContentResourceId { get; } = Resource.Layout.cantiere_nota_dettaglio_form_dialog;
-        protected override int TitleResourceId { get; } = Resource.String.di_invoice_bill_reason_add_view_title;
+        protected override int TitleResourceId { get; set; } = Resource.String.di_invoice_bill_reason_add_view_title;
 
         public CantiereNotaDettaglioFormDialog(Activity activity, GiornateCantiereMateriali initData) : base(activity)
         {

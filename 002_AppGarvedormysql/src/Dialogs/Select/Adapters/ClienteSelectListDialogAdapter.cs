@@ -4,7 +4,7 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using App.Garvedor.Domain;
-using AlertDialogListAdapter = App.Garvedor.mysql.Adapters.AlertDialogListAdapter;
+using App.Garvedor.mysql.Adapters;
 
 namespace App.Garvedor.mysql.Dialogs.Select.Adapters
 {

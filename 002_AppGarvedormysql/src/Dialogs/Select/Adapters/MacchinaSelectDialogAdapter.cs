@@ -4,7 +4,7 @@ using Android.Views;
 using Android.Widget;
 using App.Garvedor.Domain;
 using App.Garvedor.mysql.Helper;
-using AlertDialogListAdapter = App.Garvedor.mysql.Adapters.AlertDialogListAdapter;
+using App.Garvedor.mysql.Adapters;
 using Object = Java.Lang.Object;
 
 namespace App.Garvedor.mysql.Dialogs.Select.Adapters

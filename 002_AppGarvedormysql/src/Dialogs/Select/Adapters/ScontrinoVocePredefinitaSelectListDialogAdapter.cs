@@ -4,7 +4,7 @@ using Android.Views;
 using Android.Widget;
 using App.Garvedor.Domain;
 using AlveRen.GarveDor.Domain.Helpers;
-using AlertDialogListAdapter = App.Garvedor.mysql.Adapters.AlertDialogListAdapter;
+using App.Garvedor.mysql.Adapters;
 
 namespace App.Garvedor.mysql.Dialogs.Select.Adapters
 {
