@@ -322,9 +322,9 @@ namespace App.Garvedor.mysql
             DateTime.TryParseExact(data.oreI1, "HH:mm", CultureInfo.InvariantCulture, DateTimeStyles.None, out var dtOreIntervento1);
             DateTime.TryParseExact(data.oreI2, "HH:mm", CultureInfo.InvariantCulture, DateTimeStyles.None, out var dtOreIntervento2);
             SignatureDateTimeDialog dlg = new SignatureDateTimeDialog(this, Resource.String.signature_cliente_title_with_date,
-                data: dtData,
-                oraFrom: dtOreIntervento1,
-                oraTo: dtOreIntervento2);
+                date: dtData,
+                startTime: dtOreIntervento1,
+                endTime: dtOreIntervento2);
             dlg.Save += (s, a) =>
             {
                 SetFirmaCliente(a.Bitmap, result =>
@@ -949,8 +949,8 @@ namespace App.Garvedor.mysql
                             DatePickerHelper.DateFieldOnClick(
                                 this,
                                 dateField,
-                                date: data.data.ParseDateOrDefault(),
-                                title: GetString(Resource.String.prompt_data));
+                                defaultDate: data.data.ParseDateOrDefault(),
+                                dlgTitle: GetString(Resource.String.prompt_data));
                         }
                         break;
                 }
@@ -969,8 +969,8 @@ namespace App.Garvedor.mysql
                             TimePickerHelper.TimeFieldOnClick(
                                 this,
                                 textField,
-                                time: data.oreI1.ParseTimeSpanOrDefault(),
-                                title: GetString(Resource.String.prompt_time_from));
+                                defaultTime: data.oreI1.ParseTimeSpanOrDefault(),
+                                dlgTitle: GetString(Resource.String.prompt_time_from));
                         }
                         break;
                     case Resource.Id.fieldIntervento_OraFine:
@@ -978,8 +978,8 @@ namespace App.Garvedor.mysql
                             TimePickerHelper.TimeFieldOnClick(
                                 this,
                                 textField,
-                                time: data.oreI2.ParseTimeSpanOrDefault(),
-                                title: GetString(Resource.String.prompt_time_to));
+                                defaultTime: data.oreI2.ParseTimeSpanOrDefault(),
+                                dlgTitle: GetString(Resource.String.prompt_time_to));
                         }
                         break;
                 }
@@ -1985,10 +1985,10 @@ namespace App.Garvedor.mysql
                     var to = GetEmail();
                     ActivityHelper.ActionSendEmail(
                         this,
-                        to: to.IsEmailAddress() ? new string[] { to } : Array.Empty<string>(),
+                        recipients: to.IsEmailAddress() ? new string[] { to } : Array.Empty<string>(),
                         subject: GetString(ReportEmailSubjectResourceId),
                         body: GetString(ReportEmailBodyResourceId),
-                        attachmentFilePaths: new string[] { filePath }
+                        attachmentPaths: new string[] { filePath }
                     );
                 }
             };
@@ -2026,10 +2026,10 @@ namespace App.Garvedor.mysql
                 return;
             }
             var filePath = ReportNameHelper.GetFilePathIntervento(
-                NumRicevuta: data.NrRicevuta ?? "",
-                NomeAnagrafica: data.AnagraficaCliente ?? "",
+                numero: data.NrRicevuta ?? "",
+                ragioneSociale: data.AnagraficaCliente ?? "",
                 pageSize: pageSize,
-                format: format
+                extension: format
             );
             Action<byte[]> onReportCompleted = fileContent =>
             {

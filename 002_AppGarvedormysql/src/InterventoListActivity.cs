@@ -152,7 +152,7 @@ namespace App.Garvedor.mysql
 
         public void ActionSincronizza(int id)
         {
-            var task = ActivityHelper.LockUiAndRunTask<int, bool>(this, new CodLAVDAL().SincronizzaIntervento, id
+            ActivityHelper.LockUiAndRunTask<int, bool>(this, new CodLAVDAL().SincronizzaIntervento, id
                 , Resource.String.message_progress_header
                 , Resource.String.progress_snc_message
                 , (result) =>
@@ -184,7 +184,7 @@ namespace App.Garvedor.mysql
             }
             else
             {
-                var task = ActivityHelper.LockUiAndRunTask(this, () => this.SincronizzaLista()
+                ActivityHelper.LockUiAndRunTask(this, () => this.SincronizzaLista()
                     , Resource.String.message_progress_header
                     , Resource.String.progress_snc_message
                     , (results) =>

@@ -107,7 +107,7 @@ namespace App.Garvedor.mysql
 
                 var sendMessageIntent =
                     ExternalIntentFactory.CreateWhatsAppMessageIntent(
-                        phone: messagePhone,
+                        number: messagePhone,
                         message: message);
 
                 var resolveInfoList = Application.Context.PackageManager.QueryIntentActivities(

@@ -172,7 +172,7 @@ namespace App.Garvedor.mysql
             // Aggiorna dati in background, rendendo inutilizzabile lo schermo durante l'esecuzione.
             ActivityHelper.LockUiAndRunTask(
                 this,
-                function: () =>
+                func: () =>
                 {
                     try
                     {
@@ -183,8 +183,8 @@ namespace App.Garvedor.mysql
                         return new LanguageExt.Common.Result<bool>(ex);
                     }
                 },
-                messageTitle: Resource.String.messages_download_title,
-                messageWait: Resource.String.messages_wait,
+                messageId: Resource.String.messages_download_title,
+                confirmCanelMessageId: Resource.String.messages_wait,
                 onCompleted: onCompleted
             );
         }
@@ -197,7 +197,7 @@ namespace App.Garvedor.mysql
             // Aggiorna dati in background, rendendo inutilizzabile lo schermo durante l'esecuzione.
             ActivityHelper.LockUiAndRunTask(
                 this,
-                function: () =>
+                func: () =>
                 {
                     try
                     {
@@ -208,8 +208,8 @@ namespace App.Garvedor.mysql
                         return new LanguageExt.Common.Result<bool>(ex);
                     }
                 },
-                messageTitle: Resource.String.messages_download_title,
-                messageWait: Resource.String.messages_wait,
+                messageId: Resource.String.messages_download_title,
+                confirmCanelMessageId: Resource.String.messages_wait,
                 onCompleted: onCompleted
             );
         }

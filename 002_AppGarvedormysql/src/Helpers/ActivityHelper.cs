@@ -33,7 +33,7 @@ namespace App.Garvedor.mysql.Helpers
         /// Returns true only when the app can write to shared storage now; on false a dialog has
         /// already been shown, so callers should just stop and let the user retry.
         /// </summary>
-        public static bool CanWriteExternalStorage(Activity activity)
+        public static bool CanWriteExternalStorage(this Activity activity)
         {
             // Nuove versioni Android: richiede l'accesso a tutti i file
             if ((int)Build.VERSION.SdkInt >= (int)BuildVersionCodes.R)

@@ -33,7 +33,7 @@ public static class ActivityParametersHelper
         return parameters;
     }
 
-    public static void SetIntentExtrasParameters(Intent? intent, IDictionary<string, string> parameters)
+    public static void SetIntentExtrasParameters(this Intent? intent, IDictionary<string, string> parameters)
     {
         if (intent is null) return;
 

@@ -23,7 +23,7 @@ namespace App.Garvedor.mysql.Helpers
         /// Replaces any existing adapter; the default index of -1 is passed to the adapter's
         /// SetSelection unchanged.
         /// </summary>
-        public static void SetAdapter(Spinner? spinner, List<KeyValuePair<string, string>> options, KeyValuePair<string, string> nothingSelectedData, int selectedIndex = -1, int dropDownViewResourceId = Resource.Layout.support_simple_spinner_dropdown_item)
+        public static void SetAdapter(this Spinner? spinner, List<KeyValuePair<string, string>> options, KeyValuePair<string, string> nothingSelectedData, int selectedIndex = -1, int dropDownViewResourceId = Resource.Layout.support_simple_spinner_dropdown_item)
         {
             if (spinner == null) return;
 
@@ -36,7 +36,7 @@ namespace App.Garvedor.mysql.Helpers
         /// Returns defaultValue when the spinner or its adapter is null, or when the adapter
         /// returns null. The cast throws if the adapter is of another type.
         /// </summary>
-        public static KeyValuePair<string, string> GetSelected(Spinner? spinner, KeyValuePair<string, string> defaultValue = default)
+        public static KeyValuePair<string, string> GetSelected(this Spinner? spinner, KeyValuePair<string, string> defaultValue = default)
         {
             return ((KeyValuePairSpinnerAdapter<string, string>)spinner?.Adapter)?.GetSelectedDataItem() ?? defaultValue;
         }
@@ -44,12 +44,12 @@ namespace App.Garvedor.mysql.Helpers
         /// <summary>
         /// With the default defaultValue this returns a null key when nothing can be read.
         /// </summary>
-        public static string GetSelectedKey(Spinner? spinner, KeyValuePair<string, string> defaultValue = default)
+        public static string GetSelectedKey(this Spinner? spinner, KeyValuePair<string, string> defaultValue = default)
         {
             return GetSelected(spinner, defaultValue).Key;
         }
 
-        public static string GetSelectedValue(Spinner? spinner, KeyValuePair<string, string> defaultValue = default)
+        public static string GetSelectedValue(this Spinner? spinner, KeyValuePair<string, string> defaultValue = default)
         {
             return GetSelected(spinner, defaultValue).Value;
         }
@@ -57,7 +57,7 @@ namespace App.Garvedor.mysql.Helpers
         /// <summary>
         /// Does nothing when the spinner or its adapter is null.
         /// </summary>
-        public static void SetSelectedByIndex(Spinner? spinner, int position)
+        public static void SetSelectedByIndex(this Spinner? spinner, int position)
         {
             ((KeyValuePairSpinnerAdapter<string, string>)spinner?.Adapter)?.SetSelection(position);
         }

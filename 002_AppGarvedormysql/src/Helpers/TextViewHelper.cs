@@ -7,7 +7,7 @@ namespace App.Garvedor.mysql.Helpers;
 
 public static class TextViewHelper
 {
-    public static void HighlightText(TextView textView,
+    public static void HighlightText(this TextView textView,
         string textToHighlight, Color color, bool caseSensitive = false)
     {
         string tvt = textView.Text!;

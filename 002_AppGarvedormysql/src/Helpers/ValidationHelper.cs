@@ -83,7 +83,7 @@ public static class ValidationHelper
         return !string.IsNullOrEmpty(number) && Regex.IsMatch(number, RegExPhoneNumber);
     }
 
-    public static bool IsEmailAddress(string email)
+    public static bool IsEmailAddress(this string email)
     {
         var valid = true;
         try

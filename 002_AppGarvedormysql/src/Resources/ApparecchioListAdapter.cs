@@ -165,7 +165,7 @@ namespace App.Garvedor.mysql.Resources
         protected void MenuButtonOnClick(object sender, EventArgs eventArgs)
         {
             // A missing or unparsable tag gives -1 and the click is ignored.
-            int position = Parser.ParseInt32(((View)sender).Tag?.ToString() ?? "", defaultValue: -1);
+            int position = Parser.ParseInt32(((View)sender).Tag?.ToString() ?? "", -1);
 
             if (position < 0)
                 return;

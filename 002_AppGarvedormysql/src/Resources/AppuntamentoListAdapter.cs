@@ -222,7 +222,7 @@ namespace App.Garvedor.mysql.Resources
 
         protected void ArrivoButtonOnClick(object sender, EventArgs eventArgs)
         {
-            int position = Parser.ParseInt32(((View)sender).Tag?.ToString() ?? "", defaultValue: -1);
+            int position = Parser.ParseInt32(((View)sender).Tag?.ToString() ?? "", -1);
 
             if (position < 0)
                 return;

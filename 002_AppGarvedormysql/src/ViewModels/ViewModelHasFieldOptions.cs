@@ -84,7 +84,7 @@ namespace App.Garvedor.mysql.ViewModels
                 }
             }
 
-            return Array.Empty<bool>();
+            return System.Array.Empty<bool>();
         }
         #endregion
     }

@@ -295,7 +295,7 @@ namespace App.Garvedor.mysql.Activities.Forms
             SpinnerKvpAdapterHelper.SetAdapter(fieldEmailAccountId,
                 ViewModel.FieldValueDisplayCollection.GetOptions(nameof(EmailMessageFormViewData.EmailAccountId)).ToList(),
                 new KeyValuePair<string, string>("", String.Format(GetString(Resource.String.item_is_select_me), GetString(Resource.String.common_term_emailaccount))),
-                textViewResourceId: Resource.Layout.control_spinner_simple_list_item_single_selected_wrap_content);
+                dropDownViewResourceId: Resource.Layout.control_spinner_simple_list_item_single_selected_wrap_content);
 
             // Despite the name, this holds the form data of the view model.
             var htmlHelper = ViewModel.FormData;

@@ -1273,11 +1273,11 @@ namespace App.Garvedor.mysql.Activities.Forms
 
 
         /// <summary>
-        /// Data is loaded by the base class first, then shown in the view.
+        /// The base class loads nothing (it only declares the step), so the current data is shown
+        /// in the view as it is.
         /// </summary>
         protected override void LoadViewData()
         {
-            base.LoadViewData();
             this.BindDataToView();
         }
 

@@ -402,7 +402,7 @@ namespace App.Garvedor.mysql.Activities.Forms
                             , ModelloStampaOptions.ToList()
                             , new KeyValuePair<string, string>(string.Empty, "Seleziona modello stampa...")
                             , selectedIndex: modelloStampaSelectedIndex
-                            , resource: Resource.Layout.spinner_view_value);
+                            , dropDownViewResourceId: Resource.Layout.spinner_view_value);
 
             // Receives the resolved value, so the dependent parts of the form follow the same
             // model as the spinner, including the default.
@@ -506,7 +506,7 @@ namespace App.Garvedor.mysql.Activities.Forms
                             , optionsDict.ToList()
                             , new KeyValuePair<string, string>(string.Empty, string.Format(GetString(Resource.String.spinner_select_field), GetString(Resource.String.validation_field_localeinstallazione)))
                             , selectedIndex: (!string.IsNullOrEmpty(data.LocaleInstallazione) && optionsDict.ContainsKey(data.LocaleInstallazione)) ? optionsDict.Keys.ToList().IndexOf(data.LocaleInstallazione) : -1
-                            , resource: Resource.Layout.spinner_view_value);
+                            , dropDownViewResourceId: Resource.Layout.spinner_view_value);
 
             //Data installazione
             fieldApparecchioDataInstallazione.Text = data.DataInstApp ?? "";
@@ -583,7 +583,7 @@ namespace App.Garvedor.mysql.Activities.Forms
                             , optionsDict.ToList()
                             , new KeyValuePair<string, string>(string.Empty, string.Format(GetString(Resource.String.spinner_select_field), GetString(Resource.String.fields_titolo_responsabilita)))
                             , selectedIndex: (!string.IsNullOrEmpty(data.TipoAnagrafica) && optionsDict.ContainsKey(data.TipoAnagrafica)) ? optionsDict.Keys.ToList().IndexOf(data.TipoAnagrafica) : -1
-                            , resource: Resource.Layout.spinner_view_value);
+                            , dropDownViewResourceId: Resource.Layout.spinner_view_value);
             fieldResponsabileCognome.Text = data.ResponsabileCognome ?? "";
             fieldResponsabileNome.Text = data.ResponsabileNome ?? "";
             fieldResponsabileRagioneSociale.Text = data.ResponsabileRagioneSociale ?? "";

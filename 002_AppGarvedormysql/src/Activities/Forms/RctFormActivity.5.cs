@@ -57,7 +57,7 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
         viewData.IDditta = Parser.ParseInt32(SpinnerKvpAdapterHelper.GetSelected(this.fieldDittaManutentrice).Key, 0).ToString();
         // If no radio button is checked, the value falls back to 1. That lands in the default
         // branch and marks the report as a combustion analysis, not maintenance.
-        int checkedRadioButtonValue = RadioGroupHelper.GetCheckedRadioButtonValue(this.fieldTipoControllo, this.TipoControlloValueToRadioIdMap, 1);
+        int checkedRadioButtonValue = RadioGroupHelper.GetCheckedRadioButtonValue(this.fieldTipoControllo, TipoControlloValueToRadioIdMap, 1);
         // The two flags are always set as a pair and are mutually exclusive. Only value 0 means
         // maintenance; every other value, including unknown ones, means analysis.
         switch (checkedRadioButtonValue)
@@ -73,7 +73,7 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
         }
         // If nothing is checked this falls back to false, so the field reads "False" rather than
         // staying empty.
-        viewData.Int_FuoriGar = RadioGroupHelper.GetCheckedRadioButtonValue(this.fieldRapportoDiDisattivazione, this.RapportoDiDisattivazioneValueToRadioIdMap, false)  ? "True" : "False";
+        viewData.Int_FuoriGar = RadioGroupHelper.GetCheckedRadioButtonValue(this.fieldRapportoDiDisattivazione, RapportoDiDisattivazioneValueToRadioIdMap, false)  ? "True" : "False";
         viewData.TipoInt = Parser.ParseInt32(SpinnerKvpAdapterHelper.GetSelected(this.fieldTipoOnere).Key, 0).ToString() ;
         viewData.Bollino = ((TextView) this.fieldBollino).Text;
     }
@@ -87,7 +87,7 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
     protected virtual void GetViewDataTabTrattamentoAcquaAcs(ref RapportoControllo viewData)
     {
         // If no radio button is checked, the value falls back to 0.
-        viewData.TrattamentodurezzaACS = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTrattamentoAcquaAcs, this.TrattamentoAcquaAcsValueToRadioIdMap, 0).ToString();
+        viewData.TrattamentodurezzaACS = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTrattamentoAcquaAcs, TrattamentoAcquaAcsValueToRadioIdMap, 0).ToString();
         // Checkboxes are stored as "-1" for checked and "0" for unchecked, not as "True" or
         // "False" like the conclusions tab. Readers of these fields must expect that encoding.
         viewData.TrattamentodurezzaACSFiltr = ((CompoundButton) this.fieldTrattamentoAcquaAcsFiltrazione).Checked ? "-1" : "0";
@@ -97,7 +97,7 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
 
     protected virtual void GetViewDataTabTrattamentoAcquaRiscaldamento(ref RapportoControllo viewData)
     {
-        viewData.TrattamentoDurezzainRiscaldamento = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTrattamentoAcquaRiscaldamento, this.TrattamentoAcquaRiscaldamentoValueToRadioIdMap, 0) .ToString();
+        viewData.TrattamentoDurezzainRiscaldamento = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTrattamentoAcquaRiscaldamento, TrattamentoAcquaRiscaldamentoValueToRadioIdMap, 0) .ToString();
         // Uses the same -1/0 encoding as the hot-water treatment fields.
         viewData.TrattamentoDurezzainRiscaldamentoFiltraz = ((CompoundButton) this.fieldTrattamentoAcquaRiscaldamentoFiltrazione).Checked ? "-1" : "0";
         viewData.TrattamentoDurezzainRiscaldamentoAddolc = ((CompoundButton) this.fieldTrattamentoAcquaRiscaldamentoAddolcimento).Checked ? "-1" : "0";
@@ -171,11 +171,11 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
 
     protected virtual void GetViewDataTabTermoregContab(ref RapportoControllo viewData)
     {
-        viewData.TermoregolazioneDistribuzione = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTermoregTipoDistribuzione, this.TermoregDistribuzioneValueToRadioIdMap, 0).ToString();
-        viewData.TermoregolazioneUnitaContabilizzate = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTermoregUnitaImmobiliariContabilizzate, this.TermoregUnitaImmobiliariContabilizzateValueToRadioIdMap, 0).ToString();
-        viewData.TermoregolazioneContabilizzazione = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTermoregTipoContabilizzazione, this.TermoregolazioneTipoContabilizzazioneValueToRadioIdMap, 0).ToString();
-        viewData.TermoregolazioneValvole = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTermoregValvoleTermostatichePresenti, this.TermoregValvoleTermostatichePresentiValueToRadioIdMap, 0).ToString();
-        viewData.TermoregolazioneFunzionamento = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTermoregCorrettoFunzionamentoSistemi, this.TermoregCorrettoFunzionamentoSistemiValueToRadioIdMap, 0).ToString();
+        viewData.TermoregolazioneDistribuzione = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTermoregTipoDistribuzione, TermoregDistribuzioneValueToRadioIdMap, 0).ToString();
+        viewData.TermoregolazioneUnitaContabilizzate = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTermoregUnitaImmobiliariContabilizzate, TermoregUnitaImmobiliariContabilizzateValueToRadioIdMap, 0).ToString();
+        viewData.TermoregolazioneContabilizzazione = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTermoregTipoContabilizzazione, TermoregolazioneTipoContabilizzazioneValueToRadioIdMap, 0).ToString();
+        viewData.TermoregolazioneValvole = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTermoregValvoleTermostatichePresenti, TermoregValvoleTermostatichePresentiValueToRadioIdMap, 0).ToString();
+        viewData.TermoregolazioneFunzionamento = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTermoregCorrettoFunzionamentoSistemi, TermoregCorrettoFunzionamentoSistemiValueToRadioIdMap, 0).ToString();
         viewData.TermoregolazioneAltriSistemi = ((TextView) this.fieldTermoregAltriSistemiTermoregolazione).Text;
     }
 
@@ -193,7 +193,7 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
         viewData.prescrizioni = ((TextView) this.fieldPrescrizioni).Text;
         // If no radio button is checked, this defaults to true, so the installation counts as fit
         // for operation.
-        viewData.funzionamento = RadioGroupHelper.GetCheckedRadioButtonValue(this.fieldIdoneitaFunzionamentoImpianto, this.IdoneitaFunzionamentoImpiantoValueToRadioIdMap, true) .ToString();
+        viewData.funzionamento = RadioGroupHelper.GetCheckedRadioButtonValue(this.fieldIdoneitaFunzionamentoImpianto, IdoneitaFunzionamentoImpiantoValueToRadioIdMap, true) .ToString();
     }
 
     /// <summary>
@@ -289,7 +289,7 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
             return;
         // Each label identifies one collapsible group. Passing false hides that group's content.
         foreach (TextView apparecchioFieldsetLabl in this.ApparecchioFieldsetLabls)
-            CollapsibleFieldsetHelper.SetVisibility(this.RootView, apparecchioFieldsetLabl, false);
+            CollapsibleFieldsetHelper.SetVisibility(this.RootView, apparecchioFieldsetLabl, false, Resource.Drawable.ic_chevron_down, Resource.Drawable.ic_chevron_up);
     }
 
     public void ApparecchioFieldsetsExpandAll()
@@ -298,7 +298,7 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
         if (!(this.ApparecchioFieldsetLabls?.Count > 0))
             return;
         foreach (TextView apparecchioFieldsetLabl in this.ApparecchioFieldsetLabls)
-            CollapsibleFieldsetHelper.SetVisibility(this.RootView, apparecchioFieldsetLabl, true);
+            CollapsibleFieldsetHelper.SetVisibility(this.RootView, apparecchioFieldsetLabl, true, Resource.Drawable.ic_chevron_down, Resource.Drawable.ic_chevron_up);
     }
     public void ImpiantoFieldsetsCollapseAll()
     {
@@ -306,7 +306,7 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
         if (!(this.ImpiantoFieldsetLabls?.Count > 0))
             return;
         foreach (TextView impiantoFieldsetLabl in this.ImpiantoFieldsetLabls)
-            CollapsibleFieldsetHelper.SetVisibility(this.RootView, impiantoFieldsetLabl, false);
+            CollapsibleFieldsetHelper.SetVisibility(this.RootView, impiantoFieldsetLabl, false, Resource.Drawable.ic_chevron_down, Resource.Drawable.ic_chevron_up);
     }
 
     public void ImpiantoFieldsetsExpandAll()
@@ -315,7 +315,7 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
         if (!(this.ImpiantoFieldsetLabls?.Count > 0))
             return;
         foreach (TextView impiantoFieldsetLabl in this.ImpiantoFieldsetLabls)
-            CollapsibleFieldsetHelper.SetVisibility(this.RootView, impiantoFieldsetLabl, true);
+            CollapsibleFieldsetHelper.SetVisibility(this.RootView, impiantoFieldsetLabl, true, Resource.Drawable.ic_chevron_down, Resource.Drawable.ic_chevron_up);
     }
     protected virtual void FieldApparecchioInstallatoreOnTouch(object sender,  View.TouchEventArgs eventArgs)
     {

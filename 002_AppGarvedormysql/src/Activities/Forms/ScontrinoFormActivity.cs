@@ -267,7 +267,7 @@ namespace App.Garvedor.mysql.Activities.Forms
             if (!validationResult.IsEmpty())
             {
                 var dialog = new ValidationResultDialog(this, Resource.String.form_error_title, validationResult.Errors, validationResult.Warnings, validationResult.Infos);
-                dialog.SetDialogButton(DialogButtonType.Negative, GetString(Resource.String.confirm_proceed_button_keep_editing), (s, a) => { });
+                dialog.SetDialogButton((int)DialogButtonType.Negative, GetString(Resource.String.confirm_proceed_button_keep_editing), (s, a) => { });
                 dialog.Show();
                 return;
             }
@@ -358,10 +358,10 @@ namespace App.Garvedor.mysql.Activities.Forms
 
             AlertDialogHelper.ConfirmAction(
                 context: this,
-                titleResourceId: Resource.String.confirm_generic_title,
-                messageResourceId: Resource.String.action_scontrino_attiva_stampa_message,
-                iconResourceId: Resource.Drawable.icon_error,
-                positiveButtonHandler: (s, a) =>
+                titleId: Resource.String.confirm_generic_title,
+                messageId: Resource.String.action_scontrino_attiva_stampa_message,
+                iconId: Resource.Drawable.icon_error,
+                positiveHandler: (s, a) =>
                 {
                     // Print activation is keyed by the server Id (data.Id), whereas sync and row
                     // lookups use IdOffline.
@@ -384,9 +384,9 @@ namespace App.Garvedor.mysql.Activities.Forms
                         SnackbarHelper.ShowError(RootView, Resource.String.action_attivastampa_error_message);
                     }
                 },
-                negativeButtonHandler: (s, a) => { },
-                positiveButtonLabelResourceId: Resource.String.confirm_action_button_proceed,
-                negativeButtonLabelResourceId: Resource.String.confirm_action_button_cancel);
+                negativeHandler: (s, a) => { },
+                positiveStringId: Resource.String.confirm_action_button_proceed,
+                negativeStringId: Resource.String.confirm_action_button_cancel);
         }
 
         public virtual void ActionAddNewRigo()
@@ -483,16 +483,16 @@ namespace App.Garvedor.mysql.Activities.Forms
 
             AlertDialogHelper.ConfirmAction(
                 context: this,
-                titleResourceId: Resource.String.confirm_generic_title,
-                messageResourceId: Resource.String.confirm_generic_action_deleteheavy_message_template,
-                iconResourceId: Resource.Drawable.icon_error,
-                positiveButtonHandler: (s, a) =>
+                titleId: Resource.String.confirm_generic_title,
+                messageId: Resource.String.confirm_generic_action_deleteheavy_message_template,
+                iconId: Resource.Drawable.icon_error,
+                positiveHandler: (s, a) =>
                 {
                     DeleteRigo(id, onCompleted);
                 },
-                negativeButtonHandler: (s, a) => { },
-                positiveButtonLabelResourceId: Resource.String.confirm_generic_action_deleteheavy_button_label,
-                negativeButtonLabelResourceId: Resource.String.confirm_action_button_cancel);
+                negativeHandler: (s, a) => { },
+                positiveStringId: Resource.String.confirm_generic_action_deleteheavy_button_label,
+                negativeStringId: Resource.String.confirm_action_button_cancel);
         }
 
         public virtual void ActionSaveReport(Action<bool, string> onCompleted = null)
@@ -536,10 +536,10 @@ namespace App.Garvedor.mysql.Activities.Forms
                     var emailAddress = GetEmail();
 
                     ActivityHelper.ActionSendEmail(this,
-                        to: ValidationHelper.IsEmailAddress(emailAddress) ? new[] { emailAddress } : global::System.Array.Empty<string>(),
+                        recipients: ValidationHelper.IsEmailAddress(emailAddress) ? new[] { emailAddress } : global::System.Array.Empty<string>(),
                         subject: GetString(ReportEmailSubjectResourceId),
                         body: GetString(ReportEmailBodyResourceId),
-                        attachments: new[] { filePath });
+                        attachmentPaths: new[] { filePath });
                 }
             };
 

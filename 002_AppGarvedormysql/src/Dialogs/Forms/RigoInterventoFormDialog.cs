@@ -226,7 +226,7 @@ namespace App.Garvedor.mysql.Dialogs.Forms
             // called. Otherwise the unit price is worked back from the total, VAT and discount,
             // rounded to 2 decimals with midpoints away from zero.
             var prezzo = totale == 0 && quantita == 0 ?
-                0 : CalcoloPrezziHelper.CalcolaPrezzoUnitario(totale, quantita, iva, sconto, defaultInputIva: false, decimals: 2, mode: MidpointRounding.AwayFromZero);
+                0 : CalcoloPrezziHelper.CalcolaPrezzoUnitario(totale, quantita, iva, sconto, fractionalDigits: 2, roundingMode: MidpointRounding.AwayFromZero);
 
             data.quantita = FormatHelper.FormatDouble(quantita);
             data.IVA = FormatHelper.FormatDouble(iva);
