@@ -740,7 +740,7 @@ namespace App.Garvedor.mysql
             {
                 case Resource.Id.fieldIntervento_CodiceIvaId:
                     {
-                        var codiceIvaKey = fieldCodiceIvaId.GetSelectedKey<string, string>();
+                        var codiceIvaKey = fieldCodiceIvaId.GetSelectedKey();
                         if (codiceIvaKey != data.Idiva)
                         {
                             data.Idiva = codiceIvaKey;
@@ -752,7 +752,7 @@ namespace App.Garvedor.mysql
                     break;
                 case Resource.Id.fieldIntervento_BollinoCodiceIvaId:
                     {
-                        var codiceIvaKey = fieldBollinoCodiceIvaId.GetSelectedKey<string, string>();
+                        var codiceIvaKey = fieldBollinoCodiceIvaId.GetSelectedKey();
                         if (codiceIvaKey != data.IdIvaBollino)
                         {
                             data.IdIvaBollino = codiceIvaKey;
@@ -1675,12 +1675,12 @@ namespace App.Garvedor.mysql
 
             // The VAT id is normalised through ParseInt32, so a placeholder selection is stored as
             // "0". The stamp-fee VAT id is stored as the raw key.
-            viewData.Idiva = this.fieldCodiceIvaId.GetSelectedKey<string, string>().ParseInt32().ToString();
+            viewData.Idiva = this.fieldCodiceIvaId.GetSelectedKey().ParseInt32().ToString();
             viewData.IVA = this.fieldAliquotaIva.Text;
-            viewData.IdIvaBollino = this.fieldBollinoCodiceIvaId.GetSelectedKey<string, string>();
+            viewData.IdIvaBollino = this.fieldBollinoCodiceIvaId.GetSelectedKey();
 
-            viewData.TipoAttivita = this.fieldTipoAttivita.GetSelectedKey<string, string>();
-            viewData.IdPAgamento = this.fieldTipoPagamento.GetSelectedKey<string, string>().ParseInt32().ToString();
+            viewData.TipoAttivita = this.fieldTipoAttivita.GetSelectedKey();
+            viewData.IdPAgamento = this.fieldTipoPagamento.GetSelectedKey().ParseInt32().ToString();
             viewData.ImportoRicevuta = this.fieldImportoRicevuta.Text;
             viewData.ImportoBollino = this.fieldImportoBollino.Text;
             viewData.Acconto = this.fieldImportoAcconto.Text;
