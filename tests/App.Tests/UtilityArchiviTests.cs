@@ -1,0 +1,50 @@
+using App.Garvedor.mysql;
+using App.Tests.Fixtures;
+using Newtonsoft.Json.Linq;
+
+namespace App.Tests
+{
+    /// <summary>The app's gateway to the company database, on the connection a good activation stores.</summary>
+    [Collection(ActivatedCollection.Name)]
+    public class UtilityArchiviTests
+    {
+        public UtilityArchiviTests(ActivatedFixture fixture)
+        {
+            fixture.Reset();
+            ActivatedFixture.SeedJobs();
+        }
+
+        [Fact]
+        public void Rows_come_keyed_as_selected_with_values_as_the_device_shows_them()
+        {
+            var rows = new UtilityArchivi().leggiRigheServer(
+                "SELECT nominativo AS Cliente, data, ora, latArrivo, Parcheggio FROM agenda WHERE IDagenda = 1");
+
+            var row = Assert.IsType<JObject>(Assert.Single(rows));
+            Assert.Equal("BIANCHI LUCA", row["Cliente"].ToString());
+            Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy"), row["data"].ToString());
+            Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy") + " 09:00:00", row["ora"].ToString());
+            Assert.Equal(JTokenType.Null, row["latArrivo"].Type);
+        }
+
+        [Fact]
+        public void An_insert_gives_the_new_id_and_an_update_reports_whether_it_found_the_row()
+        {
+            var ua = new UtilityArchivi();
+
+            Assert.True(ua.operazioneSuServer("INSERT INTO agenda (nominativo, tecnico) VALUES ('VERDI ANNA', 'ROSSI MARIO')"));
+            var id = int.Parse(ua.pubId);
+            Assert.True(id > ActivatedFixture.AppointmentId);
+
+            Assert.True(ua.eseguiUpdateServer($"UPDATE agenda SET notetecnico = 'caldaia ok', Evidenzia = 1 WHERE IDagenda = {id}"));
+            Assert.False(ua.eseguiUpdateServer("UPDATE agenda SET notetecnico = 'x' WHERE IDagenda = 0"));
+            Assert.True(ua.operazioneSuServer($"UPDATE collabor SET CostoAzienda = 25.5 WHERE IdCollaboratoe = {ActivatedFixture.TechnicianId}"));
+
+            var riga = ua.leggiRigaServer($"SELECT agenda.notetecnico, agenda.Evidenzia, collabor.CostoAzienda FROM agenda, collabor WHERE IDagenda = {id}");
+            Assert.Equal("caldaia ok", riga["notetecnico"]);
+            Assert.Equal("True", riga["Evidenzia"]);
+            Assert.Equal("25,5", riga["CostoAzienda"]);
+            Assert.Empty(ua.leggiRigaServer("SELECT notetecnico FROM agenda WHERE IDagenda = 0"));
+        }
+    }
+}
