@@ -17,7 +17,7 @@ namespace App.Garvedor.mysql
     public class DsSendEmail
     {
         #region Form Variables
-        static string ConnectionString => "server=" + AppSettings.Settings.SendEmailDbHost + ";port=3306;user id=<DB_USER>;password=<DB_PASSWORD>;" +
+        static string ConnectionString => "server=" + AppSettings.Settings.SendEmailDbHost + ";port=" + AppSettings.Settings.SendEmailDbPort + ";user id=<DB_USER>;password=<DB_PASSWORD>;" +
             "database=sendmailclientidbase;CHARSET=utf8;convert zero datetime=True;";
 
         public int ID { get; set; }

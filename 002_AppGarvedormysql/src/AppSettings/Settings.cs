@@ -107,7 +107,8 @@ namespace App.Garvedor.mysql.AppSettings
         }
 
         /// <summary>
-        /// Host of the e-mail queue database that DsSendEmail writes the no-reply messages to.
+        /// Host and port of the e-mail queue database that DsSendEmail writes the no-reply
+        /// messages to.
         /// </summary>
         static readonly string SendEmailDbHostDefault = "mysql.example";
         public static string SendEmailDbHost
@@ -119,6 +120,19 @@ namespace App.Garvedor.mysql.AppSettings
             set
             {
                 AppSettings.AddOrUpdateValue(nameof(SendEmailDbHost), value);
+            }
+        }
+
+        static readonly int SendEmailDbPortDefault = 3306;
+        public static int SendEmailDbPort
+        {
+            get
+            {
+                return AppSettings.GetValueOrDefault(nameof(SendEmailDbPort), SendEmailDbPortDefault);
+            }
+            set
+            {
+                AppSettings.AddOrUpdateValue(nameof(SendEmailDbPort), value);
             }
         }
 
