@@ -27,7 +27,7 @@ namespace AlveRen.Domain.SeedWork.Guards
         /// <param name="name">A name of parameter containing a value to check.</param>
         /// <exception cref="ArgumentNullException">Thrown when value is <c>null</c> or empty.</exception>
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void IsNotEmpty<T>(IEnumerable<T>? value, string name)
+        public static void IsNotEmpty<T>(this IEnumerable<T>? value, string name)
         {
             // Null and empty both throw ArgumentNullException; empty differs only by its message.
             if (value == null)
@@ -57,7 +57,7 @@ namespace AlveRen.Domain.SeedWork.Guards
         /// <exception cref="ArgumentNullException">Thrown when value is <c>null</c>.</exception>
         /// <exception cref="ArgumentException">Thrown when value is not valid non-empty property path expression.</exception>
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void IsNotPropertyPathExpression<T>(Expression<Func<T, object?>>? value, string name)
+        public static void IsNotPropertyPathExpression<T>(this Expression<Func<T, object?>>? value, string name)
         {
             // The null case is checked here so that it throws ArgumentNullException and not
             // ArgumentException.
@@ -88,7 +88,7 @@ namespace AlveRen.Domain.SeedWork.Guards
         /// <exception cref="ArgumentNullException">Thrown when value is <c>null</c>.</exception>
         /// <exception cref="ArgumentException">Thrown when value is not valid non-empty property path expression.</exception>
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void IsNotPropertyPathExpression<T, TProperty>(Expression<Func<T, TProperty>>? value, string name)
+        public static void IsNotPropertyPathExpression<T, TProperty>(this Expression<Func<T, TProperty>>? value, string name)
         {
             if (value is null)
                 throw new ArgumentNullException(name);
@@ -122,7 +122,7 @@ namespace AlveRen.Domain.SeedWork.Guards
         ///     Thrown if specified <paramref name="value"/> does not represents collection of valid non-empty lambda expressions to property paths.
         /// </exception>
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void IsNotPropertyPathExpressionCollection<T>(IEnumerable<Expression<Func<T, object?>>>? value, string name)
+        public static void IsNotPropertyPathExpressionCollection<T>(this IEnumerable<Expression<Func<T, object?>>>? value, string name)
         {
             // A null item inside the collection throws ArgumentException with its index, not
             // ArgumentNullException.
@@ -167,7 +167,7 @@ namespace AlveRen.Domain.SeedWork.Guards
         ///     Thrown if specified <paramref name="value"/> does not represents collection of valid non-empty lambda expressions to property paths.
         /// </exception>
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void IsNotPropertyPathExpressionCollection<T, TProperty>(IEnumerable<Expression<Func<T, TProperty>>>? value, string name)
+        public static void IsNotPropertyPathExpressionCollection<T, TProperty>(this IEnumerable<Expression<Func<T, TProperty>>>? value, string name)
         {
             if (value is null)
                 throw new ArgumentNullException(name);
@@ -197,7 +197,7 @@ namespace AlveRen.Domain.SeedWork.Guards
         /// <exception cref="ArgumentNullException">Thrown when value is <c>null</c>.</exception>
         /// <exception cref="ArgumentException">Thrown when value is not valid non-empty property path.</exception>
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void IsNotPropertyPath(string? value, string name)
+        public static void IsNotPropertyPath(this string? value, string name)
         {
             // Unlike Guard.IsNotNullOrEmpty, empty and whitespace strings reach the path check and
             // throw ArgumentException here.
@@ -221,7 +221,7 @@ namespace AlveRen.Domain.SeedWork.Guards
         /// <exception cref="ArgumentNullException">Thrown when value is <c>null</c>.</exception>
         /// <exception cref="ArgumentException">Thrown when value is not valid collection of property paths.</exception>
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void IsNotPropertyPathCollection(IEnumerable<string?>? value, string name)
+        public static void IsNotPropertyPathCollection(this IEnumerable<string?>? value, string name)
         {
             if (value is null)
                 throw new ArgumentNullException(name);
@@ -259,7 +259,7 @@ namespace AlveRen.Domain.SeedWork.Guards
         ///     Thrown when value is not valid property path for a type <typeparamref name="T"/>.
         /// </exception>
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void IsNotPropertyPath<T>(string? value, string name)
+        public static void IsNotPropertyPath<T>(this string? value, string name)
         {
             if (value is null)
                 throw new ArgumentNullException(name);
@@ -296,7 +296,7 @@ namespace AlveRen.Domain.SeedWork.Guards
         ///     Thrown when value is not a property with a property type <typeparamref name="TProperty"/>.
         /// </exception>
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void IsNotPropertyPath<T, TProperty>(string? value, string name)
+        public static void IsNotPropertyPath<T, TProperty>(this string? value, string name)
         {
             if (value is null)
                 throw new ArgumentNullException(name);
@@ -335,7 +335,7 @@ namespace AlveRen.Domain.SeedWork.Guards
         ///     Thrown when value is not valid collection of property paths of a type.
         /// </exception>
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void IsNotPropertyPathCollection<T>(IEnumerable<string?>? value, string name)
+        public static void IsNotPropertyPathCollection<T>(this IEnumerable<string?>? value, string name)
         {
             if (value is null)
                 throw new ArgumentNullException(name);
@@ -376,7 +376,7 @@ namespace AlveRen.Domain.SeedWork.Guards
         ///     Thrown when value is not a properties collection with a property type <typeparamref name="TProperty"/>.
         /// </exception>
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void IsNotPropertyPathCollection<T, TProperty>(IEnumerable<string?>? value, string name)
+        public static void IsNotPropertyPathCollection<T, TProperty>(this IEnumerable<string?>? value, string name)
         {
             if (value is null)
                 throw new ArgumentNullException(name);

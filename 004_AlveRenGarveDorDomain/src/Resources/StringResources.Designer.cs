@@ -4240,5 +4240,119 @@ namespace AlveRen.GarveDor.Domain.Resources {
                 return ResourceManager.GetString("format_exception_argument_empty_string", resourceCulture);
             }
         }
+        
+        public static string field_name_a_ciclo_di_compressione_con_motore_elettrico {
+            get {
+                return ResourceManager.GetString("field_name_a_ciclo_di_compressione_con_motore_elettrico", resourceCulture);
+            }
+        }
+        
+        public static string field_name_a_ciclo_di_compressione_con_motore_endotermico {
+            get {
+                return ResourceManager.GetString("field_name_a_ciclo_di_compressione_con_motore_endotermico", resourceCulture);
+            }
+        }
+        
+        public static string field_name_acquisti {
+            get {
+                return ResourceManager.GetString("field_name_acquisti", resourceCulture);
+            }
+        }
+        
+        public static string field_name_ad_assorbimento_a_fiamma_diretta {
+            get {
+                return ResourceManager.GetString("field_name_ad_assorbimento_a_fiamma_diretta", resourceCulture);
+            }
+        }
+        
+        public static string field_name_ad_assorbimento_per_recupero_calore {
+            get {
+                return ResourceManager.GetString("field_name_ad_assorbimento_per_recupero_calore", resourceCulture);
+            }
+        }
+        
+        public static string field_name_addolcimento {
+            get {
+                return ResourceManager.GetString("field_name_addolcimento", resourceCulture);
+            }
+        }
+        
+        public static string field_name_clima {
+            get {
+                return ResourceManager.GetString("field_name_clima", resourceCulture);
+            }
+        }
+        
+        public static string field_name_combustibile {
+            get {
+                return ResourceManager.GetString("field_name_combustibile", resourceCulture);
+            }
+        }
+        
+        public static string field_name_contabilizzato {
+            get {
+                return ResourceManager.GetString("field_name_contabilizzato", resourceCulture);
+            }
+        }
+        
+        public static string field_name_firma {
+            get {
+                return ResourceManager.GetString("field_name_firma", resourceCulture);
+            }
+        }
+        
+        public static string field_name_ibrido {
+            get {
+                return ResourceManager.GetString("field_name_ibrido", resourceCulture);
+            }
+        }
+        
+        public static string field_name_impianto_generico {
+            get {
+                return ResourceManager.GetString("field_name_impianto_generico", resourceCulture);
+            }
+        }
+        
+        public static string field_name_particolato_primario {
+            get {
+                return ResourceManager.GetString("field_name_particolato_primario", resourceCulture);
+            }
+        }
+        
+        public static string field_name_quantita_carico {
+            get {
+                return ResourceManager.GetString("field_name_quantita_carico", resourceCulture);
+            }
+        }
+        
+        public static string field_name_scambiatori {
+            get {
+                return ResourceManager.GetString("field_name_scambiatori", resourceCulture);
+            }
+        }
+        
+        public static string field_name_termico_biomassa {
+            get {
+                return ResourceManager.GetString("field_name_termico_biomassa", resourceCulture);
+            }
+        }
+        
+        public static string field_name_termico_collettato {
+            get {
+                return ResourceManager.GetString("field_name_termico_collettato", resourceCulture);
+            }
+        }
+        
+        public static string field_name_termico_modulare {
+            get {
+                return ResourceManager.GetString("field_name_termico_modulare", resourceCulture);
+            }
+        }
+        
+        public static string field_name_termico_singolo {
+            get {
+                return ResourceManager.GetString("field_name_termico_singolo", resourceCulture);
+            }
+        }
     }
 }

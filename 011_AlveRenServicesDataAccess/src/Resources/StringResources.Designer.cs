@@ -165,7 +165,7 @@ namespace AlveRen.Services.DataAccess.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Il testo &apos;{0}&apos; non può essere vuoto..
+        ///   Looks up a localized string similar to Il campo &apos;{0}&apos; deve essere maggiore o uguale a &apos;{1}&apos;..
         /// </summary>
         public static string format_validation_error_value_must_be_greater_than_or_equal_to {
             get {

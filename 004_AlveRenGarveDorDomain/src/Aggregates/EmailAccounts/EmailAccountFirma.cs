@@ -26,7 +26,7 @@ namespace AlveRen.GarveDor.Domain.Aggregates.EmailAccounts
     /// <summary>
     /// The Display resource key keeps the same spelling as the property name.
     /// </summary>
-    [Display(Name = "field_name_parrtita_iva", ResourceType = typeof(StringResources))]
+    [Display(Name = "field_name_partita_iva", ResourceType = typeof(StringResources))]
     public string ParrtitaIva { get; set; }
 
     [Display(Name = "field_name_testo_messaggio", ResourceType = typeof(StringResources))]

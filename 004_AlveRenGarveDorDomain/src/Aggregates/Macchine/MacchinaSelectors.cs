@@ -80,7 +80,7 @@ namespace AlveRen.GarveDor.Domain.Aggregates.Macchine
           display = ClimaTipoGruppo_Display(tipoGruppo);
           break;
 
-        case (byte)MacchinaTipoValues.Scambiatore:
+        case (byte)MacchinaTipoValues.Scambiatori:
           display = ScambiatoreTipoGruppo_Display(tipoGruppo);
           break;
 

@@ -21,7 +21,7 @@ namespace AlveRen.GarveDor.Domain.Aggregates.RapportiControllo
 		public double? LetturaIniziale { get; set; }
 		[Display(Name = "field_name_lettura_finale", ResourceType = typeof(StringResources))]
 		public double? LetturaFinale { get; set; }
-		[Display(Name = "field_name_Consumo", ResourceType = typeof(StringResources))]
+		[Display(Name = "field_name_consumo", ResourceType = typeof(StringResources))]
 		public double? Consumo { get; set; }
 	}
 }

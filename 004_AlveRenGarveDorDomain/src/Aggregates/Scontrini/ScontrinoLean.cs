@@ -21,7 +21,7 @@ namespace AlveRen.GarveDor.Domain.Aggregates.Scontrini
         /// <summary>
         /// Intervento
         /// </summary>
-        [Display(Name = "field_name_intervento_id", ResourceType = typeof(StringResources))]
+        [Display(Name = "field_name_intervento_Id", ResourceType = typeof(StringResources))]
         public int? InterventoId { get; set; }
 
         /// <summary>

@@ -9,6 +9,8 @@ namespace AlveRen.Domain.SeedWork.DataQuerying.Paging.OffsetBased
         int Limit { get; }
     }
 
+    public interface IOffsetBasedSubsetResult<out TSource> : ISubsetResult<TSource>, IOffsetBasedSubsetRequest { }
+
     public static class OffsetBasedSubsetConstants
     {
         public static class Limit

@@ -14,6 +14,8 @@ namespace AlveRen.Domain.SeedWork.DataQuerying.Paging.PageBased
         int PageCount { get; }
     }
 
+    public interface IPageBasedSubsetResult<out TSource> : ISubsetResult<TSource>, IPageBasedSubsetResultMetadata { }
+
     public static class PageBasedSubsetConstants
     {
         public static class PageSize

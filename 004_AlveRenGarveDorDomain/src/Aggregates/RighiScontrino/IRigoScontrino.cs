@@ -1,0 +1,6 @@
+namespace AlveRen.GarveDor.Domain.Aggregates.RighiScontrino
+{
+    public interface IRigoScontrino : IRigoScontrinoLean
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AlveRen.GarveDor.Domain.Aggregates.Scontrini
+{
+    public interface IScontrino : IScontrinoLean
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AlveRen.GarveDor.Domain.Types.DocumentiCommerciali.DocumentiVendita
+{
+    public interface IDocumentoVenditaDatiIdentificativi : IDocumentoCommercialeDatiIdentificativi
+    {
+    }
+}
