@@ -19,4 +19,7 @@ public static class InterventiExtensions
             $"{intervento.AnagraficaCap} - " +
             $"{intervento.AnagraficaProvincia}";
     }
+
+    public static bool AreDifferent(this Interventi intervento, Interventi other)
+        => AlveRen.GarveDor.Domain.Helpers.ModelHelper.AreDifferent(intervento, other);
 }

@@ -52,5 +52,8 @@ namespace App.Garvedor.Domain
             // separator.
             return cliente.Rag_Soc + " - " + cliente.Indirizzo + (!string.IsNullOrEmpty(cliente.Numero) ? ", " + cliente.Numero : "") + " - " + cliente.Comune + " - " + cliente.Cap + " - " + cliente.Provincia;
         }
+
+        public static bool AreDifferent(this Rubrica cliente, Rubrica other)
+            => AlveRen.GarveDor.Domain.Helpers.ModelHelper.AreDifferent(cliente, other);
     }
 }

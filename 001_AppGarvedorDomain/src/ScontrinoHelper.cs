@@ -1,5 +1,4 @@
 using AlveRen.Parsing;
-using AlveRen.GarveDor.Domain.Entities;
 using AlveRen.GarveDor.Domain.Helpers;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
 using AlveRen.Domain.SeedWork.ValueOptions;
-using AlveRen.GarveDor.Domain.Entities;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using AlveRen.GarveDor.Domain.Entities;
 using System.Collections.Generic;
 using System.Linq;
 

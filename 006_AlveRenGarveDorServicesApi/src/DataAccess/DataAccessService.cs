@@ -14,7 +14,7 @@ using AlveRen.Domain.SeedWork.Forms;
 using FluentValidation;
 using CommunityToolkit.Diagnostics;
 
-public class DataAccessService<TEntity> : ReadOnlyDataAccessService<TEntity>, IDataAccessService<TEntity>
+public partial class DataAccessService<TEntity> : ReadOnlyDataAccessService<TEntity>, IDataAccessService<TEntity>
   where TEntity : class
 {
   #region Constructors

@@ -2,7 +2,6 @@ using System;
 using System.Net.Http;
 using System.Text.Json;
 using CommunityToolkit.Diagnostics;
-using AlveRen.Domain.SeedWork.Types.Reflection;
 using AlveRen.GarveDor.Services.Contracts;
 using AlveRen.GarveDor.Services.Dtos.Aggregates.Users;
 using LanguageExt;
@@ -63,7 +62,7 @@ namespace AlveRen.GarveDor.Services.Api.Services
             {
                 // Any failure, including an exception, is reported as false.
                 Uri uri = new Uri(string.Format("{0}/{1}", this.BaseUri.ToString().TrimEnd('/'), Routing.Endpoints.Authentication.RichiediAttivazione));
-                if (this.HttpClient.PostAsync(uri, this.GetRequestContentJson<LoginRequest>(this.LoginRequest)).Result.IsSuccessStatusCode)
+                if (this.HttpClient.PostAsync(uri, this.GetRequestContentJson<LoginRequest>(request)).Result.IsSuccessStatusCode)
                 {
                     flag = true;
                 }

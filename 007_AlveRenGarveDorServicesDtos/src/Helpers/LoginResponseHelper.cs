@@ -1,6 +1,7 @@
 using AlveRen.GarveDor.Domain.Aggregates.Users;
 using AlveRen.GarveDor.Services.Dtos.Aggregates.Users;
 using System;
+using Resources = AlveRen.GarveDor.Domain.Resources;
 
 namespace AlveRen.GarveDor.Services.Dtos.Helpers
 {
@@ -14,7 +15,7 @@ namespace AlveRen.GarveDor.Services.Dtos.Helpers
         /// </summary>
         public static bool IsAdmin(LoginResponseUser user)
         {
-            return user.TipoUtente == TipoUtenteValues.Admin;
+            return user.TipoUtente == TipoUtenteValues.Amministratore;
         }
 
         /// <summary>
@@ -36,14 +37,14 @@ namespace AlveRen.GarveDor.Services.Dtos.Helpers
                 case "NotaCliente":
                 case "RecapitoCliente":
                 case "RecapitoFornitore":
-                    // Write actions test ReadWrite and Read tests Read; HasFlag needs every bit of
+                    // Write actions test Scrittura and Read tests Lettura; HasFlag needs every bit of
                     // the tested value set, so the outcome depends on how those two values are
                     // defined in PermessiFlags.
                     var anagraficaFlags = user.Permessi.Anagrafica;
                     return actionName switch
                     {
-                        "Read" => anagraficaFlags.HasFlag(PermessiFlags.Read),
-                        "Create" or "Edit" or "Delete" => anagraficaFlags.HasFlag(PermessiFlags.ReadWrite),
+                        "Read" => anagraficaFlags.HasFlag(PermessiFlags.Lettura),
+                        "Create" or "Edit" or "Delete" => anagraficaFlags.HasFlag(PermessiFlags.Scrittura),
                         _ => false
                     };
 
@@ -60,8 +61,8 @@ namespace AlveRen.GarveDor.Services.Dtos.Helpers
                     var documentiFlags = user.Permessi.Documenti;
                     return actionName switch
                     {
-                        "Read" => documentiFlags.HasFlag(PermessiFlags.Read),
-                        "Create" or "Edit" or "Delete" => documentiFlags.HasFlag(PermessiFlags.ReadWrite),
+                        "Read" => documentiFlags.HasFlag(PermessiFlags.Lettura),
+                        "Create" or "Edit" or "Delete" => documentiFlags.HasFlag(PermessiFlags.Scrittura),
                         _ => false
                     };
 
@@ -80,12 +81,12 @@ namespace AlveRen.GarveDor.Services.Dtos.Helpers
                 case "TipoMovimento":
                 case "TipoPagamento":
                 case "Zona":
-                    // Configuration records need both the admin user type and ReadWrite, even just
+                    // Configuration records need both the admin user type and Scrittura, even just
                     // to read them.
                     var configurazioniFlags = user.Permessi.Configurazioni;
                     return actionName switch
                     {
-                        "Read" or "Create" or "Edit" or "Delete" => IsAdmin(user) && configurazioniFlags.HasFlag(PermessiFlags.ReadWrite),
+                        "Read" or "Create" or "Edit" or "Delete" => IsAdmin(user) && configurazioniFlags.HasFlag(PermessiFlags.Scrittura),
                         _ => false
                     };
 
@@ -93,8 +94,8 @@ namespace AlveRen.GarveDor.Services.Dtos.Helpers
                     var agendaFlags = user.Permessi.Agenda;
                     return actionName switch
                     {
-                        "Read" => agendaFlags.HasFlag(PermessiFlags.Read),
-                        "Create" or "Edit" or "Delete" => agendaFlags.HasFlag(PermessiFlags.ReadWrite),
+                        "Read" => agendaFlags.HasFlag(PermessiFlags.Lettura),
+                        "Create" or "Edit" or "Delete" => agendaFlags.HasFlag(PermessiFlags.Scrittura),
                         _ => false
                     };
 
@@ -121,8 +122,8 @@ namespace AlveRen.GarveDor.Services.Dtos.Helpers
                     var fattureFlags = user.Permessi.Fatture;
                     return actionName switch
                     {
-                        "Read" => fattureFlags.HasFlag(PermessiFlags.Read),
-                        "Create" or "Edit" or "Delete" => fattureFlags.HasFlag(PermessiFlags.ReadWrite),
+                        "Read" => fattureFlags.HasFlag(PermessiFlags.Lettura),
+                        "Create" or "Edit" or "Delete" => fattureFlags.HasFlag(PermessiFlags.Scrittura),
                         _ => false
                     };
 
@@ -142,8 +143,8 @@ namespace AlveRen.GarveDor.Services.Dtos.Helpers
                     var magazzinoFlags = user.Permessi.Magazzino;
                     return actionName switch
                     {
-                        "Read" => magazzinoFlags.HasFlag(PermessiFlags.Read),
-                        "Create" or "Edit" or "Delete" => magazzinoFlags.HasFlag(PermessiFlags.ReadWrite),
+                        "Read" => magazzinoFlags.HasFlag(PermessiFlags.Lettura),
+                        "Create" or "Edit" or "Delete" => magazzinoFlags.HasFlag(PermessiFlags.Scrittura),
                         _ => false
                     };
 
@@ -151,8 +152,8 @@ namespace AlveRen.GarveDor.Services.Dtos.Helpers
                     var cantieriFlags = user.Permessi.Cantieri;
                     return actionName switch
                     {
-                        "Read" => cantieriFlags.HasFlag(PermessiFlags.Read),
-                        "Create" or "Edit" or "Delete" => cantieriFlags.HasFlag(PermessiFlags.ReadWrite),
+                        "Read" => cantieriFlags.HasFlag(PermessiFlags.Lettura),
+                        "Create" or "Edit" or "Delete" => cantieriFlags.HasFlag(PermessiFlags.Scrittura),
                         _ => false
                     };
 
@@ -176,8 +177,8 @@ namespace AlveRen.GarveDor.Services.Dtos.Helpers
                     var assistenzeFlags = user.Permessi.Assistenze;
                     return actionName switch
                     {
-                        "Read" => assistenzeFlags.HasFlag(PermessiFlags.Read),
-                        "Create" or "Edit" or "Delete" => assistenzeFlags.HasFlag(PermessiFlags.ReadWrite),
+                        "Read" => assistenzeFlags.HasFlag(PermessiFlags.Lettura),
+                        "Create" or "Edit" or "Delete" => assistenzeFlags.HasFlag(PermessiFlags.Scrittura),
                         _ => false
                     };
 
@@ -188,10 +189,10 @@ namespace AlveRen.GarveDor.Services.Dtos.Helpers
                     switch (actionName)
                     {
                         case "Read":
-                            return user.Permessi.Assistenze.HasFlag(PermessiFlags.Read) || user.Permessi.Interventi.HasFlag(PermessiFlags.Read);
+                            return user.Permessi.Assistenze.HasFlag(PermessiFlags.Lettura) || user.Permessi.Interventi.HasFlag(PermessiFlags.Lettura);
 
                         case "Create" or "Edit" or "Delete":
-                            return user.Permessi.Assistenze.HasFlag(PermessiFlags.ReadWrite) || user.Permessi.Interventi.HasFlag(PermessiFlags.ReadWrite);
+                            return user.Permessi.Assistenze.HasFlag(PermessiFlags.Scrittura) || user.Permessi.Interventi.HasFlag(PermessiFlags.Scrittura);
 
                         default:
                             return false;
@@ -206,8 +207,8 @@ namespace AlveRen.GarveDor.Services.Dtos.Helpers
                     var interventiFlags = user.Permessi.Interventi;
                     return actionName switch
                     {
-                        "Read" => interventiFlags.HasFlag(PermessiFlags.Read),
-                        "Create" or "Edit" or "Delete" => interventiFlags.HasFlag(PermessiFlags.ReadWrite),
+                        "Read" => interventiFlags.HasFlag(PermessiFlags.Lettura),
+                        "Create" or "Edit" or "Delete" => interventiFlags.HasFlag(PermessiFlags.Scrittura),
                         _ => false
                     };
 
@@ -216,7 +217,7 @@ namespace AlveRen.GarveDor.Services.Dtos.Helpers
                     var interventiFlags2 = user.Permessi.Interventi;
                     return actionName switch
                     {
-                        "Read" => interventiFlags2.HasFlag(PermessiFlags.Read),
+                        "Read" => interventiFlags2.HasFlag(PermessiFlags.Lettura),
                         _ => false
                     };
                 // Granted through either Interventi or Fatture, checked per action.
@@ -225,10 +226,10 @@ namespace AlveRen.GarveDor.Services.Dtos.Helpers
                     switch (actionName)
                     {
                         case "Read":
-                            return user.Permessi.Interventi.HasFlag(PermessiFlags.Read) || user.Permessi.Fatture.HasFlag(PermessiFlags.Read);
+                            return user.Permessi.Interventi.HasFlag(PermessiFlags.Lettura) || user.Permessi.Fatture.HasFlag(PermessiFlags.Lettura);
 
                         case "Create" or "Edit" or "Delete":
-                            return user.Permessi.Interventi.HasFlag(PermessiFlags.ReadWrite) || user.Permessi.Fatture.HasFlag(PermessiFlags.ReadWrite);
+                            return user.Permessi.Interventi.HasFlag(PermessiFlags.Scrittura) || user.Permessi.Fatture.HasFlag(PermessiFlags.Scrittura);
 
                         default:
                             return false;
@@ -241,10 +242,10 @@ namespace AlveRen.GarveDor.Services.Dtos.Helpers
                     switch (actionName)
                     {
                         case "Read":
-                            return user.Permessi.Interventi.HasFlag(PermessiFlags.Read) || user.Permessi.Fatture.HasFlag(PermessiFlags.Read);
+                            return user.Permessi.Interventi.HasFlag(PermessiFlags.Lettura) || user.Permessi.Fatture.HasFlag(PermessiFlags.Lettura);
 
                         case "Create" or "Edit" or "Delete":
-                            return IsAdmin(user) && configurazioniFlags2.HasFlag(PermessiFlags.ReadWrite);
+                            return IsAdmin(user) && configurazioniFlags2.HasFlag(PermessiFlags.Scrittura);
 
                         default:
                             return false;
@@ -255,10 +256,10 @@ namespace AlveRen.GarveDor.Services.Dtos.Helpers
                     switch (actionName)
                     {
                         case "Read":
-                            return user.Permessi.Interventi.HasFlag(PermessiFlags.Read) || user.Permessi.Fatture.HasFlag(PermessiFlags.Read);
+                            return user.Permessi.Interventi.HasFlag(PermessiFlags.Lettura) || user.Permessi.Fatture.HasFlag(PermessiFlags.Lettura);
 
                         case "Create" or "Edit" or "Delete":
-                            return IsAdmin(user) && configurazioniFlags3.HasFlag(PermessiFlags.ReadWrite);
+                            return IsAdmin(user) && configurazioniFlags3.HasFlag(PermessiFlags.Scrittura);
 
                         default:
                             return false;
@@ -274,8 +275,8 @@ namespace AlveRen.GarveDor.Services.Dtos.Helpers
                     var contailitaFlags = user.Permessi.Contabilita;
                     return actionName switch
                     {
-                        "Read" => contailitaFlags.HasFlag(PermessiFlags.Read),
-                        "Create" or "Edit" or "Delete" => contailitaFlags.HasFlag(PermessiFlags.ReadWrite),
+                        "Read" => contailitaFlags.HasFlag(PermessiFlags.Lettura),
+                        "Create" or "Edit" or "Delete" => contailitaFlags.HasFlag(PermessiFlags.Scrittura),
                         _ => false
                     };
             }

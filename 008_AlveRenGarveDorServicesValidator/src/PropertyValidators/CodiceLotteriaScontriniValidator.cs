@@ -15,7 +15,7 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
         /// Паттерн RegEx проверки
         /// </summary>
         /// <example><![CDATA[HA89K23B]]></example>
-        public const string RegExPattern = "[[a-zA-Z0-9]{8}";
+        public const string RegExPattern = "[a-zA-Z0-9]{8}";
 
         /// <summary>
         /// Конструктор

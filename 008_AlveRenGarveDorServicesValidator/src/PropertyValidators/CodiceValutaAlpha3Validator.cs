@@ -11,7 +11,7 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
     public class CodiceValutaAlpha3Validator<T> : PropertyValidator<T, string>
     {
         /// <summary>Паттерн RegEx проверки</summary>
-        public const string RegExPattern = "[A-Z]{2}";
+        public const string RegExPattern = "[A-Z]{3}";
 
         /// <summary>Конструктор</summary>
         public CodiceValutaAlpha3Validator()

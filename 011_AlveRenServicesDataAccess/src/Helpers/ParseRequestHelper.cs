@@ -1,4 +1,3 @@
-using AlveRen.Domain.SeedWork.Validation;
 using AlveRen.ReflectionHelpers;
 using AlveRen.Services.DataAccess.Resources;
 using FluentValidation;

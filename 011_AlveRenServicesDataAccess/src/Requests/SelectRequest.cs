@@ -13,7 +13,7 @@ namespace AlveRen.Services.DataAccess.Requests
     /// Projection request that keeps the select both as text and as an expression tree, whichever
     /// constructor was used.
     /// </summary>
-    public class SelectRequest<TSource, TResult> : GetRequest<TSource>, IHasSelect<TSource, TResult>
+    public class SelectRequest<TSource, TResult> : GetRequest<TSource>, ISelectRequest<TSource, TResult>
     {
         private string select;
         private Expression<Func<TSource, TResult>> selectExpression;

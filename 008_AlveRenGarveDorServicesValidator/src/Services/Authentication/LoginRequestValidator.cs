@@ -1,6 +1,6 @@
 using FluentValidation;
 using AlveRen.GarveDor.Services.Dtos.Aggregates.Users;
-using AlveRen.GarveDor.Services.Validators.Resources;
+using AlveRen.Domain.SeedWork.Resources;
 using AlveRen.ReflectionHelpers;
 
 namespace AlveRen.GarveDor.Services.Validators.Services.Authentication

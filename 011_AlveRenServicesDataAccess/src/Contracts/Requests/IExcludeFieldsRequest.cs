@@ -1,5 +1,4 @@
 using AlveRen.Domain.SeedWork.Forms;
-using AlveRen.Domain.SeedWork.Validation;
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;

@@ -1,4 +1,3 @@
-using AlveRen.Domain.SeedWork.DataQuerying.Relation;
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;

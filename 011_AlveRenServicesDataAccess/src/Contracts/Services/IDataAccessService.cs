@@ -1,6 +1,4 @@
 using AlveRen.Domain.SeedWork.Forms;
-using AlveRen.Domain.SeedWork.RecordFieldOptions.RecordFieldDataOption;
-using AlveRen.Domain.SeedWork.Validation;
 using AlveRen.Services.DataAccess.Contracts.Requests;
 using LanguageExt.Common;
 using System.Collections.Generic;

@@ -1,7 +1,5 @@
 using AlveRen.Domain.SeedWork.DataQuerying.Paging.OffsetBased;
 using AlveRen.Domain.SeedWork.DataQuerying.Paging.PageBased;
-using AlveRen.Domain.SeedWork.RecordFieldOptions.RecordFieldDataOption;
-using AlveRen.Domain.SeedWork.Validation;
 using AlveRen.Services.DataAccess.Contracts.Requests;
 using FluentValidation.Results;
 using LanguageExt.Common;

@@ -1,0 +1,6 @@
+namespace AlveRen.Services.DataAccess.Contracts.Requests
+{
+    public interface IGetByPrimaryKeyRequest<TSource> : IPrimaryKeyValuesRequest<TSource>, IIncludeFieldsRequest<TSource>
+    {
+    }
+}
