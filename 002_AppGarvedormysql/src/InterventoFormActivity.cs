@@ -584,7 +584,7 @@ namespace App.Garvedor.mysql
             // This maps the collection type to the receipt's payment code: credit card→2, cash→1,
             // cheque→3. Anything else, including "nothing", becomes 1. These codes differ from the
             // InterventoTipoIncassoValues numbering.
-            scontrino.TipoPagamento = tipoIncassoId == InterventoTipoIncassoValues.CartaCredito ? 2 : tipoIncassoId == InterventoTipoIncassoValues.Contanti ? 1 : tipoIncassoId == InterventoTipoIncassoValues.Assegno ? 3 : 1;
+            scontrino.TipoPagamento = tipoIncassoId == InterventoTipoIncassoValues.Pos ? 2 : tipoIncassoId == InterventoTipoIncassoValues.Contanti ? 1 : tipoIncassoId == InterventoTipoIncassoValues.Assegno ? 3 : 1;
             var id = new LeggiScontrini().Insert(scontrino);
             if (id == 0)
             {

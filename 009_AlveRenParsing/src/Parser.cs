@@ -26,7 +26,7 @@ public static class Parser {
     /// ParseNullableByte when the caller must tell them apart.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static byte ParseByte(string s, byte defalutValue = default) {
+    public static byte ParseByte(this string s, byte defalutValue = default) {
         return byte.TryParse(s, out var ret) ? ret : defalutValue;
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -133,7 +133,7 @@ public static class Parser {
     }
     
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static int ParseInt32(string s, int defalutValue = default) {
+    public static int ParseInt32(this string s, int defalutValue = default) {
         // "2147483648" overflows int and returns the fallback; it is not clamped or wrapped.
         return int.TryParse(s, out var ret) ? ret : defalutValue;
     }
@@ -185,7 +185,7 @@ public static class Parser {
     }
     
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static byte? ParseNullableByte(string s, byte? defalutValue = default) {
+    public static byte? ParseNullableByte(this string s, byte? defalutValue = default) {
         return byte.TryParse(s, out var ret) ? ret : defalutValue;
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -203,7 +203,7 @@ public static class Parser {
     }
     
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static DateTime? ParseNullableDateTime(string s, DateTime? defalutValue = default) {
+    public static DateTime? ParseNullableDateTime(this string s, DateTime? defalutValue = default) {
         return DateTime.TryParse(s, out var ret) ? ret : defalutValue;
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -224,6 +224,13 @@ public static class Parser {
     public static DateTime? ParseNullableDateTime(string s, [NotNullWhen(true)] string? format, IFormatProvider provider, DateTimeStyles styles, DateTime? defalutValue = default) {
         // A null format always fails, so this returns the fallback, which is null by default.
         return DateTime.TryParseExact(s, format, provider, styles, out var ret) ? ret : defalutValue;
+    }
+    /// <summary>
+    /// Exact format with no styles; a null provider means the current culture.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static DateTime? ParseNullableDateTime(this string s, [NotNullWhen(true)] string? format, IFormatProvider? provider = null) {
+        return DateTime.TryParseExact(s, format, provider, DateTimeStyles.None, out var ret) ? ret : null;
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static DateTime? ParseNullableDateTime(ReadOnlySpan<char> s, [NotNullWhen(true)] string? format, IFormatProvider provider, DateTimeStyles styles, DateTime? defalutValue = default) {

@@ -35,7 +35,7 @@ namespace AlveRen.GarveDor.Domain.Helpers
             return result;
         }
 
-        public static bool IsBase64Encoded(string s)
+        public static bool IsBase64Encoded(this string s)
         {
             // Only a shape check: length a multiple of four and the Base64 alphabet with trailing
             // padding. It does not prove the payload decodes to valid UTF-8.

@@ -105,9 +105,9 @@ namespace AlveRen.GarveDor.Domain.Helpers
             // quantities under 1 are therefore ignored.
             quantita = quantita < 1 ? 1 : quantita;
 
-            // The discount factor is multiplied here, not divided out. For example, 122 / 1 x
-            // (100/122) x 0.9 = 90.
-            double pu = totale / quantita * i * p;
+            // The discount factor is divided out, so this undoes CalcolaPrezzo. For example,
+            // 109.8 / 1 x (100/122) / 0.9 = 100.
+            double pu = totale / quantita * i / p;
             if (!round)
                 return pu;
 

@@ -27,7 +27,7 @@ namespace AlveRen.GarveDor.Domain.Helpers
             return result;
         }
 
-        public static string FormatDate(DateTime? date, string format = null, string defaultValue = "")
+        public static string FormatDate(this DateTime? date, string format = null, string defaultValue = "")
         {
             if (!date.HasValue)
                 return defaultValue;
@@ -94,7 +94,7 @@ namespace AlveRen.GarveDor.Domain.Helpers
             return string.Format(nfi, "{0:N}", number);
         }
 
-        public static string FormatDouble(double? number)
+        public static string FormatDouble(this double? number)
         {
             return string.Format(
                 new NumberFormatInfo()

@@ -12,7 +12,7 @@ namespace AlveRen.GarveDor.Domain.Helpers
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        public static string CorreggiFormatoData(string value)
+        public static string CorreggiFormatoData(this string value)
         {
             // An input already in dd/MM/yyyy is returned unchanged. A full dd/MM/yyyy HH:mm:ss
             // value has its time removed. Anything else gives "".
@@ -53,7 +53,7 @@ namespace AlveRen.GarveDor.Domain.Helpers
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        public static string CorreggiFormatoOra(string value)
+        public static string CorreggiFormatoOra(this string value)
         {
             if (!string.IsNullOrEmpty(value))
             {
@@ -153,7 +153,7 @@ namespace AlveRen.GarveDor.Domain.Helpers
                 );
         }
 
-        public static bool IsTime(string str)
+        public static bool IsTime(this string str)
         {
             // Exactly two-digit hours and minutes, so "9:30" fails.
             return
@@ -169,7 +169,7 @@ namespace AlveRen.GarveDor.Domain.Helpers
 
         #region ### PARSING DATE E ORE
 
-        public static bool ParseBoolOrDefault(string str, bool defalutValue = false)
+        public static bool ParseBoolOrDefault(this string str, bool defalutValue = false)
         {
             if (bool.TryParse(str, out bool r))
             {
@@ -184,7 +184,7 @@ namespace AlveRen.GarveDor.Domain.Helpers
         /// <summary>
         /// The default is DateTime.MinValue, which FormatDate renders as the empty default.
         /// </summary>
-        public static DateTime ParseDateOrDefault(string str, DateTime defalutValue = new DateTime())
+        public static DateTime ParseDateOrDefault(this string str, DateTime defalutValue = new DateTime())
         {
             if (
                 DateTime.TryParseExact(
@@ -247,7 +247,7 @@ namespace AlveRen.GarveDor.Domain.Helpers
         /// <summary>
         /// A comma is the decimal separator. "1.5" fails here and returns the default.
         /// </summary>
-        public static double ParseDoubleOrDefault(string str, double defalutValue = 0)
+        public static double ParseDoubleOrDefault(this string str, double defalutValue = 0)
         {
             if (
                 double.TryParse(
@@ -266,7 +266,7 @@ namespace AlveRen.GarveDor.Domain.Helpers
             }
         }
 
-        public static double? ParseNullableDoubleOrDefault(string str, double? defalutValue = null)
+        public static double? ParseNullableDoubleOrDefault(this string str, double? defalutValue = null)
         {
             if (
                 double.TryParse(
@@ -326,7 +326,7 @@ namespace AlveRen.GarveDor.Domain.Helpers
         /// <summary>
         /// The same hh\:mm rule as IsTime: hours must be 00 to 23.
         /// </summary>
-        public static TimeSpan ParseTimeSpanOrDefault(string str, TimeSpan defalutValue = new TimeSpan())
+        public static TimeSpan ParseTimeSpanOrDefault(this string str, TimeSpan defalutValue = new TimeSpan())
         {
             if (
                 TimeSpan.TryParseExact(

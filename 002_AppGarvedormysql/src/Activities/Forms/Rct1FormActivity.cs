@@ -224,18 +224,18 @@ namespace App.Garvedor.mysql.Activities.Forms
         protected const int RispettaRendimentoMinimoDiLeggeDefault = 0;
 
         /// <summary>
-        /// Undefined maps to the empty button, so a group with no selection reads back as
-        /// Undefined. GetViewDataTabApparecchio then stores it as both flags "False".
+        /// Vuoto maps to the empty button, so a group with no selection reads back as
+        /// Vuoto. GetViewDataTabApparecchio then stores it as both flags "False".
         /// </summary>
         protected static Dictionary<ModalitaEvacuazioneFumiValues, int> ModalitaEvacuazioneFumiValueToRadioIdMap = new()
         {
-            { ModalitaEvacuazioneFumiValues.Natural, Resource.Id.rctTiraggioNaturale },
-            { ModalitaEvacuazioneFumiValues.Forced, Resource.Id.rctTiraggioForzato },
+            { ModalitaEvacuazioneFumiValues.Naturale, Resource.Id.rctTiraggioNaturale },
+            { ModalitaEvacuazioneFumiValues.Forzata, Resource.Id.rctTiraggioForzato },
 
-            { ModalitaEvacuazioneFumiValues.Undefined, Resource.Id.rctTiraggioVuoto }
+            { ModalitaEvacuazioneFumiValues.Vuoto, Resource.Id.rctTiraggioVuoto }
         };
 
-        protected const ModalitaEvacuazioneFumiValues ModalitaEvacuazioneFumiValueDefault = ModalitaEvacuazioneFumiValues.Undefined;
+        protected const ModalitaEvacuazioneFumiValues ModalitaEvacuazioneFumiValueDefault = ModalitaEvacuazioneFumiValues.Vuoto;
 
         /// <summary>
         /// Tab Documentazione
@@ -789,13 +789,13 @@ namespace App.Garvedor.mysql.Activities.Forms
             EditTextHelper.NumberDecimalEditTextSetText(fieldPotenzaTermicaFocolare, data.PotTerm ?? "");
 
             // Tiraggio
-            var evacuazioneFumiDefaultValue = ModalitaEvacuazioneFumiValues.Undefined;
+            var evacuazioneFumiDefaultValue = ModalitaEvacuazioneFumiValues.Vuoto;
             // Only the exact string "True" counts. If both flags are "True", natural draught wins.
-            // Any other value, including null, leaves Undefined.
+            // Any other value, including null, leaves Vuoto.
             if (data.tiraggioNat == "True")
-                evacuazioneFumiDefaultValue = ModalitaEvacuazioneFumiValues.Natural;
+                evacuazioneFumiDefaultValue = ModalitaEvacuazioneFumiValues.Naturale;
             else if (data.tiraggioFor == "True")
-                evacuazioneFumiDefaultValue = ModalitaEvacuazioneFumiValues.Forced;
+                evacuazioneFumiDefaultValue = ModalitaEvacuazioneFumiValues.Forzata;
 
             RadioGroupHelper.SetCheckedRadioButton(fieldTiraggio,
                 evacuazioneFumiDefaultValue,
@@ -818,12 +818,12 @@ namespace App.Garvedor.mysql.Activities.Forms
 
             var evacuazioneFumiDefaultValue = RadioGroupHelper.GetCheckedRadioButtonValue(fieldTiraggio,
                 ModalitaEvacuazioneFumiValueToRadioIdMap, ModalitaEvacuazioneFumiValueDefault);
-            if (evacuazioneFumiDefaultValue == ModalitaEvacuazioneFumiValues.Natural)
+            if (evacuazioneFumiDefaultValue == ModalitaEvacuazioneFumiValues.Naturale)
             {
                 viewData.tiraggioNat = "True";
                 viewData.tiraggioFor = "False";
             }
-            else if (evacuazioneFumiDefaultValue == ModalitaEvacuazioneFumiValues.Forced)
+            else if (evacuazioneFumiDefaultValue == ModalitaEvacuazioneFumiValues.Forzata)
             {
                 viewData.tiraggioNat = "False";
                 viewData.tiraggioFor = "True";

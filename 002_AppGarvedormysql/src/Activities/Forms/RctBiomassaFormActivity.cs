@@ -79,8 +79,8 @@ namespace App.Garvedor.mysql.Activities.Forms
 
         // Apparecchio
 
-        protected static Dictionary<ModalitaEvacuazioneFumiValues, int> ModalitaEvacuazioneFumiValueToRadioIdMap = new Dictionary<ModalitaEvacuazioneFumiValues, int>() { { ModalitaEvacuazioneFumiValues.TuboDiScarico, Resource.Id.FormRctBiomassaFie25TiraggioRbTuboDiScarico_ },{ ModalitaEvacuazioneFumiValues.AspirazioneForzata, Resource.Id.FormRctBiomassaFie25TiraggioRbAspirazioneForzata_ }, {ModalitaEvacuazioneFumiValues.None, Resource.Id.FormRctBiomassaFie25TiraggioRbVuoto_} };
-        protected const ModalitaEvacuazioneFumiValues ModalitaEvacuazioneFumiValueDefault = ModalitaEvacuazioneFumiValues.None;
+        protected static Dictionary<ModalitaEvacuazioneFumiValues, int> ModalitaEvacuazioneFumiValueToRadioIdMap = new Dictionary<ModalitaEvacuazioneFumiValues, int>() { { ModalitaEvacuazioneFumiValues.Naturale, Resource.Id.FormRctBiomassaFie25TiraggioRbTuboDiScarico_ },{ ModalitaEvacuazioneFumiValues.Forzata, Resource.Id.FormRctBiomassaFie25TiraggioRbAspirazioneForzata_ }, {ModalitaEvacuazioneFumiValues.Vuoto, Resource.Id.FormRctBiomassaFie25TiraggioRbVuoto_} };
+        protected const ModalitaEvacuazioneFumiValues ModalitaEvacuazioneFumiValueDefault = ModalitaEvacuazioneFumiValues.Vuoto;
         protected static Dictionary<bool , int> PlaccaCaminoValueToRadioIdMap = new Dictionary<bool , int>() { { true, Resource.Id.FormRctBiomassaFie25PlaccaCaminoRbSi_ }, {false, Resource.Id.FormRctBiomassaFie25PlaccaCaminoRbNo_} };
         protected const bool PlaccaCaminoValueDefault = false;
         protected static Dictionary<bool, int> MarcaturaCeeValueToRadioIdMap = new Dictionary<bool , int>() { {true, Resource.Id.FormRctBiomassaFie25MarcaturaCeeRbSi_ }, {false, Resource.Id.FormRctBiomassaFie25MarcaturaCeeRbNo_} };
@@ -328,13 +328,13 @@ namespace App.Garvedor.mysql.Activities.Forms
         fieldTecnologiaGeneratoreAltroDescrizione.Text = data.Desc_Dest ?? "";
         // tiraggioNat is checked first, so if both flags are "True", the discharge pipe wins. A
         // flag counts only when it is exactly "True", so any other text, null included, falls
-        // through to None.
-        var modalitaEvacuazioneFumiValue = ModalitaEvacuazioneFumiValues.None;
+        // through to Vuoto.
+        var modalitaEvacuazioneFumiValue = ModalitaEvacuazioneFumiValues.Vuoto;
             // The comparison is an exact, case-sensitive string equality, so "true" or "TRUE" do
             // not count as set.
-            if (data.tiraggioNat == "True") modalitaEvacuazioneFumiValue = ModalitaEvacuazioneFumiValues.TuboDiScarico;
-            else if (data.tiraggioFor == "True") modalitaEvacuazioneFumiValue = ModalitaEvacuazioneFumiValues.AspirazioneForzata;
-            RadioGroupHelper.SetCheckedRadioButton(fieldTiraggio, modalitaEvacuazioneFumiValue, ModalitaEvacuazioneFumiValueToRadioIdMap, ModalitaEvacuazioneFumiValues.None);
+            if (data.tiraggioNat == "True") modalitaEvacuazioneFumiValue = ModalitaEvacuazioneFumiValues.Naturale;
+            else if (data.tiraggioFor == "True") modalitaEvacuazioneFumiValue = ModalitaEvacuazioneFumiValues.Forzata;
+            RadioGroupHelper.SetCheckedRadioButton(fieldTiraggio, modalitaEvacuazioneFumiValue, ModalitaEvacuazioneFumiValueToRadioIdMap, ModalitaEvacuazioneFumiValues.Vuoto);
         // The chimney plate is stored in FunzionamentoStagno and the CE marking in tipo_B, each as
         // the text "True"/"False". Any other stored value selects No.
         RadioGroupHelper.SetCheckedRadioButton(fieldPlaccaCamino, data.FunzionamentoStagno == "True", PlaccaCaminoValueToRadioIdMap, false);
@@ -409,13 +409,13 @@ namespace App.Garvedor.mysql.Activities.Forms
             viewData.GruppoTermicoGT = SpinnerKvpAdapterHelper.GetSelectedKey(fieldGruppoTermicoTipo, new KeyValuePair<string, string>());
             // The three-way choice is written back as two flags, and both are always written. At
             // most one of them is "True", so a record saved here never has both set.
-            var modalitaEvacuazioneFumiValue = RadioGroupHelper.GetCheckedRadioButtonValue(fieldTiraggio, ModalitaEvacuazioneFumiValueToRadioIdMap, ModalitaEvacuazioneFumiValues.None);
-        if (modalitaEvacuazioneFumiValue == ModalitaEvacuazioneFumiValues.TuboDiScarico)
+            var modalitaEvacuazioneFumiValue = RadioGroupHelper.GetCheckedRadioButtonValue(fieldTiraggio, ModalitaEvacuazioneFumiValueToRadioIdMap, ModalitaEvacuazioneFumiValues.Vuoto);
+        if (modalitaEvacuazioneFumiValue == ModalitaEvacuazioneFumiValues.Naturale)
             {
                 viewData.tiraggioNat = "True";
                 viewData.tiraggioFor = "False";
             }
-        else if (modalitaEvacuazioneFumiValue == ModalitaEvacuazioneFumiValues.AspirazioneForzata)
+        else if (modalitaEvacuazioneFumiValue == ModalitaEvacuazioneFumiValues.Forzata)
             {
                 viewData.tiraggioNat = "False";
                 viewData.tiraggioFor = "True";

@@ -1479,18 +1479,18 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Interventi {
 					if (tecnologiaGeneratoreInt == 7) {
 						// An unknown code gives an empty string rather than an error.
 						tipologiaText = condensazione switch {
-							(int)(AlveRen.GarveDor.Domain.Aggregates.Macchine.BiomassaTecnologiaGeneratoreValues.NotSet) => ReflectionHelpers.ReflectionHelper.DataAnnotations.GetEnumDisplayName(AlveRen.GarveDor.Domain.Aggregates.Macchine.BiomassaTecnologiaGeneratoreValues.NotSet),
+							(int)(AlveRen.GarveDor.Domain.Aggregates.Macchine.BiomassaTecnologiaGeneratoreValues.Condensazione) => ReflectionHelpers.ReflectionHelper.DataAnnotations.GetEnumDisplayName(AlveRen.GarveDor.Domain.Aggregates.Macchine.BiomassaTecnologiaGeneratoreValues.Condensazione),
 							(int)(AlveRen.GarveDor.Domain.Aggregates.Macchine.BiomassaTecnologiaGeneratoreValues.Tradizionale) => ReflectionHelpers.ReflectionHelper.DataAnnotations.GetEnumDisplayName(AlveRen.GarveDor.Domain.Aggregates.Macchine.BiomassaTecnologiaGeneratoreValues.Tradizionale),
-							(int)(AlveRen.GarveDor.Domain.Aggregates.Macchine.BiomassaTecnologiaGeneratoreValues.PelletStufa) => ReflectionHelpers.ReflectionHelper.DataAnnotations.GetEnumDisplayName(AlveRen.GarveDor.Domain.Aggregates.Macchine.BiomassaTecnologiaGeneratoreValues.PelletStufa),
+							(int)(AlveRen.GarveDor.Domain.Aggregates.Macchine.BiomassaTecnologiaGeneratoreValues.Altro) => ReflectionHelpers.ReflectionHelper.DataAnnotations.GetEnumDisplayName(AlveRen.GarveDor.Domain.Aggregates.Macchine.BiomassaTecnologiaGeneratoreValues.Altro),
 							_ => ""
 						};
 					}
 					else {
 						tipologiaText = condensazione switch {
-							(int)(AlveRen.GarveDor.Domain.Aggregates.Macchine.TermicoTecnologiaGeneratoreValues.NotSet) => ReflectionHelpers.ReflectionHelper.DataAnnotations.GetEnumDisplayName(AlveRen.GarveDor.Domain.Aggregates.Macchine.TermicoTecnologiaGeneratoreValues.NotSet),
+							(int)(AlveRen.GarveDor.Domain.Aggregates.Macchine.TermicoTecnologiaGeneratoreValues.CameraStagna) => ReflectionHelpers.ReflectionHelper.DataAnnotations.GetEnumDisplayName(AlveRen.GarveDor.Domain.Aggregates.Macchine.TermicoTecnologiaGeneratoreValues.CameraStagna),
 							(int)(AlveRen.GarveDor.Domain.Aggregates.Macchine.TermicoTecnologiaGeneratoreValues.Condensazione) => ReflectionHelpers.ReflectionHelper.DataAnnotations.GetEnumDisplayName(AlveRen.GarveDor.Domain.Aggregates.Macchine.TermicoTecnologiaGeneratoreValues.Condensazione),
-							(int)(AlveRen.GarveDor.Domain.Aggregates.Macchine.TermicoTecnologiaGeneratoreValues.Tradizionale) => ReflectionHelpers.ReflectionHelper.DataAnnotations.GetEnumDisplayName(AlveRen.GarveDor.Domain.Aggregates.Macchine.TermicoTecnologiaGeneratoreValues.Tradizionale),
-							(int)(AlveRen.GarveDor.Domain.Aggregates.Macchine.TermicoTecnologiaGeneratoreValues.TradizionaleBassaTemperaturaBasamento) => ReflectionHelpers.ReflectionHelper.DataAnnotations.GetEnumDisplayName(AlveRen.GarveDor.Domain.Aggregates.Macchine.TermicoTecnologiaGeneratoreValues.TradizionaleBassaTemperaturaBasamento),
+							(int)(AlveRen.GarveDor.Domain.Aggregates.Macchine.TermicoTecnologiaGeneratoreValues.CameraAperta) => ReflectionHelpers.ReflectionHelper.DataAnnotations.GetEnumDisplayName(AlveRen.GarveDor.Domain.Aggregates.Macchine.TermicoTecnologiaGeneratoreValues.CameraAperta),
+							(int)(AlveRen.GarveDor.Domain.Aggregates.Macchine.TermicoTecnologiaGeneratoreValues.BassaTemperatura) => ReflectionHelpers.ReflectionHelper.DataAnnotations.GetEnumDisplayName(AlveRen.GarveDor.Domain.Aggregates.Macchine.TermicoTecnologiaGeneratoreValues.BassaTemperatura),
 							_ => ""
 						};
 					}

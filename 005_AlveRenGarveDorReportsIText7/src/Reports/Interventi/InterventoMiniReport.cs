@@ -473,13 +473,13 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Interventi
                     {
                         switch (condensazione)
                         {
-                            // The value -1 is mapped explicitly to NonDefinito. Codes that match
+                            // Each stored code shows its own display name. Codes that match
                             // no case leave the tipology empty.
-                            case -1:
-                                tipologiaMacchina = ReflectionHelper.DataAnnotations.GetEnumDisplayName(BiomassaTecnologiaGeneratoreValues.NonDefinito);
+                            case (int)BiomassaTecnologiaGeneratoreValues.Altro:
+                                tipologiaMacchina = ReflectionHelper.DataAnnotations.GetEnumDisplayName(BiomassaTecnologiaGeneratoreValues.Altro);
                                 break;
-                            case (int)BiomassaTecnologiaGeneratoreValues.Standard:
-                                tipologiaMacchina = ReflectionHelper.DataAnnotations.GetEnumDisplayName(BiomassaTecnologiaGeneratoreValues.Standard);
+                            case (int)BiomassaTecnologiaGeneratoreValues.Tradizionale:
+                                tipologiaMacchina = ReflectionHelper.DataAnnotations.GetEnumDisplayName(BiomassaTecnologiaGeneratoreValues.Tradizionale);
                                 break;
                             case (int)BiomassaTecnologiaGeneratoreValues.Condensazione:
                                 tipologiaMacchina = ReflectionHelper.DataAnnotations.GetEnumDisplayName(BiomassaTecnologiaGeneratoreValues.Condensazione);
@@ -493,14 +493,14 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Interventi
                     {
                         switch (condensazione)
                         {
-                            case -1:
-                                tipologiaMacchina = ReflectionHelper.DataAnnotations.GetEnumDisplayName(TermicoTecnologiaGeneratoreValues.NonDefinito);
+                            case (int)TermicoTecnologiaGeneratoreValues.BassaTemperatura:
+                                tipologiaMacchina = ReflectionHelper.DataAnnotations.GetEnumDisplayName(TermicoTecnologiaGeneratoreValues.BassaTemperatura);
                                 break;
-                            case (int)TermicoTecnologiaGeneratoreValues.NonCondensazione:
-                                tipologiaMacchina = ReflectionHelper.DataAnnotations.GetEnumDisplayName(TermicoTecnologiaGeneratoreValues.NonCondensazione);
+                            case (int)TermicoTecnologiaGeneratoreValues.CameraStagna:
+                                tipologiaMacchina = ReflectionHelper.DataAnnotations.GetEnumDisplayName(TermicoTecnologiaGeneratoreValues.CameraStagna);
                                 break;
-                            case (int)TermicoTecnologiaGeneratoreValues.Standard:
-                                tipologiaMacchina = ReflectionHelper.DataAnnotations.GetEnumDisplayName(TermicoTecnologiaGeneratoreValues.Standard);
+                            case (int)TermicoTecnologiaGeneratoreValues.CameraAperta:
+                                tipologiaMacchina = ReflectionHelper.DataAnnotations.GetEnumDisplayName(TermicoTecnologiaGeneratoreValues.CameraAperta);
                                 break;
                             case (int)TermicoTecnologiaGeneratoreValues.Condensazione:
                                 tipologiaMacchina = ReflectionHelper.DataAnnotations.GetEnumDisplayName(TermicoTecnologiaGeneratoreValues.Condensazione);
