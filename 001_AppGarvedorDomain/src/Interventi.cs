@@ -272,8 +272,8 @@ public class Interventi
     }
 
     /// <summary>
-    /// This body is identical to CalcolaTotaleRighiIvaInclusa, so it returns the gross line total,
-    /// including the net part, not the VAT amount alone.
+    /// The VAT part alone of the line items, after the discount: CalcolaTotaleRighiIvaInclusa
+    /// less CalcolaTotaleRighi.
     /// </summary>
     public static double CalcolaTotaleIvaRighi(
         IEnumerable<InterventiDettagli> righi,
@@ -290,7 +290,7 @@ public class Interventi
                 var magg = ParseHelper.ParseDoubleOrDefault(r.Sconto);
                 var iva = ParseHelper.ParseDoubleOrDefault(r.IVA);
                 var scontoCalcolo = (100 - Math.Clamp(magg, 0, 100)) / 100;
-                var percIvaCalcolo = (100 + Math.Clamp(iva, 0, 100)) / 100;
+                var percIvaCalcolo = Math.Clamp(iva, 0, 100) / 100;
                 var importo = ParseHelper.ParseDoubleOrDefault(r.Importo);
                 var quantita = ParseHelper.ParseDoubleOrDefault(r.quantita);
                 var riga = importo * quantita * scontoCalcolo * percIvaCalcolo;

@@ -97,7 +97,7 @@ namespace AlveRen.Domain.SeedWork.ValueOptions
             foreach (var i in Enum.GetValues(typeof(TEnum)).Cast<TEnum>())
             {
                 var value = Convert.ChangeType(Enum.Parse(i.GetType(), i.ToString()), i.GetTypeCode());
-                var displayName = ReflectionHelper.GetEnumDisplayName(i);
+                var displayName = ReflectionHelper.DataAnnotations.GetEnumDisplayName(i);
 
                 dictionary.Add(value, displayName);
             }
