@@ -1,0 +1,61 @@
+using AlveRen.Domain.SeedWork.DataQuerying.Filtering;
+using AlveRen.Domain.SeedWork.DataQuerying.Sorting;
+using AlveRen.Domain.SeedWork.ValueOptions;
+using AlveRen.GarveDor.Domain.Aggregates.Macchine;
+using AlveRen.GarveDor.Domain.Aggregates.RapportiControllo;
+
+namespace Libraries.Tests;
+
+public class SeedWorkTests
+{
+    private static readonly Persona[] Persone =
+    {
+        new Persona { Nome = "Bruno", Eta = 40, Casa = new Abitazione { Comune = "Roma" } },
+        new Persona { Nome = "anna", Eta = 30, Casa = new Abitazione { Comune = "Rieti" } },
+        new Persona { Nome = "Carla", Eta = 30, Casa = new Abitazione { Comune = "Milano" } },
+    };
+
+    [Fact]
+    public void FilterExpressionsSelectByPropertyPath()
+    {
+        var startsWithR = FilterExpressionBuilder.StringPropertyStartsWith<Persona>("Casa.Comune", "R").Compile();
+        var containsAn = FilterExpressionBuilder.StringPropertyContains<Persona>("Nome", "AN", caseSensitive: false).Compile();
+
+        Assert.Equal(new[] { "Bruno", "anna" }, Persone.Where(startsWithR).Select(x => x.Nome));
+        Assert.Equal(new[] { "anna" }, Persone.Where(containsAn).Select(x => x.Nome));
+    }
+
+    [Fact]
+    public void BadPropertyPathIsRejectedWithTheResourceMessage()
+    {
+        var error = Assert.Throws<ArgumentException>(() => FilterExpressionBuilder.StringPropertyEquals<Persona>("Casa.Manca", "x"));
+
+        Assert.Contains("'Casa.Manca' non ha un percorso valido per la proprietà", error.Message);
+    }
+
+    [Fact]
+    public void SortingAppliesEachConditionInTurn()
+    {
+        var sorting = new ISortCondition<Persona>[]
+        {
+            new SortCondition<Persona>("Eta", SortDirection.Descending),
+            new SortCondition<Persona>("Nome"),
+        };
+
+        var sorted = SortingQueryableHelper<Persona>.ApplySorting(Persone.AsQueryable(), sorting);
+
+        Assert.Equal(new[] { "Bruno", "anna", "Carla" }, sorted.Select(x => x.Nome));
+    }
+
+    [Fact]
+    public void OptionsProvidersListValuesWithTheirDisplayNames()
+    {
+        var gruppi = new EnumOptionsProvider<TermicoTipoGruppoValues>().GetValueDisplayOptions();
+        var modelli = new EnumerationOptionsProvider<Rct1ModelloStampaValues, string>(new KeyValuePair<object, string>("", "-")).GetValueDisplayOptions();
+
+        Assert.Equal("Termico singolo", gruppi[1]);
+        Assert.Equal("", modelli.Keys.First());
+        Assert.Equal("RCT 1 Lombardia", modelli["rptRTC1_lombardia"]);
+        Assert.Equal("9 non valido", ValueDisplayOptionsHelper.MergeWithValues(gruppi, new object[] { 7, 9 })[9]);
+    }
+}
