@@ -94,7 +94,7 @@ CREATE TABLE avanzamentolavori (
   datainizio DATE,
   Descrizione VARCHAR(255),
   extra VARCHAR(255),
-  Fatturato TINYINT(1),
+  Fatturato VARCHAR(255),
   idcantiere INT,
   Importo DOUBLE,
   ManodoperaImpiegata VARCHAR(255),
@@ -431,7 +431,7 @@ CREATE TABLE dati_ditta (
 
 CREATE TABLE deposito (
   IDDEPOSITO INT NOT NULL,
-  Tecnico VARCHAR(255),
+  Tecnico INT,
   PRIMARY KEY (IDDEPOSITO)
 );
 
@@ -494,7 +494,7 @@ CREATE TABLE fornitori (
   banca VARCHAR(255),
   CAP VARCHAR(255),
   cellulare VARCHAR(255),
-  cod_fisc DOUBLE,
+  cod_fisc VARCHAR(255),
   DataInserimento DATETIME,
   email VARCHAR(255),
   Fax VARCHAR(255),
@@ -568,7 +568,7 @@ CREATE TABLE macchine (
   condensazione INT,
   ConsumoCombustibile INT,
   contributo2data VARCHAR(255),
-  DataInserimento DATETIME,
+  DataInserimento DATE,
   DataInstApp VARCHAR(255),
   Desc_Dest VARCHAR(255),
   descr_altro VARCHAR(255),
@@ -736,7 +736,7 @@ CREATE TABLE scontrini (
 
 CREATE TABLE scontriniconfigurazioni (
   Id INT NOT NULL,
-  Comune DOUBLE,
+  Comune VARCHAR(255),
   Matricola VARCHAR(255),
   MaxCaratteri VARCHAR(255),
   MaxImporto DOUBLE,
@@ -869,8 +869,8 @@ CREATE TABLE t_rappcontr (
   Combustibile1 VARCHAR(255),
   Combustibile2 VARCHAR(255),
   DalleOre VARCHAR(255),
-  DataInserimento DATETIME,
-  DataInterv DATETIME,
+  DataInserimento DATE,
+  DataInterv DATE,
   datataraturaanalizzatore VARCHAR(255),
   DataTrasmissioneEnte VARCHAR(255),
   DocArt284 INT,
