@@ -1676,7 +1676,9 @@ namespace AlveRen.GarveDor.Services.Api.DataAccess
 						}
 
 
-						IDictionary<object, string?> results = DeserializeResponseContent<IDictionary<object, string?>>(response.Content.ReadAsStringAsync().Result);
+						// JSON object keys are strings, so the body is read string-keyed and re-keyed to
+						// object, as GetFilterValueDisplayOptions does.
+						IDictionary<object, string?> results = DeserializeResponseContent<IDictionary<string, string?>>(response.Content.ReadAsStringAsync().Result).ToDictionary(x => (object)x.Key, x => x.Value);
 
 						return new Result<IDictionary<object, string?>>(results);
 					},

@@ -27,6 +27,7 @@ namespace AlveRen.Domain.SeedWork.DataQuerying.Sorting
     /// </summary>
     public interface ISortCondition<TSource> : ISortCondition
     {
+        [JsonIgnore]
         Expression<Func<TSource, object>> FieldExpression { get; }
     }
 }
