@@ -406,7 +406,7 @@ public class EmailMessageFormViewModel : FormViewModel<EmailMessageFormViewData>
     /// <returns>Risultato dell'invio della richiesta invio messaggio email</returns>
     public Result<bool> SendEmail(SendEmailRequest request)
     {
-        return true;
+        return GarveDorApplication.Instance.ApiServiceContext.EmailOutService.SendEmail(request);
     }
 
     /// <summary>
