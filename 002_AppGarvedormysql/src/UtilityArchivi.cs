@@ -51,7 +51,7 @@ namespace App.Garvedor.mysql
                 {
                     var riga = new JObject();
                     for (int i = 0; i < reader.FieldCount; i++)
-                        {
+                    {
                         var testo = Testo(reader.GetValue(i), reader.GetDataTypeName(i));
                         riga[reader.GetName(i)] = testo is null ? JValue.CreateNull() : new JValue(testo);
                     }
@@ -151,11 +151,8 @@ namespace App.Garvedor.mysql
             try
             {
                 var utente = new Database().GetUtenteById(1);
-                if (utente == null)
-                    return new Hashtable();
-
-                return Activation.LicenceServer.RichiediAttivazione(utente.PIvaAttivazione, utente.IdDitta,
-                    utente.User, utente.Password, ApplicationHelper.GetDeviceId()) ?? new Hashtable();
+                return Activation.LicenceServer.RichiediAttivazione(utente?.PIvaAttivazione, utente?.IdDitta ?? 0,
+                    utente?.User, utente?.Password, ApplicationHelper.GetDeviceId());
             }
             catch (Exception ex)
             {
