@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("AlveRen")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+7ba168c8808740b21a83f2d2616b5a048cea9311")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+c8b5d7aa1bba62acea367e4d48aabd125f3ea840")]
 [assembly: System.Reflection.AssemblyProductAttribute("AlveRen")]
 [assembly: System.Reflection.AssemblyTitleAttribute("AlveRen")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
