@@ -152,7 +152,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
 
                 // With no logo, an empty image is used, so the 60-point logo row keeps its height.
                 var logo = !string.IsNullOrEmpty(ditta?.Logo)
-                    ? System.Text.Encoding.ASCII.GetBytes(ditta?.Logo)
+                    ? Convert.FromBase64String(ditta?.Logo)
                     : Array.Empty<byte>();
                 var logoImg = logo.Length > 0
                     ? ElementsFactory.GetImageFromByteArray(logo)
@@ -202,7 +202,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
                     lines
                         .Add($"{(!string.IsNullOrEmpty(descAltraSede) ? descAltraSede : Resources.StringResources.field_label_altra_sede)}: " +
                         $"{ Domain.Helpers.FormatHelper.FormatViaNumeroCivico(ditta?.SedeOperativaVia, ditta?.SedeOperativaNr)} - " +
-                        $"{Domain.Helpers.FormatHelper.FormatComuneCapProvincia(ditta?.SedeOperativaCap, ditta?.SedeOperativaCap, ditta?.SedeOperativaCap)}");
+                        $"{Domain.Helpers.FormatHelper.FormatComuneCapProvincia(ditta?.SedeOperativaCap, ditta?.SedeOperativaCitta, ditta?.SedeOperativaPr)}");
                 }
 
                 // Details are grouped in pairs joined by " - ". A group's line is added only if at
@@ -609,7 +609,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
                     .SetBorder(Border.NO_BORDER);
 
                 var logo = !string.IsNullOrEmpty(ditta?.Logo)
-                        ? System.Text.Encoding.ASCII.GetBytes(ditta?.Logo)
+                        ? Convert.FromBase64String(ditta?.Logo)
                         : Array.Empty<byte>();
                 var logoImg = logo.Length > 0
                     ? ElementsFactory.GetImageFromByteArray(logo)
@@ -651,7 +651,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
                     lines
                         .Add($"{(!string.IsNullOrEmpty(descAltraSede) ? descAltraSede : Resources.StringResources.field_label_altra_sede)}: " +
                         $"{Domain.Helpers.FormatHelper.FormatViaNumeroCivico(ditta?.SedeOperativaVia, ditta?.SedeOperativaNr)} - " +
-                        $"{Domain.Helpers.FormatHelper.FormatComuneCapProvincia(ditta?.SedeOperativaCap, ditta?.SedeOperativaCap, ditta?.SedeOperativaCap)}");
+                        $"{Domain.Helpers.FormatHelper.FormatComuneCapProvincia(ditta?.SedeOperativaCap, ditta?.SedeOperativaCitta, ditta?.SedeOperativaPr)}");
                 }
 
                 // Each pair group adds a line only if at least one value is non-blank after

@@ -36,11 +36,11 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
         /// Setting both the size and the max size fixes the box, so the spacer can't stretch with
         /// the cells or content around it.
         /// </summary>
-        public static Div GetEmptySpacerDiv(float width, float height)
+        public static Div GetEmptySpacerDiv(float spacerWidth, float height = 2)
         {
             return new Div()
-                .SetWidth(width)
-                .SetMaxWidth(width)
+                .SetWidth(spacerWidth)
+                .SetMaxWidth(spacerWidth)
                 .SetHeight(height)
                 .SetMaxHeight(height)
                 .SetMargin(0)
@@ -48,21 +48,21 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
                 .SetBorder(Border.NO_BORDER);
         }
 
-        public static LineSeparator GetSolidLineSeparator(float lineWidth, float marginTop, float marginBottom)
+        public static LineSeparator GetSolidLineSeparator(float lineWidth = 0.5f, float marginTop = 6, float marginBottom = 4)
         {
             return new LineSeparator(new SolidLine(lineWidth))
                 .SetMarginTop(marginTop)
                 .SetMarginBottom(marginBottom);
         }
 
-        public static Image GetCheckBoxCheckedImage(float size, float marginTop)
+        public static Image GetCheckBoxCheckedImage(float size = 8, float marginTop = 2)
         {
             return new Image(ImageDataFactory.Create(ImageResources.CheckBoxChecked))
                 .ScaleAbsolute(size, size)
                 .SetMarginTop(marginTop);
         }
 
-        public static Image GetCheckBoxUncheckedImage(float size, float marginTop)
+        public static Image GetCheckBoxUncheckedImage(float size = 8, float marginTop = 2)
         {
             return new Image(ImageDataFactory.Create(ImageResources.CheckBoxUnchecked))
                 .ScaleAbsolute(size, size)
@@ -74,7 +74,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
         /// The padding arguments are applied only when given. The general padding comes first, so
         /// paddingRight then overrides just that side.
         /// </summary>
-        public static Cell GetFormLabelCell(string text, float fontSize, float cellHeight, TextAlignment textAlignment = TextAlignment.LEFT,
+        public static Cell GetFormLabelCell(string text, float fontSize = 8, float cellHeight = 12, TextAlignment textAlignment = TextAlignment.LEFT,
             float? padding = null, float? paddingRight = null, int rowspan = 1, int colspan = 1
         )
         {
@@ -91,7 +91,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
             return result;
         }
 
-        public static Cell GetFormFieldCell(string text, float fontSize, float cellHeight, TextAlignment textAlignment = TextAlignment.LEFT,
+        public static Cell GetFormFieldCell(string text, float fontSize = 8, float cellHeight = 12, TextAlignment textAlignment = TextAlignment.LEFT,
             float? padding = null, float? paddingLeft = null, int rowspan = 1, int colspan = 1
         )
         {

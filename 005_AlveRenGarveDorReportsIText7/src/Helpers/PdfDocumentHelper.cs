@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 using iText.Kernel.Geom;
 using iText.Kernel.Pdf;
 using iText.Kernel.Utils;
@@ -147,7 +147,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
         /// Returns the height the element occupies in layoutArea. Content that does not fit is not
         /// counted, so callers pass a very tall area.
         /// </summary>
-        public static float GetRendereredHeight(IElement element, IRenderer parentRender, Rectangle layoutArea)
+        public static float GetRendereredHeight(this IElement element, IRenderer parentRender, Rectangle layoutArea)
         {
             // A fresh renderer tree is made for each call, so measuring does not change the
             // element.

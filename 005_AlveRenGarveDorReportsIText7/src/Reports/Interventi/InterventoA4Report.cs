@@ -12,7 +12,7 @@ using iText.Layout.Properties;
 using iText.Layout.Renderer;
 using iText.Layout.Borders;
 using AlveRen.GarveDor.Reports.IText7.Resources;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
 using AlveRen.Parsing;
 using App.Garvedor.Domain.Reports;

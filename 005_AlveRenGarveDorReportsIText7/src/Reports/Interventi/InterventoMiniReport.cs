@@ -17,14 +17,9 @@ using AlveRen.GarveDor.Domain.Aggregates.Macchine;
 using AlveRen.GarveDor.Domain.Helpers;
 using AlveRen.GarveDor.Domain.Types;
 using AlveRen.GarveDor.Domain.Types.DocumentiCommerciali.DocumentiVendita;
-using AlveRen.GarveDor.Domain.Types.Manutenzioni;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
 using AlveRen.GarveDor.Reports.IText7.Resources;
-using AlveRen.GarveDor.Reports.IText7.Services.Reports;
-using AlveRen.GarveDor.Reports.IText7.Types;
-using AlveRen.GarveDor.Reports.IText7.Types.DocumentiCommerciali;
-using AlveRen.GarveDor.Reports.IText7.Types.DocumentiCommerciali.DocumentiVendita;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 using AlveRen.Parsing;
 using AlveRen.ReflectionHelpers;
 using System;
@@ -415,11 +410,11 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Interventi
 
             tableIniziale.AddCell(ElementsFactory.GetFormLabelCell(StringResources.field_label_apparecchio));
 
-            tableIniziale.AddCell(new Cell().Add(tipoMacchina == (int)TipoManutenzione.Termico ? ElementsFactory.GetCheckBoxCheckedImage() : ElementsFactory.GetCheckBoxUncheckedImage()).SetTextAlignment(TextAlignment.LEFT).SetHeight(12).SetBorder(Border.NO_BORDER));
+            tableIniziale.AddCell(new Cell().Add(tipoMacchina == (int)MacchinaTipoValues.Termico ? ElementsFactory.GetCheckBoxCheckedImage() : ElementsFactory.GetCheckBoxUncheckedImage()).SetTextAlignment(TextAlignment.LEFT).SetHeight(12).SetBorder(Border.NO_BORDER));
             tableIniziale.AddCell(new Cell().Add(new Paragraph(StringResources.field_option_label_tipo_apparecchio_termico)).SetTextAlignment(TextAlignment.LEFT).SetFontSize(8).SetHeight(12).SetBorder(Border.NO_BORDER));
-            tableIniziale.AddCell(new Cell().Add(tipoMacchina == (int)TipoManutenzione.Raffrescamento ? ElementsFactory.GetCheckBoxCheckedImage() : ElementsFactory.GetCheckBoxUncheckedImage()).SetTextAlignment(TextAlignment.LEFT).SetHeight(12).SetBorder(Border.NO_BORDER));
+            tableIniziale.AddCell(new Cell().Add(tipoMacchina == (int)MacchinaTipoValues.Clima ? ElementsFactory.GetCheckBoxCheckedImage() : ElementsFactory.GetCheckBoxUncheckedImage()).SetTextAlignment(TextAlignment.LEFT).SetHeight(12).SetBorder(Border.NO_BORDER));
             tableIniziale.AddCell(new Cell().Add(new Paragraph(StringResources.field_option_label_clima_refrig)).SetTextAlignment(TextAlignment.LEFT).SetFontSize(8).SetHeight(12).SetBorder(Border.NO_BORDER));
-            tableIniziale.AddCell(new Cell().Add(tipoMacchina == (int)TipoManutenzione.Impianto ? ElementsFactory.GetCheckBoxCheckedImage() : ElementsFactory.GetCheckBoxUncheckedImage()).SetTextAlignment(TextAlignment.LEFT).SetHeight(12).SetBorder(Border.NO_BORDER));
+            tableIniziale.AddCell(new Cell().Add(tipoMacchina == (int)MacchinaTipoValues.ImpiantoGenerico ? ElementsFactory.GetCheckBoxCheckedImage() : ElementsFactory.GetCheckBoxUncheckedImage()).SetTextAlignment(TextAlignment.LEFT).SetHeight(12).SetBorder(Border.NO_BORDER));
             tableIniziale.AddCell(new Cell().Add(new Paragraph(StringResources.field_option_label_tipo_apparecchio_impianto)).SetTextAlignment(TextAlignment.LEFT).SetFontSize(8).SetHeight(12).SetBorder(Border.NO_BORDER));
 
             doc.Add(tableIniziale);
@@ -427,9 +422,9 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Interventi
             // Checkbox, label and a free field. The field is filled only for the Scambiatore type:
             // 10 + 20 + 190 = 220.
             tableIniziale = new Table(new float[] { 10, 20, 190 });
-            tableIniziale.AddCell(new Cell().Add(tipoMacchina == (int)TipoManutenzione.Scambiatore ? ElementsFactory.GetCheckBoxCheckedImage() : ElementsFactory.GetCheckBoxUncheckedImage()).SetTextAlignment(TextAlignment.LEFT).SetHeight(12).SetBorder(Border.NO_BORDER));
+            tableIniziale.AddCell(new Cell().Add(tipoMacchina == (int)MacchinaTipoValues.Scambiatori ? ElementsFactory.GetCheckBoxCheckedImage() : ElementsFactory.GetCheckBoxUncheckedImage()).SetTextAlignment(TextAlignment.LEFT).SetHeight(12).SetBorder(Border.NO_BORDER));
             tableIniziale.AddCell(new Cell().Add(new Paragraph(StringResources.field_option_label_tipo_apparecchio_altro)).SetTextAlignment(TextAlignment.LEFT).SetFontSize(8).SetHeight(12).SetBorder(Border.NO_BORDER));
-            tableIniziale.AddCell(ElementsFactory.GetFormFieldCell(tipoMacchina == (int)TipoManutenzione.Scambiatore ? StringResources.field_option_label_tipo_apparecchio_scambiatore : ""));
+            tableIniziale.AddCell(ElementsFactory.GetFormFieldCell(tipoMacchina == (int)MacchinaTipoValues.Scambiatori ? StringResources.field_option_label_tipo_apparecchio_scambiatore : ""));
 
             doc.Add(tableIniziale);
 
@@ -453,9 +448,9 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Interventi
 
             // For the cooling type, the power and fuel labels switch to the cooling wording. The
             // same fields, PotTermUtile and DESC_COMB, are printed either way.
-            tableIniziale.AddCell(ElementsFactory.GetFormLabelCell(tipoMacchina == (int)TipoManutenzione.Raffrescamento ? StringResources.field_label_pot_refr_kw : StringResources.field_label_pot_term_kw, textAlignment: TextAlignment.CENTER));
+            tableIniziale.AddCell(ElementsFactory.GetFormLabelCell(tipoMacchina == (int)MacchinaTipoValues.Clima ? StringResources.field_label_pot_refr_kw : StringResources.field_label_pot_term_kw, textAlignment: TextAlignment.CENTER));
             tableIniziale.AddCell(ElementsFactory.GetFormFieldCell(macchina.PotTermUtile ?? ""));
-            tableIniziale.AddCell(ElementsFactory.GetFormLabelCell(tipoMacchina == (int)TipoManutenzione.Raffrescamento ? StringResources.field_label_refrigerante : StringResources.field_label_combustibile, textAlignment: TextAlignment.CENTER));
+            tableIniziale.AddCell(ElementsFactory.GetFormLabelCell(tipoMacchina == (int)MacchinaTipoValues.Clima ? StringResources.field_label_refrigerante : StringResources.field_label_combustibile, textAlignment: TextAlignment.CENTER));
             tableIniziale.AddCell(ElementsFactory.GetFormFieldCell(macchina.DESC_COMB ?? ""));
 
             tableIniziale.AddCell(ElementsFactory.GetFormLabelCell(StringResources.field_label_data_installazione, textAlignment: TextAlignment.CENTER));
@@ -467,9 +462,9 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Interventi
             
             switch(tipoMacchina)
             {
-                case (int)TipoManutenzione.Termico:
+                case (int)MacchinaTipoValues.Termico:
                     //Biomassa 
-                    if (tiraggio == (int)SottotipoCaldaia.Biomassa)
+                    if (tiraggio == (int)MacchinaTipoGruppoValues.TermicoBiomassa)
                     {
                         switch (condensazione)
                         {
@@ -516,7 +511,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Interventi
 
                 // For cooling, the tipology is the free text in RFISPROVA. Every other type leaves
                 // it empty.
-                case (int)TipoManutenzione.Raffrescamento:
+                case (int)MacchinaTipoValues.Clima:
                     tipologiaMacchina = macchina.RFISPROVA ?? "";
                     break;
             }
@@ -524,7 +519,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Interventi
             tableIniziale.AddCell(ElementsFactory.GetFormFieldCell(tipologiaMacchina ?? ""));
 
             // The draught row (tiraggio) is added only for the thermal type.
-            if (tipoMacchina == (int)TipoManutenzione.Termico)
+            if (tipoMacchina == (int)MacchinaTipoValues.Termico)
             {
                 tableIniziale.AddCell(ElementsFactory.GetFormLabelCell(StringResources.field_label_tiraggio, textAlignment: TextAlignment.CENTER));
 

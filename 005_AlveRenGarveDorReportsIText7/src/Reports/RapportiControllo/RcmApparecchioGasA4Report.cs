@@ -2,7 +2,7 @@ using App.Garvedor.Domain;
 
 using AlveRen.GarveDor.Domain;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 
 using iText.IO.Image;
 using iText.Kernel.Events;

@@ -2,7 +2,7 @@ using App.Garvedor.Domain;
 using iText.Kernel.Geom;
 using iText.Kernel.Pdf;
 using iText.Layout;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 using System;
 using System.IO;
 

@@ -13,13 +13,12 @@ using System.IO;
 using AlveRen.GarveDor.Domain.Aggregates.RapportiControllo;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
 using AlveRen.GarveDor.Reports.IText7.Resources;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 using static iText.Kernel.Font.PdfFontFactory;
 using TextAlignment = iText.Layout.Properties.TextAlignment;
 using System;
 using iText.Kernel.Font;
 using iText.IO.Font;
-using AlveRen.GarveDor.Reports.IText7.Builders;
 
 namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
 {

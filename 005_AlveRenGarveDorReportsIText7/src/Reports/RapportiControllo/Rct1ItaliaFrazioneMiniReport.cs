@@ -10,13 +10,10 @@ using iText.Layout.Element;
 using iText.Layout.Borders;
 using iText.Layout.Properties;
 using AlveRen.GarveDor.Reports.IText7.Resources;
-using AlveRen.GarveDor.Resources;
 using AlveRen.ReflectionHelpers;
 using static AlveRen.GarveDor.Reports.IText7.Helpers.ElementsFactory;
-using static AlveRen.GarveDor.Reports.IText7.Helpers.ParagraphFactory;
 using static AlveRen.GarveDor.Reports.IText7.Helpers.DocumentoHelper.Mini;
-using static AlveRen.GarveDor.Resources.AppResources;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 
 namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
 {

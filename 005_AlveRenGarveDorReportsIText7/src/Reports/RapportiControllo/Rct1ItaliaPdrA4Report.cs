@@ -15,14 +15,12 @@ using iText.Layout.Renderer;
 
 using App.Garvedor.Domain;
 
-using AlveRen.GarveDor.Resources;
 
 using static AlveRen.GarveDor.Reports.IText7.Helpers.ElementsFactory;
-using static AlveRen.GarveDor.Reports.IText7.Helpers.ParagraphFactory;
 using iText.Layout.Borders;
 
 using AlveRen.GarveDor.Reports.IText7.Helpers;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 
 namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
 {

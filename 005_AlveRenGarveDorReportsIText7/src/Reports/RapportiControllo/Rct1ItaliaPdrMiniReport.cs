@@ -1,6 +1,6 @@
 using App.Garvedor.Domain;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 using iText.Kernel.Geom;
 using iText.Kernel.Pdf;
 using iText.Layout;

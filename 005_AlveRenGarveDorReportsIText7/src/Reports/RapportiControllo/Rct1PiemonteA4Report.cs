@@ -29,7 +29,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         /// is passed to every block below.
         /// </summary>
         public static iText.Kernel.Geom.PageSize PageSize = iText.Kernel.Geom.PageSize.A4;
-        public static Types.PageMargins PageMargins = new Types.PageMargins()
+        public static Domain.Reports.PageMargins PageMargins = new Domain.Reports.PageMargins()
         {
             Top = 15f,
             Right = 15f,
@@ -68,7 +68,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         public App.Garvedor.Domain.RapportoControlloReportDataSet DataSet { get; set; }
 
         // effective margins: page margin + sum(intestazione, ) block height
-        public Types.PageMargins EffectiveMargins { get; protected set; } = new Types.PageMargins()
+        public Domain.Reports.PageMargins EffectiveMargins { get; protected set; } = new Domain.Reports.PageMargins()
         {
             Top = PageMargins.Top,
             Right = PageMargins.Right,

@@ -33,7 +33,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         /// page whose height follows the content.
         /// </summary>
         public static iText.Kernel.Geom.PageSize PageSize = new iText.Kernel.Geom.PageSize(226, 1400);
-        public static Types.PageMargins PageMargins = new Types.PageMargins()
+        public static Domain.Reports.PageMargins PageMargins = new Domain.Reports.PageMargins()
         {
             Top = 5,
             Right = 3,

@@ -2,7 +2,7 @@ using AlveRen.Domain.SeedWork.Enumerations;
 using AlveRen.GarveDor.Domain.Aggregates.RapportiControllo;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
 using AlveRen.GarveDor.Reports.IText7.Resources;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 using iText.Kernel.Geom;
 using iText.Kernel.Pdf.Canvas;
 using iText.Layout.Borders;

@@ -1,7 +1,7 @@
 using AlveRen.Domain.SeedWork.Enumerations;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
 using AlveRen.GarveDor.Reports.IText7.Resources;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 
 namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo {
     using iText.Kernel.Geom;

@@ -12,7 +12,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo {
     using global::App.Garvedor.Domain;
     using global::AlveRen.Domain.SeedWork.Enumerations;
     using global::AlveRen.GarveDor.Domain.Aggregates.RapportiControllo;
-    using global::AlveRen.GarveDor.Reports.Types;
+    using global::AlveRen.GarveDor.Domain.Reports;
     using global::AlveRen.GarveDor.Reports.IText7.Helpers;
     using global::AlveRen.GarveDor.Reports.IText7.Resources;
 

@@ -1,5 +1,5 @@
 using AlveRen.GarveDor.Reports.IText7.Helpers;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 
 namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo {
     using iText.Kernel.Geom;

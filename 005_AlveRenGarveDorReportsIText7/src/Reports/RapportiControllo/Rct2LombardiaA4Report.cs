@@ -15,11 +15,8 @@ using iText.Layout.Properties;
 using iText.Layout.Renderer;
 using static iText.Layout.Properties.TextAlignment;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
-using AlveRen.GarveDor.Reports.Helpers;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 using AlveRen.GarveDor.Domain.Aggregates.RapportiControllo;
-using AlveRen.Extension;
-using static AlveRen.Extension.StringExtensions;
 using iText.IO.Util;
 
 namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
@@ -212,7 +209,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             mainDiv.Add(ElementsFactory.GetEmptySpacerDiv(ContentAvailableWidth));
 
             // Sezione E
-            mainDiv.Add(GetSezioneControlloGeneratoreHeader("E", "CONTROLLO E VERIFICA ENERGETICA DEL GRUPPO FRIGO", "GF", numeroSezione: 0, ContentAvailableWidth));
+            mainDiv.Add(GetSezioneControlloGeneratoreHeader("E", "CONTROLLO E VERIFICA ENERGETICA DEL GRUPPO FRIGO", "GF", numeroApparecchio: 0, ContentAvailableWidth));
             mainDiv.Add(GetControlloGruppoFrigoBlock(DataSet, ContentAvailableWidth));
 
             // blank

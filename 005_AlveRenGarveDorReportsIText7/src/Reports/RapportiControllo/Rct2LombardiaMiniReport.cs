@@ -14,10 +14,7 @@ using iText.Layout.Element;
 using iText.Layout.Properties;
 using static iText.Layout.Properties.TextAlignment;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
-using AlveRen.GarveDor.Reports.Helpers;
-using AlveRen.GarveDor.Reports.Types;
-using AlveRen.Extension;
-using static AlveRen.Extension.StringExtensions;
+using AlveRen.GarveDor.Domain.Reports;
 
 
 namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo

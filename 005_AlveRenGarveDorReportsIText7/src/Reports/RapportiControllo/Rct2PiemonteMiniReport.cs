@@ -8,7 +8,7 @@ using iText.Layout;
 using iText.Layout.Borders;
 using iText.Layout.Element;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 using System;
 using System.IO;
 

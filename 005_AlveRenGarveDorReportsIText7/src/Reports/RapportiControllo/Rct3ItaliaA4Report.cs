@@ -1,17 +1,9 @@
 using App.Garvedor.Domain;
-using App.Garvedor.Domain.Entities;
 using AlveRen.GarveDor.Domain;
 using AlveRen.GarveDor.Domain.Aggregates.RapportiControllo;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
-using AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo.Parts;
 using AlveRen.GarveDor.Reports.IText7.Resources;
-using AlveRen.GarveDor.Reports.Types;
-using AlveRen.GarveDor.Reports.Types.RapportoControllo.Blocks.Cartelli3;
-using AlveRen.GarveDor.Reports.Types.RapportoControllo.Parts;
-using AlveRen.GarveDor.Reports.Types.RapportoControllo.Parts.Cartelli3;
-using AlveRen.GarveDor.Reports.Types.RapportoControllo.Parts.Controllo;
-using AlveRen.GarveDor.Reports.Types.RapportoControllo.Parts.DocumentazioneTecnicaACorredo;
-using AlveRen.GarveDor.Reports.Types.RapportoControllo.Parts.TrattamentoAcqua;
+using AlveRen.GarveDor.Domain.Reports;
 using iText.IO.Image;
 using iText.Kernel.Events;
 using iText.Kernel.Geom;
@@ -24,8 +16,6 @@ using iText.Layout.Properties;
 using iText.Layout.Renderer;
 using System;
 using System.Linq;
-using AlveRen.GarveDor.Reports.Types.RapportoControllo.Parts.RendimentoEnergetico;
-using AlveRen.GarveDor.Reports.Types.RapportoControllo.Parts.EffettoUtile;
 
 namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
 {

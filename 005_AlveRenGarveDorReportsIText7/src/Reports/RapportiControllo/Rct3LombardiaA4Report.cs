@@ -14,7 +14,7 @@ using iText.Layout.Element;
 using iText.Layout.Borders;
 using iText.Layout.Renderer;
 
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
 
 using App.Garvedor.Domain;
@@ -138,7 +138,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             contentElement.Add(
                 GetSezioneHeader("B",
@@ -153,7 +153,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
 
             contentElement.Add(
@@ -168,7 +168,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             contentElement.Add(
                 GetSezioneHeader("D",
@@ -182,7 +182,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             // Section E uses the generator-style header with the fixed code "SC" and index 0,
             // because this report covers one heat exchanger rather than numbered generators.
@@ -200,7 +200,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             contentElement.Add(
                 GetSezioneHeader("F",
@@ -214,7 +214,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             contentElement.Add(GetOsservazioniRaccomandazioniPrescrizioniBlock(DataSet.Osservazioni,
                 DataSet.Raccomandazioni, DataSet.Prescrizioni, ContentAvailableWidth));
@@ -223,7 +223,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             contentElement.Add(GetTecnicoDichiaraImpiantoFunzionanteBlock(ContentAvailableWidth));
 
@@ -231,7 +231,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             contentElement.Add(GetIdoneitaFunzionamentoImpianto(DataSet.IdoneitaFunzionamentoImpianto, ContentAvailableWidth));
 
@@ -239,7 +239,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             contentElement.Add(GetTecnicoDeclinaResponsabilitaBlock(DataSet.DataProssimoControllo, ContentAvailableWidth));
 
@@ -247,7 +247,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             contentElement.Add(GetInfoControlloFirmeBlock(DataSet, ContentAvailableWidth));
 
@@ -255,7 +255,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             contentElement.Add(GetTrattamentoDatiPersonaliBlock(DataSet.FirmaCliente, ContentAvailableWidth));
 

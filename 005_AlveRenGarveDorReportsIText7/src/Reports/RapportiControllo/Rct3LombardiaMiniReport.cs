@@ -13,7 +13,7 @@ using iText.Layout.Properties;
 using iText.Layout.Element;
 using iText.Layout.Borders;
 
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
 
 using App.Garvedor.Domain;
@@ -122,7 +122,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             contentElement.Add(GetDocumentazioneTecnicaBlock(DataSet, ContentAvailableWidth));
 
@@ -130,7 +130,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             contentElement.Add(GetTrattamentoAcquaBlock(DataSet, ContentAvailableWidth));
 
@@ -138,7 +138,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             contentElement.Add(GetControlloImpiantoScambiatoriBlock(DataSet, ContentAvailableWidth));
 
@@ -146,7 +146,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             contentElement.Add(GetControlloScambiatoreBlock(DataSet, ContentAvailableWidth));
 
@@ -154,7 +154,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             contentElement.Add(GetCheckListRct3Block(DataSet, ContentAvailableWidth));
 
@@ -175,7 +175,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             contentElement.Add(GetIdoneitaFunzionamentoImpianto(DataSet.IdoneitaFunzionamentoImpianto, ContentAvailableWidth));
 
@@ -183,7 +183,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             contentElement.Add(GetTecnicoDeclinaResponsabilitaBlock(DataSet.DataProssimoControllo, ContentAvailableWidth));
 
@@ -191,7 +191,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             contentElement.Add(GetInfoControlloBlock(DataSet, ContentAvailableWidth));
 
@@ -199,7 +199,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             contentElement.Add(
                 ElementsFactory.GetEmptySpacerDiv(
                     spacerWidth: ContentAvailableWidth,
-                    spacerHeight: 2));
+                    height: 2));
 
             // The signature block is added twice in a row, so both the technician and
             // plant-manager signatures appear twice on the printout.

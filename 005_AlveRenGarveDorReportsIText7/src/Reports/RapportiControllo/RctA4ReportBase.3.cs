@@ -1,11 +1,7 @@
 using iText.IO.Font.Constants;
 using App.Garvedor.Domain;
-using AlveRen.GarveDor.Reports.IText7.Extensions;
-using AlveRen.GarveDor.Reports.IText7.Functions;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
 using AlveRen.GarveDor.Reports.IText7.Resources;
-using AlveRen.GarveDor.Reports.IText7.Tables;
-using AlveRen.GarveDor.Reports.IText7.Visitors;
 using iText.Kernel.Font;
 using iText.Kernel.Geom;
 using iText.Kernel.Pdf;

@@ -5,7 +5,7 @@ using iText.Layout.Element;
 using App.Garvedor.Domain;
 using iText.Layout.Borders;
 using iText.Layout.Properties;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 using AlveRen.GarveDor.Reports.IText7.Resources;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
 
@@ -168,16 +168,16 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
 
             // The unit type is one code from 1 to 4, so at most one of these boxes is ticked; any
             // other value leaves all four empty.
-            itemsTable.AddCell(GetCellCheckBox(rct.GruppoTermicoTipo == 1));
+            itemsTable.AddCell(GetCellCheckBox(rct.GruppoTermicoTipo.Value == 1));
             itemsTable.AddCell(GetFormLabelCell(StringResources.field_label_gruppo_termico_singolo, 1, 1));
 
-            itemsTable.AddCell(GetCellCheckBox(rct.GruppoTermicoTipo == 2));
+            itemsTable.AddCell(GetCellCheckBox(rct.GruppoTermicoTipo.Value == 2));
             itemsTable.AddCell(GetFormLabelCell(StringResources.field_label_gruppo_termico_modulare, 1, 1));
 
-            itemsTable.AddCell(GetCellCheckBox(rct.GruppoTermicoTipo == 3));
+            itemsTable.AddCell(GetCellCheckBox(rct.GruppoTermicoTipo.Value == 3));
             itemsTable.AddCell(GetFormLabelCell(StringResources.field_label_gruppo_termico_generatore_aria_calda, 1, 1));
 
-            itemsTable.AddCell(GetCellCheckBox(rct.GruppoTermicoTipo == 4));
+            itemsTable.AddCell(GetCellCheckBox(rct.GruppoTermicoTipo.Value == 4));
             itemsTable.AddCell(GetFormLabelCell(StringResources.field_label_gruppo_termico_tubo_nastro_radiante, 1, 1));
 
             uTable.AddCell(new Cell().Add(itemsTable).SetPadding(0).SetBorder(Border.NO_BORDER));

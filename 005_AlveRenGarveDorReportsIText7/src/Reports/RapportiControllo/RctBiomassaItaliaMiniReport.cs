@@ -1,11 +1,8 @@
-using App.Garvedor.Domain.Entities.RapportiControllo;
 using App.Garvedor.Domain;
 
-using AlveRen.GarveDor.Reports.IText7.Cells;
-using AlveRen.GarveDor.Reports.IText7.Cells.Helpers;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
 using AlveRen.GarveDor.Reports.IText7.Resources;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 using iText.IO.Image;
 using iText.Kernel.Colors;
 using iText.Kernel.Events;

@@ -5,10 +5,9 @@ using iText.Layout;
 using iText.Layout.Borders;
 using iText.Layout.Element;
 using AlveRen.Domain.SeedWork.Enumerations;
-using AlveRen.GarveDor.Domain.Aggregates.Caldaie;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
 using AlveRen.GarveDor.Reports.IText7.Resources;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 using System;
 using System.IO;
 

@@ -1,4 +1,5 @@
 using App.Garvedor.Domain;
+using iText.Kernel.Events;
 using iText.Kernel.Geom;
 using iText.Kernel.Pdf;
 using iText.Kernel.Pdf.Canvas;
@@ -7,11 +8,10 @@ using iText.Layout;
 using iText.Layout.Borders;
 using iText.Layout.Element;
 using iText.Layout.Renderer;
-using AlveRen.GarveDor.Domain.Aggregates.Impianti;
 using AlveRen.GarveDor.Domain.Aggregates.RapportiControllo;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
 using AlveRen.GarveDor.Reports.IText7.Resources;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 using System;
 using System.IO;
 using System.Linq;

@@ -1717,7 +1717,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             // code does not match the position of its box. Any other value leaves all four boxes
             // empty.
             subTable.AddCell(new Cell()
-                .Add(rct.ResponsabileTitoloResponsabilita == 1 ? check : unchecked_)
+                .Add(rct.ResponsabileTitoloResponsabilita.Value == 1 ? check : unchecked_)
                 .SetTextAlignment(TextAlignment.LEFT)
                 .SetFontSize(8)
                 .SetHeight(12)
@@ -1729,7 +1729,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 .SetHeight(12)
                 .SetBorder(Border.NO_BORDER));
             subTable.AddCell(new Cell()
-                .Add(rct.ResponsabileTitoloResponsabilita == 3 ? check : unchecked_)
+                .Add(rct.ResponsabileTitoloResponsabilita.Value == 3 ? check : unchecked_)
                 .SetTextAlignment(TextAlignment.LEFT)
                 .SetFontSize(8)
                 .SetHeight(12)
@@ -1759,7 +1759,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 .SetBorder(Border.NO_BORDER);
 
             table.AddCell(new Cell()
-                .Add(rct.ResponsabileTitoloResponsabilita == 4 ? check : unchecked_)
+                .Add(rct.ResponsabileTitoloResponsabilita.Value == 4 ? check : unchecked_)
                 .SetTextAlignment(TextAlignment.LEFT)
                 .SetFontSize(8)
                 .SetHeight(12)
@@ -1771,7 +1771,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 .SetHeight(12)
                 .SetBorder(Border.NO_BORDER));
             table.AddCell(new Cell()
-                .Add(rct.ResponsabileTitoloResponsabilita == 2 ? check : unchecked_)
+                .Add(rct.ResponsabileTitoloResponsabilita.Value == 2 ? check : unchecked_)
                 .SetTextAlignment(TextAlignment.LEFT)
                 .SetFontSize(8)
                 .SetHeight(12)

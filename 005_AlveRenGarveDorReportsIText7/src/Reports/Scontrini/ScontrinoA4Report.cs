@@ -11,7 +11,7 @@ using Table = iText.Layout.Element.Table;
 using Paragraph = iText.Layout.Element.Paragraph;
 using Image = iText.Layout.Element.Image;
 using App.Garvedor.Domain;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
 using iText.Layout.Borders;
 

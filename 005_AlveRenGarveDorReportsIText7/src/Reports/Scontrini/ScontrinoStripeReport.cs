@@ -2,7 +2,7 @@ using App.Garvedor.Domain;
 using AlveRen.Domain.SeedWork.ValueOptions;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
 using AlveRen.GarveDor.Reports.IText7.Resources;
-using AlveRen.GarveDor.Reports.Types;
+using AlveRen.GarveDor.Domain.Reports;
 using AlveRen.Parsing;
 using iText.IO.Font.Constants;
 using iText.Kernel.Colors;
