@@ -102,8 +102,8 @@ namespace iText.Layout.Element
     }
 
     /// <summary>
-    /// A box: margin, border, padding, content. Width and height are the border box; a set height is fixed
-    /// (content may overflow it), min and max heights bound the content's height.
+    /// A box: margin, border, padding, content. Width and height are the border box; a set height is fixed,
+    /// min and max heights bound the content's height.
     /// </summary>
     public abstract class BlockElement<T> : ElementPropertyContainer<T>, IBlockElement, ILayout where T : BlockElement<T>
     {
@@ -216,11 +216,12 @@ namespace iText.Layout.Element
 
         internal override Flow DoLayout(float width, Style style) => Box(width, style, (w, s) => Flow.Stack(children, w, s));
 
-        /// <summary>The content at the cell's width and the height the cell asks for.</summary>
+        /// <summary>The content at the cell's width and the height the cell asks for: in a row a set height only
+        /// keeps the cell from being lower, the row grows to the content.</summary>
         internal (Flow Content, float Height) Measure(float width, Style style)
         {
             var content = Flow.Stack(children, width - paddings[1] - paddings[3], Inherit(style));
-            return (content, BoxHeight(content.Height));
+            return (content, Math.Max(BoxHeight(content.Height), content.Height + paddings[0] + paddings[2]));
         }
 
         internal float ContentTop => paddings[0];
@@ -230,7 +231,6 @@ namespace iText.Layout.Element
         {
             flow.Box(x, y, w, h, backgroundColor, borders);
             flow.Kids.Add((content, x + paddings[3], y + paddings[0]));
-            if (height != null) flow.Atoms.Add((y, y + h));
         }
     }
 

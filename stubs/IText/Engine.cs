@@ -163,12 +163,16 @@ namespace iText.Layout.Renderer
                 .OrderBy(r => r.Top).Select(r => (new Sheet(r.Header), r.X)).ToList();
     }
 
-    /// <summary>The embedded font (Liberation Sans, metric-compatible with Helvetica) and text measuring.</summary>
+    /// <summary>
+    /// The embedded font (Liberation Sans, metric-compatible with Helvetica) and text measuring. Bold is drawn by
+    /// stroking the regular glyphs, so bold text measures as regular text does.
+    /// </summary>
     internal sealed class Fonts : IFontResolver
     {
         public const float Ascent = 0.905f, Descent = 0.212f;
+        private const string Face = "LiberationSans-Regular";
         private static readonly ConcurrentDictionary<(float, bool), XFont> fonts = new();
-        private static readonly ConcurrentDictionary<(char, bool), double> widths = new();
+        private static readonly ConcurrentDictionary<char, double> widths = new();
         private static readonly object gate = new();
         private static readonly XGraphics measure;
 
@@ -179,25 +183,24 @@ namespace iText.Layout.Renderer
         }
 
         public static XFont Get(float size, bool bold) => fonts.GetOrAdd((size, bold), k =>
-            new XFont("Liberation Sans", k.Item1, k.Item2 ? XFontStyleEx.Bold : XFontStyleEx.Regular, XPdfFontOptions.UnicodeDefault));
+            new XFont(Face, k.Item1, k.Item2 ? XFontStyleEx.Bold : XFontStyleEx.Regular, XPdfFontOptions.UnicodeDefault));
 
         public static float Width(string text, Style style)
         {
             double w = 0;
             foreach (var c in text)
-                w += widths.GetOrAdd((c, style.Bold), k =>
+                w += widths.GetOrAdd(c, k =>
                 {
-                    lock (gate) return measure.MeasureString(k.Item1.ToString(), Get(1000, k.Item2)).Width / 1000;
+                    lock (gate) return measure.MeasureString(k.ToString(), Get(1000, false)).Width / 1000;
                 });
             return (float)(w * style.FontSize);
         }
 
-        public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic) =>
-            new(isBold ? "LiberationSans-Bold" : "LiberationSans-Regular");
+        public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic) => new(Face, isBold, false);
 
         public byte[] GetFont(string faceName)
         {
-            using var stream = typeof(Fonts).Assembly.GetManifestResourceStream(faceName + ".ttf")!;
+            using var stream = typeof(Fonts).Assembly.GetManifestResourceStream(Face + ".ttf")!;
             using var bytes = new MemoryStream();
             stream.CopyTo(bytes);
             return bytes.ToArray();

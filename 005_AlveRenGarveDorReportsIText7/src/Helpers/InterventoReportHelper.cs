@@ -69,11 +69,11 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
             var importoBollinoEsclusoIVA = CalcoloPrezziHelper.CalcolaPrezzo(importoBollino, 1, aliquotaIVABollino);
             var ivaImportoBollino = CalcoloPrezziHelper.CalcolaIva(importoBollino, 1, aliquotaIVABollino);
 
-            // The three line totals come from separate helpers, each with logging on. They are
+            // The three line totals come from separate helpers. They are
             // summed into the matching total below.
-            var importoRighi = Interventi.CalcolaTotaleRighi(righi, log: true);
-            var importoRighiEsclusoIVA = Interventi.CalcolaTotaleRighiIvaInclusa(righi, log: true);
-            var ivaImportoRighi = Interventi.CalcolaTotaleIvaRighi(righi, log: true);
+            var importoRighi = Interventi.CalcolaTotaleRighi(righi);
+            var importoRighiEsclusoIVA = Interventi.CalcolaTotaleRighiIvaInclusa(righi);
+            var ivaImportoRighi = Interventi.CalcolaTotaleIvaRighi(righi);
 
             // Missing or unparseable amounts parse to 0.0, so any absent field simply adds
             // nothing.
@@ -283,7 +283,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
 
                 // Worked hours come back as a decimal number of hours and are turned into a
                 // TimeSpan for display, so 1.5 becomes 1 hour 30 minutes.
-                var totalOreLavorate = FormatHelper.FormatTime(TimeSpan.FromHours(Interventi.CalcolaOreLavorate(costoDipendente, log: true)), null, "");
+                var totalOreLavorate = FormatHelper.FormatTime(TimeSpan.FromHours(Interventi.CalcolaOreLavorate(costoDipendente)), null, "");
 
                 result.AddCell(new Cell()
                     .Add(new Paragraph(totalOreLavorate))
