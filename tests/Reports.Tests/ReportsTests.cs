@@ -15,11 +15,11 @@ public class ReportsTests
     private static readonly DittaReportDataSet Ditta = new() { RagioneSociale = "Termoidraulica Bianchi", PartitaIva = "01234567890" };
 
     [Theory]
-    [InlineData("A4", 1)]
-    [InlineData("A4", 90)]
-    [InlineData("80mm", 90)]
-    public void Intervento_prints_customer_and_every_line(string pageSize, int righi)
+    [InlineData("A4")]
+    [InlineData("80mm")]
+    public void Intervento_prints_customer_every_line_and_total(string pageSize)
     {
+        const int righi = 90;
         var dataSet = new InterventoReportDataSet
         {
             Intervento = new Interventi { NrRicevuta = "INT-4711", data = "12/03/2024", deslav = "Pulizia bruciatore", AnagraficaCliente = "Rossi Mario" },
@@ -36,6 +36,8 @@ public class ReportsTests
         // Every line once, none lost or doubled where a page ends.
         var printed = pages.SelectMany(p => p.Split(' ')).Where(w => w.StartsWith("Ricambio")).ToList();
         Assert.Equal(Enumerable.Range(1, righi).Select(i => $"Ricambio{i}"), printed);
+        // The A4 report sums the lines; the strip shows no totals.
+        if (pageSize == "A4") Assert.Contains("Netto a pagare 900,00€", string.Join(" ", pages));
     }
 
     [Theory]
