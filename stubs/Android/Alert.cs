@@ -1,0 +1,163 @@
+// Stand-in for the Android platform: the content of alert dialogs (title, message, items, custom view, buttons).
+using Android.App;
+using Android.Content;
+using Android.Views;
+using Android.Widget;
+
+namespace AndroidStandIn
+{
+    /// <summary>
+    /// What an alert dialog shows; installed as real views so the device lists and taps them:
+    /// android:title, android:message, android:list (items), the custom view, android:button1/2/3.
+    /// </summary>
+    internal sealed class AlertParams
+    {
+        internal string Title;
+        internal string Message;
+        internal View View;
+        internal string[] Items;
+        internal EventHandler<DialogClickEventArgs> ItemsHandler;
+        internal bool[] CheckedItems;
+        internal EventHandler<DialogMultiChoiceClickEventArgs> MultiChoiceHandler;
+        internal int CheckedItem = -1;
+        internal bool SingleChoice;
+        internal bool Cancelable = true;
+        internal readonly SortedDictionary<int, (string Text, EventHandler<DialogClickEventArgs> Handler)> Buttons =
+            new SortedDictionary<int, (string, EventHandler<DialogClickEventArgs>)>(Comparer<int>.Create((a, b) => b.CompareTo(a)));
+
+        readonly Dictionary<int, Button> buttonViews = new Dictionary<int, Button>();
+        TextView titleView;
+        TextView messageView;
+
+        internal void SetButton(int which, string text, EventHandler<DialogClickEventArgs> handler) => Buttons[which] = (text, handler);
+
+        internal void CopyTo(AlertParams other)
+        {
+            other.Title = Title;
+            other.Message = Message;
+            other.View = View;
+            other.Items = Items;
+            other.ItemsHandler = ItemsHandler;
+            other.CheckedItems = CheckedItems;
+            other.MultiChoiceHandler = MultiChoiceHandler;
+            other.CheckedItem = CheckedItem;
+            other.SingleChoice = SingleChoice;
+            other.Cancelable = Cancelable;
+            foreach (var b in Buttons) other.Buttons[b.Key] = b.Value;
+        }
+
+        internal Button Button(int which) => buttonViews.TryGetValue(which, out var b) ? b : null;
+
+        internal void Refresh(Dialog dialog)
+        {
+            if (titleView != null)
+            {
+                titleView.Text = Title ?? "";
+                titleView.Visibility = string.IsNullOrEmpty(Title) ? ViewStates.Gone : ViewStates.Visible;
+            }
+            if (messageView != null)
+            {
+                messageView.Text = Message ?? "";
+                messageView.Visibility = string.IsNullOrEmpty(Message) ? ViewStates.Gone : ViewStates.Visible;
+            }
+        }
+
+        internal void Install(Dialog dialog)
+        {
+            var context = dialog.Context;
+            var root = new LinearLayout(context) { Orientation = Orientation.Vertical };
+            titleView = new TextView(context) { Id = Android.Resource.Id.Title, IdName = "android:title" };
+            messageView = new TextView(context) { Id = Android.Resource.Id.Message, IdName = "android:message" };
+            root.AddView(titleView);
+            root.AddView(messageView);
+            Refresh(dialog);
+
+            if (Items != null)
+            {
+                var list = new ListView(context) { Id = Android.Resource.Id.List, IdName = "android:list" };
+                list.Adapter = new ItemsAdapter(context, this);
+                list.ItemClick += (s, e) =>
+                {
+                    if (CheckedItems != null)
+                    {
+                        CheckedItems[e.Position] = !CheckedItems[e.Position];
+                        MultiChoiceHandler?.Invoke(dialog, new DialogMultiChoiceClickEventArgs(e.Position, CheckedItems[e.Position]));
+                        return;
+                    }
+                    if (SingleChoice) CheckedItem = e.Position;
+                    ItemsHandler?.Invoke(dialog, new DialogClickEventArgs(e.Position));
+                    if (!SingleChoice) dialog.Dismiss();
+                };
+                root.AddView(list);
+            }
+
+            if (View != null)
+            {
+                if (View.Parent is ViewGroup parent) parent.RemoveView(View);
+                root.AddView(View);
+            }
+
+            var names = new Dictionary<int, (int Id, string Name)>
+            {
+                [Dialog.ButtonPositive] = (Android.Resource.Id.Button1, "android:button1"),
+                [Dialog.ButtonNegative] = (Android.Resource.Id.Button2, "android:button2"),
+                [Dialog.ButtonNeutral] = (Android.Resource.Id.Button3, "android:button3"),
+            };
+            foreach (var (which, (text, handler)) in Buttons)
+            {
+                var button = new Button(context) { Id = names[which].Id, IdName = names[which].Name, Text = text ?? "" };
+                button.Click += (s, e) =>
+                {
+                    handler?.Invoke(dialog, new DialogClickEventArgs(which));
+                    dialog.Dismiss();
+                };
+                buttonViews[which] = button;
+                root.AddView(button);
+            }
+            dialog.SetContentView(root);
+            dialog.SetCancelable(Cancelable);
+        }
+
+        sealed class ItemsAdapter : BaseAdapter
+        {
+            readonly Context context;
+            readonly AlertParams p;
+
+            internal ItemsAdapter(Context context, AlertParams p)
+            {
+                this.context = context;
+                this.p = p;
+            }
+
+            public override int Count => p.Items.Length;
+            public override Java.Lang.Object GetItem(int position) => p.Items[position];
+            public override long GetItemId(int position) => position;
+
+            public override View GetView(int position, View convertView, ViewGroup parent)
+            {
+                if (p.CheckedItems != null || p.SingleChoice)
+                {
+                    var check = new CheckBox(context) { Text = p.Items[position] };
+                    check.SetCheckedSilently(p.CheckedItems != null ? p.CheckedItems[position] : p.CheckedItem == position);
+                    return check;
+                }
+                return new TextView(context) { Text = p.Items[position] };
+            }
+        }
+    }
+}
+
+namespace Android.Content
+{
+    public class DialogMultiChoiceClickEventArgs : EventArgs
+    {
+        public DialogMultiChoiceClickEventArgs(int which, bool isChecked)
+        {
+            Which = which;
+            IsChecked = isChecked;
+        }
+
+        public int Which { get; }
+        public bool IsChecked { get; }
+    }
+}

@@ -1,0 +1,451 @@
+// Stand-in for the Android platform: the AndroidX libraries (AppCompat, Core, DrawerLayout, Lifecycle, Preference).
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Util;
+using Android.Views;
+using Android.Widget;
+using AndroidStandIn;
+
+namespace AndroidX.Core.App
+{
+    public class ComponentActivity : global::Android.App.Activity
+    {
+    }
+
+    public static class ActivityCompat
+    {
+        public static void RequestPermissions(global::Android.App.Activity activity, string[] permissions, int requestCode) => activity.RequestPermissions(permissions, requestCode);
+
+        public static bool ShouldShowRequestPermissionRationale(global::Android.App.Activity activity, string permission) => false;
+    }
+}
+
+namespace AndroidX.Activity
+{
+    public class ComponentActivity : Core.App.ComponentActivity
+    {
+    }
+}
+
+namespace AndroidX.Fragment.App
+{
+    public class FragmentActivity : AndroidX.Activity.ComponentActivity
+    {
+    }
+
+    public class Fragment : Java.Lang.Object
+    {
+    }
+}
+
+namespace AndroidX.AppCompat.App
+{
+    public class AppCompatActivity : Fragment.App.FragmentActivity
+    {
+        ActionBar actionBar;
+
+        public ActionBar SupportActionBar => actionBar;
+
+        /// <summary>The toolbar becomes the action bar: it shows the title and the options menu.</summary>
+        public void SetSupportActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar)
+        {
+            actionBar = toolbar == null ? null : new ActionBar(toolbar);
+            if (toolbar != null && string.IsNullOrEmpty(toolbar.Title)) toolbar.Title = Title;
+        }
+
+        public override string Title
+        {
+            get => base.Title;
+            set
+            {
+                base.Title = value;
+                if (actionBar != null) actionBar.Title = value;
+            }
+        }
+    }
+
+    public class ActionBar : Java.Lang.Object
+    {
+        readonly AndroidX.AppCompat.Widget.Toolbar toolbar;
+
+        internal ActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar) { this.toolbar = toolbar; }
+
+        internal bool HomeAsUp { get; private set; }
+
+        public string Title
+        {
+            get => toolbar.Title;
+            set => toolbar.Title = value;
+        }
+
+        public string Subtitle
+        {
+            get => toolbar.Subtitle;
+            set => toolbar.Subtitle = value;
+        }
+
+        public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) => HomeAsUp = showHomeAsUp;
+        public void SetDisplayShowHomeEnabled(bool showHome) { }
+        public void SetHomeButtonEnabled(bool enabled) { }
+        public void SetDisplayShowTitleEnabled(bool showTitle) { }
+        public void SetHomeAsUpIndicator(int resId) { }
+        public void Hide() => toolbar.Visibility = ViewStates.Gone;
+        public void Show() => toolbar.Visibility = ViewStates.Visible;
+    }
+
+    public class ActionBarDrawerToggle : Java.Lang.Object, DrawerLayout.Widget.DrawerLayout.IDrawerListener
+    {
+        public ActionBarDrawerToggle(global::Android.App.Activity activity, DrawerLayout.Widget.DrawerLayout drawerLayout, AndroidX.AppCompat.Widget.Toolbar toolbar, int openDrawerContentDescRes, int closeDrawerContentDescRes)
+        {
+        }
+
+        public bool DrawerIndicatorEnabled { get; set; } = true;
+
+        public void SyncState() { }
+
+        public bool OnOptionsItemSelected(IMenuItem item) => false;
+
+        public void OnDrawerClosed(global::Android.Views.View drawerView) { }
+        public void OnDrawerOpened(global::Android.Views.View drawerView) { }
+        public void OnDrawerSlide(global::Android.Views.View drawerView, float slideOffset) { }
+        public void OnDrawerStateChanged(int newState) { }
+    }
+
+    public class AppCompatDialog : Dialog
+    {
+        public AppCompatDialog(Context context) : base(context) { }
+        public AppCompatDialog(Context context, int theme) : base(context) { }
+    }
+
+    public class AlertDialog : AppCompatDialog
+    {
+        internal readonly AlertParams P = new AlertParams();
+
+        protected AlertDialog(Context context) : base(context) { }
+        protected AlertDialog(Context context, int themeResId) : base(context) { }
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            P.Install(this);
+        }
+
+        public override void SetTitle(string title) { base.SetTitle(title); P.Title = title; P.Refresh(this); }
+        public void SetMessage(string message) { P.Message = message; P.Refresh(this); }
+        public void SetIcon(int resId) { }
+        public void SetIcon(Android.Graphics.Drawables.Drawable icon) { }
+        public void SetView(global::Android.Views.View view) => P.View = view;
+        public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton(whichButton, text, handler);
+        public Button GetButton(int whichButton) => P.Button(whichButton);
+        public void InvalidateOptionsMenu() { }
+
+        public class Builder : Java.Lang.Object
+        {
+            readonly Context context;
+            readonly AlertParams p = new AlertParams();
+
+            public Builder(Context context) { this.context = context; }
+            public Builder(Context context, int themeResId) : this(context) { }
+
+            public Context Context => context;
+
+            public Builder SetTitle(string title) { p.Title = title; return this; }
+            public Builder SetTitle(int titleId) { p.Title = context.GetString(titleId); return this; }
+            public Builder SetMessage(string message) { p.Message = message; return this; }
+            public Builder SetMessage(int messageId) { p.Message = context.GetString(messageId); return this; }
+            public Builder SetIcon(int iconId) => this;
+            public Builder SetIcon(Android.Graphics.Drawables.Drawable icon) => this;
+            public Builder SetView(global::Android.Views.View view) { p.View = view; return this; }
+            public Builder SetView(int layoutResId) { p.View = LayoutInflater.From(context).Inflate(layoutResId, null); return this; }
+            public Builder SetCancelable(bool cancelable) { p.Cancelable = cancelable; return this; }
+            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(Dialog.ButtonPositive, text, handler); return this; }
+            public Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(context.GetString(textId), handler);
+            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(Dialog.ButtonNegative, text, handler); return this; }
+            public Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton(context.GetString(textId), handler);
+            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(Dialog.ButtonNeutral, text, handler); return this; }
+            public Builder SetNeutralButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNeutralButton(context.GetString(textId), handler);
+            public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler) { p.Items = items; p.ItemsHandler = handler; return this; }
+            public Builder SetItems(int itemsId, EventHandler<DialogClickEventArgs> handler) => SetItems(context.Resources.GetStringArray(itemsId), handler);
+
+            public Builder SetSingleChoiceItems(string[] items, int checkedItem, EventHandler<DialogClickEventArgs> handler)
+            {
+                p.Items = items;
+                p.CheckedItem = checkedItem;
+                p.SingleChoice = true;
+                p.ItemsHandler = handler;
+                return this;
+            }
+
+            public Builder SetMultiChoiceItems(string[] items, bool[] checkedItems, EventHandler<DialogMultiChoiceClickEventArgs> handler)
+            {
+                p.Items = items;
+                p.CheckedItems = checkedItems ?? new bool[items.Length];
+                p.MultiChoiceHandler = handler;
+                return this;
+            }
+
+            public AlertDialog Create()
+            {
+                var dialog = new AlertDialog(context);
+                p.CopyTo(dialog.P);
+                dialog.SetCancelable(p.Cancelable);
+                dialog.Title = p.Title;
+                dialog.Create();
+                return dialog;
+            }
+
+            public AlertDialog Show()
+            {
+                var dialog = Create();
+                dialog.Show();
+                return dialog;
+            }
+        }
+    }
+}
+
+namespace AndroidX.AppCompat.Widget
+{
+    public class Toolbar : ViewGroup
+    {
+        public Toolbar(Context context) : base(context) { }
+        public Toolbar(Context context, IAttributeSet attrs) : base(context) { }
+
+        public string Title { get; set; }
+        public string Subtitle { get; set; }
+
+        public event EventHandler<NavigationClickEventArgs> NavigationClick;
+
+        public void SetNavigationIcon(int resId) { }
+
+        internal override string ShownText => Title;
+
+        public class NavigationClickEventArgs : EventArgs
+        {
+        }
+    }
+
+    public class AppCompatButton : Button
+    {
+        public AppCompatButton(Context context) : base(context) { }
+        public AppCompatButton(Context context, IAttributeSet attrs) : base(context) { }
+    }
+
+    public class AppCompatCheckBox : CheckBox
+    {
+        public AppCompatCheckBox(Context context) : base(context) { }
+        public AppCompatCheckBox(Context context, IAttributeSet attrs) : base(context) { }
+    }
+
+    public class AppCompatTextView : TextView
+    {
+        public AppCompatTextView(Context context) : base(context) { }
+        public AppCompatTextView(Context context, IAttributeSet attrs) : base(context) { }
+    }
+
+    public class AppCompatEditText : EditText
+    {
+        public AppCompatEditText(Context context) : base(context) { }
+        public AppCompatEditText(Context context, IAttributeSet attrs) : base(context) { }
+    }
+
+    public class AppCompatImageButton : ImageButton
+    {
+        public AppCompatImageButton(Context context) : base(context) { }
+        public AppCompatImageButton(Context context, IAttributeSet attrs) : base(context) { }
+    }
+
+    public class AppCompatSpinner : Spinner
+    {
+        public AppCompatSpinner(Context context) : base(context) { }
+        public AppCompatSpinner(Context context, IAttributeSet attrs) : base(context) { }
+    }
+
+    /// <summary>A pop-up menu over a view; the device picks its items with the menu command while it is shown.</summary>
+    public class PopupMenu : Java.Lang.Object
+    {
+        internal readonly Menu MenuImpl;
+        readonly Context context;
+
+        public PopupMenu(Context context, global::Android.Views.View anchor)
+        {
+            this.context = context;
+            MenuImpl = new Menu(context);
+        }
+
+        public IMenu Menu => MenuImpl;
+        public MenuInflater MenuInflater => new MenuInflater(context);
+
+        public event EventHandler<MenuItemClickEventArgs> MenuItemClick;
+        public event EventHandler<DismissEventArgs> DismissEvent;
+
+        public void Inflate(int menuRes) => MenuInflater.Inflate(menuRes, MenuImpl);
+
+        public void Show() => Host.PopupMenu = this;
+
+        public void Dismiss()
+        {
+            if (Host.PopupMenu != this) return;
+            Host.PopupMenu = null;
+            DismissEvent?.Invoke(this, new DismissEventArgs());
+        }
+
+        internal bool PerformItemClick(IMenuItem item)
+        {
+            Dismiss();
+            if (MenuItemClick == null) return false;
+            var args = new MenuItemClickEventArgs(true, item);
+            MenuItemClick(this, args);
+            return args.Handled;
+        }
+
+        public class MenuItemClickEventArgs : EventArgs
+        {
+            public MenuItemClickEventArgs(bool handled, IMenuItem item)
+            {
+                Handled = handled;
+                Item = item;
+            }
+
+            public bool Handled { get; set; }
+            public IMenuItem Item { get; }
+        }
+
+        public class DismissEventArgs : EventArgs
+        {
+        }
+    }
+}
+
+namespace AndroidX.Core.Content
+{
+    public static class ContextCompat
+    {
+        public static Android.Content.PM.Permission CheckSelfPermission(Context context, string permission) => context.CheckSelfPermission(permission);
+
+        public static int GetColor(Context context, int id) => context.Resources.GetColor(id);
+
+        public static Android.Graphics.Drawables.Drawable GetDrawable(Context context, int id) => context.GetDrawable(id);
+    }
+
+    /// <summary>Shares a file of the app as a content: uri that keeps the file's path.</summary>
+    public class FileProvider : Java.Lang.Object
+    {
+        public static Android.Net.Uri GetUriForFile(Context context, string authority, Java.IO.File file) =>
+            Android.Net.Uri.Parse("content://" + authority + file.AbsolutePath);
+    }
+}
+
+namespace AndroidX.Core.Content.Resources
+{
+    public static class ResourcesCompat
+    {
+        public static Android.Graphics.Drawables.Drawable GetDrawable(Android.Content.Res.Resources res, int id, Android.Content.Res.Resources.Theme theme) => res.GetDrawable(id, theme);
+    }
+}
+
+namespace AndroidX.Core.Widget
+{
+    public class NestedScrollView : FrameLayout
+    {
+        public NestedScrollView(Context context) : base(context) { }
+        public NestedScrollView(Context context, IAttributeSet attrs) : base(context) { }
+
+        public bool FillViewport { get; set; }
+
+        public void SmoothScrollTo(int x, int y) { }
+        public void ScrollTo(int x, int y) { }
+    }
+}
+
+namespace AndroidX.DrawerLayout.Widget
+{
+    public class DrawerLayout : ViewGroup
+    {
+        readonly List<IDrawerListener> listeners = new List<IDrawerListener>();
+
+        public DrawerLayout(Context context) : base(context) { }
+        public DrawerLayout(Context context, IAttributeSet attrs) : base(context) { }
+
+        internal bool Open { get; set; }
+
+        public void AddDrawerListener(IDrawerListener listener) => listeners.Add(listener);
+
+        public void RemoveDrawerListener(IDrawerListener listener) => listeners.Remove(listener);
+
+        public bool IsDrawerOpen(int drawerGravity) => Open;
+
+        public bool IsDrawerOpen(View drawer) => Open;
+
+        public void OpenDrawer(int gravity) => SetOpen(true);
+
+        public void OpenDrawer(View drawerView) => SetOpen(true);
+
+        public void CloseDrawer(int gravity) => SetOpen(false);
+
+        public void CloseDrawer(View drawerView) => SetOpen(false);
+
+        public void CloseDrawers() => SetOpen(false);
+
+        internal void SetOpen(bool open)
+        {
+            if (Open == open) return;
+            Open = open;
+            foreach (var listener in listeners.ToList())
+            {
+                if (open) listener.OnDrawerOpened(this);
+                else listener.OnDrawerClosed(this);
+            }
+        }
+
+        internal override IEnumerable<string> ShownState()
+        {
+            yield return Open ? "drawer open" : "drawer closed";
+            foreach (var s in base.ShownState()) yield return s;
+        }
+
+        public interface IDrawerListener
+        {
+            void OnDrawerClosed(View drawerView);
+            void OnDrawerOpened(View drawerView);
+            void OnDrawerSlide(View drawerView, float slideOffset);
+            void OnDrawerStateChanged(int newState);
+        }
+    }
+}
+
+namespace AndroidX.Lifecycle
+{
+    public class ViewModel : Java.Lang.Object
+    {
+    }
+
+    public class AndroidViewModel : ViewModel
+    {
+        public AndroidViewModel(Android.App.Application application) { Application = application; }
+
+        public Android.App.Application Application { get; }
+    }
+}
+
+namespace AndroidX.Preference
+{
+    public static class PreferenceManager
+    {
+        public static ISharedPreferences GetDefaultSharedPreferences(Context context) => Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(context);
+    }
+
+    public abstract class PreferenceFragmentCompat : Fragment.App.Fragment
+    {
+    }
+}
+
+namespace AndroidX.RecyclerView.Widget
+{
+    public class RecyclerView : ViewGroup
+    {
+        public RecyclerView(Context context) : base(context) { }
+        public RecyclerView(Context context, IAttributeSet attrs) : base(context) { }
+    }
+}

@@ -1,0 +1,511 @@
+// Stand-in for the Android platform: Android.App (activities, the application, dialogs, fragments, pending intents).
+using Android.Content;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using AndroidStandIn;
+
+namespace Android.App
+{
+    public enum Result
+    {
+        Canceled = 0,
+        FirstUser = 1,
+        Ok = -1,
+    }
+
+    public enum ProgressDialogStyle
+    {
+        Spinner = 0,
+        Horizontal = 1,
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ActivityAttribute : Attribute
+    {
+        public string Label { get; set; }
+        public string Theme { get; set; }
+        public bool MainLauncher { get; set; }
+        public bool Exported { get; set; }
+        public string Name { get; set; }
+        public Content.PM.ConfigChanges ConfigurationChanges { get; set; }
+        public SoftInput WindowSoftInputMode { get; set; }
+        public Content.PM.ScreenOrientation ScreenOrientation { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ApplicationAttribute : Attribute
+    {
+        public bool UsesCleartextTraffic { get; set; }
+        public string Label { get; set; }
+        public string Name { get; set; }
+    }
+
+    public class Application : ContextWrapper
+    {
+        public Application() { }
+        public Application(IntPtr javaReference, Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        /// <summary>The application context.</summary>
+        public static Context Context => Host.Application;
+
+        public virtual void OnCreate() { }
+        public virtual void OnLowMemory() { }
+        public virtual void OnTerminate() { }
+    }
+
+    public class Activity : ContextThemeWrapper
+    {
+        internal bool finishing;
+        internal bool destroyed;
+        internal Activity caller;
+        internal int requestCode = -1;
+        internal Result resultCode = Result.Canceled;
+        internal Intent resultData;
+        internal Menu optionsMenu;
+        internal bool optionsMenuShown;
+        bool backTracking;
+        Window window;
+
+        public Activity() { }
+        public Activity(IntPtr javaReference, Runtime.JniHandleOwnership transfer) { }
+
+        public Intent Intent { get; set; }
+        public Window Window => window ??= new Window(this);
+        public virtual LayoutInflater LayoutInflater => LayoutInflater.From(this);
+        public virtual MenuInflater MenuInflater => new MenuInflater(this);
+        public FragmentManager FragmentManager { get; } = new FragmentManager();
+        public View CurrentFocus => Host.Focused != null && Window.Contains(Host.Focused) ? Host.Focused : null;
+        public bool IsDestroyed => destroyed;
+        public bool IsFinishing => finishing;
+        public virtual string Title { get; set; }
+        public Application Application => Host.Application;
+
+        internal void Attach(Intent intent, Activity from, int code)
+        {
+            Intent = intent;
+            caller = from;
+            requestCode = code;
+            Title = Attribute.GetCustomAttribute(GetType(), typeof(ActivityAttribute)) is ActivityAttribute a ? a.Label : GetType().Name;
+        }
+
+        internal void Create()
+        {
+            OnCreate(null);
+            if (finishing) return;
+            OnStart();
+            OnResume();
+            BuildOptionsMenu();
+        }
+
+        internal void Pause()
+        {
+            OnPause();
+            OnStop();
+        }
+
+        internal void Resume()
+        {
+            OnRestart();
+            OnStart();
+            OnResume();
+        }
+
+        internal void Destroy()
+        {
+            Host.Dialogs.RemoveAll(d => d.Owner == this);
+            OnPause();
+            OnStop();
+            OnDestroy();
+            destroyed = true;
+        }
+
+        internal void DeliverResult(int code, Result result, Intent data) => OnActivityResult(code, result, data);
+
+        internal void BuildOptionsMenu()
+        {
+            var menu = new Menu(this);
+            optionsMenuShown = OnCreateOptionsMenu(menu);
+            optionsMenu = menu;
+            if (optionsMenuShown) optionsMenuShown = OnPrepareOptionsMenu(menu);
+        }
+
+        /// <summary>Back key as the system delivers it: key down, then OnBackPressed when the key was tracked.</summary>
+        internal void PressBack()
+        {
+            backTracking = false;
+            var handled = OnKeyDown(Keycode.Back, new KeyEvent(KeyEventActions.Down, Keycode.Back));
+            if (backTracking || !handled)
+            {
+                backTracking = false;
+                OnBackPressed();
+            }
+        }
+
+        protected virtual void OnCreate(Bundle savedInstanceState) { }
+        protected virtual void OnStart() { }
+        protected virtual void OnRestart() { }
+        protected virtual void OnResume() { }
+        protected virtual void OnPause() { }
+        protected virtual void OnStop() { }
+        protected virtual void OnDestroy() { }
+        protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
+
+        public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
+        public virtual bool OnPrepareOptionsMenu(IMenu menu) => true;
+        public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
+        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Content.PM.Permission[] grantResults) { }
+
+        public virtual bool OnKeyDown(Keycode keyCode, KeyEvent e)
+        {
+            if (keyCode == Keycode.Back)
+            {
+                backTracking = true;
+                return true;
+            }
+            return false;
+        }
+
+        public virtual void OnBackPressed() => Finish();
+
+        public virtual void SetContentView(int layoutResID) => Window.SetContentView(LayoutInflater.Inflate(layoutResID, null));
+
+        public virtual void SetContentView(View view) => Window.SetContentView(view);
+
+        public T FindViewById<T>(int id) where T : View => Window.FindViewById<T>(id);
+
+        public View FindViewById(int id) => Window.FindViewById(id);
+
+        public void Finish() => Host.Finish(this);
+
+        public void SetResult(Result resultCode) => SetResult(resultCode, null);
+
+        public void SetResult(Result resultCode, Intent data)
+        {
+            this.resultCode = resultCode;
+            resultData = data;
+        }
+
+        public void StartActivityForResult(Intent intent, int requestCode) => Host.StartActivity(this, intent, requestCode);
+
+        public void StartActivityForResult(Type type, int requestCode) => StartActivityForResult(new Intent(this, type), requestCode);
+
+        /// <summary>Runs at once on the UI thread; from another thread it is queued for the UI loop.</summary>
+        public void RunOnUiThread(Action action) => Host.Loop.RunOnUi(action);
+
+        public void InvalidateOptionsMenu() => Host.Loop.RunOnUi(BuildOptionsMenu);
+
+        public void RequestPermissions(string[] permissions, int requestCode) =>
+            Host.Loop.Post(() => OnRequestPermissionsResult(requestCode, permissions, permissions.Select(_ => Content.PM.Permission.Granted).ToArray()));
+
+        public void SetTitle(int titleId) => Title = GetString(titleId);
+    }
+
+    public class Dialog : Java.Lang.Object, IDialogInterface
+    {
+        public const int ButtonPositive = -1;
+        public const int ButtonNegative = -2;
+        public const int ButtonNeutral = -3;
+
+        bool created;
+        Window window;
+        internal bool cancelable = true;
+
+        public Dialog(Context context) { Context = context; }
+        public Dialog(Context context, int themeResId) : this(context) { }
+
+        public Context Context { get; }
+        public Window Window => window ??= new Window(Context);
+        public bool IsShowing { get; private set; }
+        internal Activity Owner { get; private set; }
+        internal string Title { get; set; }
+
+        public event EventHandler DismissEvent;
+        public event EventHandler CancelEvent;
+        public event EventHandler ShowEvent;
+
+        protected virtual void OnCreate(Bundle savedInstanceState) { }
+        protected virtual void OnStart() { }
+        protected virtual void OnStop() { }
+
+        /// <summary>Makes the content (OnCreate) without showing, as Android's create().</summary>
+        public void Create()
+        {
+            if (created) return;
+            created = true;
+            OnCreate(null);
+        }
+
+        public virtual void Show()
+        {
+            Create();
+            if (IsShowing) return;
+            IsShowing = true;
+            Owner = Context as Activity ?? Host.CurrentActivity;
+            Host.Dialogs.Add(this);
+            OnStart();
+            ShowEvent?.Invoke(this, EventArgs.Empty);
+        }
+
+        public virtual void Dismiss()
+        {
+            if (!IsShowing) return;
+            IsShowing = false;
+            Host.Dialogs.Remove(this);
+            OnStop();
+            DismissEvent?.Invoke(this, EventArgs.Empty);
+        }
+
+        public virtual void Cancel()
+        {
+            if (!IsShowing) return;
+            CancelEvent?.Invoke(this, EventArgs.Empty);
+            Dismiss();
+        }
+
+        public void Hide() => Dismiss();
+
+        public virtual void SetContentView(int layoutResID) => Window.SetContentView(LayoutInflater.From(Context).Inflate(layoutResID, null));
+
+        public virtual void SetContentView(View view) => Window.SetContentView(view);
+
+        public T FindViewById<T>(int id) where T : View => Window.FindViewById<T>(id);
+
+        public View FindViewById(int id) => Window.FindViewById(id);
+
+        public virtual void SetTitle(string title) => Title = title;
+
+        public virtual void SetTitle(int titleId) => Title = Context.GetString(titleId);
+
+        public void SetCancelable(bool flag) => cancelable = flag;
+
+        public void SetCanceledOnTouchOutside(bool cancel) { }
+    }
+
+    /// <summary>The framework alert dialog: title, message, items and up to three buttons.</summary>
+    public class AlertDialog : Dialog
+    {
+        internal readonly AlertParams P = new AlertParams();
+
+        protected AlertDialog(Context context) : base(context) { }
+        protected AlertDialog(Context context, int themeResId) : base(context) { }
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            P.Install(this);
+        }
+
+        public override void SetTitle(string title) { base.SetTitle(title); P.Title = title; P.Refresh(this); }
+        public void SetMessage(string message) { P.Message = message; P.Refresh(this); }
+        public void SetIcon(int iconId) { }
+        public void SetView(View view) => P.View = view;
+
+        public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton(whichButton, text, handler);
+        public void SetButton(string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton(ButtonPositive, text, handler);
+        public void SetButton2(string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton(ButtonNegative, text, handler);
+        public void SetButton3(string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton(ButtonNeutral, text, handler);
+
+        public Button GetButton(int whichButton) => P.Button(whichButton);
+
+        public class Builder : Java.Lang.Object
+        {
+            readonly Context context;
+            readonly AlertParams p = new AlertParams();
+
+            public Builder(Context context) { this.context = context; }
+            public Builder(Context context, int themeResId) : this(context) { }
+
+            public Context Context => context;
+
+            public Builder SetTitle(string title) { p.Title = title; return this; }
+            public Builder SetTitle(int titleId) { p.Title = context.GetString(titleId); return this; }
+            public Builder SetMessage(string message) { p.Message = message; return this; }
+            public Builder SetMessage(int messageId) { p.Message = context.GetString(messageId); return this; }
+            public Builder SetIcon(int iconId) => this;
+            public Builder SetIcon(Graphics.Drawables.Drawable icon) => this;
+            public Builder SetView(View view) { p.View = view; return this; }
+            public Builder SetView(int layoutResId) { p.View = LayoutInflater.From(context).Inflate(layoutResId, null); return this; }
+            public Builder SetCancelable(bool cancelable) { p.Cancelable = cancelable; return this; }
+            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(ButtonPositive, text, handler); return this; }
+            public Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(context.GetString(textId), handler);
+            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(ButtonNegative, text, handler); return this; }
+            public Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton(context.GetString(textId), handler);
+            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(ButtonNeutral, text, handler); return this; }
+            public Builder SetNeutralButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNeutralButton(context.GetString(textId), handler);
+            public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler) { p.Items = items; p.ItemsHandler = handler; return this; }
+            public Builder SetItems(int itemsId, EventHandler<DialogClickEventArgs> handler) => SetItems(context.Resources.GetStringArray(itemsId), handler);
+
+            public AlertDialog Create()
+            {
+                var dialog = new AlertDialog(context);
+                p.CopyTo(dialog.P);
+                dialog.SetCancelable(p.Cancelable);
+                dialog.Title = p.Title;
+                dialog.Create();
+                return dialog;
+            }
+
+            public AlertDialog Show()
+            {
+                var dialog = Create();
+                dialog.Show();
+                return dialog;
+            }
+        }
+    }
+
+    public class ProgressDialog : AlertDialog
+    {
+        public ProgressDialog(Context context) : base(context) { }
+
+        public int Max { get; set; } = 100;
+        public int Progress { get; set; }
+        public bool Indeterminate { get; set; }
+
+        public void SetProgressStyle(ProgressDialogStyle style) { }
+        public void SetMessage(int messageId) => SetMessage(Context.GetString(messageId));
+    }
+
+    public class DatePickerDialog : AlertDialog
+    {
+        public const int ThemeTraditional = 1;
+
+        readonly IOnDateSetListener listener;
+        readonly EventHandler<DateSetEventArgs> handler;
+
+        public DatePickerDialog(Context context) : this(context, 0, null, DateTime.Today.Year, DateTime.Today.Month - 1, DateTime.Today.Day) { }
+
+        public DatePickerDialog(Context context, IOnDateSetListener listener, int year, int monthOfYear, int dayOfMonth)
+            : this(context, 0, listener, year, monthOfYear, dayOfMonth) { }
+
+        public DatePickerDialog(Context context, int themeResId, IOnDateSetListener listener, int year, int monthOfYear, int dayOfMonth)
+            : base(context)
+        {
+            this.listener = listener;
+            DatePicker = new DatePicker(context) { DateTime = new DateTime(year, monthOfYear + 1, dayOfMonth) };
+            SetView(DatePicker);
+            P.SetButton(ButtonPositive, ResourceTable.GetString(Android.Resource.String.Ok), (s, e) => Set());
+            P.SetButton(ButtonNegative, ResourceTable.GetString(Android.Resource.String.Cancel), null);
+        }
+
+        public DatePickerDialog(Context context, EventHandler<DateSetEventArgs> callBack, int year, int monthOfYear, int dayOfMonth)
+            : this(context, 0, null, year, monthOfYear, dayOfMonth)
+        {
+            handler = callBack;
+        }
+
+        public DatePicker DatePicker { get; }
+
+        void Set()
+        {
+            var date = DatePicker.DateTime;
+            listener?.OnDateSet(DatePicker, date.Year, date.Month - 1, date.Day);
+            handler?.Invoke(this, new DateSetEventArgs(date));
+        }
+
+        public interface IOnDateSetListener
+        {
+            void OnDateSet(DatePicker view, int year, int month, int dayOfMonth);
+        }
+
+        public class DateSetEventArgs : EventArgs
+        {
+            public DateSetEventArgs(DateTime date) { Date = date; }
+            public DateTime Date { get; }
+        }
+    }
+
+    public class TimePickerDialog : AlertDialog
+    {
+        readonly EventHandler<TimeSetEventArgs> handler;
+        readonly TimePicker picker;
+
+        readonly IOnTimeSetListener listener;
+
+        public TimePickerDialog(Context context, EventHandler<TimeSetEventArgs> callBack, int hourOfDay, int minute, bool is24HourView)
+            : this(context, (IOnTimeSetListener)null, hourOfDay, minute, is24HourView)
+        {
+            handler = callBack;
+        }
+
+        public TimePickerDialog(Context context, IOnTimeSetListener listener, int hourOfDay, int minute, bool is24HourView)
+            : base(context)
+        {
+            this.listener = listener;
+            picker = new TimePicker(context) { Hour = hourOfDay, Minute = minute };
+            SetView(picker);
+            P.SetButton(ButtonPositive, ResourceTable.GetString(Android.Resource.String.Ok), (s, e) =>
+            {
+                this.listener?.OnTimeSet(picker, picker.Hour, picker.Minute);
+                handler?.Invoke(this, new TimeSetEventArgs(picker.Hour, picker.Minute));
+            });
+            P.SetButton(ButtonNegative, ResourceTable.GetString(Android.Resource.String.Cancel), null);
+        }
+
+        public interface IOnTimeSetListener
+        {
+            void OnTimeSet(TimePicker view, int hourOfDay, int minute);
+        }
+
+        public class TimeSetEventArgs : EventArgs
+        {
+            public TimeSetEventArgs(int hourOfDay, int minute) { HourOfDay = hourOfDay; Minute = minute; }
+            public int HourOfDay { get; }
+            public int Minute { get; }
+        }
+    }
+
+    public class Fragment : Java.Lang.Object
+    {
+        public Activity Activity { get; internal set; }
+        public string Tag { get; internal set; }
+    }
+
+    public class FragmentManager : Java.Lang.Object
+    {
+    }
+
+    /// <summary>A fragment that shows a dialog made by OnCreateDialog.</summary>
+    public class DialogFragment : Fragment
+    {
+        public Dialog Dialog { get; private set; }
+
+        public virtual Dialog OnCreateDialog(Bundle savedInstanceState) => null;
+
+        public void Show(FragmentManager manager, string tag)
+        {
+            Tag = tag;
+            Activity = Host.CurrentActivity;
+            Dialog = OnCreateDialog(null);
+            Dialog?.Show();
+        }
+
+        public void Dismiss() => Dialog?.Dismiss();
+    }
+
+    public sealed class PendingIntent : Java.Lang.Object
+    {
+        readonly Context context;
+        readonly Intent intent;
+
+        PendingIntent(Context context, Intent intent)
+        {
+            this.context = context;
+            this.intent = intent;
+        }
+
+        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(context, intent);
+
+        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, int flags) => new PendingIntent(context, intent);
+
+        public void Send() => context.SendBroadcast(intent);
+    }
+
+    [Flags]
+    public enum PendingIntentFlags
+    {
+        UpdateCurrent = 0x08000000,
+        Immutable = 0x04000000,
+    }
+}

@@ -1,0 +1,134 @@
+// Stand-in for the Android platform: the Java.* types the app uses (objects, strings, files, buffers).
+using System.Globalization;
+
+namespace Java.Lang
+{
+    /// <summary>Base of every platform object; also boxes plain .NET values (tags, adapter items).</summary>
+    public class Object : IDisposable
+    {
+        internal object boxed;
+
+        public Object() { }
+        public Object(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) { }
+
+        public IntPtr Handle => IntPtr.Zero;
+
+        public void Dispose() { }
+
+        public override string ToString() => boxed != null ? Convert.ToString(boxed, CultureInfo.CurrentCulture) : base.ToString();
+
+        public override bool Equals(object obj) =>
+            boxed != null ? obj is Object other && Equals(boxed, other.boxed) : base.Equals(obj);
+
+        public override int GetHashCode() => boxed != null ? boxed.GetHashCode() : base.GetHashCode();
+
+        static Object Box(object value) => value == null ? null : new Object { boxed = value };
+
+        public static implicit operator Object(string value) => Box(value);
+        public static implicit operator Object(int value) => Box(value);
+        public static implicit operator Object(long value) => Box(value);
+        public static implicit operator Object(bool value) => Box(value);
+        public static implicit operator Object(double value) => Box(value);
+        public static implicit operator Object(float value) => Box(value);
+
+        public static explicit operator string(Object value) => value?.ToString();
+        public static explicit operator int(Object value) => Convert.ToInt32(value.boxed ?? throw new InvalidCastException());
+        public static explicit operator long(Object value) => Convert.ToInt64(value.boxed ?? throw new InvalidCastException());
+        public static explicit operator bool(Object value) => Convert.ToBoolean(value.boxed ?? throw new InvalidCastException());
+        public static explicit operator double(Object value) => Convert.ToDouble(value.boxed ?? throw new InvalidCastException());
+    }
+
+    public interface ICharSequence
+    {
+    }
+
+    public sealed class String : Object, ICharSequence
+    {
+        readonly string value;
+
+        public String(string value) { this.value = value; boxed = value; }
+
+        public override string ToString() => value;
+    }
+
+    public static class JavaSystem
+    {
+        /// <summary>Ends the app: the device closes every screen.</summary>
+        public static void Exit(int status) => AndroidStandIn.Host.ExitApp(status);
+    }
+}
+
+namespace Java.IO
+{
+    public class File : Java.Lang.Object
+    {
+        readonly string path;
+
+        public File(string path) { this.path = path; }
+        public File(File parent, string child) : this(System.IO.Path.Combine(parent.path, child)) { }
+        public File(string parent, string child) : this(System.IO.Path.Combine(parent, child)) { }
+
+        public string Path => path;
+        public string AbsolutePath => System.IO.Path.GetFullPath(path);
+        public string Name => System.IO.Path.GetFileName(path);
+
+        public bool Exists() => System.IO.File.Exists(path) || Directory.Exists(path);
+
+        public bool Mkdirs()
+        {
+            if (Directory.Exists(path)) return false;
+            Directory.CreateDirectory(path);
+            return true;
+        }
+
+        public bool SetReadable(bool readable) => true;
+
+        public override string ToString() => path;
+    }
+}
+
+namespace Java.Nio
+{
+    public class ByteBuffer : Java.Lang.Object
+    {
+        readonly byte[] data;
+        int position;
+
+        ByteBuffer(int capacity) { data = new byte[capacity]; }
+
+        public static ByteBuffer Allocate(int capacity) => new ByteBuffer(capacity);
+
+        internal void Put(byte[] bytes)
+        {
+            Array.Copy(bytes, 0, data, position, Math.Min(bytes.Length, data.Length - position));
+            position += bytes.Length;
+        }
+
+        public ByteBuffer Rewind() { position = 0; return this; }
+
+        public ByteBuffer Get(byte[] dst)
+        {
+            Array.Copy(data, position, dst, 0, dst.Length);
+            position += dst.Length;
+            return this;
+        }
+    }
+}
+
+namespace Java.Interop
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    public sealed class ExportAttribute : Attribute
+    {
+        public ExportAttribute() { }
+        public ExportAttribute(string name) { }
+    }
+}
+
+namespace Java.Lang
+{
+    public class IllegalStateException : System.InvalidOperationException
+    {
+        public IllegalStateException(string message) : base(message) { }
+    }
+}

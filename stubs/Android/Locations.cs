@@ -1,0 +1,67 @@
+// Stand-in for the Android platform: Android.Locations, fed by the device's gps command.
+using Android.OS;
+using AndroidStandIn;
+
+namespace Android.Locations
+{
+    public enum Availability
+    {
+        OutOfService = 0,
+        TemporarilyUnavailable = 1,
+        Available = 2,
+    }
+
+    public interface ILocationListener
+    {
+        void OnLocationChanged(Location location);
+        void OnProviderDisabled(string provider);
+        void OnProviderEnabled(string provider);
+        void OnStatusChanged(string provider, Availability status, Bundle extras);
+    }
+
+    public class Location : Java.Lang.Object
+    {
+        public Location(string provider) { Provider = provider; }
+
+        public string Provider { get; }
+        public double Latitude { get; set; }
+        public double Longitude { get; set; }
+        public float Accuracy { get; set; } = 5;
+        public long Time { get; set; } = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+    }
+
+    public class LocationManager : Java.Lang.Object
+    {
+        public const string GpsProvider = "gps";
+        public const string NetworkProvider = "network";
+
+        /// <summary>The last position the device was given, or null before the first gps command.</summary>
+        public Location GetLastKnownLocation(string provider) => Host.LastLocation;
+
+        public bool IsProviderEnabled(string provider) => true;
+
+        public void RequestLocationUpdates(string provider, long minTimeMs, float minDistanceM, ILocationListener listener)
+        {
+            if (!Host.LocationListeners.Contains(listener)) Host.LocationListeners.Add(listener);
+        }
+
+        public void RemoveUpdates(ILocationListener listener) => Host.LocationListeners.Remove(listener);
+    }
+
+    public class Address : Java.Lang.Object
+    {
+        public double Latitude { get; set; }
+        public double Longitude { get; set; }
+    }
+
+    /// <summary>The device has no geocoding service: like an Android without one, it finds no address.</summary>
+    public class Geocoder : Java.Lang.Object
+    {
+        public Geocoder(Content.Context context) { }
+
+        public static bool IsPresent => false;
+
+        public Task<IList<Address>> GetFromLocationNameAsync(string locationName, int maxResults) =>
+            Task.FromResult<IList<Address>>(new List<Address>());
+    }
+}

@@ -1,0 +1,295 @@
+// Stand-in for the Android platform: Google Material components (navigation drawer, snackbar, tabs, chips, buttons).
+using Android.Content;
+using Android.Util;
+using Android.Views;
+using Android.Widget;
+using AndroidStandIn;
+
+namespace Google.Android.Material.Navigation
+{
+    public class NavigationView : FrameLayout
+    {
+        internal readonly Menu MenuImpl;
+        readonly List<View> headers = new List<View>();
+        IOnNavigationItemSelectedListener listener;
+
+        public NavigationView(Context context) : base(context) { MenuImpl = new Menu(context); }
+        public NavigationView(Context context, IAttributeSet attrs) : this(context) { }
+
+        public IMenu Menu => MenuImpl;
+        public int HeaderCount => headers.Count;
+
+        public event EventHandler<NavigationItemSelectedEventArgs> NavigationItemSelected;
+
+        public void InflateMenu(int resId) => new MenuInflater(Context).Inflate(resId, MenuImpl);
+
+        public View InflateHeaderView(int res)
+        {
+            var header = LayoutInflater.From(Context).Inflate(res, this, false);
+            AddHeaderView(header);
+            return header;
+        }
+
+        public void AddHeaderView(View view)
+        {
+            headers.Add(view);
+            AddView(view);
+        }
+
+        public View GetHeaderView(int index) => headers[index];
+
+        public void SetNavigationItemSelectedListener(IOnNavigationItemSelectedListener listener) => this.listener = listener;
+
+        public void SetCheckedItem(int id)
+        {
+            foreach (var item in MenuImpl.Items) item.IsChecked = item.ItemId == id;
+        }
+
+        /// <summary>A tap on a drawer item: the listener and the event hear it.</summary>
+        internal bool PerformItemSelected(IMenuItem item)
+        {
+            var handled = false;
+            if (listener != null) handled |= listener.OnNavigationItemSelected(item);
+            if (NavigationItemSelected != null)
+            {
+                var args = new NavigationItemSelectedEventArgs(true, item);
+                NavigationItemSelected(this, args);
+                handled |= args.Handled;
+            }
+            return handled;
+        }
+
+        internal global::Android.Views.MenuItem FindItem(string name) => MenuImpl.FindByName(name);
+
+        public interface IOnNavigationItemSelectedListener
+        {
+            bool OnNavigationItemSelected(IMenuItem menuItem);
+        }
+
+        public class NavigationItemSelectedEventArgs : EventArgs
+        {
+            public NavigationItemSelectedEventArgs(bool handled, IMenuItem menuItem)
+            {
+                Handled = handled;
+                MenuItem = menuItem;
+            }
+
+            public bool Handled { get; set; }
+            public IMenuItem MenuItem { get; }
+        }
+    }
+}
+
+namespace Google.Android.Material.Snackbar
+{
+    public abstract class BaseTransientBottomBar : Java.Lang.Object
+    {
+        public const int LengthIndefinite = -2;
+        public const int LengthShort = -1;
+        public const int LengthLong = 0;
+    }
+
+    /// <summary>A message at the bottom of the screen; shown means recorded.</summary>
+    public class Snackbar : BaseTransientBottomBar
+    {
+        readonly TextView text;
+
+        Snackbar(View parent, string message)
+        {
+            var context = parent.Context;
+            var layout = new LinearLayout(context);
+            text = new TextView(context) { Id = ResourceTable.Find("Id", "snackbar_text"), IdName = "snackbar_text", Text = message ?? "" };
+            layout.AddView(text);
+            View = layout;
+        }
+
+        public View View { get; }
+
+        public static Snackbar Make(View view, string text, int duration)
+        {
+            if (view == null) throw new ArgumentException("No suitable parent found from the given view. Please provide a valid view.");
+            return new Snackbar(view, text);
+        }
+
+        public static Snackbar Make(View view, int resId, int duration) => Make(view, view?.Context.GetString(resId), duration);
+
+        public Snackbar SetText(string message)
+        {
+            text.Text = message;
+            return this;
+        }
+
+        public Snackbar SetAction(string text, Action<View> listener) => this;
+
+        public void Show() => Host.Record("snackbar", text.Text);
+
+        public void Dismiss() { }
+    }
+}
+
+namespace Google.Android.Material.Tabs
+{
+    public class TabLayout : HorizontalScrollView
+    {
+        readonly List<Tab> tabs = new List<Tab>();
+        readonly LinearLayout strip;
+
+        public TabLayout(Context context) : base(context)
+        {
+            strip = new LinearLayout(context);
+            AddView(strip);
+        }
+
+        public TabLayout(Context context, IAttributeSet attrs) : this(context) { }
+
+        public int SelectedTabPosition { get; private set; } = -1;
+        public int TabCount => tabs.Count;
+
+        public event EventHandler<TabSelectedEventArgs> TabSelected;
+        public event EventHandler<TabUnselectedEventArgs> TabUnselected;
+        public event EventHandler<TabReselectedEventArgs> TabReselected;
+
+        public Tab NewTab() => new Tab(this);
+
+        public void AddTab(Tab tab) => AddTab(tab, tabs.Count == 0);
+
+        public void AddTab(Tab tab, bool setSelected)
+        {
+            tab.Position = tabs.Count;
+            tabs.Add(tab);
+            strip.AddView(tab.View);
+            if (setSelected) SelectTab(tab);
+        }
+
+        public Tab GetTabAt(int index) => index >= 0 && index < tabs.Count ? tabs[index] : null;
+
+        public void RemoveAllTabs()
+        {
+            tabs.Clear();
+            strip.RemoveAllViews();
+            SelectedTabPosition = -1;
+        }
+
+        internal void SelectTab(Tab tab)
+        {
+            var previous = GetTabAt(SelectedTabPosition);
+            if (previous == tab)
+            {
+                TabReselected?.Invoke(this, new TabReselectedEventArgs(tab));
+                return;
+            }
+            SelectedTabPosition = tab.Position;
+            if (previous != null) TabUnselected?.Invoke(this, new TabUnselectedEventArgs(previous));
+            TabSelected?.Invoke(this, new TabSelectedEventArgs(tab));
+        }
+
+        internal override IEnumerable<string> ShownState()
+        {
+            yield return $"tab {SelectedTabPosition} of {tabs.Count}";
+            foreach (var s in base.ShownState()) yield return s;
+        }
+
+        public class Tab : Java.Lang.Object
+        {
+            readonly TabLayout parent;
+            readonly TextView label;
+
+            internal Tab(TabLayout parent)
+            {
+                this.parent = parent;
+                label = new TextView(parent.Context);
+                View = new TabView(parent.Context);
+                View.AddView(label);
+                View.Click += (s, e) => Select();
+            }
+
+            public int Position { get; internal set; } = -1;
+            public string Text => label.Text;
+            public Java.Lang.Object Tag { get; set; }
+            public TabView View { get; }
+            public bool IsSelected => parent.SelectedTabPosition == Position;
+
+            public Tab SetText(string text)
+            {
+                label.Text = text;
+                return this;
+            }
+
+            public Tab SetText(int resId) => SetText(parent.Context.GetString(resId));
+
+            public Tab SetTag(Java.Lang.Object tag)
+            {
+                Tag = tag;
+                return this;
+            }
+
+            public void Select() => parent.SelectTab(this);
+        }
+
+        public class TabView : LinearLayout
+        {
+            public TabView(Context context) : base(context) { }
+        }
+
+        public class TabSelectedEventArgs : EventArgs
+        {
+            public TabSelectedEventArgs(Tab tab) { Tab = tab; }
+            public Tab Tab { get; }
+        }
+
+        public class TabUnselectedEventArgs : EventArgs
+        {
+            public TabUnselectedEventArgs(Tab tab) { Tab = tab; }
+            public Tab Tab { get; }
+        }
+
+        public class TabReselectedEventArgs : EventArgs
+        {
+            public TabReselectedEventArgs(Tab tab) { Tab = tab; }
+            public Tab Tab { get; }
+        }
+    }
+}
+
+namespace Google.Android.Material.FloatingActionButton
+{
+    public class FloatingActionButton : ImageButton
+    {
+        public FloatingActionButton(Context context) : base(context) { }
+        public FloatingActionButton(Context context, IAttributeSet attrs) : base(context) { }
+
+        public void Show() => Visibility = ViewStates.Visible;
+        public void Hide() => Visibility = ViewStates.Gone;
+    }
+}
+
+namespace Google.Android.Material.Chip
+{
+    public class Chip : AndroidX.AppCompat.Widget.AppCompatCheckBox
+    {
+        View.IOnClickListener closeListener;
+
+        public Chip(Context context) : base(context) { }
+        public Chip(Context context, IAttributeSet attrs) : base(context) { }
+
+        public bool Checkable { get; set; } = true;
+        public bool CloseIconVisible { get; set; }
+
+        public void SetOnCloseIconClickListener(View.IOnClickListener listener) => closeListener = listener;
+
+        public override void Toggle()
+        {
+            if (Checkable) base.Toggle();
+        }
+
+        internal void PerformCloseIconClick() => closeListener?.OnClick(this);
+    }
+
+    public class ChipGroup : ViewGroup
+    {
+        public ChipGroup(Context context) : base(context) { }
+        public ChipGroup(Context context, IAttributeSet attrs) : base(context) { }
+
+        public bool SingleSelection { get; set; }
+    }
+}

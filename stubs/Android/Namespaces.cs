@@ -1,0 +1,202 @@
+// Stand-in for the Android platform: namespaces the app imports without using anything from them (one platform type each).
+namespace Android.Database
+{
+    public interface ICursor { }
+}
+
+namespace Android.Graphics.Pdf
+{
+    public class PdfDocument : Java.Lang.Object { }
+}
+
+namespace Android.Hardware
+{
+    public class SensorManager : Java.Lang.Object { }
+}
+
+namespace Android.Media
+{
+    public class MediaScannerConnection : Java.Lang.Object { }
+}
+
+namespace Android.Media.Session
+{
+    public class MediaSession : Java.Lang.Object { }
+}
+
+namespace Android.Net.Http
+{
+    public class SslError : Java.Lang.Object { }
+}
+
+namespace Android.Net.Wifi
+{
+    public class WifiManager : Java.Lang.Object { }
+}
+
+namespace Android.Service.QuickSettings
+{
+    public class TileService : Java.Lang.Object { }
+}
+
+namespace Android.Text.Format
+{
+    public class DateUtils : Java.Lang.Object { }
+}
+
+namespace Android.Text.Method
+{
+    public class DigitsKeyListener : Java.Lang.Object { }
+}
+
+namespace Android.Views.Accessibility
+{
+    public class AccessibilityEvent : Java.Lang.Object { }
+}
+
+namespace Android.Content
+{
+    public class ClipData : Java.Lang.Object { }
+}
+
+namespace AndroidX.AppCompat.Content.Res
+{
+    public static class AppCompatResources { }
+}
+
+namespace AndroidX.AppCompat.View.Menu
+{
+    public class MenuBuilder : Java.Lang.Object { }
+}
+
+namespace AndroidX.Core.View
+{
+    public static class ViewCompat { }
+}
+
+namespace AndroidX.RecyclerView.Widget.Util
+{
+    public class ThreadUtil : Java.Lang.Object { }
+}
+
+namespace Google.Android.Material.AppBar
+{
+    public class AppBarLayout : global::Android.Widget.LinearLayout
+    {
+        public AppBarLayout(global::Android.Content.Context context) : base(context) { }
+    }
+}
+
+namespace Google.Android.Material.BottomNavigation
+{
+    public class BottomNavigationView : global::Android.Widget.FrameLayout
+    {
+        public BottomNavigationView(global::Android.Content.Context context) : base(context) { }
+    }
+}
+
+namespace Google.Android.Material.Bottomsheet
+{
+    public class BottomSheetDialog : AndroidX.AppCompat.App.AppCompatDialog
+    {
+        public BottomSheetDialog(global::Android.Content.Context context) : base(context) { }
+    }
+}
+
+namespace Google.Android.Material.Button
+{
+    public class MaterialButton : AndroidX.AppCompat.Widget.AppCompatButton
+    {
+        public MaterialButton(global::Android.Content.Context context) : base(context) { }
+    }
+}
+
+namespace Google.Android.Material.DatePicker
+{
+    public class MaterialDatePicker : Java.Lang.Object { }
+}
+
+namespace Google.Android.Material.MaterialSwitch
+{
+    public class MaterialSwitch : global::Android.Widget.Switch
+    {
+        public MaterialSwitch(global::Android.Content.Context context) : base(context) { }
+    }
+}
+
+namespace Google.Android.Material.Slider
+{
+    public class Slider : global::Android.Views.View
+    {
+        public Slider(global::Android.Content.Context context) : base(context) { }
+    }
+}
+
+namespace Google.Android.Material.TextField
+{
+    public class TextInputLayout : global::Android.Widget.LinearLayout
+    {
+        public TextInputLayout(global::Android.Content.Context context) : base(context) { }
+        public TextInputLayout(global::Android.Content.Context context, global::Android.Util.IAttributeSet attrs) : base(context) { }
+    }
+
+    public class TextInputEditText : AndroidX.AppCompat.Widget.AppCompatEditText
+    {
+        public TextInputEditText(global::Android.Content.Context context) : base(context) { }
+        public TextInputEditText(global::Android.Content.Context context, global::Android.Util.IAttributeSet attrs) : base(context) { }
+    }
+}
+
+namespace Java.IO
+{
+    public abstract class Reader : Java.Lang.Object { }
+    public class InputStreamReader : Reader { }
+    public class FileReader : InputStreamReader { }
+    public class BufferedReader : Reader { }
+}
+
+namespace Java.Lang.Reflect
+{
+    public class Modifier : Java.Lang.Object { }
+}
+
+namespace Java.Security
+{
+    public class KeyStore : Java.Lang.Object { }
+}
+
+namespace Java.Sql
+{
+    public class SQLException : System.Exception { }
+}
+
+namespace Java.Util
+{
+    public class GregorianCalendar : Java.Lang.Object { }
+}
+
+namespace Org.Apache.Http.Client.Methods
+{
+    public class HttpGet : Java.Lang.Object { }
+}
+
+namespace Xamarin.Google.Crypto.Tink.Signature
+{
+    public class SignatureConfig : Java.Lang.Object { }
+}
+
+namespace Xamarin.Essentials
+{
+    public static class Permissions { }
+}
+
+namespace SignaturePad
+{
+    /// <summary>The signature pad package's own namespace (its view is Xamarin.Controls.SignaturePadView).</summary>
+    public static class SignaturePadInfo { }
+}
+
+namespace Android.Database.Sqlite
+{
+    public abstract class SQLiteOpenHelper : Java.Lang.Object { }
+}

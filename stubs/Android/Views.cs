@@ -1,0 +1,617 @@
+// Stand-in for the Android platform: Android.Views (views, view groups, windows, menus, input events).
+using Android.Content;
+using Android.Graphics;
+using Android.OS;
+using Android.Util;
+using AndroidStandIn;
+
+namespace Android.Views
+{
+    public enum ViewStates
+    {
+        Visible = 0,
+        Invisible = 4,
+        Gone = 8,
+    }
+
+    [Flags]
+    public enum GravityFlags
+    {
+        NoGravity = 0,
+        Center = 0x11,
+        CenterHorizontal = 0x01,
+        CenterVertical = 0x10,
+        Left = 0x03,
+        Right = 0x05,
+        Top = 0x30,
+        Bottom = 0x50,
+        Start = 0x00800003,
+        End = 0x00800005,
+    }
+
+    [Flags]
+    public enum SoftInput
+    {
+        StateUnspecified = 0,
+        StateHidden = 2,
+        StateAlwaysHidden = 3,
+        AdjustResize = 0x10,
+        AdjustPan = 0x20,
+    }
+
+    [Flags]
+    public enum WindowManagerFlags
+    {
+        NotFocusable = 0x00000008,
+        KeepScreenOn = 0x00000080,
+        Fullscreen = 0x00000400,
+        AltFocusableIm = 0x00020000,
+        DrawsSystemBarBackgrounds = unchecked((int)0x80000000),
+    }
+
+    public enum MotionEventActions
+    {
+        Down = 0,
+        Up = 1,
+        Move = 2,
+        Cancel = 3,
+    }
+
+    public enum KeyEventActions
+    {
+        Down = 0,
+        Up = 1,
+    }
+
+    public enum Keycode
+    {
+        Back = 4,
+        Enter = 66,
+    }
+
+    public class MotionEvent : Java.Lang.Object
+    {
+        internal MotionEvent(MotionEventActions action) { Action = action; }
+        public MotionEventActions Action { get; }
+        public float GetX() => 0;
+        public float GetY() => 0;
+    }
+
+    public class KeyEvent : Java.Lang.Object
+    {
+        public KeyEvent(KeyEventActions action, Keycode code) { Action = action; KeyCode = code; }
+        public KeyEventActions Action { get; }
+        public Keycode KeyCode { get; }
+    }
+
+    public interface IViewParent
+    {
+    }
+
+    public class ContextThemeWrapper : ContextWrapper
+    {
+    }
+
+    public class View : Java.Lang.Object
+    {
+        ViewStates visibility;
+
+        public View(Context context) { Context = context; }
+        public View(Context context, IAttributeSet attrs) : this(context) { }
+        public View(Context context, IAttributeSet attrs, int defStyleAttr) : this(context) { }
+
+        public Context Context { get; }
+        public int Id { get; set; }
+        public Java.Lang.Object Tag { get; set; }
+        public virtual bool Enabled { get; set; } = true;
+        public bool Clickable { get; set; } = true;
+        public bool LongClickable { get; set; } = true;
+        public bool Focusable { get; set; }
+        public bool FocusableInTouchMode { get; set; }
+        public bool IsFocused => Host.Focused == this;
+        public bool HasFocus => IsFocused;
+        public IViewParent Parent { get; internal set; }
+        public ViewGroup.LayoutParams LayoutParameters { get; set; }
+        public int Height => LayoutParameters?.Height > 0 ? LayoutParameters.Height : 0;
+        public int Width => LayoutParameters?.Width > 0 ? LayoutParameters.Width : 0;
+        public IBinder WindowToken { get; } = null;
+        public float Alpha { get; set; } = 1;
+        public float TranslationY { get; set; }
+        public float Rotation { get; set; }
+        public Color BackgroundColor { get; private set; }
+        internal int BackgroundResource { get; private set; }
+        internal int MinimumHeight { get; private set; }
+        internal int MinimumWidth { get; private set; }
+
+        /// <summary>The id's name as the layout wrote it (also when the app has no constant for it).</summary>
+        internal string IdName { get; set; }
+
+        public ViewStates Visibility
+        {
+            get => visibility;
+            set => visibility = value;
+        }
+
+        public event EventHandler Click;
+        public event EventHandler<LongClickEventArgs> LongClick;
+        public event EventHandler<TouchEventArgs> Touch;
+        public event EventHandler<FocusChangeEventArgs> FocusChange;
+        public event EventHandler<KeyEventArgs> KeyPress;
+
+        IOnClickListener clickListener;
+
+        public void SetOnClickListener(IOnClickListener listener) => clickListener = listener;
+
+        public bool PerformClick()
+        {
+            var any = Click != null || clickListener != null;
+            OnClickDefault();
+            Click?.Invoke(this, EventArgs.Empty);
+            clickListener?.OnClick(this);
+            return any;
+        }
+
+        /// <summary>What the view itself does on a click before its listeners run (toggles, selection).</summary>
+        internal virtual void OnClickDefault() { }
+
+        internal bool HasTouchHandlers => Touch != null;
+
+        /// <summary>A finger down and up as Android delivers it; true when a touch listener kept the events.</summary>
+        internal bool DispatchTouch()
+        {
+            if (Touch == null) return false;
+            var handled = false;
+            foreach (var action in new[] { MotionEventActions.Down, MotionEventActions.Up })
+            {
+                var args = new TouchEventArgs(true, new MotionEvent(action));
+                Touch?.Invoke(this, args);
+                handled |= args.Handled;
+            }
+            return handled;
+        }
+
+        internal bool PerformLongClick()
+        {
+            if (LongClick == null) return false;
+            var args = new LongClickEventArgs(true);
+            LongClick(this, args);
+            return args.Handled;
+        }
+
+        internal bool DispatchKey(KeyEvent e)
+        {
+            if (KeyPress == null) return false;
+            var args = new KeyEventArgs(true, e.KeyCode, e);
+            KeyPress(this, args);
+            return args.Handled;
+        }
+
+        internal void RaiseFocusChange(bool hasFocus) => FocusChange?.Invoke(this, new FocusChangeEventArgs(hasFocus));
+
+        public bool RequestFocus()
+        {
+            var previous = Host.Focused;
+            if (previous == this) return true;
+            Host.Focused = this;
+            previous?.RaiseFocusChange(false);
+            RaiseFocusChange(true);
+            return true;
+        }
+
+        public void ClearFocus()
+        {
+            if (Host.Focused != this) return;
+            Host.Focused = null;
+            RaiseFocusChange(false);
+        }
+
+        public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
+
+        public View FindViewById(int id) => id == 0 ? null : FindViewTraversal(id);
+
+        internal virtual View FindViewTraversal(int id) => Id == id ? this : null;
+
+        internal virtual IEnumerable<View> Children => Enumerable.Empty<View>();
+
+        public ViewPropertyAnimator Animate() => new ViewPropertyAnimator(this);
+
+        public void SetBackgroundColor(Color color) => BackgroundColor = color;
+        public void SetBackgroundResource(int resid) => BackgroundResource = resid;
+        public void SetBackgroundDrawable(Graphics.Drawables.Drawable background) { }
+        public void SetMinimumHeight(int minHeight) => MinimumHeight = minHeight;
+        public void SetMinimumWidth(int minWidth) => MinimumWidth = minWidth;
+        public void SetPadding(int left, int top, int right, int bottom) { }
+
+        /// <summary>The text a person reads on the view, if any.</summary>
+        internal virtual string ShownText => null;
+
+        /// <summary>State words for the device's screen listing (checked, disabled, selection...).</summary>
+        internal virtual IEnumerable<string> ShownState()
+        {
+            if (!Enabled) yield return "disabled";
+            if (IsFocused) yield return "focused";
+        }
+
+        public interface IOnClickListener
+        {
+            void OnClick(View v);
+        }
+
+        public class LongClickEventArgs : EventArgs
+        {
+            public LongClickEventArgs(bool handled) { Handled = handled; }
+            public bool Handled { get; set; }
+        }
+
+        public class TouchEventArgs : EventArgs
+        {
+            public TouchEventArgs(bool handled, MotionEvent e) { Handled = handled; Event = e; }
+            public bool Handled { get; set; }
+            public MotionEvent Event { get; }
+        }
+
+        public class FocusChangeEventArgs : EventArgs
+        {
+            public FocusChangeEventArgs(bool hasFocus) { HasFocus = hasFocus; }
+            public bool HasFocus { get; }
+        }
+
+        public class KeyEventArgs : EventArgs
+        {
+            public KeyEventArgs(bool handled, Keycode keyCode, KeyEvent e) { Handled = handled; KeyCode = keyCode; Event = e; }
+            public bool Handled { get; set; }
+            public Keycode KeyCode { get; }
+            public KeyEvent Event { get; }
+        }
+    }
+
+    public class ViewGroup : View, IViewParent
+    {
+        readonly List<View> children = new List<View>();
+
+        public ViewGroup(Context context) : base(context) { }
+        public ViewGroup(Context context, IAttributeSet attrs) : base(context) { }
+        public ViewGroup(Context context, IAttributeSet attrs, int defStyleAttr) : base(context) { }
+
+        public int ChildCount => children.Count;
+
+        internal override IEnumerable<View> Children => children;
+
+        public View GetChildAt(int index) => index >= 0 && index < children.Count ? children[index] : null;
+
+        public virtual void AddView(View child) => AddView(child, -1);
+
+        public virtual void AddView(View child, int index)
+        {
+            if (child.Parent != null)
+            {
+                throw new Java.Lang.IllegalStateException("The specified child already has a parent. You must call removeView() on the child's parent first.");
+            }
+            child.Parent = this;
+            if (index < 0 || index > children.Count) children.Add(child);
+            else children.Insert(index, child);
+        }
+
+        public virtual void AddView(View child, LayoutParams layoutParams)
+        {
+            child.LayoutParameters = layoutParams;
+            AddView(child);
+        }
+
+        public virtual void AddView(View child, int width, int height) => AddView(child, new LayoutParams(width, height));
+
+        public virtual void RemoveView(View view)
+        {
+            if (children.Remove(view)) view.Parent = null;
+        }
+
+        public virtual void RemoveAllViews()
+        {
+            foreach (var child in children) child.Parent = null;
+            children.Clear();
+        }
+
+        internal override View FindViewTraversal(int id)
+        {
+            if (Id == id) return this;
+            foreach (var child in children)
+            {
+                var found = child.FindViewTraversal(id);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        public class LayoutParams : Java.Lang.Object
+        {
+            public const int MatchParent = -1;
+            public const int FillParent = -1;
+            public const int WrapContent = -2;
+
+            public LayoutParams(int width, int height)
+            {
+                Width = width;
+                Height = height;
+            }
+
+            public int Width { get; set; }
+            public int Height { get; set; }
+        }
+
+        public class MarginLayoutParams : LayoutParams
+        {
+            public MarginLayoutParams(int width, int height) : base(width, height) { }
+            public void SetMargins(int left, int top, int right, int bottom) { }
+        }
+    }
+
+    /// <summary>The window of an activity or dialog: a decor view holding the content frame (android:id/content).</summary>
+    public class Window : Java.Lang.Object
+    {
+        readonly Widget.FrameLayout decor;
+        readonly Widget.FrameLayout content;
+
+        internal Window(Context context)
+        {
+            Context = context;
+            decor = new Widget.FrameLayout(context);
+            content = new Widget.FrameLayout(context) { Id = Android.Resource.Id.Content };
+            decor.AddView(content);
+        }
+
+        public Context Context { get; }
+        public View DecorView => decor;
+        public View CurrentFocus => Host.Focused != null && Contains(Host.Focused) ? Host.Focused : null;
+        internal WindowManagerFlags Flags { get; private set; }
+        internal View ContentView => content.GetChildAt(0);
+
+        public void AddFlags(WindowManagerFlags flags) => Flags |= flags;
+        public void ClearFlags(WindowManagerFlags flags) => Flags &= ~flags;
+        public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Flags = (Flags & ~mask) | (flags & mask);
+        public void SetSoftInputMode(SoftInput mode) { }
+        public void SetLayout(int width, int height) { }
+        public void SetStatusBarColor(Color color) { }
+
+        internal void SetContentView(View view)
+        {
+            content.RemoveAllViews();
+            if (view.Parent is ViewGroup parent) parent.RemoveView(view);
+            content.AddView(view);
+        }
+
+        internal T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
+
+        internal View FindViewById(int id) => id == 0 ? null : decor.FindViewTraversal(id);
+
+        internal bool Contains(View view)
+        {
+            for (var v = view; v != null; v = v.Parent as View)
+            {
+                if (v == decor) return true;
+            }
+            return false;
+        }
+    }
+
+    public class ViewPropertyAnimator : Java.Lang.Object
+    {
+        readonly View view;
+        Animation.Animator.IAnimatorListener listener;
+
+        internal ViewPropertyAnimator(View view) { this.view = view; }
+
+        /// <summary>Animations end at once: the view takes its final values and the listener hears start and end.</summary>
+        public ViewPropertyAnimator TranslationY(float value)
+        {
+            view.TranslationY = value;
+            Ended();
+            return this;
+        }
+
+        public ViewPropertyAnimator RotationBy(float value)
+        {
+            view.Rotation += value;
+            Ended();
+            return this;
+        }
+
+        public ViewPropertyAnimator Alpha(float value)
+        {
+            view.Alpha = value;
+            Ended();
+            return this;
+        }
+
+        public ViewPropertyAnimator SetDuration(long duration) => this;
+
+        public ViewPropertyAnimator SetListener(Animation.Animator.IAnimatorListener listener)
+        {
+            this.listener = listener;
+            return this;
+        }
+
+        void Ended()
+        {
+            var l = listener;
+            if (l == null) return;
+            var animator = new Animation.Animator();
+            Host.Loop.Post(() =>
+            {
+                l.OnAnimationStart(animator);
+                l.OnAnimationEnd(animator);
+            });
+        }
+
+        public void Start() { }
+    }
+
+    public interface IMenu
+    {
+        IMenuItem FindItem(int id);
+        IMenuItem GetItem(int index);
+        int Size();
+        void Clear();
+        IMenuItem Add(int groupId, int itemId, int order, string title);
+        void SetGroupVisible(int group, bool visible);
+    }
+
+    public interface ISubMenu : IMenu
+    {
+    }
+
+    public interface IMenuItem
+    {
+        int ItemId { get; }
+        int GroupId { get; }
+        bool IsChecked { get; }
+        bool IsEnabled { get; }
+        bool IsVisible { get; }
+        bool HasSubMenu { get; }
+        ISubMenu SubMenu { get; }
+        string TitleFormatted { get; }
+        IMenuItem SetChecked(bool @checked);
+        IMenuItem SetCheckable(bool checkable);
+        IMenuItem SetEnabled(bool enabled);
+        IMenuItem SetVisible(bool visible);
+        IMenuItem SetTitle(string title);
+        IMenuItem SetTitle(int title);
+        IMenuItem SetIcon(int iconRes);
+    }
+
+    internal sealed class Menu : Java.Lang.Object, ISubMenu
+    {
+        internal readonly List<MenuItem> Items = new List<MenuItem>();
+
+        internal Menu(Context context) { Context = context; }
+
+        internal Context Context { get; }
+
+        public IMenuItem FindItem(int id)
+        {
+            foreach (var item in Items)
+            {
+                if (item.ItemId == id) return item;
+                var inner = item.SubMenuImpl?.FindItem(id);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        internal MenuItem FindByName(string name)
+        {
+            foreach (var item in Items)
+            {
+                if (string.Equals(item.IdName, name, StringComparison.OrdinalIgnoreCase)) return item;
+                var inner = item.SubMenuImpl?.FindByName(name);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        public IMenuItem GetItem(int index) => Items[index];
+        public int Size() => Items.Count;
+        public void Clear() => Items.Clear();
+
+        public IMenuItem Add(int groupId, int itemId, int order, string title)
+        {
+            var item = new MenuItem(this) { ItemId = itemId, GroupId = groupId, Title = title };
+            Items.Add(item);
+            return item;
+        }
+
+        public void SetGroupVisible(int group, bool visible)
+        {
+            foreach (var item in Items.Where(i => i.GroupId == group)) item.IsVisible = visible;
+        }
+    }
+
+    internal sealed class MenuItem : Java.Lang.Object, IMenuItem
+    {
+        internal MenuItem(Menu menu) { Menu = menu; }
+
+        internal Menu Menu { get; }
+        internal string IdName { get; set; }
+        internal string Title { get; set; }
+        internal bool Checkable { get; set; }
+        internal Menu SubMenuImpl { get; set; }
+
+        public int ItemId { get; set; }
+        public int GroupId { get; set; }
+        public bool IsChecked { get; set; }
+        public bool IsEnabled { get; set; } = true;
+        public bool IsVisible { get; set; } = true;
+        public bool HasSubMenu => SubMenuImpl != null;
+        public ISubMenu SubMenu => SubMenuImpl;
+        public string TitleFormatted => Title;
+
+        public IMenuItem SetChecked(bool @checked) { IsChecked = @checked; return this; }
+        public IMenuItem SetCheckable(bool checkable) { Checkable = checkable; return this; }
+        public IMenuItem SetEnabled(bool enabled) { IsEnabled = enabled; return this; }
+        public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
+        public IMenuItem SetTitle(string title) { Title = title; return this; }
+        public IMenuItem SetTitle(int title) { Title = ResourceTable.GetString(title); return this; }
+        public IMenuItem SetIcon(int iconRes) => this;
+
+        public override string ToString() => Title ?? IdName;
+    }
+
+    public class MenuInflater : Java.Lang.Object
+    {
+        readonly Context context;
+
+        public MenuInflater(Context context) { this.context = context; }
+
+        /// <summary>Adds the items of a menu XML resource (items, groups, nested menus) to the menu.</summary>
+        public void Inflate(int menuRes, IMenu menu) => Inflater.InflateMenu(ResourceTable.Xml("Menu", menuRes).Root, (Menu)menu, 0);
+    }
+
+    public class LayoutInflater : Java.Lang.Object
+    {
+        readonly Context context;
+
+        LayoutInflater(Context context) { this.context = context; }
+
+        public Context Context => context;
+
+        public static LayoutInflater From(Context context) => new LayoutInflater(context);
+
+        public View Inflate(int resource, ViewGroup root) => Inflate(resource, root, root != null);
+
+        public View Inflate(int resource, ViewGroup root, bool attachToRoot) => Inflater.Inflate(context, resource, root, attachToRoot);
+    }
+}
+
+namespace Android.Views.InputMethods
+{
+    [Flags]
+    public enum HideSoftInputFlags
+    {
+        None = 0,
+        ImplicitOnly = 1,
+        NotAlways = 2,
+    }
+
+    public enum ImeAction
+    {
+        Unspecified = 0,
+        None = 1,
+        Go = 2,
+        Search = 3,
+        Send = 4,
+        Next = 5,
+        Done = 6,
+    }
+
+    public class InputMethodManager : Java.Lang.Object
+    {
+        public bool HideSoftInputFromWindow(IBinder windowToken, HideSoftInputFlags flags) => true;
+        public bool ShowSoftInput(View view, ShowFlags flags) => true;
+    }
+
+    [Flags]
+    public enum ShowFlags
+    {
+        Implicit = 1,
+        Forced = 2,
+    }
+}

@@ -1,0 +1,112 @@
+// Stand-in for the Android platform: Android.Webkit (a web view that records the pages it is asked to load).
+using Android.Content;
+using Android.Graphics;
+using Android.Util;
+using AndroidStandIn;
+
+namespace Android.Webkit
+{
+    public interface IValueCallback
+    {
+        void OnReceiveValue(Java.Lang.Object value);
+    }
+
+    public class WebSettings : Java.Lang.Object
+    {
+        public bool JavaScriptEnabled { get; set; }
+        public bool DomStorageEnabled { get; set; }
+        public bool AllowFileAccess { get; set; }
+        public bool BuiltInZoomControls { get; set; }
+        public bool DisplayZoomControls { get; set; }
+        public bool LoadWithOverviewMode { get; set; }
+        public bool UseWideViewPort { get; set; }
+        public bool JavaScriptCanOpenWindowsAutomatically { get; set; }
+        public CacheModes CacheMode { get; set; }
+
+        public void SetRenderPriority(RenderPriority priority) { }
+        public void SetSupportZoom(bool support) { }
+
+        public sealed class RenderPriority : Java.Lang.Object
+        {
+            public static RenderPriority High { get; } = new RenderPriority();
+            public static RenderPriority Normal { get; } = new RenderPriority();
+        }
+    }
+
+    public enum CacheModes
+    {
+        Default = -1,
+        NoCache = 2,
+    }
+
+    public class WebViewClient : Java.Lang.Object
+    {
+        public virtual bool ShouldOverrideUrlLoading(WebView view, string url) => false;
+        public virtual void OnPageStarted(WebView view, string url, Bitmap favicon) { }
+        public virtual void OnPageFinished(WebView view, string url) { }
+        public virtual void OnLoadResource(WebView view, string url) { }
+    }
+
+    public class WebChromeClient : Java.Lang.Object
+    {
+        public virtual void OnProgressChanged(WebView view, int newProgress) { }
+    }
+
+    public class WebStorage : Java.Lang.Object
+    {
+    }
+
+    /// <summary>Loads nothing from the network: each page it is asked for is recorded, with the client's callbacks.</summary>
+    public class WebView : Widget.AbsoluteLayout
+    {
+        readonly List<string> history = new List<string>();
+        WebViewClient client;
+        WebChromeClient chrome;
+
+        public WebView(Context context) : base(context) { }
+        public WebView(Context context, IAttributeSet attrs) : base(context) { }
+
+        public WebSettings Settings { get; } = new WebSettings();
+        public int Progress { get; private set; }
+        public string Url => history.LastOrDefault();
+
+        public void SetWebViewClient(WebViewClient client) => this.client = client;
+
+        public void SetWebChromeClient(WebChromeClient client) => chrome = client;
+
+        public void LoadUrl(string url)
+        {
+            if (client != null && history.Count > 0 && client.ShouldOverrideUrlLoading(this, url)) return;
+            history.Add(url);
+            Host.Record("web", url);
+            Progress = 0;
+            client?.OnPageStarted(this, url, null);
+            client?.OnLoadResource(this, url);
+            Progress = 100;
+            chrome?.OnProgressChanged(this, 100);
+            client?.OnPageFinished(this, url);
+        }
+
+        public void Reload()
+        {
+            if (Url != null)
+            {
+                var url = Url;
+                history.RemoveAt(history.Count - 1);
+                LoadUrl(url);
+            }
+        }
+
+        public bool CanGoBack() => history.Count > 1;
+
+        public void GoBack()
+        {
+            if (!CanGoBack()) return;
+            history.RemoveAt(history.Count - 1);
+            client?.OnPageStarted(this, Url, null);
+            client?.OnPageFinished(this, Url);
+        }
+
+        internal override string ShownText => Url;
+    }
+}
