@@ -319,7 +319,7 @@ namespace AndroidStandIn
         /// Runs posted work until nothing is queued, no async handler is pending and no thread that
         /// the UI started is still alive (or the timeout has passed); returns false on a timeout.
         /// </summary>
-        internal bool Settle(TimeSpan timeout, Action afterIdle = null)
+        internal bool Settle(TimeSpan timeout, Func<bool> afterIdle = null)
         {
             var previous = Current;
             SetSynchronizationContext(this);
@@ -341,16 +341,10 @@ namespace AndroidStandIn
                         next();
                         continue;
                     }
-                    if (afterIdle != null && Busy() == false)
-                    {
-                        afterIdle();
-                        lock (gate)
-                        {
-                            if (queue.Count > 0) continue;
-                        }
-                    }
                     if (!Busy())
                     {
+                        // Idle: the layout pass may still have listeners to tell (spinner selections).
+                        if (afterIdle != null && afterIdle()) continue;
                         return true;
                     }
                     if (DateTime.UtcNow > until)

@@ -96,7 +96,8 @@ namespace AndroidStandIn
                     {
                         if (field.FieldType != typeof(int)) continue;
                         var value = (int)field.GetValue(null);
-                        var name = prefix + field.Name;
+                        // Framework names read as Android writes them: android:content, android:text1.
+                        var name = prefix + (prefix.Length > 0 ? char.ToLowerInvariant(field.Name[0]) + field.Name.Substring(1) : field.Name);
                         n[name] = value;
                         ids[kind.Name].TryAdd(value, name);
                     }

@@ -1,0 +1,153 @@
+// Stand-in for the Android platform: what the device's screen shows, written as text.
+using System.Text;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+
+namespace AndroidStandIn
+{
+    /// <summary>
+    /// Writes the screen: the current activity (title, options menu, views with id, type, text and state,
+    /// list rows as their adapters render them, drawer items), the dialog or pop-up menu on top, and
+    /// what was recorded since the last screen.
+    /// </summary>
+    internal static class ScreenWriter
+    {
+        internal static IEnumerable<View> All(View root)
+        {
+            yield return root;
+            foreach (var child in root.Children)
+            {
+                foreach (var v in All(child)) yield return v;
+            }
+        }
+
+        internal static IEnumerable<View> Shown(View root)
+        {
+            if (root.Visibility != ViewStates.Visible) yield break;
+            yield return root;
+            foreach (var child in root.Children)
+            {
+                foreach (var v in Shown(child)) yield return v;
+            }
+        }
+
+        internal static string IdName(View view) =>
+            view.IdName ?? (view.Id != 0 ? ResourceTable.NameOf("Id", view.Id) : null);
+
+        internal static string Write(Device device, List<Record> records)
+        {
+            var sb = new StringBuilder();
+            var activity = device.CurrentActivity;
+            if (activity == null)
+            {
+                sb.AppendLine(device.Closed ? "== (the app is closed)" : "== (no screen)");
+            }
+            else
+            {
+                var dialog = device.CurrentDialog;
+                if (dialog != null)
+                {
+                    // A dialog on top is what the screen shows; the activity stays below it.
+                    sb.Append("== dialog ").Append(dialog.GetType().Name);
+                    if (!string.IsNullOrEmpty(dialog.Title)) sb.Append(" \"").Append(dialog.Title).Append('"');
+                    sb.Append(" over ").AppendLine(activity.GetType().Name);
+                    WriteTree(sb, dialog.Window.DecorView, 1);
+                }
+                else
+                {
+                    sb.Append("== ").Append(activity.GetType().Name);
+                    var title = (activity as AndroidX.AppCompat.App.AppCompatActivity)?.SupportActionBar?.Title ?? activity.Title;
+                    if (!string.IsNullOrEmpty(title)) sb.Append(" \"").Append(title).Append('"');
+                    sb.AppendLine();
+                    WriteMenu(sb, activity);
+                    WriteTree(sb, activity.Window.DecorView, 1);
+                }
+                if (Host.PopupMenu is AndroidX.AppCompat.Widget.PopupMenu popup)
+                {
+                    sb.AppendLine("== pop-up menu");
+                    WriteItems(sb, popup.MenuImpl, "  ");
+                }
+            }
+            foreach (var record in records)
+            {
+                sb.Append("-- ").Append(record.Kind).Append(": ").AppendLine(record.Text);
+            }
+            return sb.ToString();
+        }
+
+        static void WriteMenu(StringBuilder sb, Activity activity)
+        {
+            var homeAsUp = (activity as AndroidX.AppCompat.App.AppCompatActivity)?.SupportActionBar?.HomeAsUp == true;
+            if (!homeAsUp && (!activity.optionsMenuShown || activity.optionsMenu == null || activity.optionsMenu.Items.Count == 0)) return;
+            sb.AppendLine("  menu:");
+            if (homeAsUp) sb.AppendLine("    home (up)");
+            if (activity.optionsMenuShown && activity.optionsMenu != null) WriteItems(sb, activity.optionsMenu, "    ");
+        }
+
+        static void WriteItems(StringBuilder sb, Android.Views.Menu menu, string indent)
+        {
+            foreach (var item in menu.Items.Where(i => i.IsVisible))
+            {
+                sb.Append(indent).Append(item.IdName ?? item.ItemId.ToString());
+                if (!string.IsNullOrEmpty(item.Title)) sb.Append(" \"").Append(item.Title).Append('"');
+                if (item.Checkable || item.IsChecked) sb.Append(item.IsChecked ? " [checked]" : " [unchecked]");
+                if (!item.IsEnabled) sb.Append(" [disabled]");
+                sb.AppendLine();
+                if (item.SubMenuImpl != null) WriteItems(sb, item.SubMenuImpl, indent + "  ");
+            }
+        }
+
+        static void WriteTree(StringBuilder sb, View view, int depth)
+        {
+            if (view.Visibility != ViewStates.Visible) return;
+            var id = IdName(view);
+            var text = view.ShownText;
+            // The window's content frame (android:content) is no part of what the app shows.
+            var shows = view.Id != Android.Resource.Id.Content && (id != null || text != null || view is AdapterView || view is AutoCompleteTextView { IsPopupShowing: true });
+            if (shows)
+            {
+                sb.Append(' ', depth * 2).Append(id ?? "-").Append(' ').Append(view.GetType().Name);
+                if (text != null) sb.Append(" \"").Append(text.Replace("\n", "\\n")).Append('"');
+                var state = view.ShownState().ToList();
+                if (state.Count > 0) sb.Append(" [").Append(string.Join(", ", state)).Append(']');
+                sb.AppendLine();
+                depth++;
+            }
+            switch (view)
+            {
+                case AdapterView list when view is not AbsSpinner:
+                    WriteRows(sb, list, depth);
+                    break;
+                case AutoCompleteTextView auto when auto.IsPopupShowing && auto.Adapter != null:
+                    for (var i = 0; i < auto.Adapter.Count; i++)
+                    {
+                        sb.Append(' ', depth * 2).Append(i).Append(": ").AppendLine(Rows.TextOf(auto.Adapter.GetView(i, null, null)));
+                    }
+                    break;
+                case Google.Android.Material.Navigation.NavigationView navigation:
+                    foreach (var header in navigation.Children) WriteTree(sb, header, depth);
+                    sb.Append(' ', depth * 2).AppendLine("drawer:");
+                    WriteItems(sb, navigation.MenuImpl, new string(' ', depth * 2 + 2));
+                    return;
+            }
+            foreach (var child in view.Children)
+            {
+                WriteTree(sb, child, depth);
+            }
+        }
+
+        /// <summary>Each row as the adapter renders it: the texts of its shown views.</summary>
+        static void WriteRows(StringBuilder sb, AdapterView list, int depth)
+        {
+            var adapter = list.Adapter;
+            if (adapter == null) return;
+            var count = adapter.Count;
+            for (var i = 0; i < count; i++)
+            {
+                var row = adapter.GetView(i, null, list);
+                sb.Append(' ', depth * 2).Append(i).Append(": ").AppendLine(Rows.TextOf(row));
+            }
+        }
+    }
+}
