@@ -38,7 +38,9 @@ namespace AndroidStandIn
         /// </summary>
         public static Device Boot(Assembly app, string home, bool launch = true)
         {
-            Directory.CreateDirectory(home);
+            // The app's documents folder (SpecialFolder.Personal: $HOME/Documents here) exists on a phone
+            // from the install on; .NET gives "" for a missing one.
+            Directory.CreateDirectory(Path.Combine(home, "Documents"));
             System.Environment.SetEnvironmentVariable("HOME", home);
             var device = new Device(app);
             var manifest = LoadManifest(app);
