@@ -37,6 +37,7 @@ namespace AndroidStandIn
         internal static Application Application;
         internal static readonly List<Activity> Activities = new List<Activity>();
         internal static readonly List<Dialog> Dialogs = new List<Dialog>();
+        internal static readonly HashSet<Type> DeclaredActivities = new HashSet<Type>();
         internal static readonly List<Record> Records = new List<Record>();
         internal static readonly List<(BroadcastReceiver Receiver, IntentFilter Filter)> Receivers = new();
         internal static readonly List<Android.Locations.ILocationListener> LocationListeners = new();
@@ -68,6 +69,7 @@ namespace AndroidStandIn
             Application = null;
             Activities.Clear();
             Dialogs.Clear();
+            DeclaredActivities.Clear();
             lock (recordsGate) Records.Clear();
             Receivers.Clear();
             LocationListeners.Clear();
@@ -119,6 +121,11 @@ namespace AndroidStandIn
                 return;
             }
 
+            // As on Android, only the activities the manifest declares can be started.
+            if (!DeclaredActivities.Contains(intent.ComponentType))
+            {
+                throw new ActivityNotFoundException($"Unable to find explicit activity class {{{intent.ComponentType.FullName}}}; have you declared this activity in your AndroidManifest.xml?");
+            }
             var caller = from as Activity;
             Loop.Post(() => Launch(intent, caller, requestCode));
         }

@@ -87,6 +87,7 @@ namespace AndroidStandIn
                     f.Elements("action").Any(a => (string)a.Attribute(NameAttr) == Intent.ActionMain)
                     && f.Elements("category").Any(c => (string)c.Attribute(NameAttr) == Intent.CategoryLauncher));
                 activities.Add((type, launcher));
+                Host.DeclaredActivities.Add(type);
             }
         }
 
