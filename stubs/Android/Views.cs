@@ -215,6 +215,9 @@ namespace Android.Views
 
         public ViewPropertyAnimator Animate() => new ViewPropertyAnimator(this);
 
+        /// <summary>Inflates a layout into the given root (View.inflate).</summary>
+        public static View Inflate(Context context, int resource, ViewGroup root) => LayoutInflater.From(context).Inflate(resource, root);
+
         public void SetBackgroundColor(Color color) => BackgroundColor = color;
         public void SetBackgroundResource(int resid) => BackgroundResource = resid;
         public void SetBackgroundDrawable(Graphics.Drawables.Drawable background) { }

@@ -330,9 +330,6 @@ namespace Android.Widget
 
         public Orientation Orientation { get; set; }
 
-        /// <summary>Inflates a layout into the given root (View.inflate).</summary>
-        public static View Inflate(Context context, int resource, ViewGroup root) => LayoutInflater.From(context).Inflate(resource, root);
-
         public new class LayoutParams : ViewGroup.MarginLayoutParams
         {
             public LayoutParams(int width, int height) : base(width, height) { }

@@ -146,15 +146,27 @@ namespace AndroidStandIn
             field.Text = text;
         });
 
-        public void Tap(string id) => Do(() =>
+        public void Tap(string id) => Do(() => TapView(View(id), id));
+
+        /// <summary>Taps a view inside row N of a list, as the list's adapter renders the row.</summary>
+        public void Tap(string list, int row, string id) => Do(() => TapView(RowChild(list, row, id), id));
+
+        void TapView(View view, string id)
         {
-            var view = View(id);
             if (view is AdapterView) throw new DeviceException($"'{id}' is a list: use pick");
             if (!Touchable(view)) return;
             if (view.Focusable) view.RequestFocus();
             if (view.DispatchTouch()) return;
             view.PerformClick();
-        });
+        }
+
+        View RowChild(string list, int row, string id)
+        {
+            if (View(list) is not AdapterView adapterView || adapterView.Adapter == null) throw new DeviceException($"'{list}' is no list");
+            if (row < 0 || row >= adapterView.Adapter.Count) throw new DeviceException($"'{list}' has no row {row}");
+            var rowView = adapterView.RenderRow(row);
+            return ScreenWriter.All(rowView).FirstOrDefault(v => ScreenWriter.IdName(v) == id) ?? throw new DeviceException($"no view '{id}' in row {row} of '{list}'");
+        }
 
         public void LongTap(string id) => Do(() =>
         {
@@ -315,7 +327,10 @@ namespace AndroidStandIn
             {
                 case "screen": return Screen();
                 case "type": Type(Arg(1), string.Join(" ", words.Skip(2))); break;
-                case "tap": Tap(Arg(1)); break;
+                case "tap":
+                    if (words.Count > 3) Tap(Arg(1), Number(2), Arg(3));
+                    else Tap(Arg(1));
+                    break;
                 case "longtap": LongTap(Arg(1)); break;
                 case "check": Check(Arg(1)); break;
                 case "pick": Pick(Arg(1), Number(2)); break;
