@@ -19,8 +19,6 @@ namespace AndroidStandIn
         internal EventHandler<DialogClickEventArgs> ItemsHandler;
         internal bool[] CheckedItems;
         internal EventHandler<DialogMultiChoiceClickEventArgs> MultiChoiceHandler;
-        internal int CheckedItem = -1;
-        internal bool SingleChoice;
         internal bool Cancelable = true;
         internal readonly SortedDictionary<int, (string Text, EventHandler<DialogClickEventArgs> Handler)> Buttons =
             new SortedDictionary<int, (string, EventHandler<DialogClickEventArgs>)>(Comparer<int>.Create((a, b) => b.CompareTo(a)));
@@ -40,8 +38,6 @@ namespace AndroidStandIn
             other.ItemsHandler = ItemsHandler;
             other.CheckedItems = CheckedItems;
             other.MultiChoiceHandler = MultiChoiceHandler;
-            other.CheckedItem = CheckedItem;
-            other.SingleChoice = SingleChoice;
             other.Cancelable = Cancelable;
             foreach (var b in Buttons) other.Buttons[b.Key] = b.Value;
         }
@@ -81,12 +77,11 @@ namespace AndroidStandIn
                     if (CheckedItems != null)
                     {
                         CheckedItems[e.Position] = !CheckedItems[e.Position];
-                        MultiChoiceHandler?.Invoke(dialog, new DialogMultiChoiceClickEventArgs(e.Position, CheckedItems[e.Position]));
+                        MultiChoiceHandler?.Invoke(dialog, new DialogMultiChoiceClickEventArgs(e.Position));
                         return;
                     }
-                    if (SingleChoice) CheckedItem = e.Position;
                     ItemsHandler?.Invoke(dialog, new DialogClickEventArgs(e.Position));
-                    if (!SingleChoice) dialog.Dismiss();
+                    dialog.Dismiss();
                 };
                 root.AddView(list);
             }
@@ -135,10 +130,10 @@ namespace AndroidStandIn
 
             public override View GetView(int position, View convertView, ViewGroup parent)
             {
-                if (p.CheckedItems != null || p.SingleChoice)
+                if (p.CheckedItems != null)
                 {
                     var check = new CheckBox(context) { Text = p.Items[position] };
-                    check.SetCheckedSilently(p.CheckedItems != null ? p.CheckedItems[position] : p.CheckedItem == position);
+                    check.SetCheckedSilently(p.CheckedItems[position]);
                     return check;
                 }
                 return new TextView(context) { Text = p.Items[position] };
@@ -151,13 +146,8 @@ namespace Android.Content
 {
     public class DialogMultiChoiceClickEventArgs : EventArgs
     {
-        public DialogMultiChoiceClickEventArgs(int which, bool isChecked)
-        {
-            Which = which;
-            IsChecked = isChecked;
-        }
+        public DialogMultiChoiceClickEventArgs(int which) { Which = which; }
 
         public int Which { get; }
-        public bool IsChecked { get; }
     }
 }

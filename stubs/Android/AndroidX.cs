@@ -16,8 +16,6 @@ namespace AndroidX.Core.App
     public static class ActivityCompat
     {
         public static void RequestPermissions(global::Android.App.Activity activity, string[] permissions, int requestCode) => activity.RequestPermissions(permissions, requestCode);
-
-        public static bool ShouldShowRequestPermissionRationale(global::Android.App.Activity activity, string permission) => false;
     }
 }
 
@@ -54,7 +52,7 @@ namespace AndroidX.AppCompat.App
             if (toolbar != null && string.IsNullOrEmpty(toolbar.Title)) toolbar.Title = Title;
         }
 
-        public override string Title
+        internal override string Title
         {
             get => base.Title;
             set
@@ -73,25 +71,15 @@ namespace AndroidX.AppCompat.App
 
         internal bool HomeAsUp { get; private set; }
 
-        public string Title
+        internal string Title
         {
             get => toolbar.Title;
             set => toolbar.Title = value;
         }
 
-        public string Subtitle
-        {
-            get => toolbar.Subtitle;
-            set => toolbar.Subtitle = value;
-        }
-
         public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) => HomeAsUp = showHomeAsUp;
         public void SetDisplayShowHomeEnabled(bool showHome) { }
         public void SetHomeButtonEnabled(bool enabled) { }
-        public void SetDisplayShowTitleEnabled(bool showTitle) { }
-        public void SetHomeAsUpIndicator(int resId) { }
-        public void Hide() => toolbar.Visibility = ViewStates.Gone;
-        public void Show() => toolbar.Visibility = ViewStates.Visible;
     }
 
     public class ActionBarDrawerToggle : Java.Lang.Object, DrawerLayout.Widget.DrawerLayout.IDrawerListener
@@ -100,11 +88,7 @@ namespace AndroidX.AppCompat.App
         {
         }
 
-        public bool DrawerIndicatorEnabled { get; set; } = true;
-
         public void SyncState() { }
-
-        public bool OnOptionsItemSelected(IMenuItem item) => false;
 
         public void OnDrawerClosed(global::Android.Views.View drawerView) { }
         public void OnDrawerOpened(global::Android.Views.View drawerView) { }
@@ -115,7 +99,6 @@ namespace AndroidX.AppCompat.App
     public class AppCompatDialog : Dialog
     {
         public AppCompatDialog(Context context) : base(context) { }
-        public AppCompatDialog(Context context, int theme) : base(context) { }
     }
 
     public class AlertDialog : AppCompatDialog
@@ -123,7 +106,6 @@ namespace AndroidX.AppCompat.App
         internal readonly AlertParams P = new AlertParams();
 
         protected AlertDialog(Context context) : base(context) { }
-        protected AlertDialog(Context context, int themeResId) : base(context) { }
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -133,10 +115,6 @@ namespace AndroidX.AppCompat.App
 
         public override void SetTitle(string title) { base.SetTitle(title); P.Title = title; P.Refresh(this); }
         public void SetMessage(string message) { P.Message = message; P.Refresh(this); }
-        public void SetIcon(int resId) { }
-        public void SetIcon(Android.Graphics.Drawables.Drawable icon) { }
-        public void SetView(global::Android.Views.View view) => P.View = view;
-        public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton(whichButton, text, handler);
         public Button GetButton(int whichButton) => P.Button(whichButton);
         public void InvalidateOptionsMenu() { }
 
@@ -146,9 +124,6 @@ namespace AndroidX.AppCompat.App
             readonly AlertParams p = new AlertParams();
 
             public Builder(Context context) { this.context = context; }
-            public Builder(Context context, int themeResId) : this(context) { }
-
-            public Context Context => context;
 
             public Builder SetTitle(string title) { p.Title = title; return this; }
             public Builder SetTitle(int titleId) { p.Title = context.GetString(titleId); return this; }
@@ -157,25 +132,12 @@ namespace AndroidX.AppCompat.App
             public Builder SetIcon(int iconId) => this;
             public Builder SetIcon(Android.Graphics.Drawables.Drawable icon) => this;
             public Builder SetView(global::Android.Views.View view) { p.View = view; return this; }
-            public Builder SetView(int layoutResId) { p.View = LayoutInflater.From(context).Inflate(layoutResId, null); return this; }
             public Builder SetCancelable(bool cancelable) { p.Cancelable = cancelable; return this; }
-            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(Dialog.ButtonPositive, text, handler); return this; }
-            public Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(context.GetString(textId), handler);
+            public Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) { p.SetButton(Dialog.ButtonPositive, context.GetString(textId), handler); return this; }
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(Dialog.ButtonNegative, text, handler); return this; }
             public Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton(context.GetString(textId), handler);
             public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(Dialog.ButtonNeutral, text, handler); return this; }
-            public Builder SetNeutralButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNeutralButton(context.GetString(textId), handler);
             public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler) { p.Items = items; p.ItemsHandler = handler; return this; }
-            public Builder SetItems(int itemsId, EventHandler<DialogClickEventArgs> handler) => SetItems(context.Resources.GetStringArray(itemsId), handler);
-
-            public Builder SetSingleChoiceItems(string[] items, int checkedItem, EventHandler<DialogClickEventArgs> handler)
-            {
-                p.Items = items;
-                p.CheckedItem = checkedItem;
-                p.SingleChoice = true;
-                p.ItemsHandler = handler;
-                return this;
-            }
 
             public Builder SetMultiChoiceItems(string[] items, bool[] checkedItems, EventHandler<DialogMultiChoiceClickEventArgs> handler)
             {
@@ -213,17 +175,10 @@ namespace AndroidX.AppCompat.Widget
         public Toolbar(Context context, IAttributeSet attrs) : base(context) { }
 
         public string Title { get; set; }
-        public string Subtitle { get; set; }
-
-        public event EventHandler<NavigationClickEventArgs> NavigationClick;
 
         public void SetNavigationIcon(int resId) { }
 
         internal override string ShownText => Title;
-
-        public class NavigationClickEventArgs : EventArgs
-        {
-        }
     }
 
     public class AppCompatButton : Button
@@ -236,30 +191,6 @@ namespace AndroidX.AppCompat.Widget
     {
         public AppCompatCheckBox(Context context) : base(context) { }
         public AppCompatCheckBox(Context context, IAttributeSet attrs) : base(context) { }
-    }
-
-    public class AppCompatTextView : TextView
-    {
-        public AppCompatTextView(Context context) : base(context) { }
-        public AppCompatTextView(Context context, IAttributeSet attrs) : base(context) { }
-    }
-
-    public class AppCompatEditText : EditText
-    {
-        public AppCompatEditText(Context context) : base(context) { }
-        public AppCompatEditText(Context context, IAttributeSet attrs) : base(context) { }
-    }
-
-    public class AppCompatImageButton : ImageButton
-    {
-        public AppCompatImageButton(Context context) : base(context) { }
-        public AppCompatImageButton(Context context, IAttributeSet attrs) : base(context) { }
-    }
-
-    public class AppCompatSpinner : Spinner
-    {
-        public AppCompatSpinner(Context context) : base(context) { }
-        public AppCompatSpinner(Context context, IAttributeSet attrs) : base(context) { }
     }
 
     /// <summary>A pop-up menu over a view; the device picks its items with the menu command while it is shown.</summary>
@@ -275,12 +206,10 @@ namespace AndroidX.AppCompat.Widget
         }
 
         public IMenu Menu => MenuImpl;
-        public MenuInflater MenuInflater => new MenuInflater(context);
 
         public event EventHandler<MenuItemClickEventArgs> MenuItemClick;
-        public event EventHandler<DismissEventArgs> DismissEvent;
 
-        public void Inflate(int menuRes) => MenuInflater.Inflate(menuRes, MenuImpl);
+        public void Inflate(int menuRes) => new MenuInflater(context).Inflate(menuRes, MenuImpl);
 
         public void Show() => Host.PopupMenu = this;
 
@@ -288,7 +217,6 @@ namespace AndroidX.AppCompat.Widget
         {
             if (Host.PopupMenu != this) return;
             Host.PopupMenu = null;
-            DismissEvent?.Invoke(this, new DismissEventArgs());
         }
 
         internal bool PerformItemClick(IMenuItem item)
@@ -311,10 +239,6 @@ namespace AndroidX.AppCompat.Widget
             public bool Handled { get; set; }
             public IMenuItem Item { get; }
         }
-
-        public class DismissEventArgs : EventArgs
-        {
-        }
     }
 }
 
@@ -324,9 +248,7 @@ namespace AndroidX.Core.Content
     {
         public static Android.Content.PM.Permission CheckSelfPermission(Context context, string permission) => context.CheckSelfPermission(permission);
 
-        public static int GetColor(Context context, int id) => context.Resources.GetColor(id);
-
-        public static Android.Graphics.Drawables.Drawable GetDrawable(Context context, int id) => context.GetDrawable(id);
+        public static int GetColor(Context context, int id) => context.Resources.GetColor(id).ToArgb();
     }
 
     /// <summary>Shares a file of the app as a content: uri that keeps the file's path.</summary>
@@ -352,10 +274,7 @@ namespace AndroidX.Core.Widget
         public NestedScrollView(Context context) : base(context) { }
         public NestedScrollView(Context context, IAttributeSet attrs) : base(context) { }
 
-        public bool FillViewport { get; set; }
-
         public void SmoothScrollTo(int x, int y) { }
-        public void ScrollTo(int x, int y) { }
     }
 }
 
@@ -372,19 +291,9 @@ namespace AndroidX.DrawerLayout.Widget
 
         public void AddDrawerListener(IDrawerListener listener) => listeners.Add(listener);
 
-        public void RemoveDrawerListener(IDrawerListener listener) => listeners.Remove(listener);
-
         public bool IsDrawerOpen(int drawerGravity) => Open;
 
-        public bool IsDrawerOpen(View drawer) => Open;
-
-        public void OpenDrawer(int gravity) => SetOpen(true);
-
-        public void OpenDrawer(View drawerView) => SetOpen(true);
-
         public void CloseDrawer(int gravity) => SetOpen(false);
-
-        public void CloseDrawer(View drawerView) => SetOpen(false);
 
         public void CloseDrawers() => SetOpen(false);
 
@@ -423,9 +332,7 @@ namespace AndroidX.Lifecycle
 
     public class AndroidViewModel : ViewModel
     {
-        public AndroidViewModel(Android.App.Application application) { Application = application; }
-
-        public Android.App.Application Application { get; }
+        public AndroidViewModel(Android.App.Application application) { }
     }
 }
 
@@ -443,9 +350,7 @@ namespace AndroidX.Preference
 
 namespace AndroidX.RecyclerView.Widget
 {
-    public class RecyclerView : ViewGroup
+    public class RecyclerView : Java.Lang.Object
     {
-        public RecyclerView(Context context) : base(context) { }
-        public RecyclerView(Context context, IAttributeSet attrs) : base(context) { }
     }
 }

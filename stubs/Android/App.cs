@@ -10,13 +10,11 @@ namespace Android.App
     public enum Result
     {
         Canceled = 0,
-        FirstUser = 1,
         Ok = -1,
     }
 
     public enum ProgressDialogStyle
     {
-        Spinner = 0,
         Horizontal = 1,
     }
 
@@ -26,24 +24,19 @@ namespace Android.App
         public string Label { get; set; }
         public string Theme { get; set; }
         public bool MainLauncher { get; set; }
-        public bool Exported { get; set; }
-        public string Name { get; set; }
         public Content.PM.ConfigChanges ConfigurationChanges { get; set; }
         public SoftInput WindowSoftInputMode { get; set; }
-        public Content.PM.ScreenOrientation ScreenOrientation { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class ApplicationAttribute : Attribute
     {
         public bool UsesCleartextTraffic { get; set; }
-        public string Label { get; set; }
-        public string Name { get; set; }
     }
 
     public class Application : ContextWrapper
     {
-        public Application() { }
+        internal Application() { }
         public Application(IntPtr javaReference, Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         /// <summary>The application context.</summary>
@@ -51,7 +44,6 @@ namespace Android.App
 
         public virtual void OnCreate() { }
         public virtual void OnLowMemory() { }
-        public virtual void OnTerminate() { }
     }
 
     public class Activity : ContextThemeWrapper
@@ -68,7 +60,6 @@ namespace Android.App
         Window window;
 
         public Activity() { }
-        public Activity(IntPtr javaReference, Runtime.JniHandleOwnership transfer) { }
 
         public Intent Intent { get; set; }
         public Window Window => window ??= new Window(this);
@@ -77,9 +68,7 @@ namespace Android.App
         public FragmentManager FragmentManager { get; } = new FragmentManager();
         public View CurrentFocus => Host.Focused != null && Window.Contains(Host.Focused) ? Host.Focused : null;
         public bool IsDestroyed => destroyed;
-        public bool IsFinishing => finishing;
-        public virtual string Title { get; set; }
-        public Application Application => Host.Application;
+        internal virtual string Title { get; set; }
 
         internal void Attach(Intent intent, Activity from, int code)
         {
@@ -154,7 +143,6 @@ namespace Android.App
         public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
         public virtual bool OnPrepareOptionsMenu(IMenu menu) => true;
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
-        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Content.PM.Permission[] grantResults) { }
 
         public virtual bool OnKeyDown(Keycode keyCode, KeyEvent e)
         {
@@ -170,15 +158,11 @@ namespace Android.App
 
         public virtual void SetContentView(int layoutResID) => Window.SetContentView(LayoutInflater.Inflate(layoutResID, null));
 
-        public virtual void SetContentView(View view) => Window.SetContentView(view);
-
         public T FindViewById<T>(int id) where T : View => Window.FindViewById<T>(id);
 
         public View FindViewById(int id) => Window.FindViewById(id);
 
         public void Finish() => Host.Finish(this);
-
-        public void SetResult(Result resultCode) => SetResult(resultCode, null);
 
         public void SetResult(Result resultCode, Intent data)
         {
@@ -188,31 +172,26 @@ namespace Android.App
 
         public void StartActivityForResult(Intent intent, int requestCode) => Host.StartActivity(this, intent, requestCode);
 
-        public void StartActivityForResult(Type type, int requestCode) => StartActivityForResult(new Intent(this, type), requestCode);
-
         /// <summary>Runs at once on the UI thread; from another thread it is queued for the UI loop.</summary>
         public void RunOnUiThread(Action action) => Host.Loop.RunOnUi(action);
 
         public void InvalidateOptionsMenu() => Host.Loop.RunOnUi(BuildOptionsMenu);
 
-        public void RequestPermissions(string[] permissions, int requestCode) =>
-            Host.Loop.Post(() => OnRequestPermissionsResult(requestCode, permissions, permissions.Select(_ => Content.PM.Permission.Granted).ToArray()));
-
-        public void SetTitle(int titleId) => Title = GetString(titleId);
+        /// <summary>The device grants every permission the app asks for.</summary>
+        public void RequestPermissions(string[] permissions, int requestCode) { }
     }
 
     public class Dialog : Java.Lang.Object, IDialogInterface
     {
         public const int ButtonPositive = -1;
         public const int ButtonNegative = -2;
-        public const int ButtonNeutral = -3;
+        internal const int ButtonNeutral = -3;
 
         bool created;
         Window window;
         internal bool cancelable = true;
 
         public Dialog(Context context) { Context = context; }
-        public Dialog(Context context, int themeResId) : this(context) { }
 
         public Context Context { get; }
         public Window Window => window ??= new Window(Context);
@@ -220,16 +199,10 @@ namespace Android.App
         internal Activity Owner { get; private set; }
         internal string Title { get; set; }
 
-        public event EventHandler DismissEvent;
-        public event EventHandler CancelEvent;
-        public event EventHandler ShowEvent;
-
         protected virtual void OnCreate(Bundle savedInstanceState) { }
-        protected virtual void OnStart() { }
-        protected virtual void OnStop() { }
 
         /// <summary>Makes the content (OnCreate) without showing, as Android's create().</summary>
-        public void Create()
+        internal void Create()
         {
             if (created) return;
             created = true;
@@ -243,8 +216,6 @@ namespace Android.App
             IsShowing = true;
             Owner = Context as Activity ?? Host.CurrentActivity;
             Host.Dialogs.Add(this);
-            OnStart();
-            ShowEvent?.Invoke(this, EventArgs.Empty);
         }
 
         public virtual void Dismiss()
@@ -252,30 +223,18 @@ namespace Android.App
             if (!IsShowing) return;
             IsShowing = false;
             Host.Dialogs.Remove(this);
-            OnStop();
-            DismissEvent?.Invoke(this, EventArgs.Empty);
         }
 
-        public virtual void Cancel()
-        {
-            if (!IsShowing) return;
-            CancelEvent?.Invoke(this, EventArgs.Empty);
-            Dismiss();
-        }
-
-        public void Hide() => Dismiss();
+        /// <summary>The back key on a cancelable dialog.</summary>
+        internal void Cancel() => Dismiss();
 
         public virtual void SetContentView(int layoutResID) => Window.SetContentView(LayoutInflater.From(Context).Inflate(layoutResID, null));
 
-        public virtual void SetContentView(View view) => Window.SetContentView(view);
+        internal void SetContentView(View view) => Window.SetContentView(view);
 
         public T FindViewById<T>(int id) where T : View => Window.FindViewById<T>(id);
 
-        public View FindViewById(int id) => Window.FindViewById(id);
-
         public virtual void SetTitle(string title) => Title = title;
-
-        public virtual void SetTitle(int titleId) => Title = Context.GetString(titleId);
 
         public void SetCancelable(bool flag) => cancelable = flag;
 
@@ -288,7 +247,6 @@ namespace Android.App
         internal readonly AlertParams P = new AlertParams();
 
         protected AlertDialog(Context context) : base(context) { }
-        protected AlertDialog(Context context, int themeResId) : base(context) { }
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -299,14 +257,10 @@ namespace Android.App
         public override void SetTitle(string title) { base.SetTitle(title); P.Title = title; P.Refresh(this); }
         public void SetMessage(string message) { P.Message = message; P.Refresh(this); }
         public void SetIcon(int iconId) { }
-        public void SetView(View view) => P.View = view;
 
-        public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton(whichButton, text, handler);
         public void SetButton(string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton(ButtonPositive, text, handler);
         public void SetButton2(string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton(ButtonNegative, text, handler);
         public void SetButton3(string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton(ButtonNeutral, text, handler);
-
-        public Button GetButton(int whichButton) => P.Button(whichButton);
 
         public class Builder : Java.Lang.Object
         {
@@ -314,27 +268,12 @@ namespace Android.App
             readonly AlertParams p = new AlertParams();
 
             public Builder(Context context) { this.context = context; }
-            public Builder(Context context, int themeResId) : this(context) { }
-
-            public Context Context => context;
 
             public Builder SetTitle(string title) { p.Title = title; return this; }
-            public Builder SetTitle(int titleId) { p.Title = context.GetString(titleId); return this; }
             public Builder SetMessage(string message) { p.Message = message; return this; }
-            public Builder SetMessage(int messageId) { p.Message = context.GetString(messageId); return this; }
-            public Builder SetIcon(int iconId) => this;
-            public Builder SetIcon(Graphics.Drawables.Drawable icon) => this;
             public Builder SetView(View view) { p.View = view; return this; }
-            public Builder SetView(int layoutResId) { p.View = LayoutInflater.From(context).Inflate(layoutResId, null); return this; }
-            public Builder SetCancelable(bool cancelable) { p.Cancelable = cancelable; return this; }
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(ButtonPositive, text, handler); return this; }
-            public Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(context.GetString(textId), handler);
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(ButtonNegative, text, handler); return this; }
-            public Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton(context.GetString(textId), handler);
-            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(ButtonNeutral, text, handler); return this; }
-            public Builder SetNeutralButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNeutralButton(context.GetString(textId), handler);
-            public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler) { p.Items = items; p.ItemsHandler = handler; return this; }
-            public Builder SetItems(int itemsId, EventHandler<DialogClickEventArgs> handler) => SetItems(context.Resources.GetStringArray(itemsId), handler);
 
             public AlertDialog Create()
             {
@@ -361,10 +300,8 @@ namespace Android.App
 
         public int Max { get; set; } = 100;
         public int Progress { get; set; }
-        public bool Indeterminate { get; set; }
 
         public void SetProgressStyle(ProgressDialogStyle style) { }
-        public void SetMessage(int messageId) => SetMessage(Context.GetString(messageId));
     }
 
     public class DatePickerDialog : AlertDialog
@@ -372,56 +309,33 @@ namespace Android.App
         public const int ThemeTraditional = 1;
 
         readonly IOnDateSetListener listener;
-        readonly EventHandler<DateSetEventArgs> handler;
 
         public DatePickerDialog(Context context) : this(context, 0, null, DateTime.Today.Year, DateTime.Today.Month - 1, DateTime.Today.Day) { }
-
-        public DatePickerDialog(Context context, IOnDateSetListener listener, int year, int monthOfYear, int dayOfMonth)
-            : this(context, 0, listener, year, monthOfYear, dayOfMonth) { }
 
         public DatePickerDialog(Context context, int themeResId, IOnDateSetListener listener, int year, int monthOfYear, int dayOfMonth)
             : base(context)
         {
             this.listener = listener;
             DatePicker = new DatePicker(context) { DateTime = new DateTime(year, monthOfYear + 1, dayOfMonth) };
-            SetView(DatePicker);
-            P.SetButton(ButtonPositive, ResourceTable.GetString(Android.Resource.String.Ok), (s, e) => Set());
+            P.View = DatePicker;
+            P.SetButton(ButtonPositive, ResourceTable.GetString(Android.Resource.String.Ok), (s, e) =>
+                this.listener?.OnDateSet(DatePicker, DatePicker.DateTime.Year, DatePicker.DateTime.Month - 1, DatePicker.DateTime.Day));
             P.SetButton(ButtonNegative, ResourceTable.GetString(Android.Resource.String.Cancel), null);
-        }
-
-        public DatePickerDialog(Context context, EventHandler<DateSetEventArgs> callBack, int year, int monthOfYear, int dayOfMonth)
-            : this(context, 0, null, year, monthOfYear, dayOfMonth)
-        {
-            handler = callBack;
         }
 
         public DatePicker DatePicker { get; }
 
-        void Set()
-        {
-            var date = DatePicker.DateTime;
-            listener?.OnDateSet(DatePicker, date.Year, date.Month - 1, date.Day);
-            handler?.Invoke(this, new DateSetEventArgs(date));
-        }
-
         public interface IOnDateSetListener
         {
             void OnDateSet(DatePicker view, int year, int month, int dayOfMonth);
-        }
-
-        public class DateSetEventArgs : EventArgs
-        {
-            public DateSetEventArgs(DateTime date) { Date = date; }
-            public DateTime Date { get; }
         }
     }
 
     public class TimePickerDialog : AlertDialog
     {
         readonly EventHandler<TimeSetEventArgs> handler;
-        readonly TimePicker picker;
-
         readonly IOnTimeSetListener listener;
+        readonly TimePicker picker;
 
         public TimePickerDialog(Context context, EventHandler<TimeSetEventArgs> callBack, int hourOfDay, int minute, bool is24HourView)
             : this(context, (IOnTimeSetListener)null, hourOfDay, minute, is24HourView)
@@ -434,7 +348,7 @@ namespace Android.App
         {
             this.listener = listener;
             picker = new TimePicker(context) { Hour = hourOfDay, Minute = minute };
-            SetView(picker);
+            P.View = picker;
             P.SetButton(ButtonPositive, ResourceTable.GetString(Android.Resource.String.Ok), (s, e) =>
             {
                 this.listener?.OnTimeSet(picker, picker.Hour, picker.Minute);
@@ -459,7 +373,6 @@ namespace Android.App
     public class Fragment : Java.Lang.Object
     {
         public Activity Activity { get; internal set; }
-        public string Tag { get; internal set; }
     }
 
     public class FragmentManager : Java.Lang.Object
@@ -469,19 +382,13 @@ namespace Android.App
     /// <summary>A fragment that shows a dialog made by OnCreateDialog.</summary>
     public class DialogFragment : Fragment
     {
-        public Dialog Dialog { get; private set; }
-
         public virtual Dialog OnCreateDialog(Bundle savedInstanceState) => null;
 
         public void Show(FragmentManager manager, string tag)
         {
-            Tag = tag;
             Activity = Host.CurrentActivity;
-            Dialog = OnCreateDialog(null);
-            Dialog?.Show();
+            OnCreateDialog(null)?.Show();
         }
-
-        public void Dismiss() => Dialog?.Dismiss();
     }
 
     public sealed class PendingIntent : Java.Lang.Object
@@ -495,17 +402,8 @@ namespace Android.App
             this.intent = intent;
         }
 
-        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(context, intent);
-
         public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, int flags) => new PendingIntent(context, intent);
 
-        public void Send() => context.SendBroadcast(intent);
-    }
-
-    [Flags]
-    public enum PendingIntentFlags
-    {
-        UpdateCurrent = 0x08000000,
-        Immutable = 0x04000000,
+        internal void Send() => context.SendBroadcast(intent);
     }
 }

@@ -27,8 +27,6 @@ namespace Android.Content
 
         public virtual void StartActivity(Intent intent) => Host.StartActivity(this, intent, -1);
 
-        public virtual void StartActivity(Type type) => StartActivity(new Intent(this, type));
-
         public virtual Java.Lang.Object GetSystemService(string name) => name switch
         {
             LayoutInflaterService => Views.LayoutInflater.From(this),
@@ -65,13 +63,6 @@ namespace Android.Content
             }
             Host.SendBroadcast(this, intent);
         }
-
-        public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Open(name);
-    }
-
-    public enum FileCreationMode
-    {
-        Private = 0,
     }
 
     public class ContextWrapper : Context
@@ -87,7 +78,6 @@ namespace Android.Content
     public interface IDialogInterface
     {
         void Dismiss();
-        void Cancel();
     }
 
     public class DialogClickEventArgs : EventArgs
@@ -98,7 +88,6 @@ namespace Android.Content
 
     public enum DialogButtonType
     {
-        Neutral = -3,
         Negative = -2,
         Positive = -1,
         Center = -3,
@@ -113,12 +102,10 @@ namespace Android.Content
         ClearTop = 0x04000000,
         NewTask = 0x10000000,
         NewDocument = 0x00080000,
-        SingleTop = 0x20000000,
     }
 
     public class ActivityNotFoundException : Exception
     {
-        public ActivityNotFoundException() { }
         public ActivityNotFoundException(string message) : base(message) { }
     }
 
@@ -132,17 +119,16 @@ namespace Android.Content
         public const string ActionSend = "android.intent.action.SEND";
         public const string ActionSendto = "android.intent.action.SENDTO";
         public const string ActionView = "android.intent.action.VIEW";
-        public const string ActionChooser = "android.intent.action.CHOOSER";
+        internal const string ActionChooser = "android.intent.action.CHOOSER";
         public const string CategoryAppMessaging = "android.intent.category.APP_MESSAGING";
-        public const string CategoryLauncher = "android.intent.category.LAUNCHER";
+        internal const string CategoryLauncher = "android.intent.category.LAUNCHER";
         public const string ExtraBcc = "android.intent.extra.BCC";
         public const string ExtraCc = "android.intent.extra.CC";
         public const string ExtraEmail = "android.intent.extra.EMAIL";
         public const string ExtraSubject = "android.intent.extra.SUBJECT";
         public const string ExtraText = "android.intent.extra.TEXT";
-        public const string ExtraStream = "android.intent.extra.STREAM";
-        public const string ExtraIntent = "android.intent.extra.INTENT";
-        public const string ExtraTitle = "android.intent.extra.TITLE";
+        internal const string ExtraIntent = "android.intent.extra.INTENT";
+        internal const string ExtraTitle = "android.intent.extra.TITLE";
 
         readonly List<string> categories = new List<string>();
 
@@ -156,29 +142,22 @@ namespace Android.Content
 
         public string Action { get; set; }
         public Net.Uri Data { get; set; }
-        public string Type { get; set; }
-        public string Package { get; set; }
-        public ActivityFlags Flags { get; set; }
+        internal string Type { get; set; }
+        internal string Package { get; set; }
+        internal ActivityFlags Flags { get; set; }
         public Bundle Extras { get; private set; }
-        public ICollection<string> Categories => categories;
 
         Bundle EnsureExtras() => Extras ??= new Bundle();
 
-        public Intent PutExtra(string name, string value) { EnsureExtras().PutString(name, value); return this; }
+        public Intent PutExtra(string name, string value) { EnsureExtras().Put(name, value); return this; }
         public Intent PutExtra(string name, string[] value) { EnsureExtras().Put(name, value); return this; }
         public Intent PutExtra(string name, int value) { EnsureExtras().Put(name, value); return this; }
-        public Intent PutExtra(string name, long value) { EnsureExtras().Put(name, value); return this; }
-        public Intent PutExtra(string name, bool value) { EnsureExtras().Put(name, value); return this; }
-        public Intent PutExtra(string name, double value) { EnsureExtras().Put(name, value); return this; }
         public Intent PutExtra(string name, IParcelable value) { EnsureExtras().Put(name, value); return this; }
-        public Intent PutExtras(Bundle extras) { EnsureExtras().PutAll(extras); return this; }
+
+        /// <summary>An extra of any kind (the device's start command puts longs and booleans).</summary>
+        internal Intent PutExtraValue(string name, object value) { EnsureExtras().Put(name, value); return this; }
 
         public string GetStringExtra(string name) => Extras?.GetString(name);
-        public int GetIntExtra(string name, int defaultValue) => Extras?.Raw(name) is int i ? i : defaultValue;
-        public long GetLongExtra(string name, long defaultValue) => Extras?.Raw(name) is long l ? l : defaultValue;
-        public bool GetBooleanExtra(string name, bool defaultValue) => Extras?.Raw(name) is bool b ? b : defaultValue;
-        public string[] GetStringArrayExtra(string name) => Extras?.Raw(name) as string[];
-        public bool HasExtra(string name) => Extras?.ContainsKey(name) == true;
 
         public Intent SetAction(string action) { Action = action; return this; }
         public Intent SetData(Net.Uri data) { Data = data; return this; }
@@ -229,39 +208,27 @@ namespace Android.Content
 
     public class IntentFilter : Java.Lang.Object
     {
-        public IntentFilter() { }
         public IntentFilter(string action) { Actions.Add(action); }
 
         internal List<string> Actions { get; } = new List<string>();
-
-        public void AddAction(string action) => Actions.Add(action);
     }
 
     public abstract class BroadcastReceiver : Java.Lang.Object
     {
-        public Result ResultCode { get; set; } = Result.Ok;
-
         public abstract void OnReceive(Context context, Intent intent);
     }
 
     public interface ISharedPreferences
     {
         string GetString(string key, string defValue);
-        int GetInt(string key, int defValue);
-        bool GetBoolean(string key, bool defValue);
-        bool Contains(string key);
         ISharedPreferencesEditor Edit();
     }
 
     public interface ISharedPreferencesEditor
     {
         ISharedPreferencesEditor PutString(string key, string value);
-        ISharedPreferencesEditor PutInt(string key, int value);
-        ISharedPreferencesEditor PutBoolean(string key, bool value);
         ISharedPreferencesEditor Remove(string key);
-        ISharedPreferencesEditor Clear();
         void Apply();
-        bool Commit();
     }
 
     /// <summary>Preferences kept in a file of the device (one key=value a line, values escaped).</summary>
@@ -297,9 +264,7 @@ namespace Android.Content
         }
 
         public string GetString(string key, string defValue) => values.TryGetValue(key, out var v) ? v : defValue;
-        public int GetInt(string key, int defValue) => values.TryGetValue(key, out var v) && int.TryParse(v, out var i) ? i : defValue;
-        public bool GetBoolean(string key, bool defValue) => values.TryGetValue(key, out var v) && bool.TryParse(v, out var b) ? b : defValue;
-        public bool Contains(string key) => values.ContainsKey(key);
+        internal int GetInt(string key, int defValue) => values.TryGetValue(key, out var v) && int.TryParse(v, out var i) ? i : defValue;
         public ISharedPreferencesEditor Edit() => new Editor(this);
 
         void Save()
@@ -321,8 +286,6 @@ namespace Android.Content
                 return this;
             }
 
-            public ISharedPreferencesEditor PutInt(string key, int value) => PutString(key, value.ToString());
-            public ISharedPreferencesEditor PutBoolean(string key, bool value) => PutString(key, value.ToString());
 
             public ISharedPreferencesEditor Remove(string key)
             {
@@ -330,20 +293,11 @@ namespace Android.Content
                 return this;
             }
 
-            public ISharedPreferencesEditor Clear()
-            {
-                changes.Add(v => v.Clear());
-                return this;
-            }
-
-            public void Apply() => Commit();
-
-            public bool Commit()
+            public void Apply()
             {
                 foreach (var change in changes) change(owner.values);
                 changes.Clear();
                 owner.Save();
-                return true;
             }
         }
     }
@@ -353,7 +307,6 @@ namespace Android.Content.PM
 {
     public enum Permission
     {
-        Denied = -1,
         Granted = 0,
     }
 
@@ -364,13 +317,6 @@ namespace Android.Content.PM
         KeyboardHidden = 0x0020,
         Orientation = 0x0080,
         ScreenSize = 0x0400,
-    }
-
-    public enum ScreenOrientation
-    {
-        Unspecified = -1,
-        Landscape = 0,
-        Portrait = 1,
     }
 
     [Flags]
@@ -396,7 +342,6 @@ namespace Android.Content.PM
 
         public class NameNotFoundException : Exception
         {
-            public NameNotFoundException() { }
             public NameNotFoundException(string message) : base(message) { }
         }
 
@@ -406,8 +351,6 @@ namespace Android.Content.PM
             var version = Host.AppAssembly?.GetName().Version ?? new Version(1, 0);
             return new PackageInfo { VersionName = version.ToString(3), LongVersionCode = version.Major };
         }
-
-        public PackageInfo GetPackageInfo(string packageName, int flags) => GetPackageInfo(packageName, (PackageInfoFlags)flags);
 
         /// <summary>The device has the usual outside apps (camera, browser, mail, dialler...): one answers each intent.</summary>
         public IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags) => new List<ResolveInfo> { new ResolveInfo() };
@@ -436,17 +379,13 @@ namespace Android.Content.Res
 
         public Util.DisplayMetrics DisplayMetrics { get; } = new Util.DisplayMetrics();
 
-        public string GetString(int id) => ResourceTable.GetString(id);
+        internal string GetString(int id) => ResourceTable.GetString(id);
 
         public string[] GetStringArray(int id) => ResourceTable.GetStringArray(id);
 
-        public Graphics.Color GetColor(int id) => ResourceTable.GetColor(id);
-
-        public Graphics.Color GetColor(int id, Theme theme) => ResourceTable.GetColor(id);
+        internal Graphics.Color GetColor(int id) => ResourceTable.GetColor(id);
 
         public float GetDimension(int id) => ResourceTable.GetDimension(id);
-
-        public Drawable GetDrawable(int id) => new Drawable(id);
 
         public Drawable GetDrawable(int id, Theme theme) => new Drawable(id);
     }

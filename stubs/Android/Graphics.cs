@@ -9,66 +9,32 @@ namespace Android.Graphics
     {
         readonly int argb;
 
-        public Color(int argb) { this.argb = argb; }
-        public Color(int r, int g, int b) : this(r, g, b, 255) { }
-        public Color(int r, int g, int b, int a) { argb = (a & 0xff) << 24 | (r & 0xff) << 16 | (g & 0xff) << 8 | (b & 0xff); }
-
-        public byte A => (byte)(argb >> 24);
-        public byte R => (byte)(argb >> 16);
-        public byte G => (byte)(argb >> 8);
-        public byte B => (byte)argb;
+        internal Color(int argb) { this.argb = argb; }
+        internal Color(int r, int g, int b) { argb = 0xff << 24 | (r & 0xff) << 16 | (g & 0xff) << 8 | (b & 0xff); }
 
         public int ToArgb() => argb;
 
-        public static implicit operator int(Color color) => color.argb;
-
-        public static Color Black => new Color(unchecked((int)0xff000000));
-        public static Color White => new Color(unchecked((int)0xffffffff));
-        public static Color Red => new Color(unchecked((int)0xffff0000));
-        public static Color Green => new Color(unchecked((int)0xff008000));
-        public static Color Blue => new Color(unchecked((int)0xff0000ff));
-        public static Color Yellow => new Color(unchecked((int)0xffffff00));
-        public static Color Orange => new Color(unchecked((int)0xffffa500));
-        public static Color Gray => new Color(unchecked((int)0xff808080));
+        internal static Color Black => new Color(unchecked((int)0xff000000));
+        internal static Color White => new Color(unchecked((int)0xffffffff));
         public static Color DarkGray => new Color(unchecked((int)0xffa9a9a9));
         public static Color LightGray => new Color(unchecked((int)0xffd3d3d3));
         public static Color WhiteSmoke => new Color(unchecked((int)0xfff5f5f5));
-        public static Color Transparent => new Color(0);
 
         public static Color Rgb(int red, int green, int blue) => new Color(red, green, blue);
-        public static Color Argb(int alpha, int red, int green, int blue) => new Color(red, green, blue, alpha);
         public static int GetRedComponent(int color) => (color >> 16) & 0xff;
         public static int GetGreenComponent(int color) => (color >> 8) & 0xff;
         public static int GetBlueComponent(int color) => color & 0xff;
-        public static int GetAlphaComponent(int color) => (color >> 24) & 0xff;
 
-        /// <summary>#RRGGBB, #AARRGGBB or a colour name, as Android parses them.</summary>
+        /// <summary>#RRGGBB or #AARRGGBB, as Android parses them.</summary>
         public static Color ParseColor(string colorString)
         {
-            if (colorString != null && colorString.StartsWith("#"))
+            var hex = colorString != null && colorString.StartsWith("#") ? colorString.Substring(1) : "";
+            if ((hex.Length != 6 && hex.Length != 8) || !uint.TryParse(hex, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out var value))
             {
-                var hex = colorString.Substring(1);
-                if (hex.Length == 6 || hex.Length == 8)
-                {
-                    var value = uint.Parse(hex, NumberStyles.HexNumber, CultureInfo.InvariantCulture);
-                    if (hex.Length == 6) value |= 0xff000000;
-                    return new Color(unchecked((int)value));
-                }
+                throw new ArgumentException("Unknown color: " + colorString);
             }
-            return colorString?.ToLowerInvariant() switch
-            {
-                "black" => Black,
-                "white" => White,
-                "red" => Red,
-                "green" => Green,
-                "blue" => Blue,
-                "yellow" => Yellow,
-                "gray" or "grey" => Gray,
-                "darkgray" => DarkGray,
-                "lightgray" => LightGray,
-                "transparent" => Transparent,
-                _ => throw new ArgumentException("Unknown color: " + colorString),
-            };
+            if (hex.Length == 6) value |= 0xff000000;
+            return new Color(unchecked((int)value));
         }
 
         public override string ToString() => "#" + argb.ToString("x8");
@@ -76,22 +42,17 @@ namespace Android.Graphics
 
     public enum TypefaceStyle
     {
-        Normal = 0,
         Bold = 1,
-        Italic = 2,
-        BoldItalic = 3,
     }
 
     public class Typeface : Java.Lang.Object
     {
-        public static Typeface Default { get; } = new Typeface();
-        public static Typeface DefaultBold { get; } = new Typeface();
     }
 
     public class Paint : Java.Lang.Object
     {
-        public Color Color { get; set; } = Color.Black;
-        public float StrokeWidth { get; set; } = 1;
+        internal Color Color { get; set; } = Color.Black;
+        internal float StrokeWidth { get; set; } = 1;
     }
 
     public class ColorFilter : Java.Lang.Object
@@ -109,8 +70,6 @@ namespace Android.Graphics
         public sealed class Mode : Java.Lang.Object
         {
             public static Mode SrcIn { get; } = new Mode();
-            public static Mode SrcAtop { get; } = new Mode();
-            public static Mode Multiply { get; } = new Mode();
         }
     }
 
@@ -126,16 +85,13 @@ namespace Android.Graphics
             Pixels = pixels ?? new int[width * height];
         }
 
-        public int Width { get; }
-        public int Height { get; }
+        internal int Width { get; }
+        internal int Height { get; }
         public int ByteCount => Width * Height * 4;
-        public bool IsRecycled { get; private set; }
 
         public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height, null);
 
-        public static Bitmap CreateBitmap(Bitmap source) => new Bitmap(source.Width, source.Height, (int[])source.Pixels.Clone());
-
-        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter)
+        internal static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter)
         {
             var pixels = new int[dstWidth * dstHeight];
             for (var y = 0; y < dstHeight; y++)
@@ -150,13 +106,13 @@ namespace Android.Graphics
 
         internal static Bitmap FromPixels(int width, int height, int[] pixels) => new Bitmap(width, height, pixels);
 
-        public int GetPixel(int x, int y) => Pixels[y * Width + x];
+        internal int GetPixel(int x, int y) => Pixels[y * Width + x];
 
-        public void SetPixel(int x, int y, int color) => Pixels[y * Width + x] = color;
+        internal void SetPixel(int x, int y, int color) => Pixels[y * Width + x] = color;
 
-        public void EraseColor(int color) => Array.Fill(Pixels, color);
+        internal void EraseColor(int color) => Array.Fill(Pixels, color);
 
-        public void Recycle() => IsRecycled = true;
+        public void Recycle() { }
 
         public bool Compress(CompressFormat format, int quality, Stream stream)
         {
@@ -181,14 +137,11 @@ namespace Android.Graphics
         public sealed class CompressFormat : Java.Lang.Object
         {
             public static CompressFormat Png { get; } = new CompressFormat();
-            public static CompressFormat Jpeg { get; } = new CompressFormat();
-            public static CompressFormat Webp { get; } = new CompressFormat();
         }
 
         public sealed class Config : Java.Lang.Object
         {
             public static Config Argb8888 { get; } = new Config();
-            public static Config Rgb565 { get; } = new Config();
         }
     }
 
@@ -200,10 +153,7 @@ namespace Android.Graphics
             public int InSampleSize { get; set; } = 1;
             public int OutWidth { get; set; }
             public int OutHeight { get; set; }
-            public Bitmap.Config InPreferredConfig { get; set; }
         }
-
-        public static Bitmap DecodeFile(string pathName) => DecodeFile(pathName, null);
 
         /// <summary>PNG files are read; anything else gives null, as Android does for what it can't decode.</summary>
         public static Bitmap DecodeFile(string pathName, Options opts) =>
@@ -211,7 +161,7 @@ namespace Android.Graphics
 
         public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => DecodeByteArray(data, offset, length, null);
 
-        public static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options opts)
+        internal static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options opts)
         {
             var bytes = new byte[length];
             Array.Copy(data, offset, bytes, 0, length);
@@ -228,8 +178,6 @@ namespace Android.Graphics
             }
             return bitmap;
         }
-
-        public static Bitmap DecodeResource(Content.Res.Resources res, int id) => Bitmap.CreateBitmap(48, 48, Bitmap.Config.Argb8888);
     }
 
     public class Canvas : Java.Lang.Object
@@ -241,9 +189,9 @@ namespace Android.Graphics
         public int Width => bitmap.Width;
         public int Height => bitmap.Height;
 
-        public void DrawColor(Color color) => bitmap.EraseColor(color);
+        internal void DrawColor(Color color) => bitmap.EraseColor(color.ToArgb());
 
-        public void DrawBitmap(Bitmap source, float left, float top, Paint paint)
+        internal void DrawBitmap(Bitmap source, float left, float top, Paint paint)
         {
             for (var y = 0; y < source.Height; y++)
             {
@@ -260,7 +208,7 @@ namespace Android.Graphics
         }
 
         /// <summary>A straight line of the paint's colour and width.</summary>
-        public void DrawLine(float startX, float startY, float stopX, float stopY, Paint paint)
+        internal void DrawLine(float startX, float startY, float stopX, float stopY, Paint paint)
         {
             var steps = (int)Math.Max(1, Math.Max(Math.Abs(stopX - startX), Math.Abs(stopY - startY)));
             var half = (int)Math.Max(0, paint.StrokeWidth / 2);
@@ -274,7 +222,7 @@ namespace Android.Graphics
                     {
                         if (x + dx >= 0 && y + dy >= 0 && x + dx < bitmap.Width && y + dy < bitmap.Height)
                         {
-                            bitmap.SetPixel(x + dx, y + dy, paint.Color);
+                            bitmap.SetPixel(x + dx, y + dy, paint.Color.ToArgb());
                         }
                     }
                 }
@@ -300,8 +248,6 @@ namespace Android.Graphics.Drawables
 
         public void SetColorFilter(ColorFilter colorFilter) => ColorFilter = colorFilter;
 
-        public void SetColorFilter(Color color, PorterDuff.Mode mode) => ColorFilter = new PorterDuffColorFilter(color, mode);
-
         /// <summary>A placeholder drawable paints its filter colour (or nothing).</summary>
         public virtual void Draw(Canvas canvas)
         {
@@ -311,8 +257,7 @@ namespace Android.Graphics.Drawables
 
     public class BitmapDrawable : Drawable
     {
-        public BitmapDrawable(Bitmap bitmap) { Bitmap = bitmap; }
-        public BitmapDrawable(Content.Res.Resources res, Bitmap bitmap) { Bitmap = bitmap; }
+        internal BitmapDrawable(Bitmap bitmap) { Bitmap = bitmap; }
 
         public Bitmap Bitmap { get; }
 
@@ -323,13 +268,6 @@ namespace Android.Graphics.Drawables
         {
             if (Bitmap != null) canvas.DrawBitmap(Bitmap, 0, 0, null);
         }
-    }
-
-    public class ColorDrawable : Drawable
-    {
-        public ColorDrawable(Color color) { Color = color; }
-        public Color Color { get; }
-        public override void Draw(Canvas canvas) => canvas.DrawColor(Color);
     }
 }
 

@@ -217,11 +217,7 @@ namespace AndroidStandIn
             {
                 if (filter.Actions.Contains(intent.Action))
                 {
-                    Loop.Post(() =>
-                    {
-                        receiver.ResultCode = Result.Ok;
-                        receiver.OnReceive(context, intent);
-                    });
+                    Loop.Post(() => receiver.OnReceive(context, intent));
                 }
             }
         }
@@ -230,7 +226,7 @@ namespace AndroidStandIn
 
         internal static void SetLocation(double latitude, double longitude)
         {
-            LastLocation = new Android.Locations.Location(Android.Locations.LocationManager.GpsProvider)
+            LastLocation = new Android.Locations.Location
             {
                 Latitude = latitude,
                 Longitude = longitude,

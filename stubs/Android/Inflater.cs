@@ -13,8 +13,6 @@ namespace AndroidStandIn
         readonly XElement element;
 
         internal XmlAttributeSet(XElement element) { this.element = element; }
-
-        public string GetAttributeValue(string ns, string name) => Inflater.Attr(element, name);
     }
 
     internal static class Inflater

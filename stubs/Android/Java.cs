@@ -8,11 +8,6 @@ namespace Java.Lang
     {
         internal object boxed;
 
-        public Object() { }
-        public Object(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) { }
-
-        public IntPtr Handle => IntPtr.Zero;
-
         public void Dispose() { }
 
         public override string ToString() => boxed != null ? Convert.ToString(boxed, CultureInfo.CurrentCulture) : base.ToString();
@@ -26,16 +21,8 @@ namespace Java.Lang
 
         public static implicit operator Object(string value) => Box(value);
         public static implicit operator Object(int value) => Box(value);
-        public static implicit operator Object(long value) => Box(value);
-        public static implicit operator Object(bool value) => Box(value);
-        public static implicit operator Object(double value) => Box(value);
-        public static implicit operator Object(float value) => Box(value);
 
-        public static explicit operator string(Object value) => value?.ToString();
         public static explicit operator int(Object value) => Convert.ToInt32(value.boxed ?? throw new InvalidCastException());
-        public static explicit operator long(Object value) => Convert.ToInt64(value.boxed ?? throw new InvalidCastException());
-        public static explicit operator bool(Object value) => Convert.ToBoolean(value.boxed ?? throw new InvalidCastException());
-        public static explicit operator double(Object value) => Convert.ToDouble(value.boxed ?? throw new InvalidCastException());
     }
 
     public interface ICharSequence
@@ -66,11 +53,9 @@ namespace Java.IO
 
         public File(string path) { this.path = path; }
         public File(File parent, string child) : this(System.IO.Path.Combine(parent.path, child)) { }
-        public File(string parent, string child) : this(System.IO.Path.Combine(parent, child)) { }
 
         public string Path => path;
         public string AbsolutePath => System.IO.Path.GetFullPath(path);
-        public string Name => System.IO.Path.GetFileName(path);
 
         public bool Exists() => System.IO.File.Exists(path) || Directory.Exists(path);
 
@@ -121,7 +106,6 @@ namespace Java.Interop
     public sealed class ExportAttribute : Attribute
     {
         public ExportAttribute() { }
-        public ExportAttribute(string name) { }
     }
 }
 

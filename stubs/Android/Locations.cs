@@ -6,8 +6,6 @@ namespace Android.Locations
 {
     public enum Availability
     {
-        OutOfService = 0,
-        TemporarilyUnavailable = 1,
         Available = 2,
     }
 
@@ -21,13 +19,8 @@ namespace Android.Locations
 
     public class Location : Java.Lang.Object
     {
-        public Location(string provider) { Provider = provider; }
-
-        public string Provider { get; }
-        public double Latitude { get; set; }
-        public double Longitude { get; set; }
-        public float Accuracy { get; set; } = 5;
-        public long Time { get; set; } = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+        public double Latitude { get; internal set; }
+        public double Longitude { get; internal set; }
     }
 
     public class LocationManager : Java.Lang.Object
@@ -44,8 +37,6 @@ namespace Android.Locations
         {
             if (!Host.LocationListeners.Contains(listener)) Host.LocationListeners.Add(listener);
         }
-
-        public void RemoveUpdates(ILocationListener listener) => Host.LocationListeners.Remove(listener);
     }
 
     public class Address : Java.Lang.Object
@@ -58,8 +49,6 @@ namespace Android.Locations
     public class Geocoder : Java.Lang.Object
     {
         public Geocoder(Content.Context context) { }
-
-        public static bool IsPresent => false;
 
         public Task<IList<Address>> GetFromLocationNameAsync(string locationName, int maxResults) =>
             Task.FromResult<IList<Address>>(new List<Address>());

@@ -16,21 +16,11 @@ namespace Google.Android.Material.Navigation
         public NavigationView(Context context) : base(context) { MenuImpl = new Menu(context); }
         public NavigationView(Context context, IAttributeSet attrs) : this(context) { }
 
-        public IMenu Menu => MenuImpl;
-        public int HeaderCount => headers.Count;
-
         public event EventHandler<NavigationItemSelectedEventArgs> NavigationItemSelected;
 
         public void InflateMenu(int resId) => new MenuInflater(Context).Inflate(resId, MenuImpl);
 
-        public View InflateHeaderView(int res)
-        {
-            var header = LayoutInflater.From(Context).Inflate(res, this, false);
-            AddHeaderView(header);
-            return header;
-        }
-
-        public void AddHeaderView(View view)
+        internal void AddHeaderView(View view)
         {
             headers.Add(view);
             AddView(view);
@@ -39,11 +29,6 @@ namespace Google.Android.Material.Navigation
         public View GetHeaderView(int index) => headers[index];
 
         public void SetNavigationItemSelectedListener(IOnNavigationItemSelectedListener listener) => this.listener = listener;
-
-        public void SetCheckedItem(int id)
-        {
-            foreach (var item in MenuImpl.Items) item.IsChecked = item.ItemId == id;
-        }
 
         /// <summary>A tap on a drawer item: the listener and the event hear it.</summary>
         internal bool PerformItemSelected(IMenuItem item)
@@ -84,8 +69,6 @@ namespace Google.Android.Material.Snackbar
 {
     public abstract class BaseTransientBottomBar : Java.Lang.Object
     {
-        public const int LengthIndefinite = -2;
-        public const int LengthShort = -1;
         public const int LengthLong = 0;
     }
 
@@ -113,17 +96,7 @@ namespace Google.Android.Material.Snackbar
 
         public static Snackbar Make(View view, int resId, int duration) => Make(view, view?.Context.GetString(resId), duration);
 
-        public Snackbar SetText(string message)
-        {
-            text.Text = message;
-            return this;
-        }
-
-        public Snackbar SetAction(string text, Action<View> listener) => this;
-
         public void Show() => Host.Record("snackbar", text.Text);
-
-        public void Dismiss() { }
     }
 }
 
@@ -143,17 +116,15 @@ namespace Google.Android.Material.Tabs
         public TabLayout(Context context, IAttributeSet attrs) : this(context) { }
 
         public int SelectedTabPosition { get; private set; } = -1;
-        public int TabCount => tabs.Count;
 
         public event EventHandler<TabSelectedEventArgs> TabSelected;
-        public event EventHandler<TabUnselectedEventArgs> TabUnselected;
         public event EventHandler<TabReselectedEventArgs> TabReselected;
 
         public Tab NewTab() => new Tab(this);
 
         public void AddTab(Tab tab) => AddTab(tab, tabs.Count == 0);
 
-        public void AddTab(Tab tab, bool setSelected)
+        internal void AddTab(Tab tab, bool setSelected)
         {
             tab.Position = tabs.Count;
             tabs.Add(tab);
@@ -162,13 +133,6 @@ namespace Google.Android.Material.Tabs
         }
 
         public Tab GetTabAt(int index) => index >= 0 && index < tabs.Count ? tabs[index] : null;
-
-        public void RemoveAllTabs()
-        {
-            tabs.Clear();
-            strip.RemoveAllViews();
-            SelectedTabPosition = -1;
-        }
 
         internal void SelectTab(Tab tab)
         {
@@ -179,7 +143,6 @@ namespace Google.Android.Material.Tabs
                 return;
             }
             SelectedTabPosition = tab.Position;
-            if (previous != null) TabUnselected?.Invoke(this, new TabUnselectedEventArgs(previous));
             TabSelected?.Invoke(this, new TabSelectedEventArgs(tab));
         }
 
@@ -204,22 +167,11 @@ namespace Google.Android.Material.Tabs
             }
 
             public int Position { get; internal set; } = -1;
-            public string Text => label.Text;
-            public Java.Lang.Object Tag { get; set; }
             public TabView View { get; }
-            public bool IsSelected => parent.SelectedTabPosition == Position;
 
             public Tab SetText(string text)
             {
                 label.Text = text;
-                return this;
-            }
-
-            public Tab SetText(int resId) => SetText(parent.Context.GetString(resId));
-
-            public Tab SetTag(Java.Lang.Object tag)
-            {
-                Tag = tag;
                 return this;
             }
 
@@ -234,12 +186,6 @@ namespace Google.Android.Material.Tabs
         public class TabSelectedEventArgs : EventArgs
         {
             public TabSelectedEventArgs(Tab tab) { Tab = tab; }
-            public Tab Tab { get; }
-        }
-
-        public class TabUnselectedEventArgs : EventArgs
-        {
-            public TabUnselectedEventArgs(Tab tab) { Tab = tab; }
             public Tab Tab { get; }
         }
 
@@ -290,6 +236,5 @@ namespace Google.Android.Material.Chip
         public ChipGroup(Context context) : base(context) { }
         public ChipGroup(Context context, IAttributeSet attrs) : base(context) { }
 
-        public bool SingleSelection { get; set; }
     }
 }

@@ -118,7 +118,7 @@ namespace Google.Android.Material.DatePicker
 
 namespace Google.Android.Material.MaterialSwitch
 {
-    public class MaterialSwitch : global::Android.Widget.Switch
+    public class MaterialSwitch : global::Android.Widget.CompoundButton
     {
         public MaterialSwitch(global::Android.Content.Context context) : base(context) { }
     }
@@ -140,7 +140,7 @@ namespace Google.Android.Material.TextField
         public TextInputLayout(global::Android.Content.Context context, global::Android.Util.IAttributeSet attrs) : base(context) { }
     }
 
-    public class TextInputEditText : AndroidX.AppCompat.Widget.AppCompatEditText
+    public class TextInputEditText : global::Android.Widget.EditText
     {
         public TextInputEditText(global::Android.Content.Context context) : base(context) { }
         public TextInputEditText(global::Android.Content.Context context, global::Android.Util.IAttributeSet attrs) : base(context) { }
@@ -149,10 +149,8 @@ namespace Google.Android.Material.TextField
 
 namespace Java.IO
 {
-    public abstract class Reader : Java.Lang.Object { }
-    public class InputStreamReader : Reader { }
-    public class FileReader : InputStreamReader { }
-    public class BufferedReader : Reader { }
+    public class FileReader : Java.Lang.Object { }
+    public class BufferedReader : Java.Lang.Object { }
 }
 
 namespace Java.Lang.Reflect

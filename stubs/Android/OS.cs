@@ -15,28 +15,11 @@ namespace Android.OS
     {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
 
-        public void PutString(string key, string value) => values[key] = value;
-        public void PutInt(string key, int value) => values[key] = value;
-        public void PutBoolean(string key, bool value) => values[key] = value;
         internal void Put(string key, object value) => values[key] = value;
-        internal void PutAll(Bundle other) { foreach (var kv in other.values) values[kv.Key] = kv.Value; }
 
         public string GetString(string key) => values.TryGetValue(key, out var v) ? v as string ?? v?.ToString() : null;
-        public int GetInt(string key) => values.TryGetValue(key, out var v) && v is int i ? i : 0;
-        public bool GetBoolean(string key) => values.TryGetValue(key, out var v) && v is bool b && b;
-        public Java.Lang.Object Get(string key) => values.TryGetValue(key, out var v) ? v as Java.Lang.Object ?? ToJava(v) : null;
-        public bool ContainsKey(string key) => values.ContainsKey(key);
-        public ICollection<string> KeySet() => values.Keys;
 
-        static Java.Lang.Object ToJava(object value) => value switch
-        {
-            string s => s,
-            int i => i,
-            long l => l,
-            bool b => b,
-            double d => d,
-            _ => new Java.Lang.Object { boxed = value },
-        };
+        internal ICollection<string> KeySet() => values.Keys;
 
         internal object Raw(string key) => values.TryGetValue(key, out var v) ? v : null;
     }
@@ -53,12 +36,6 @@ namespace Android.OS
         public Handler() { }
         public Handler(Looper looper) { }
 
-        public bool Post(Action action)
-        {
-            Host.Loop.Post(action);
-            return true;
-        }
-
         public bool PostDelayed(Action action, long delayMillis)
         {
             Host.Loop.Post(action);
@@ -68,21 +45,12 @@ namespace Android.OS
 
     public enum BuildVersionCodes
     {
-        M = 23,
-        N = 24,
-        O = 26,
-        P = 28,
-        Q = 29,
         R = 30,
-        S = 31,
         Tiramisu = 33,
     }
 
     public static class Build
     {
-        public static string Manufacturer => "StandIn";
-        public static string Model => "Device";
-
         public static class VERSION
         {
             public static BuildVersionCodes SdkInt => BuildVersionCodes.Tiramisu;
@@ -93,18 +61,8 @@ namespace Android.OS
     {
         public static string DirectoryDocuments => "Documents";
         public static string DirectoryPictures => "Pictures";
-        public static string DirectoryDownloads => "Download";
 
         public static bool IsExternalStorageManager => true;
-
-        public static Java.IO.File ExternalStorageDirectory
-        {
-            get
-            {
-                Directory.CreateDirectory(Host.ExternalStorage);
-                return new Java.IO.File(Host.ExternalStorage);
-            }
-        }
 
         public static Java.IO.File GetExternalStoragePublicDirectory(string type)
         {
@@ -161,9 +119,6 @@ namespace Android.Net
 
         public override string ToString() => text;
 
-        public override bool Equals(object obj) => obj is Uri other && other.text == text;
-
-        public override int GetHashCode() => text.GetHashCode();
 
         public sealed class Builder : Java.Lang.Object
         {
@@ -186,14 +141,11 @@ namespace Android.Util
 {
     public interface IAttributeSet
     {
-        string GetAttributeValue(string ns, string name);
     }
 
     public class DisplayMetrics : Java.Lang.Object
     {
         public int HeightPixels { get; set; } = 1920;
-        public int WidthPixels { get; set; } = 1080;
-        public float Density { get; set; } = 2.625f;
     }
 
     /// <summary>Log lines are recorded (and shown when the device echoes).</summary>
@@ -205,11 +157,8 @@ namespace Android.Util
             return 0;
         }
 
-        public static int Verbose(string tag, string msg) => Write("V", tag, msg);
         public static int Debug(string tag, string msg) => Write("D", tag, msg);
         public static int Info(string tag, string msg) => Write("I", tag, msg);
-        public static int Warn(string tag, string msg) => Write("W", tag, msg);
-        public static int Error(string tag, string msg) => Write("E", tag, msg);
     }
 }
 
@@ -218,8 +167,6 @@ namespace Android.Runtime
     public enum JniHandleOwnership
     {
         DoNotTransfer = 0,
-        TransferLocalRef = 1,
-        TransferGlobalRef = 2,
     }
 
     [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
@@ -227,16 +174,7 @@ namespace Android.Runtime
     {
     }
 
-    [AttributeUsage(AttributeTargets.All)]
-    public sealed class RegisterAttribute : Attribute
-    {
-        public RegisterAttribute(string name) { }
-    }
 
-    public static class Extensions
-    {
-        public static T JavaCast<T>(this Java.Lang.Object instance) where T : class => instance as T;
-    }
 }
 
 namespace Android.Provider

@@ -10,11 +10,10 @@ namespace Plugin.Settings.Abstractions
 {
     public interface ISettings
     {
-        int GetValueOrDefault(string key, int defaultValue, string fileName = null);
-        string GetValueOrDefault(string key, string defaultValue, string fileName = null);
-        bool AddOrUpdateValue(string key, int value, string fileName = null);
-        bool AddOrUpdateValue(string key, string value, string fileName = null);
-        void Remove(string key, string fileName = null);
+        int GetValueOrDefault(string key, int defaultValue);
+        string GetValueOrDefault(string key, string defaultValue);
+        bool AddOrUpdateValue(string key, int value);
+        bool AddOrUpdateValue(string key, string value);
     }
 }
 
@@ -31,17 +30,19 @@ namespace Plugin.Settings
 
         sealed class FileSettings : Abstractions.ISettings
         {
-            static ISharedPreferences Prefs(string fileName) => SharedPreferences.Open(fileName ?? Host.PackageName + ".xam_settings");
+            static SharedPreferences Prefs => SharedPreferences.Open(Host.PackageName + ".xam_settings");
 
-            public int GetValueOrDefault(string key, int defaultValue, string fileName = null) => Prefs(fileName).GetInt(key, defaultValue);
+            public int GetValueOrDefault(string key, int defaultValue) => Prefs.GetInt(key, defaultValue);
 
-            public string GetValueOrDefault(string key, string defaultValue, string fileName = null) => Prefs(fileName).GetString(key, defaultValue);
+            public string GetValueOrDefault(string key, string defaultValue) => Prefs.GetString(key, defaultValue);
 
-            public bool AddOrUpdateValue(string key, int value, string fileName = null) => Prefs(fileName).Edit().PutInt(key, value).Commit();
+            public bool AddOrUpdateValue(string key, int value) => AddOrUpdateValue(key, value.ToString());
 
-            public bool AddOrUpdateValue(string key, string value, string fileName = null) => Prefs(fileName).Edit().PutString(key, value).Commit();
-
-            public void Remove(string key, string fileName = null) => Prefs(fileName).Edit().Remove(key).Commit();
+            public bool AddOrUpdateValue(string key, string value)
+            {
+                Prefs.Edit().PutString(key, value).Apply();
+                return true;
+            }
         }
     }
 }
@@ -51,8 +52,6 @@ namespace Xamarin.Essentials
     public static class Platform
     {
         public static void Init(Android.App.Activity activity, Bundle bundle) { }
-
-        public static void Init(Android.App.Application application) { }
     }
 
     public abstract class ShareRequestBase
@@ -62,30 +61,14 @@ namespace Xamarin.Essentials
 
     public class ShareFile
     {
-        public ShareFile(string fullPath) : this(fullPath, null) { }
+        public ShareFile(string fullPath) { FullPath = fullPath; }
 
-        public ShareFile(string fullPath, string contentType)
-        {
-            FullPath = fullPath;
-            ContentType = contentType;
-        }
-
-        public string FullPath { get; }
-        public string ContentType { get; }
-        public string FileName => Path.GetFileName(FullPath);
+        internal string FullPath { get; }
     }
 
     public class ShareFileRequest : ShareRequestBase
     {
-        public ShareFileRequest() { }
-        public ShareFileRequest(string title, ShareFile file) { Title = title; File = file; }
-
         public ShareFile File { get; set; }
-    }
-
-    public class ShareTextRequest : ShareRequestBase
-    {
-        public string Text { get; set; }
     }
 
     /// <summary>Sharing hands the file to the system's share sheet: the device records it.</summary>
@@ -98,12 +81,6 @@ namespace Xamarin.Essentials
             if (request?.File == null) throw new ArgumentNullException(nameof(request));
             if (!System.IO.File.Exists(request.File.FullPath)) throw new FileNotFoundException("Share file not found", request.File.FullPath);
             Host.Record("share", (request.Title != null ? request.Title + ": " : "") + request.File.FullPath);
-            return Task.CompletedTask;
-        }
-
-        public static Task RequestAsync(ShareTextRequest request)
-        {
-            Host.Record("share", (request.Title != null ? request.Title + ": " : "") + request.Text);
             return Task.CompletedTask;
         }
     }
@@ -119,25 +96,11 @@ namespace Xamarin.Controls
         public SignaturePadView(Context context) : base(context) { }
         public SignaturePadView(Context context, IAttributeSet attrs) : base(context) { }
 
-        public bool IsBlank => Strokes.Count == 0;
-        public Color StrokeColor { get; set; } = Color.Black;
-        public float StrokeWidth { get; set; } = 3;
-        public Color BackgroundColor { get; set; } = Color.White;
+        const float StrokeWidth = 3;
 
-        public event EventHandler StrokeCompleted;
-        public event EventHandler Cleared;
+        public void Clear() => Strokes.Clear();
 
-        public void Clear()
-        {
-            Strokes.Clear();
-            Cleared?.Invoke(this, EventArgs.Empty);
-        }
-
-        internal void AddStroke(PointF[] points)
-        {
-            Strokes.Add(points);
-            StrokeCompleted?.Invoke(this, EventArgs.Empty);
-        }
+        internal void AddStroke(PointF[] points) => Strokes.Add(points);
 
         /// <summary>The signature on a white bitmap the size of what was drawn (cropped, or the whole pad).</summary>
         public Bitmap GetImage(bool shouldCrop = true, bool keepAspectRatio = true)
@@ -154,8 +117,8 @@ namespace Xamarin.Controls
             }
             var bitmap = Bitmap.CreateBitmap((int)width, (int)height, Bitmap.Config.Argb8888);
             var canvas = new Canvas(bitmap);
-            canvas.DrawColor(BackgroundColor);
-            var paint = new Paint { Color = StrokeColor, StrokeWidth = StrokeWidth };
+            canvas.DrawColor(Color.White);
+            var paint = new Paint { Color = Color.Black, StrokeWidth = StrokeWidth };
             foreach (var stroke in Strokes)
             {
                 for (var i = 1; i < stroke.Length; i++)
@@ -168,7 +131,7 @@ namespace Xamarin.Controls
 
         internal override IEnumerable<string> ShownState()
         {
-            yield return IsBlank ? "blank" : $"signed ({Strokes.Count} strokes)";
+            yield return Strokes.Count == 0 ? "blank" : $"signed ({Strokes.Count} strokes)";
             foreach (var s in base.ShownState()) yield return s;
         }
     }
@@ -176,16 +139,16 @@ namespace Xamarin.Controls
 
 namespace Android.Graphics
 {
-    public struct PointF
+    internal struct PointF
     {
-        public PointF(float x, float y)
+        internal PointF(float x, float y)
         {
             X = x;
             Y = y;
         }
 
-        public float X { get; set; }
-        public float Y { get; set; }
+        internal float X { get; }
+        internal float Y { get; }
     }
 }
 
@@ -205,28 +168,20 @@ namespace Android.Gms.Maps.Model
 
     public class MarkerOptions : Java.Lang.Object
     {
-        public LatLng Position { get; private set; }
-        public string Title { get; private set; }
+        internal LatLng Position { get; private set; }
 
         public MarkerOptions SetPosition(LatLng position)
         {
             Position = position;
             return this;
         }
-
-        public MarkerOptions SetTitle(string title)
-        {
-            Title = title;
-            return this;
-        }
     }
 
     public class Marker : Java.Lang.Object
     {
-        internal Marker(MarkerOptions options) { Position = options.Position; Title = options.Title; }
+        internal Marker(MarkerOptions options) { Position = options.Position; }
 
-        public LatLng Position { get; }
-        public string Title { get; }
+        internal LatLng Position { get; }
     }
 }
 
@@ -251,8 +206,6 @@ namespace Android.Gms.Maps
     public static class CameraUpdateFactory
     {
         public static CameraUpdate NewLatLng(Model.LatLng latLng) => new CameraUpdate(latLng);
-
-        public static CameraUpdate NewLatLngZoom(Model.LatLng latLng, float zoom) => new CameraUpdate(latLng);
     }
 
     public class UiSettings : Java.Lang.Object
@@ -260,7 +213,6 @@ namespace Android.Gms.Maps
         public bool CompassEnabled { get; set; } = true;
         public bool MapToolbarEnabled { get; set; } = true;
         public bool MyLocationButtonEnabled { get; set; } = true;
-        public bool ZoomControlsEnabled { get; set; }
     }
 
     /// <summary>A map without tiles: it keeps its markers and camera target, and records them.</summary>
@@ -283,29 +235,10 @@ namespace Android.Gms.Maps
 
         public void MoveCamera(CameraUpdate update) => CameraTarget = update.Target;
 
-        public void AnimateCamera(CameraUpdate update) => CameraTarget = update.Target;
-
-        public void Clear() => Markers.Clear();
-
-        internal void Click(Model.LatLng point) => MapClick?.Invoke(this, new MapClickEventArgs(point));
-
         public class MapClickEventArgs : EventArgs
         {
             public MapClickEventArgs(Model.LatLng point) { Point = point; }
             public Model.LatLng Point { get; }
         }
-    }
-
-    public class MapView : Android.Widget.FrameLayout
-    {
-        readonly GoogleMap map = new GoogleMap();
-
-        public MapView(Context context) : base(context) { }
-        public MapView(Context context, IAttributeSet attrs) : base(context) { }
-
-        public void GetMapAsync(IOnMapReadyCallback callback) => Host.Loop.Post(() => callback.OnMapReady(map));
-
-        public void OnCreate(Bundle savedInstanceState) { }
-        public void OnResume() { }
     }
 }

@@ -17,24 +17,14 @@ namespace Android.Views
     [Flags]
     public enum GravityFlags
     {
-        NoGravity = 0,
         Center = 0x11,
-        CenterHorizontal = 0x01,
-        CenterVertical = 0x10,
-        Left = 0x03,
-        Right = 0x05,
-        Top = 0x30,
-        Bottom = 0x50,
         Start = 0x00800003,
-        End = 0x00800005,
     }
 
     [Flags]
     public enum SoftInput
     {
-        StateUnspecified = 0,
         StateHidden = 2,
-        StateAlwaysHidden = 3,
         AdjustResize = 0x10,
         AdjustPan = 0x20,
     }
@@ -43,7 +33,6 @@ namespace Android.Views
     public enum WindowManagerFlags
     {
         NotFocusable = 0x00000008,
-        KeepScreenOn = 0x00000080,
         Fullscreen = 0x00000400,
         AltFocusableIm = 0x00020000,
         DrawsSystemBarBackgrounds = unchecked((int)0x80000000),
@@ -53,14 +42,11 @@ namespace Android.Views
     {
         Down = 0,
         Up = 1,
-        Move = 2,
-        Cancel = 3,
     }
 
     public enum KeyEventActions
     {
         Down = 0,
-        Up = 1,
     }
 
     public enum Keycode
@@ -73,13 +59,11 @@ namespace Android.Views
     {
         internal MotionEvent(MotionEventActions action) { Action = action; }
         public MotionEventActions Action { get; }
-        public float GetX() => 0;
-        public float GetY() => 0;
     }
 
     public class KeyEvent : Java.Lang.Object
     {
-        public KeyEvent(KeyEventActions action, Keycode code) { Action = action; KeyCode = code; }
+        internal KeyEvent(KeyEventActions action, Keycode code) { Action = action; KeyCode = code; }
         public KeyEventActions Action { get; }
         public Keycode KeyCode { get; }
     }
@@ -98,27 +82,21 @@ namespace Android.Views
 
         public View(Context context) { Context = context; }
         public View(Context context, IAttributeSet attrs) : this(context) { }
-        public View(Context context, IAttributeSet attrs, int defStyleAttr) : this(context) { }
 
         public Context Context { get; }
         public int Id { get; set; }
         public Java.Lang.Object Tag { get; set; }
         public virtual bool Enabled { get; set; } = true;
         public bool Clickable { get; set; } = true;
-        public bool LongClickable { get; set; } = true;
         public bool Focusable { get; set; }
-        public bool FocusableInTouchMode { get; set; }
         public bool IsFocused => Host.Focused == this;
-        public bool HasFocus => IsFocused;
         public IViewParent Parent { get; internal set; }
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
         public int Height => LayoutParameters?.Height > 0 ? LayoutParameters.Height : 0;
-        public int Width => LayoutParameters?.Width > 0 ? LayoutParameters.Width : 0;
         public IBinder WindowToken { get; } = null;
-        public float Alpha { get; set; } = 1;
-        public float TranslationY { get; set; }
-        public float Rotation { get; set; }
-        public Color BackgroundColor { get; private set; }
+        internal float TranslationY { get; set; }
+        internal float Rotation { get; set; }
+        internal Color BackgroundColor { get; private set; }
         internal int BackgroundResource { get; private set; }
         internal int MinimumHeight { get; private set; }
         internal int MinimumWidth { get; private set; }
@@ -138,16 +116,11 @@ namespace Android.Views
         public event EventHandler<FocusChangeEventArgs> FocusChange;
         public event EventHandler<KeyEventArgs> KeyPress;
 
-        IOnClickListener clickListener;
-
-        public void SetOnClickListener(IOnClickListener listener) => clickListener = listener;
-
-        public bool PerformClick()
+        internal bool PerformClick()
         {
-            var any = Click != null || clickListener != null;
+            var any = Click != null;
             OnClickDefault();
             Click?.Invoke(this, EventArgs.Empty);
-            clickListener?.OnClick(this);
             return any;
         }
 
@@ -220,10 +193,8 @@ namespace Android.Views
 
         public void SetBackgroundColor(Color color) => BackgroundColor = color;
         public void SetBackgroundResource(int resid) => BackgroundResource = resid;
-        public void SetBackgroundDrawable(Graphics.Drawables.Drawable background) { }
         public void SetMinimumHeight(int minHeight) => MinimumHeight = minHeight;
         public void SetMinimumWidth(int minWidth) => MinimumWidth = minWidth;
-        public void SetPadding(int left, int top, int right, int bottom) { }
 
         /// <summary>The text a person reads on the view, if any.</summary>
         internal virtual string ShownText => null;
@@ -274,7 +245,6 @@ namespace Android.Views
 
         public ViewGroup(Context context) : base(context) { }
         public ViewGroup(Context context, IAttributeSet attrs) : base(context) { }
-        public ViewGroup(Context context, IAttributeSet attrs, int defStyleAttr) : base(context) { }
 
         public int ChildCount => children.Count;
 
@@ -284,7 +254,7 @@ namespace Android.Views
 
         public virtual void AddView(View child) => AddView(child, -1);
 
-        public virtual void AddView(View child, int index)
+        internal void AddView(View child, int index)
         {
             if (child.Parent != null)
             {
@@ -294,14 +264,6 @@ namespace Android.Views
             if (index < 0 || index > children.Count) children.Add(child);
             else children.Insert(index, child);
         }
-
-        public virtual void AddView(View child, LayoutParams layoutParams)
-        {
-            child.LayoutParameters = layoutParams;
-            AddView(child);
-        }
-
-        public virtual void AddView(View child, int width, int height) => AddView(child, new LayoutParams(width, height));
 
         public virtual void RemoveView(View view)
         {
@@ -328,7 +290,6 @@ namespace Android.Views
         public class LayoutParams : Java.Lang.Object
         {
             public const int MatchParent = -1;
-            public const int FillParent = -1;
             public const int WrapContent = -2;
 
             public LayoutParams(int width, int height)
@@ -337,14 +298,8 @@ namespace Android.Views
                 Height = height;
             }
 
-            public int Width { get; set; }
+            internal int Width { get; set; }
             public int Height { get; set; }
-        }
-
-        public class MarginLayoutParams : LayoutParams
-        {
-            public MarginLayoutParams(int width, int height) : base(width, height) { }
-            public void SetMargins(int left, int top, int right, int bottom) { }
         }
     }
 
@@ -370,10 +325,8 @@ namespace Android.Views
 
         public void AddFlags(WindowManagerFlags flags) => Flags |= flags;
         public void ClearFlags(WindowManagerFlags flags) => Flags &= ~flags;
-        public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Flags = (Flags & ~mask) | (flags & mask);
         public void SetSoftInputMode(SoftInput mode) { }
         public void SetLayout(int width, int height) { }
-        public void SetStatusBarColor(Color color) { }
 
         internal void SetContentView(View view)
         {
@@ -418,15 +371,6 @@ namespace Android.Views
             return this;
         }
 
-        public ViewPropertyAnimator Alpha(float value)
-        {
-            view.Alpha = value;
-            Ended();
-            return this;
-        }
-
-        public ViewPropertyAnimator SetDuration(long duration) => this;
-
         public ViewPropertyAnimator SetListener(Animation.Animator.IAnimatorListener listener)
         {
             this.listener = listener;
@@ -444,44 +388,22 @@ namespace Android.Views
                 l.OnAnimationEnd(animator);
             });
         }
-
-        public void Start() { }
     }
 
     public interface IMenu
     {
         IMenuItem FindItem(int id);
-        IMenuItem GetItem(int index);
-        int Size();
-        void Clear();
-        IMenuItem Add(int groupId, int itemId, int order, string title);
-        void SetGroupVisible(int group, bool visible);
-    }
-
-    public interface ISubMenu : IMenu
-    {
     }
 
     public interface IMenuItem
     {
         int ItemId { get; }
-        int GroupId { get; }
-        bool IsChecked { get; }
-        bool IsEnabled { get; }
-        bool IsVisible { get; }
-        bool HasSubMenu { get; }
-        ISubMenu SubMenu { get; }
-        string TitleFormatted { get; }
         IMenuItem SetChecked(bool @checked);
-        IMenuItem SetCheckable(bool checkable);
         IMenuItem SetEnabled(bool enabled);
         IMenuItem SetVisible(bool visible);
-        IMenuItem SetTitle(string title);
-        IMenuItem SetTitle(int title);
-        IMenuItem SetIcon(int iconRes);
     }
 
-    internal sealed class Menu : Java.Lang.Object, ISubMenu
+    internal sealed class Menu : Java.Lang.Object, IMenu
     {
         internal readonly List<MenuItem> Items = new List<MenuItem>();
 
@@ -511,21 +433,6 @@ namespace Android.Views
             return null;
         }
 
-        public IMenuItem GetItem(int index) => Items[index];
-        public int Size() => Items.Count;
-        public void Clear() => Items.Clear();
-
-        public IMenuItem Add(int groupId, int itemId, int order, string title)
-        {
-            var item = new MenuItem(this) { ItemId = itemId, GroupId = groupId, Title = title };
-            Items.Add(item);
-            return item;
-        }
-
-        public void SetGroupVisible(int group, bool visible)
-        {
-            foreach (var item in Items.Where(i => i.GroupId == group)) item.IsVisible = visible;
-        }
     }
 
     internal sealed class MenuItem : Java.Lang.Object, IMenuItem
@@ -539,21 +446,14 @@ namespace Android.Views
         internal Menu SubMenuImpl { get; set; }
 
         public int ItemId { get; set; }
-        public int GroupId { get; set; }
-        public bool IsChecked { get; set; }
-        public bool IsEnabled { get; set; } = true;
-        public bool IsVisible { get; set; } = true;
-        public bool HasSubMenu => SubMenuImpl != null;
-        public ISubMenu SubMenu => SubMenuImpl;
-        public string TitleFormatted => Title;
+        internal int GroupId { get; set; }
+        internal bool IsChecked { get; set; }
+        internal bool IsEnabled { get; set; } = true;
+        internal bool IsVisible { get; set; } = true;
 
         public IMenuItem SetChecked(bool @checked) { IsChecked = @checked; return this; }
-        public IMenuItem SetCheckable(bool checkable) { Checkable = checkable; return this; }
         public IMenuItem SetEnabled(bool enabled) { IsEnabled = enabled; return this; }
         public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
-        public IMenuItem SetTitle(string title) { Title = title; return this; }
-        public IMenuItem SetTitle(int title) { Title = ResourceTable.GetString(title); return this; }
-        public IMenuItem SetIcon(int iconRes) => this;
 
         public override string ToString() => Title ?? IdName;
     }
@@ -562,7 +462,7 @@ namespace Android.Views
     {
         readonly Context context;
 
-        public MenuInflater(Context context) { this.context = context; }
+        internal MenuInflater(Context context) { this.context = context; }
 
         /// <summary>Adds the items of a menu XML resource (items, groups, nested menus) to the menu.</summary>
         public void Inflate(int menuRes, IMenu menu) => Inflater.InflateMenu(ResourceTable.Xml("Menu", menuRes).Root, (Menu)menu, 0);
@@ -573,8 +473,6 @@ namespace Android.Views
         readonly Context context;
 
         LayoutInflater(Context context) { this.context = context; }
-
-        public Context Context => context;
 
         public static LayoutInflater From(Context context) => new LayoutInflater(context);
 
@@ -590,31 +488,15 @@ namespace Android.Views.InputMethods
     public enum HideSoftInputFlags
     {
         None = 0,
-        ImplicitOnly = 1,
-        NotAlways = 2,
     }
 
     public enum ImeAction
     {
-        Unspecified = 0,
-        None = 1,
-        Go = 2,
         Search = 3,
-        Send = 4,
-        Next = 5,
-        Done = 6,
     }
 
     public class InputMethodManager : Java.Lang.Object
     {
         public bool HideSoftInputFromWindow(IBinder windowToken, HideSoftInputFlags flags) => true;
-        public bool ShowSoftInput(View view, ShowFlags flags) => true;
-    }
-
-    [Flags]
-    public enum ShowFlags
-    {
-        Implicit = 1,
-        Forced = 2,
     }
 }

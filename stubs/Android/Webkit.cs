@@ -14,29 +14,13 @@ namespace Android.Webkit
     public class WebSettings : Java.Lang.Object
     {
         public bool JavaScriptEnabled { get; set; }
-        public bool DomStorageEnabled { get; set; }
-        public bool AllowFileAccess { get; set; }
-        public bool BuiltInZoomControls { get; set; }
-        public bool DisplayZoomControls { get; set; }
-        public bool LoadWithOverviewMode { get; set; }
-        public bool UseWideViewPort { get; set; }
-        public bool JavaScriptCanOpenWindowsAutomatically { get; set; }
-        public CacheModes CacheMode { get; set; }
 
         public void SetRenderPriority(RenderPriority priority) { }
-        public void SetSupportZoom(bool support) { }
 
         public sealed class RenderPriority : Java.Lang.Object
         {
             public static RenderPriority High { get; } = new RenderPriority();
-            public static RenderPriority Normal { get; } = new RenderPriority();
         }
-    }
-
-    public enum CacheModes
-    {
-        Default = -1,
-        NoCache = 2,
     }
 
     public class WebViewClient : Java.Lang.Object
@@ -49,7 +33,6 @@ namespace Android.Webkit
 
     public class WebChromeClient : Java.Lang.Object
     {
-        public virtual void OnProgressChanged(WebView view, int newProgress) { }
     }
 
     public class WebStorage : Java.Lang.Object
@@ -68,7 +51,7 @@ namespace Android.Webkit
 
         public WebSettings Settings { get; } = new WebSettings();
         public int Progress { get; private set; }
-        public string Url => history.LastOrDefault();
+        internal string Url => history.LastOrDefault();
 
         public void SetWebViewClient(WebViewClient client) => this.client = client;
 
@@ -83,7 +66,6 @@ namespace Android.Webkit
             client?.OnPageStarted(this, url, null);
             client?.OnLoadResource(this, url);
             Progress = 100;
-            chrome?.OnProgressChanged(this, 100);
             client?.OnPageFinished(this, url);
         }
 

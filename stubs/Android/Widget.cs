@@ -21,19 +21,12 @@ namespace Android.Widget
         Long = 1,
     }
 
-    public interface ICheckable
-    {
-        bool Checked { get; set; }
-        void Toggle();
-    }
-
     public class TextView : View
     {
         string text = "";
 
         public TextView(Context context) : base(context) { }
         public TextView(Context context, IAttributeSet attrs) : base(context) { }
-        public TextView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context) { }
 
         public string Text
         {
@@ -41,23 +34,13 @@ namespace Android.Widget
             set => ChangeText(value ?? "");
         }
 
-        public Java.Lang.ICharSequence TextFormatted
-        {
-            get => new Java.Lang.String(text);
-            set => Text = value?.ToString();
-        }
-
-        public string Hint { get; set; }
-        public string Error { get; set; }
+        internal string Hint { get; set; }
         public GravityFlags Gravity { get; set; }
         public InputTypes InputType { get; set; } = InputTypes.ClassText;
-        public Views.InputMethods.ImeAction ImeOptions { get; set; }
-        public Color CurrentTextColor { get; private set; } = Color.Black;
-        public TypefaceStyle TypefaceStyle { get; private set; }
-        public float TextSize { get; set; } = 14;
+        internal Color CurrentTextColor { get; private set; } = Color.Black;
+        internal TypefaceStyle TypefaceStyle { get; private set; }
         internal IParcelableSpans Spans { get; private set; }
 
-        public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
         public event EventHandler<TextChangedEventArgs> TextChanged;
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
         public event EventHandler<EditorActionEventArgs> EditorAction;
@@ -69,25 +52,13 @@ namespace Android.Widget
         internal virtual void ChangeText(string value)
         {
             var old = text;
-            BeforeTextChanged?.Invoke(this, new TextChangedEventArgs(old, 0, old.Length, value.Length));
             text = value;
-            TextChanged?.Invoke(this, new TextChangedEventArgs(value, 0, old.Length, value.Length));
-            AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(new Editable(value)));
+            TextChanged?.Invoke(this, new TextChangedEventArgs());
+            AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs());
             OnTextSet(old, value);
         }
 
         internal virtual void OnTextSet(string old, string value) { }
-
-        /// <summary>The IME's action key (Enter, Search...) on this field.</summary>
-        internal bool PerformEditorAction(Views.InputMethods.ImeAction action)
-        {
-            if (EditorAction == null) return false;
-            var args = new EditorActionEventArgs(true, action, new KeyEvent(KeyEventActions.Down, Keycode.Enter));
-            EditorAction(this, args);
-            return args.Handled;
-        }
-
-        public void SetText(string value, BufferType type) => Text = value;
 
         public void SetText(Java.Lang.ICharSequence value, BufferType type)
         {
@@ -95,21 +66,13 @@ namespace Android.Widget
             Text = value?.ToString();
         }
 
-        public void SetText(int resid) => Text = Context.GetString(resid);
-
         public void SetTextColor(Color color) => CurrentTextColor = color;
-
-        public void SetTextColor(int color) => CurrentTextColor = new Color(color);
 
         public void SetTypeface(Typeface tf, TypefaceStyle style) => TypefaceStyle = style;
 
         public void SetWidth(int pixels) => LayoutParameters = new ViewGroup.LayoutParams(pixels, LayoutParameters?.Height ?? ViewGroup.LayoutParams.WrapContent);
 
-        public void SetTextSize(ComplexUnitType unit, float size) => TextSize = size;
-
         public void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom) { }
-
-        public void SetCompoundDrawablesWithIntrinsicBounds(Graphics.Drawables.Drawable left, Graphics.Drawables.Drawable top, Graphics.Drawables.Drawable right, Graphics.Drawables.Drawable bottom) { }
 
         public int Length() => text.Length;
 
@@ -119,14 +82,11 @@ namespace Android.Widget
         {
             foreach (var s in base.ShownState()) yield return s;
             if (text.Length == 0 && !string.IsNullOrEmpty(Hint)) yield return "hint: " + Hint;
-            if (!string.IsNullOrEmpty(Error)) yield return "error: " + Error;
         }
 
         public enum BufferType
         {
-            Normal = 0,
             Spannable = 1,
-            Editable = 2,
         }
 
         public class EditorActionEventArgs : EventArgs
@@ -152,30 +112,21 @@ namespace Android.Widget
     {
         public EditText(Context context) : base(context) { Focusable = true; }
         public EditText(Context context, IAttributeSet attrs) : base(context) { Focusable = true; }
-        public EditText(Context context, IAttributeSet attrs, int defStyleAttr) : base(context) { Focusable = true; }
 
         public int SelectionStart { get; private set; }
-        public int SelectionEnd { get; private set; }
 
-        public void SetSelection(int index) => SelectionStart = SelectionEnd = Math.Clamp(index, 0, Text.Length);
+        public void SetSelection(int index) => SelectionStart = Math.Clamp(index, 0, Text.Length);
 
-        public void SetSelection(int start, int stop)
-        {
-            SelectionStart = Math.Clamp(start, 0, Text.Length);
-            SelectionEnd = Math.Clamp(stop, 0, Text.Length);
-        }
-
-        internal override void OnTextSet(string old, string value) => SelectionStart = SelectionEnd = value.Length;
+        internal override void OnTextSet(string old, string value) => SelectionStart = value.Length;
     }
 
     public class Button : TextView
     {
         public Button(Context context) : base(context) { }
         public Button(Context context, IAttributeSet attrs) : base(context) { }
-        public Button(Context context, IAttributeSet attrs, int defStyleAttr) : base(context) { }
     }
 
-    public abstract class CompoundButton : Button, ICheckable
+    public abstract class CompoundButton : Button
     {
         bool isChecked;
 
@@ -229,12 +180,6 @@ namespace Android.Widget
         public ToggleButton(Context context, IAttributeSet attrs) : base(context) { }
     }
 
-    public class Switch : CompoundButton
-    {
-        public Switch(Context context) : base(context) { }
-        public Switch(Context context, IAttributeSet attrs) : base(context) { }
-    }
-
     public class RadioButton : CompoundButton
     {
         public RadioButton(Context context) : base(context) { }
@@ -256,11 +201,9 @@ namespace Android.Widget
     {
         public ImageView(Context context) : base(context) { }
         public ImageView(Context context, IAttributeSet attrs) : base(context) { }
-        public ImageView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context) { }
 
         internal int ImageResource { get; private set; }
         internal Bitmap Bitmap { get; private set; }
-        public ScaleType ScaleType { get; set; }
 
         public void SetImageResource(int resId)
         {
@@ -280,23 +223,12 @@ namespace Android.Widget
             ImageResource = drawable?.ResourceId ?? 0;
         }
 
-        public void SetColorFilter(Color color) { }
-
         internal override IEnumerable<string> ShownState()
         {
             if (Bitmap != null) yield return $"image {Bitmap.Width}x{Bitmap.Height}";
             else if (ImageResource != 0) yield return "image " + (ResourceTable.NameOf("Drawable", ImageResource) ?? ImageResource.ToString());
             foreach (var s in base.ShownState()) yield return s;
         }
-    }
-
-    public enum ScaleType
-    {
-        Center = 5,
-        CenterCrop = 6,
-        CenterInside = 7,
-        FitCenter = 3,
-        FitXy = 1,
     }
 
     public class ImageButton : ImageView
@@ -311,15 +243,12 @@ namespace Android.Widget
         public ProgressBar(Context context, IAttributeSet attrs) : base(context) { }
 
         public int Progress { get; set; }
-        public int Max { get; set; } = 100;
-        public bool Indeterminate { get; set; }
     }
 
     public class FrameLayout : ViewGroup
     {
         public FrameLayout(Context context) : base(context) { }
         public FrameLayout(Context context, IAttributeSet attrs) : base(context) { }
-        public FrameLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context) { }
     }
 
     public class LinearLayout : ViewGroup
@@ -330,13 +259,9 @@ namespace Android.Widget
 
         public Orientation Orientation { get; set; }
 
-        public new class LayoutParams : ViewGroup.MarginLayoutParams
+        public new class LayoutParams : ViewGroup.LayoutParams
         {
             public LayoutParams(int width, int height) : base(width, height) { }
-            public LayoutParams(int width, int height, float weight) : base(width, height) { Weight = weight; }
-
-            public float Weight { get; set; }
-            public GravityFlags Gravity { get; set; }
         }
     }
 
@@ -358,16 +283,6 @@ namespace Android.Widget
         public ScrollView(Context context, IAttributeSet attrs) : base(context) { }
 
         public bool FillViewport { get; set; }
-
-        public void ScrollTo(int x, int y) { }
-        public void SmoothScrollTo(int x, int y) { }
-        public bool FullScroll(FocusSearchDirection direction) => true;
-    }
-
-    public enum FocusSearchDirection
-    {
-        Up = 33,
-        Down = 130,
     }
 
     public class HorizontalScrollView : FrameLayout
@@ -382,11 +297,6 @@ namespace Android.Widget
         public DatePicker(Context context, IAttributeSet attrs) : base(context) { }
 
         public DateTime DateTime { get; set; } = DateTime.Today;
-        public int Year => DateTime.Year;
-        public int Month => DateTime.Month - 1;
-        public int DayOfMonth => DateTime.Day;
-
-        public void UpdateDate(int year, int month, int dayOfMonth) => DateTime = new DateTime(year, month + 1, dayOfMonth);
 
         internal override string ShownText => DateTime.ToString("yyyy-MM-dd");
     }
@@ -396,8 +306,8 @@ namespace Android.Widget
         public TimePicker(Context context) : base(context) { }
         public TimePicker(Context context, IAttributeSet attrs) : base(context) { }
 
-        public int Hour { get; set; }
-        public int Minute { get; set; }
+        internal int Hour { get; set; }
+        internal int Minute { get; set; }
 
         internal override string ShownText => $"{Hour:00}:{Minute:00}";
     }
@@ -409,10 +319,6 @@ namespace Android.Widget
         Toast(string text) { this.text = text; }
 
         public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(text);
-
-        public static Toast MakeText(Context context, int resId, ToastLength duration) => new Toast(context.GetString(resId));
-
-        public static Toast MakeText(Context context, Java.Lang.ICharSequence text, ToastLength duration) => new Toast(text?.ToString());
 
         public void Show() => Host.Record("toast", text);
     }
@@ -426,7 +332,6 @@ namespace Android.Widget
         long GetItemId(int position);
         View GetView(int position, View convertView, ViewGroup parent);
         bool HasStableIds { get; }
-        bool IsEmpty { get; }
     }
 
     public interface IListAdapter : IAdapter
@@ -442,12 +347,10 @@ namespace Android.Widget
 
     public interface IFilterable
     {
-        Filter Filter { get; }
     }
 
     public abstract class Filter : Java.Lang.Object
     {
-        public abstract void DoFilter(string constraint);
     }
 
     public abstract class BaseAdapter : Java.Lang.Object, IListAdapter, ISpinnerAdapter
@@ -460,7 +363,6 @@ namespace Android.Widget
         public abstract View GetView(int position, View convertView, ViewGroup parent);
         public virtual View GetDropDownView(int position, View convertView, ViewGroup parent) => GetView(position, convertView, parent);
         public virtual bool HasStableIds => false;
-        public virtual bool IsEmpty => Count == 0;
         public virtual bool AreAllItemsEnabled() => true;
         public virtual bool IsEnabled(int position) => true;
 
@@ -490,8 +392,6 @@ namespace Android.Widget
         internal List<object> all;
         internal List<object> shown;
 
-        public ArrayAdapter(Context context, int textViewResourceId) : this(context, textViewResourceId, new List<object>()) { }
-
         public ArrayAdapter(Context context, int textViewResourceId, IList objects)
         {
             this.context = context;
@@ -501,12 +401,8 @@ namespace Android.Widget
             shown = all;
         }
 
-        public ArrayAdapter(Context context, int textViewResourceId, Java.Lang.Object[] objects) : this(context, textViewResourceId, (IList)objects) { }
-
         public static ArrayAdapter CreateFromResource(Context context, int textArrayResId, int textViewResId) =>
             new ArrayAdapter(context, textViewResId, context.Resources.GetStringArray(textArrayResId));
-
-        public Context Context => context;
 
         public override int Count => shown.Count;
 
@@ -532,12 +428,6 @@ namespace Android.Widget
             return view;
         }
 
-        public void Add(Java.Lang.Object item) { all.Add(item); NotifyDataSetChanged(); }
-
-        public void Clear() { all.Clear(); shown = all; NotifyDataSetChanged(); }
-
-        public Filter Filter => new PrefixFilter(this);
-
         /// <summary>Keeps the items with a word starting with the text typed, as Android's ArrayAdapter does.</summary>
         internal void ApplyFilter(string prefix)
         {
@@ -556,24 +446,12 @@ namespace Android.Widget
             }
             NotifyDataSetChanged();
         }
-
-        sealed class PrefixFilter : Filter
-        {
-            readonly ArrayAdapter adapter;
-            internal PrefixFilter(ArrayAdapter adapter) { this.adapter = adapter; }
-            public override void DoFilter(string constraint) => adapter.ApplyFilter(constraint);
-        }
     }
 
     public class ArrayAdapter<T> : ArrayAdapter
     {
-        public ArrayAdapter(Context context, int textViewResourceId) : base(context, textViewResourceId) { }
         public ArrayAdapter(Context context, int textViewResourceId, T[] objects) : base(context, textViewResourceId, (IList)objects) { }
         public ArrayAdapter(Context context, int textViewResourceId, IList<T> objects) : base(context, textViewResourceId, (IList)objects.ToList()) { }
-
-        public new T GetItem(int position) => (T)shown[position];
-
-        public void Add(T item) { all.Add(item); NotifyDataSetChanged(); }
     }
 
     // ---- adapter views ----
@@ -588,9 +466,7 @@ namespace Android.Widget
         protected AdapterView(Context context, IAttributeSet attrs) : base(context) { }
 
         public event EventHandler<ItemClickEventArgs> ItemClick;
-        public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
         public event EventHandler<ItemSelectedEventArgs> ItemSelected;
-        public event EventHandler<NothingSelectedEventArgs> NothingSelected;
 
         public IAdapter Adapter
         {
@@ -600,15 +476,9 @@ namespace Android.Widget
 
         public int SelectedItemPosition { get; internal set; } = InvalidPosition;
 
-        public Java.Lang.Object SelectedItem => SelectedItemPosition >= 0 && adapter != null && SelectedItemPosition < adapter.Count ? adapter.GetItem(SelectedItemPosition) : null;
-
-        public long SelectedItemId => SelectedItemPosition >= 0 && adapter != null && SelectedItemPosition < adapter.Count ? adapter.GetItemId(SelectedItemPosition) : long.MinValue;
-
-        public int Count => adapter?.Count ?? 0;
+        internal int Count => adapter?.Count ?? 0;
 
         public Java.Lang.Object GetItemAtPosition(int position) => adapter == null || position < 0 || position >= adapter.Count ? null : adapter.GetItem(position);
-
-        public long GetItemIdAtPosition(int position) => adapter == null || position < 0 || position >= adapter.Count ? long.MinValue : adapter.GetItemId(position);
 
         internal virtual void SetAdapterInternal(IAdapter value)
         {
@@ -635,18 +505,9 @@ namespace Android.Widget
 
         internal virtual void OnItemClickDefault(int position) { }
 
-        internal bool PerformItemLongClick(int position)
-        {
-            if (ItemLongClick == null) return false;
-            var args = new ItemLongClickEventArgs(true, this, RenderRow(position), position, adapter.GetItemId(position));
-            ItemLongClick(this, args);
-            return args.Handled;
-        }
-
         internal void RaiseItemSelected(int position)
         {
             if (position >= 0) ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, position < Count ? RenderRow(position) : null, position, adapter.GetItemId(position)));
-            else NothingSelected?.Invoke(this, new NothingSelectedEventArgs(this));
         }
 
         public class ItemClickEventArgs : EventArgs
@@ -659,24 +520,6 @@ namespace Android.Widget
                 Id = id;
             }
 
-            public AdapterView Parent { get; }
-            public View View { get; }
-            public int Position { get; }
-            public long Id { get; }
-        }
-
-        public class ItemLongClickEventArgs : EventArgs
-        {
-            public ItemLongClickEventArgs(bool handled, AdapterView parent, View view, int position, long id)
-            {
-                Handled = handled;
-                Parent = parent;
-                View = view;
-                Position = position;
-                Id = id;
-            }
-
-            public bool Handled { get; set; }
             public AdapterView Parent { get; }
             public View View { get; }
             public int Position { get; }
@@ -699,11 +542,6 @@ namespace Android.Widget
             public long Id { get; }
         }
 
-        public class NothingSelectedEventArgs : EventArgs
-        {
-            public NothingSelectedEventArgs(AdapterView parent) { Parent = parent; }
-            public AdapterView Parent { get; }
-        }
     }
 
     public abstract class AdapterView<T> : AdapterView where T : class, IAdapter
@@ -723,32 +561,12 @@ namespace Android.Widget
         protected AbsListView(Context context) : base(context) { }
         protected AbsListView(Context context, IAttributeSet attrs) : base(context) { }
 
-        public ChoiceMode ChoiceMode { get; set; }
-        public bool FastScrollEnabled { get; set; }
-        public bool TextFilterEnabled { get; set; }
-
-        public void SmoothScrollToPosition(int position) { }
-    }
-
-    public enum ChoiceMode
-    {
-        None = 0,
-        Single = 1,
-        Multiple = 2,
     }
 
     public class ListView : AbsListView
     {
         public ListView(Context context) : base(context) { }
         public ListView(Context context, IAttributeSet attrs) : base(context) { }
-
-        public void SetSelection(int position) => SelectedItemPosition = position;
-    }
-
-    public class GridView : AbsListView
-    {
-        public GridView(Context context) : base(context) { }
-        public GridView(Context context, IAttributeSet attrs) : base(context) { }
     }
 
     public abstract class AbsSpinner : AdapterView<ISpinnerAdapter>
@@ -764,8 +582,6 @@ namespace Android.Widget
             SelectedItemPosition = Count == 0 ? InvalidPosition : Math.Clamp(position, 0, Count - 1);
             layoutPending = true;
         }
-
-        public void SetSelection(int position, bool animate) => SetSelection(position);
 
         internal override void OnDataChanged()
         {
@@ -800,8 +616,6 @@ namespace Android.Widget
     {
         public Spinner(Context context) : base(context) { }
         public Spinner(Context context, IAttributeSet attrs) : base(context) { }
-
-        public string Prompt { get; set; }
     }
 
     public class AutoCompleteTextView : EditText
@@ -811,19 +625,16 @@ namespace Android.Widget
         public AutoCompleteTextView(Context context) : base(context) { }
         public AutoCompleteTextView(Context context, IAttributeSet attrs) : base(context) { }
 
-        public int Threshold { get; set; } = 2;
+        internal int Threshold { get; set; } = 2;
         public bool IsPopupShowing { get; private set; }
 
         public event EventHandler<AdapterView.ItemClickEventArgs> ItemClick;
-        public event EventHandler<AdapterView.ItemSelectedEventArgs> ItemSelected;
 
         public IListAdapter Adapter
         {
             get => adapter;
             set => adapter = value;
         }
-
-        public void SetAdapter(IListAdapter value) => adapter = value;
 
         public void ShowDropDown() => IsPopupShowing = adapter != null;
 
@@ -836,7 +647,7 @@ namespace Android.Widget
             if (!IsFocused || adapter == null || choosing) return;
             if (value.Length >= Threshold)
             {
-                (adapter as IFilterable)?.Filter.DoFilter(value);
+                (adapter as ArrayAdapter)?.ApplyFilter(value);
                 IsPopupShowing = adapter.Count > 0;
             }
             else
@@ -860,18 +671,10 @@ namespace Android.Widget
         }
     }
 
-    public class MultiAutoCompleteTextView : AutoCompleteTextView
-    {
-        public MultiAutoCompleteTextView(Context context) : base(context) { }
-        public MultiAutoCompleteTextView(Context context, IAttributeSet attrs) : base(context) { }
-    }
-
     public class RadioGroup : LinearLayout
     {
         public RadioGroup(Context context) : base(context) { }
         public RadioGroup(Context context, IAttributeSet attrs) : base(context) { }
-
-        public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
         public int CheckedRadioButtonId => Children.OfType<RadioButton>().FirstOrDefault(r => r.Checked)?.Id ?? -1;
 
@@ -887,13 +690,10 @@ namespace Android.Widget
 
         public void ClearCheck()
         {
-            var any = false;
             foreach (var radio in Children.OfType<RadioButton>().Where(r => r.Checked))
             {
                 radio.Checked = false;
-                any = true;
             }
-            if (any) CheckedChange?.Invoke(this, new CheckedChangeEventArgs(-1));
         }
 
         internal void ChildChecked(RadioButton radio)
@@ -902,13 +702,6 @@ namespace Android.Widget
             {
                 other.Checked = false;
             }
-            CheckedChange?.Invoke(this, new CheckedChangeEventArgs(radio.Id));
-        }
-
-        public class CheckedChangeEventArgs : EventArgs
-        {
-            public CheckedChangeEventArgs(int checkedId) { CheckedId = checkedId; }
-            public int CheckedId { get; }
         }
     }
 

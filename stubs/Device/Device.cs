@@ -289,8 +289,8 @@ namespace AndroidStandIn
                 _ = kind switch
                 {
                     "int" => intent.PutExtra(key, int.Parse(value, CultureInfo.InvariantCulture)),
-                    "long" => intent.PutExtra(key, long.Parse(value, CultureInfo.InvariantCulture)),
-                    "bool" => intent.PutExtra(key, bool.Parse(value)),
+                    "long" => intent.PutExtraValue(key, long.Parse(value, CultureInfo.InvariantCulture)),
+                    "bool" => intent.PutExtraValue(key, bool.Parse(value)),
                     _ => intent.PutExtra(key, value),
                 };
             }
