@@ -20,6 +20,7 @@ namespace AndroidStandIn
         static readonly XName NameAttr = XName.Get("name", AndroidNs);
 
         readonly Assembly app;
+        readonly string previousHome = System.Environment.GetEnvironmentVariable("HOME");
         readonly List<(Type Type, bool Launcher)> activities = new List<(Type, bool)>();
         int screenMark;
 
@@ -311,9 +312,11 @@ namespace AndroidStandIn
         /// <summary>Closes every screen: the app ends.</summary>
         public void Quit() => Do(() => Host.ExitApp(0));
 
+        /// <summary>Closes the app and gives the process back the HOME it had before the boot.</summary>
         public void Dispose()
         {
             if (!Host.Exited) Host.ExitApp(0);
+            System.Environment.SetEnvironmentVariable("HOME", previousHome);
         }
 
         /// <summary>Runs one command line (as the console takes them) and returns what it prints.</summary>

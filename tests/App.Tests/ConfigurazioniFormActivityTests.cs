@@ -1,8 +1,11 @@
 using AndroidStandIn;
 using App.Garvedor.mysql.Resources.DataHelper;
+using App.Tests.Fixtures;
 
 namespace App.Tests
 {
+    // One device at a time: with the other device tests, on a fresh HOME of its own (no activation).
+    [Collection(ActivatedCollection.Name)]
     public class ConfigurazioniFormActivityTests
     {
         [Fact]
