@@ -20,14 +20,18 @@ namespace AndroidStandIn
         static readonly XName NameAttr = XName.Get("name", AndroidNs);
 
         readonly Assembly app;
-        readonly string previousHome = System.Environment.GetEnvironmentVariable("HOME");
+        readonly string previousHome;
         readonly List<(Type Type, bool Launcher)> activities = new List<(Type, bool)>();
         int screenMark;
 
         /// <summary>How long a command may wait for the app's background work.</summary>
         public TimeSpan SettleTimeout { get; set; } = TimeSpan.FromSeconds(120);
 
-        Device(Assembly app) { this.app = app; }
+        Device(Assembly app, string previousHome)
+        {
+            this.app = app;
+            this.previousHome = previousHome;
+        }
 
         /// <summary>Boots the app that the device has installed (App.Garvedor.mysql) with its data below <paramref name="home"/>.</summary>
         public static Device Boot(string home, bool launch = true) => Boot(Assembly.Load("App.Garvedor.mysql"), home, launch);
@@ -42,8 +46,8 @@ namespace AndroidStandIn
             // The app's documents folder (SpecialFolder.Personal: $HOME/Documents here) exists on a phone
             // from the install on; .NET gives "" for a missing one.
             Directory.CreateDirectory(Path.Combine(home, "Documents"));
+            var device = new Device(app, System.Environment.GetEnvironmentVariable("HOME"));
             System.Environment.SetEnvironmentVariable("HOME", home);
-            var device = new Device(app);
             var manifest = LoadManifest(app);
             var package = (string)manifest?.Root.Attribute("package") ?? app.GetName().Name;
             Host.Reset(app, home, package);
