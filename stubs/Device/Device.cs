@@ -94,6 +94,13 @@ namespace AndroidStandIn
                 activities.Add((type, launcher));
                 Host.DeclaredActivities.Add(type);
             }
+            // As the Xamarin build does, [Activity] classes join the manifest (MainLauncher = true gives the launcher).
+            foreach (var type in app.GetTypes().Where(t => typeof(Activity).IsAssignableFrom(t) && !t.IsAbstract))
+            {
+                if (type.GetCustomAttribute<ActivityAttribute>() is not ActivityAttribute attribute || Host.DeclaredActivities.Contains(type)) continue;
+                activities.Add((type, attribute.MainLauncher));
+                Host.DeclaredActivities.Add(type);
+            }
         }
 
         Application CreateApplication(XDocument manifest)
@@ -193,6 +200,8 @@ namespace AndroidStandIn
             switch (view)
             {
                 case AdapterView list:
+                    // The finger reaches the list's (or spinner's) touch listener first; one that keeps it stops the pick.
+                    if (list.DispatchTouch()) return;
                     list.PerformItemClick(n);
                     break;
                 case AutoCompleteTextView auto:

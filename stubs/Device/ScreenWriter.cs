@@ -126,9 +126,17 @@ namespace AndroidStandIn
                     }
                     break;
                 case Google.Android.Material.Navigation.NavigationView navigation:
-                    foreach (var header in navigation.Children) WriteTree(sb, header, depth);
-                    sb.Append(' ', depth * 2).AppendLine("drawer:");
-                    WriteItems(sb, navigation.MenuImpl, new string(' ', depth * 2 + 2));
+                    // A closed drawer shows its items on one line; an open one lists them with the header.
+                    if ((navigation.Parent as AndroidX.DrawerLayout.Widget.DrawerLayout)?.Open == true)
+                    {
+                        foreach (var header in navigation.Children) WriteTree(sb, header, depth);
+                        WriteItems(sb, navigation.MenuImpl, new string(' ', depth * 2));
+                    }
+                    else
+                    {
+                        sb.Append(' ', depth * 2).Append("drawer: ").AppendLine(string.Join(", ", navigation.MenuImpl.Items
+                            .Where(i => i.IsVisible).Select(i => i.IdName + (string.IsNullOrEmpty(i.Title) ? "" : " \"" + i.Title + "\""))));
+                    }
                     return;
             }
             foreach (var child in view.Children)
