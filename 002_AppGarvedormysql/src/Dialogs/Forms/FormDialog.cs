@@ -61,19 +61,19 @@ namespace App.Garvedor.mysql.Dialogs.Forms
 
         protected virtual bool ConfirmOnExit { get; set; } = true;
 
-        protected virtual int ConfirmExitDialogTitleResourceId => App.Garvedor.Android.MySqlConnector.Android.Resource.String.dialog_exit_title;
+        protected virtual int ConfirmExitDialogTitleResourceId => Resource.String.dialog_exit_title;
 
-        protected virtual int ConfirmExitDialogMessageResourceId => App.Garvedor.Android.MySqlConnector.Android.Resource.String.dialog_exit_message;
+        protected virtual int ConfirmExitDialogMessageResourceId => Resource.String.dialog_exit_message;
 
         protected virtual bool ConfirmOnReload { get; set; } = true;
 
-        protected virtual int ConfirmReloadDialogTitleResourceId => App.Garvedor.Android.MySqlConnector.Android.Resource.String.dialog_reload_title;
+        protected virtual int ConfirmReloadDialogTitleResourceId => Resource.String.dialog_reload_title;
 
-        protected virtual int ConfirmReloadDialogMessageResourceId => App.Garvedor.Android.MySqlConnector.Android.Resource.String.dialog_reload_message;        
+        protected virtual int ConfirmReloadDialogMessageResourceId => Resource.String.dialog_reload_message;        
 
-        protected virtual int SubmitSuccessMessageResourceId => App.Garvedor.Android.MySqlConnector.Android.Resource.String.state_save_success;
+        protected virtual int SubmitSuccessMessageResourceId => Resource.String.state_save_success;
 
-        protected virtual int SubmitErrorMessageResourceId => App.Garvedor.Android.MySqlConnector.Android.Resource.String.state_save_error;
+        protected virtual int SubmitErrorMessageResourceId => Resource.String.state_save_error;
 
         /// <summary>
         /// Subclasses fill this field-name to view-id map before InitializeView runs;
@@ -92,12 +92,12 @@ namespace App.Garvedor.mysql.Dialogs.Forms
         /// <summary>
         /// Es: Questo è il layout principale del dialog
         /// </summary>
-        protected override int ContentViewResourceId => App.Garvedor.Android.MySqlConnector.Android.Resource.Layout.dialog_form_base;
+        protected override int ContentViewResourceId => Resource.Layout.dialog_form_base;
 
 
         #region User Interface
 
-        protected virtual int MenuResourceId => App.Garvedor.Android.MySqlConnector.Android.Resource.Menu.toolbar_form;
+        protected virtual int MenuResourceId => Resource.Menu.toolbar_form;
 
         /// <summary>
         /// Menu items listed here are meant to be disabled while the form holds a new item, the
@@ -105,17 +105,17 @@ namespace App.Garvedor.mysql.Dialogs.Forms
         /// </summary>
         public virtual List<int> NewItemDisabledMenuItemIdList { get; set; } = new List<int>()
         {
-            App.Garvedor.Android.MySqlConnector.Android.Resource.Id.toolbarFormMenuDeleteItem,
+            Resource.Id.toolbarFormMenuDeleteItem,
         };
 
 
-        protected override int ButtonLeftTextResourceId => App.Garvedor.Android.MySqlConnector.Android.Resource.String.btn_cancel;
+        protected override int ButtonLeftTextResourceId => Resource.String.btn_cancel;
 
-        protected override int ButtonCenterTextResourceId => App.Garvedor.Android.MySqlConnector.Android.Resource.String.btn_save;
+        protected override int ButtonCenterTextResourceId => Resource.String.btn_save;
 
         protected override int ButtonRightTextResourceId => 0;
 
-        protected override int ButtonTitleRightDrawableResourceId => App.Garvedor.Android.MySqlConnector.Android.Resource.Drawable.ic_more_vert_black_24dp;
+        protected override int ButtonTitleRightDrawableResourceId => Resource.Drawable.ic_more_vert_black_24dp;
 
 
         protected override bool ButtonTitleRightVisible => true;
@@ -195,11 +195,11 @@ namespace App.Garvedor.mysql.Dialogs.Forms
                 AlertDialogHelper.ConfirmAction(Context,
                     ConfirmExitDialogTitleResourceId,
                     ConfirmExitDialogMessageResourceId,
-                    App.Garvedor.Android.MySqlConnector.Android.Resource.Drawable.ic_warning_amber_black_24dp,
+                    Resource.Drawable.ic_warning_amber_black_24dp,
                     (s, a) => Dismiss(),
                     null,
-                    App.Garvedor.Android.MySqlConnector.Android.Resource.String.dialog_yes,
-                    App.Garvedor.Android.MySqlConnector.Android.Resource.String.dialog_no);
+                    Resource.String.dialog_yes,
+                    Resource.String.dialog_no);
             }
             else
             {
@@ -218,11 +218,11 @@ namespace App.Garvedor.mysql.Dialogs.Forms
                 AlertDialogHelper.ConfirmAction(Context,
                     ConfirmReloadDialogTitleResourceId,
                     ConfirmReloadDialogMessageResourceId,
-                    App.Garvedor.Android.MySqlConnector.Android.Resource.Drawable.ic_warning_amber_black_24dp,
+                    Resource.Drawable.ic_warning_amber_black_24dp,
                     (s, a) => LoadAndBindViewData(),
                     null,
-                    App.Garvedor.Android.MySqlConnector.Android.Resource.String.dialog_yes,
-                    App.Garvedor.Android.MySqlConnector.Android.Resource.String.dialog_no);
+                    Resource.String.dialog_yes,
+                    Resource.String.dialog_no);
             }
             else
             {
@@ -373,17 +373,17 @@ namespace App.Garvedor.mysql.Dialogs.Forms
             // Ids not listed here are ignored.
             switch (itemResourceId)
             {
-                case App.Garvedor.Android.MySqlConnector.Android.Resource.Id.toolbarFormMenuCloseItem:
+                case Resource.Id.toolbarFormMenuCloseItem:
 
                     ActionClose();
                     break;
 
-                case App.Garvedor.Android.MySqlConnector.Android.Resource.Id.toolbarFormMenuReloadItem:
+                case Resource.Id.toolbarFormMenuReloadItem:
 
                     ActionReload();
                     break;
 
-                case App.Garvedor.Android.MySqlConnector.Android.Resource.Id.toolbarFormMenuSaveItem:
+                case Resource.Id.toolbarFormMenuSaveItem:
 
                     ActionSubmit();
                     break;

@@ -24,9 +24,9 @@ namespace App.Garvedor.mysql.Dialogs.Lists
 
         #region Properties
 
-        protected override int DialogContentResourceId => App.Garvedor.Android.MySqlConnector.Android.Resource.Layout.base_list;
+        protected override int DialogContentResourceId => Resource.Layout.base_list;
 
-        protected virtual int ListViewResourceId => App.Garvedor.Android.MySqlConnector.Android.Resource.Id.listView;
+        protected virtual int ListViewResourceId => Resource.Id.listView;
 
         protected virtual IReadOnlyList<T> Items { get; set; }
 

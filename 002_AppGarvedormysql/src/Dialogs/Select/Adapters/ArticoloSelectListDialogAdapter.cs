@@ -14,7 +14,7 @@ namespace App.Garvedor.mysql.Dialogs.Select.Adapters
     {
         #region Properties
 
-        protected override int ViewLayoutResourceId => App.Garvedor.Android.MySqlConnector.Android.Resource.Layout.dialog_articolo_select_list_item;
+        protected override int ViewLayoutResourceId => Resource.Layout.dialog_articolo_select_list_item;
 
         #endregion
 
@@ -47,8 +47,8 @@ namespace App.Garvedor.mysql.Dialogs.Select.Adapters
                 return view;
             }
 
-            var codiceArticoloTextView = view.FindViewById<TextView>(App.Garvedor.Android.MySqlConnector.Android.Resource.Id.codiceArticoloTextView);
-            var descrizioneTextView = view.FindViewById<TextView>(App.Garvedor.Android.MySqlConnector.Android.Resource.Id.descrizioneTextView);
+            var codiceArticoloTextView = view.FindViewById<TextView>(Resource.Id.codiceArticoloTextView);
+            var descrizioneTextView = view.FindViewById<TextView>(Resource.Id.descrizioneTextView);
 
             // Null code or description is shown as an empty string.
             codiceArticoloTextView.Text = entity.Articolo ?? "";

@@ -23,7 +23,7 @@ namespace App.Garvedor.mysql.Dialogs.Select.Adapters
 
         #region Properties
 
-        public int ViewLayoutResourceId => App.Garvedor.Android.MySqlConnector.Android.Resource.Layout.dialog_select_list_item;
+        public int ViewLayoutResourceId => Resource.Layout.dialog_select_list_item;
         public Context Context => context;
 
         public override int Count => items?.Count ?? 0;
@@ -46,7 +46,7 @@ namespace App.Garvedor.mysql.Dialogs.Select.Adapters
             // not reach the adapter; a null items argument throws here.
             this.items = items.ToList();
             this.searchText = searchText;
-            highlightColor = AndroidGraphicsHelper.GetColorFromResourceId(App.Garvedor.Android.MySqlConnector.Android.Resource.Color.primary);
+            highlightColor = AndroidGraphicsHelper.GetColorFromResourceId(Resource.Color.primary);
         }
 
         #endregion
@@ -78,7 +78,7 @@ namespace App.Garvedor.mysql.Dialogs.Select.Adapters
             // empty row rather than throwing.
             var entityValue = items?.ElementAtOrDefault(position) ?? default(KeyValuePair<T, string>);
 
-            var displayTextView = view.FindViewById<TextView>(App.Garvedor.Android.MySqlConnector.Android.Resource.Id.displayTextView);
+            var displayTextView = view.FindViewById<TextView>(Resource.Id.displayTextView);
 
             displayTextView.Text = entityValue.Value ?? "";
 
