@@ -1818,6 +1818,20 @@ namespace App.Garvedor.mysql {
 			public const int window_background = 2131100552;
 			
 			public const int yellow = 2131100553;
+			
+			public const int iconAccentBlue = 2131100554;
+			
+			public const int iconAccentRed = 2131100555;
+			
+			public const int iconAccentYellow = 2131100556;
+			
+			public const int lightgray = 2131100557;
+			
+			public const int snackbar_message_text = 2131100558;
+			
+			public const int snackbar_message_text_success = 2131100559;
+			
+			public const int snackbar_message_text_warning = 2131100560;
 		}
 	}
 }

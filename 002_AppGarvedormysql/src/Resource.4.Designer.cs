@@ -3216,6 +3216,9 @@ namespace App.Garvedor.mysql {
             
             // aapt resource value: 0x7f07042d
             public const int validation_summary_label_text_size = 2131166253;
+            
+            // aapt resource value: 0x7f07042e
+            public const int fieldHeightFilled = 2131166254;
         }
     }
 }

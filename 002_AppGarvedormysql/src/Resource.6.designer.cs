@@ -1388,6 +1388,190 @@ namespace App.Garvedor.mysql
             public const int webTabelle2 = 2131231450;
             
             public const int ztl = 2131231451;
+            
+            public const int MenuHamburger = 2131231452;
+            
+            public const int alert = 2131231453;
+            
+            public const int alert_circle_white_96x96 = 2131231454;
+            
+            public const int alert_icon_alert = 2131231455;
+            
+            public const int arrow = 2131231456;
+            
+            public const int backgroundappuntamentolayoutstato = 2131231457;
+            
+            public const int barbordo = 2131231458;
+            
+            public const int baseline_menu_white_24 = 2131231459;
+            
+            public const int baseline_menu_white_24dp = 2131231460;
+            
+            public const int bruciatore1 = 2131231461;
+            
+            public const int close_border = 2131231462;
+            
+            public const int concel = 2131231463;
+            
+            public const int condizionatore = 2131231464;
+            
+            public const int customborder = 2131231465;
+            
+            public const int eldatecID = 2131231466;
+            
+            public const int fiamma = 2131231467;
+            
+            public const int fieldset_hide = 2131231468;
+            
+            public const int fieldset_show = 2131231469;
+            
+            public const int form_commit_save_ok = 2131231470;
+            
+            public const int fuoco = 2131231471;
+            
+            public const int garvedor_icon_menu = 2131231472;
+            
+            public const int ic__Info24 = 2131231473;
+            
+            public const int ic_action_alert_yellow = 2131231474;
+            
+            public const int ic_action_delete = 2131231475;
+            
+            public const int ic_alert_block_48dp = 2131231476;
+            
+            public const int ic_alert_light = 2131231477;
+            
+            public const int ic_app = 2131231478;
+            
+            public const int ic_chevron_down = 2131231479;
+            
+            public const int ic_chevron_up = 2131231480;
+            
+            public const int ic_error_black_24dp = 2131231481;
+            
+            public const int ic_info_outline_black_24dp = 2131231482;
+            
+            public const int ic_information = 2131231483;
+            
+            public const int ic_menu_calcola_scadenze_48dp = 2131231484;
+            
+            public const int ic_menu_dark_blue = 2131231485;
+            
+            public const int ic_more_vert_black_24dp = 2131231486;
+            
+            public const int ic_orizontal_more = 2131231487;
+            
+            public const int ic_phone_call = 2131231488;
+            
+            public const int ic_phone_light = 2131231489;
+            
+            public const int ic_set_status_warning_orange = 2131231490;
+            
+            public const int ic_support = 2131231491;
+            
+            public const int ic_warning = 2131231492;
+            
+            public const int ic_warning_amber_black_24dp = 2131231493;
+            
+            public const int ic_warning_black_24dp = 2131231494;
+            
+            public const int icon = 2131231495;
+            
+            public const int iconAltroIntervento = 2131231496;
+            
+            public const int iconAssistenza = 2131231497;
+            
+            public const int iconClimaSplit = 2131231498;
+            
+            public const int iconCombustione = 2131231499;
+            
+            public const int iconDiCombustione = 2131231500;
+            
+            public const int iconDocumentoerrato = 2131231501;
+            
+            public const int iconEmergenza = 2131231502;
+            
+            public const int iconGarveDorOriginal = 2131231503;
+            
+            public const int iconGas = 2131231504;
+            
+            public const int iconIntegrazionediLibretto = 2131231505;
+            
+            public const int iconLavoro = 2131231506;
+            
+            public const int iconManutenzioneordinaria = 2131231507;
+            
+            public const int iconMessainsicurezza = 2131231508;
+            
+            public const int iconPhone = 2131231509;
+            
+            public const int iconPreventivo = 2131231510;
+            
+            public const int iconProgrammatocliente = 2131231511;
+            
+            public const int iconRiparazioneConIcua = 2131231512;
+            
+            public const int iconRiparazionecondiconolimine = 2131231513;
+            
+            public const int iconRiparazioneconpezzi = 2131231514;
+            
+            public const int iconRiparazionedapreventivo = 2131231515;
+            
+            public const int iconSopralluogo = 2131231516;
+            
+            public const int iconSostituzione = 2131231517;
+            
+            public const int iconSplitmono = 2131231518;
+            
+            public const int iconTelefonoinviato = 2131231519;
+            
+            public const int iconUscita = 2131231520;
+            
+            public const int icon_alert = 2131231521;
+            
+            public const int icon_error = 2131231522;
+            
+            public const int iconseq = 2131231523;
+            
+            public const int iconsnew = 2131231524;
+            
+            public const int indietro = 2131231525;
+            
+            public const int inst = 2131231526;
+            
+            public const int lg_ico_menu_white = 2131231527;
+            
+            public const int lgweb_logo = 2131231528;
+            
+            public const int menu = 2131231529;
+            
+            public const int my_arrow_back_24dp = 2131231530;
+            
+            public const int nav_drawer_menu = 2131231531;
+            
+            public const int person = 2131231532;
+            
+            public const int rw_border_control = 2131231533;
+            
+            public const int sidebar = 2131231534;
+            
+            public const int stat_sys_warning = 2131231535;
+            
+            public const int state_status_done = 2131231536;
+            
+            public const int term = 2131231537;
+            
+            public const int textview = 2131231538;
+            
+            public const int textview_date = 2131231539;
+            
+            public const int textview_view = 2131231540;
+            
+            public const int textviewrounded = 2131231541;
+            
+            public const int warning = 2131231542;
+            
+            public const int ic_hamburger_menu = 2131231543;
         }
     }
 }

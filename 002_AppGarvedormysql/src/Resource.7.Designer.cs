@@ -6,7 +6,6 @@ namespace App.Garvedor.mysql
 	using Android.Runtime;
 
 	/// <summary>AAPT generated file</summary>
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.2.120")]
 	public partial class Resource
 	{
 		public partial class Drawable

@@ -4,7 +4,6 @@ namespace App.Garvedor.mysql {
 	
 	
 	/// <summary>Wrapper class for Resources.</summary>
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.2.120")]
 	public partial class Resource {
 		
 		public partial class Id {
@@ -5272,6 +5271,3528 @@ namespace App.Garvedor.mysql {
 			public const int x_left = 2131364422;
 			
 			public const int x_right = 2131364423;
+			
+			public const int ActionSelectArticolo = 2131364424;
+			
+			public const int ActionSelectVocePredefinita = 2131364425;
+			
+			public const int ActivityClienteAppuntamentoDetailsCallCellulareImageView = 2131364426;
+			
+			public const int ActivityClienteAppuntamentoDetailsCallTelefonoImageView = 2131364427;
+			
+			public const int ActivityClienteAppuntamentoDetailsCellulareField = 2131364428;
+			
+			public const int ActivityClienteAppuntamentoDetailsCellulareLayout = 2131364429;
+			
+			public const int ActivityClienteAppuntamentoDetailsComuneField = 2131364430;
+			
+			public const int ActivityClienteAppuntamentoDetailsEmailField = 2131364431;
+			
+			public const int ActivityClienteAppuntamentoDetailsEmailImageView = 2131364432;
+			
+			public const int ActivityClienteAppuntamentoDetailsEmailLayout = 2131364433;
+			
+			public const int ActivityClienteAppuntamentoDetailsIndirizzoField = 2131364434;
+			
+			public const int ActivityClienteAppuntamentoDetailsMapImageView = 2131364435;
+			
+			public const int ActivityClienteAppuntamentoDetailsModificaButton = 2131364436;
+			
+			public const int ActivityClienteAppuntamentoDetailsModificatoField = 2131364437;
+			
+			public const int ActivityClienteAppuntamentoDetailsNonSincronizzatoField = 2131364438;
+			
+			public const int ActivityClienteAppuntamentoDetailsRagioneSocialeField = 2131364439;
+			
+			public const int ActivityClienteAppuntamentoDetailsSincronizzatoField = 2131364440;
+			
+			public const int ActivityClienteAppuntamentoDetailsSmsCellulareImageView = 2131364441;
+			
+			public const int ActivityClienteAppuntamentoDetailsSmsTelefonoImageView = 2131364442;
+			
+			public const int ActivityClienteAppuntamentoDetailsTelefonoField = 2131364443;
+			
+			public const int ActivityClienteAppuntamentoDetailsTelefonoLayout = 2131364444;
+			
+			public const int ActivityClienteAppuntamentoDetailsWhatsAppCellulareImageView = 2131364445;
+			
+			public const int ActivityClienteAppuntamentoDetailsWhatsAppTelefonoImageView = 2131364446;
+			
+			public const int ActivityClienteCellulareImmettiFormField = 2131364447;
+			
+			public const int ActivityClienteCitofonoformField = 2131364448;
+			
+			public const int ActivityClienteEmailImmettiFormField = 2131364449;
+			
+			public const int ActivityClienteFormCapField = 2131364450;
+			
+			public const int ActivityClienteFormCivicoField = 2131364451;
+			
+			public const int ActivityClienteFormCodiceDestinatarioSdiField = 2131364452;
+			
+			public const int ActivityClienteFormCodiceFiscaleField = 2131364453;
+			
+			public const int ActivityClienteFormComuneField = 2131364454;
+			
+			public const int ActivityClienteFormIndirizzoParcheggioDifficileField = 2131364455;
+			
+			public const int ActivityClienteFormIndirizzoParcheggioDifficileNoRadioButton = 2131364456;
+			
+			public const int ActivityClienteFormIndirizzoParcheggioDifficileYesRadioButton = 2131364457;
+			
+			public const int ActivityClienteFormIndirizzoZtlField = 2131364458;
+			
+			public const int ActivityClienteFormIndirizzoZtlNoRadioButton = 2131364459;
+			
+			public const int ActivityClienteFormIndirizzoZtlYesRadioButton = 2131364460;
+			
+			public const int ActivityClienteFormIndirkmField = 2131364461;
+			
+			public const int ActivityClienteFormPartitaIvaField = 2131364462;
+			
+			public const int ActivityClienteFormProvinciaField = 2131364463;
+			
+			public const int ActivityClienteFormRagioneSocialeField = 2131364464;
+			
+			public const int ActivityClienteFormViaField = 2131364465;
+			
+			public const int ActivityClienteInternoFormField = 2131364466;
+			
+			public const int ActivityClientePecFormField = 2131364467;
+			
+			public const int ActivityClientePianoformField = 2131364468;
+			
+			public const int ActivityClienteScalaformField = 2131364469;
+			
+			public const int ActivityClienteTelefonoImmettiFormField = 2131364470;
+			
+			public const int Btnfisso = 2131364471;
+			
+			public const int ButtonPopupMenu = 2131364472;
+			
+			public const int ButtonSearchArticolo = 2131364473;
+			
+			public const int CantiereGiornataCostoDipendente_FieldData = 2131364474;
+			
+			public const int CantiereGiornataCostoDipendente_FieldFine = 2131364475;
+			
+			public const int CantiereGiornataCostoDipendente_FieldInizio = 2131364476;
+			
+			public const int CantiereGiornataCostoDipendente_FieldOreLavorate = 2131364477;
+			
+			public const int CantiereGiornataCostoDipendente_FieldTecnico = 2131364478;
+			
+			public const int CantiereNotaDettaglio_ButtonSearchArticolo = 2131364479;
+			
+			public const int CantiereNotaDettaglio_Codice_Field = 2131364480;
+			
+			public const int CantiereNotaDettaglio_Descrizione_Field = 2131364481;
+			
+			public const int CantiereNotaDettaglio_Quantita_Field = 2131364482;
+			
+			public const int CantiereNotaDettaglio_UnitaDiMisura_Field = 2131364483;
+			
+			public const int ClienteRagioneSociale = 2131364484;
+			
+			public const int DdlMacchine = 2131364485;
+			
+			public const int DdlTipoAppuntamento = 2131364486;
+			
+			public const int FieldAliquotaIva = 2131364487;
+			
+			public const int FieldDescrizione = 2131364488;
+			
+			public const int FieldGiorno = 2131364489;
+			
+			public const int FieldPrezzo = 2131364490;
+			
+			public const int FieldPrezzoIvaInclusa = 2131364491;
+			
+			public const int FieldQuantita = 2131364492;
+			
+			public const int FieldRepartoId = 2131364493;
+			
+			public const int FieldTotaleImponibile = 2131364494;
+			
+			public const int FieldTotaleIva = 2131364495;
+			
+			public const int FieldTotaleIvaInclusa = 2131364496;
+			
+			public const int FormRctBiomassaApparecchioFieldset2TiraggioLabel_ = 2131364497;
+			
+			public const int FormRctBiomassaApparecchioFieldset2Tiraggio_ = 2131364498;
+			
+			public const int FormRctBiomassaApparecchioFieldset3TipologiaCannaFumariaLabel_ = 2131364499;
+			
+			public const int FormRctBiomassaApparecchioFieldset3TipologiaCannaFumaria_ = 2131364500;
+			
+			public const int FormRctBiomassaApparecchioFieldset4GeneratoreDiCalore_ = 2131364501;
+			
+			public const int FormRctBiomassaApparecchioFieldsetBruciatoreLabel_ = 2131364502;
+			
+			public const int FormRctBiomassaApparecchioFieldsetBruciatore_ = 2131364503;
+			
+			public const int FormRctBiomassaFie25AriaComburenteRbDaEsterno_ = 2131364504;
+			
+			public const int FormRctBiomassaFie25AriaComburenteRbDaLocaleInstallazione_ = 2131364505;
+			
+			public const int FormRctBiomassaFie25AriaComburenteRg_ = 2131364506;
+			
+			public const int FormRctBiomassaFie25B1_1RbNo_ = 2131364507;
+			
+			public const int FormRctBiomassaFie25B1_1RbVuoto_ = 2131364508;
+			
+			public const int FormRctBiomassaFie25B1_1RbYes_ = 2131364509;
+			
+			public const int FormRctBiomassaFie25B1_1Rg_ = 2131364510;
+			
+			public const int FormRctBiomassaFie25B1_2RbNo_ = 2131364511;
+			
+			public const int FormRctBiomassaFie25B1_2RbVuoto_ = 2131364512;
+			
+			public const int FormRctBiomassaFie25B1_2RbYes_ = 2131364513;
+			
+			public const int FormRctBiomassaFie25B1_2Rg_ = 2131364514;
+			
+			public const int FormRctBiomassaFie25B1_3RbNo_ = 2131364515;
+			
+			public const int FormRctBiomassaFie25B1_3RbVuoto_ = 2131364516;
+			
+			public const int FormRctBiomassaFie25B1_3RbYes_ = 2131364517;
+			
+			public const int FormRctBiomassaFie25B1_3Rg_ = 2131364518;
+			
+			public const int FormRctBiomassaFie25B1_4RbNo_ = 2131364519;
+			
+			public const int FormRctBiomassaFie25B1_4RbVuoto_ = 2131364520;
+			
+			public const int FormRctBiomassaFie25B1_4RbYes_ = 2131364521;
+			
+			public const int FormRctBiomassaFie25B1_4Rg_ = 2131364522;
+			
+			public const int FormRctBiomassaFie25B2_1RbNa_ = 2131364523;
+			
+			public const int FormRctBiomassaFie25B2_1RbNo_ = 2131364524;
+			
+			public const int FormRctBiomassaFie25B2_1RbVuoto_ = 2131364525;
+			
+			public const int FormRctBiomassaFie25B2_1RbYes_ = 2131364526;
+			
+			public const int FormRctBiomassaFie25B2_1Rg_ = 2131364527;
+			
+			public const int FormRctBiomassaFie25B2_2RbNa_ = 2131364528;
+			
+			public const int FormRctBiomassaFie25B2_2RbNo_ = 2131364529;
+			
+			public const int FormRctBiomassaFie25B2_2RbVuoto_ = 2131364530;
+			
+			public const int FormRctBiomassaFie25B2_2RbYes_ = 2131364531;
+			
+			public const int FormRctBiomassaFie25B2_2Rg_ = 2131364532;
+			
+			public const int FormRctBiomassaFie25B2_3RbNa_ = 2131364533;
+			
+			public const int FormRctBiomassaFie25B2_3RbNo_ = 2131364534;
+			
+			public const int FormRctBiomassaFie25B2_3RbVuoto_ = 2131364535;
+			
+			public const int FormRctBiomassaFie25B2_3RbYes_ = 2131364536;
+			
+			public const int FormRctBiomassaFie25B2_3Rg_ = 2131364537;
+			
+			public const int FormRctBiomassaFie25B2_4RbNa_ = 2131364538;
+			
+			public const int FormRctBiomassaFie25B2_4RbNo_ = 2131364539;
+			
+			public const int FormRctBiomassaFie25B2_4RbVuoto_ = 2131364540;
+			
+			public const int FormRctBiomassaFie25B2_4RbYes_ = 2131364541;
+			
+			public const int FormRctBiomassaFie25B2_4Rg_ = 2131364542;
+			
+			public const int FormRctBiomassaFie25B3_2RbNa_ = 2131364543;
+			
+			public const int FormRctBiomassaFie25B3_2RbNo_ = 2131364544;
+			
+			public const int FormRctBiomassaFie25B3_2RbVuoto_ = 2131364545;
+			
+			public const int FormRctBiomassaFie25B3_2RbYes_ = 2131364546;
+			
+			public const int FormRctBiomassaFie25B3_2Rg_ = 2131364547;
+			
+			public const int FormRctBiomassaFie25B5_3RbNa_ = 2131364548;
+			
+			public const int FormRctBiomassaFie25B5_3RbNo_ = 2131364549;
+			
+			public const int FormRctBiomassaFie25B5_3RbVuoto_ = 2131364550;
+			
+			public const int FormRctBiomassaFie25B5_3RbYes_ = 2131364551;
+			
+			public const int FormRctBiomassaFie25B5_3Rg_ = 2131364552;
+			
+			public const int FormRctBiomassaFie25B5_4RbNa_ = 2131364553;
+			
+			public const int FormRctBiomassaFie25B5_4RbNo_ = 2131364554;
+			
+			public const int FormRctBiomassaFie25B5_4RbVuoto_ = 2131364555;
+			
+			public const int FormRctBiomassaFie25B5_4RbYes_ = 2131364556;
+			
+			public const int FormRctBiomassaFie25B5_4Rg_ = 2131364557;
+			
+			public const int FormRctBiomassaFie25B5_5RbNa_ = 2131364558;
+			
+			public const int FormRctBiomassaFie25B5_5RbNo_ = 2131364559;
+			
+			public const int FormRctBiomassaFie25B5_5RbVuoto_ = 2131364560;
+			
+			public const int FormRctBiomassaFie25B5_5RbYes_ = 2131364561;
+			
+			public const int FormRctBiomassaFie25B5_5Rg_ = 2131364562;
+			
+			public const int FormRctBiomassaFie25B5_6RbNa_ = 2131364563;
+			
+			public const int FormRctBiomassaFie25B5_6RbNo_ = 2131364564;
+			
+			public const int FormRctBiomassaFie25B5_6RbVuoto_ = 2131364565;
+			
+			public const int FormRctBiomassaFie25B5_6RbYes_ = 2131364566;
+			
+			public const int FormRctBiomassaFie25B5_6Rg_ = 2131364567;
+			
+			public const int FormRctBiomassaFie25B5_7RbNa_ = 2131364568;
+			
+			public const int FormRctBiomassaFie25B5_7RbNo_ = 2131364569;
+			
+			public const int FormRctBiomassaFie25B5_7RbVuoto_ = 2131364570;
+			
+			public const int FormRctBiomassaFie25B5_7RbYes_ = 2131364571;
+			
+			public const int FormRctBiomassaFie25B5_7Rg_ = 2131364572;
+			
+			public const int FormRctBiomassaFie25B5_9RbNa_ = 2131364573;
+			
+			public const int FormRctBiomassaFie25B5_9RbNo_ = 2131364574;
+			
+			public const int FormRctBiomassaFie25B5_9RbVuoto_ = 2131364575;
+			
+			public const int FormRctBiomassaFie25B5_9RbYes_ = 2131364576;
+			
+			public const int FormRctBiomassaFie25B5_9Rg_ = 2131364577;
+			
+			public const int FormRctBiomassaFie25B6_1RbNa_ = 2131364578;
+			
+			public const int FormRctBiomassaFie25B6_1RbNo_ = 2131364579;
+			
+			public const int FormRctBiomassaFie25B6_1RbVuoto_ = 2131364580;
+			
+			public const int FormRctBiomassaFie25B6_1RbYes_ = 2131364581;
+			
+			public const int FormRctBiomassaFie25B6_1Rg_ = 2131364582;
+			
+			public const int FormRctBiomassaFie25B6_3RbNa_ = 2131364583;
+			
+			public const int FormRctBiomassaFie25B6_3RbNo_ = 2131364584;
+			
+			public const int FormRctBiomassaFie25B6_3RbVuoto_ = 2131364585;
+			
+			public const int FormRctBiomassaFie25B6_3RbYes_ = 2131364586;
+			
+			public const int FormRctBiomassaFie25B6_3Rg_ = 2131364587;
+			
+			public const int FormRctBiomassaFie25B6_4RbNa_ = 2131364588;
+			
+			public const int FormRctBiomassaFie25B6_4RbNo_ = 2131364589;
+			
+			public const int FormRctBiomassaFie25B6_4RbVuoto_ = 2131364590;
+			
+			public const int FormRctBiomassaFie25B6_4RbYes_ = 2131364591;
+			
+			public const int FormRctBiomassaFie25B6_4Rg_ = 2131364592;
+			
+			public const int FormRctBiomassaFie25CO2_ = 2131364593;
+			
+			public const int FormRctBiomassaFie25COFumiSecchiSenzaAria_ = 2131364594;
+			
+			public const int FormRctBiomassaFie25CaricamentoCombustibileRbAutomaticoManuale_ = 2131364595;
+			
+			public const int FormRctBiomassaFie25CaricamentoCombustibileRbAutomatico_ = 2131364596;
+			
+			public const int FormRctBiomassaFie25CaricamentoCombustibileRbManuale_ = 2131364597;
+			
+			public const int FormRctBiomassaFie25CaricamentoCombustibileRg_ = 2131364598;
+			
+			public const int FormRctBiomassaFie25Combustibile_ = 2131364599;
+			
+			public const int FormRctBiomassaFie25ConsumoCombustibile_ = 2131364600;
+			
+			public const int FormRctBiomassaFie25ControlloAriaComburenteRbAutomatico_ = 2131364601;
+			
+			public const int FormRctBiomassaFie25ControlloAriaComburenteRbManuale_ = 2131364602;
+			
+			public const int FormRctBiomassaFie25ControlloAriaComburenteRbSemiautomatico_ = 2131364603;
+			
+			public const int FormRctBiomassaFie25ControlloAriaComburenteRg_ = 2131364604;
+			
+			public const int FormRctBiomassaFie25FornitoreCombustibile_ = 2131364605;
+			
+			public const int FormRctBiomassaFie25GruppoTermicoTipo_ = 2131364606;
+			
+			public const int FormRctBiomassaFie25MarcaturaCeeRbNo_ = 2131364607;
+			
+			public const int FormRctBiomassaFie25MarcaturaCeeRbSi_ = 2131364608;
+			
+			public const int FormRctBiomassaFie25MarcaturaCeeRg_ = 2131364609;
+			
+			public const int FormRctBiomassaFie25ModuloTermico_ = 2131364610;
+			
+			public const int FormRctBiomassaFie25NOx_ = 2131364611;
+			
+			public const int FormRctBiomassaFie25O2_ = 2131364612;
+			
+			public const int FormRctBiomassaFie25ParticolatoPrimario_ = 2131364613;
+			
+			public const int FormRctBiomassaFie25PlaccaCaminoRbNo_ = 2131364614;
+			
+			public const int FormRctBiomassaFie25PlaccaCaminoRbSi_ = 2131364615;
+			
+			public const int FormRctBiomassaFie25PlaccaCaminoRg_ = 2131364616;
+			
+			public const int FormRctBiomassaFie25PotenzaTermicaFocolare_ = 2131364617;
+			
+			public const int FormRctBiomassaFie25PotenzaTermicaUtile_ = 2131364618;
+			
+			public const int FormRctBiomassaFie25RendimentoCombustibile_ = 2131364619;
+			
+			public const int FormRctBiomassaFie25RendimentoCombustioneMinimoLegge_ = 2131364620;
+			
+			public const int FormRctBiomassaFie25TecnologiaGeneratore_ = 2131364621;
+			
+			public const int FormRctBiomassaFie25TemperaturaAmbiente_ = 2131364622;
+			
+			public const int FormRctBiomassaFie25TemperaturaFumi_ = 2131364623;
+			
+			public const int FormRctBiomassaFie25TiraggioRbAspirazioneForzata_ = 2131364624;
+			
+			public const int FormRctBiomassaFie25TiraggioRbTuboDiScarico_ = 2131364625;
+			
+			public const int FormRctBiomassaFie25TiraggioRbVuoto_ = 2131364626;
+			
+			public const int FormRctBiomassaFie25TiraggioRg_ = 2131364627;
+			
+			public const int FormRctBiomassaFie25tecnologiaGeneratoreAltroDescrizione_ = 2131364628;
+			
+			public const int FormRctBiomassaTabLayoutTabApparecchio = 2131364629;
+			
+			public const int FormRctBiomassaTabLayoutTabControlliDocumentali = 2131364630;
+			
+			public const int FormRctBiomassaTabLayoutTabControlliMisurazioni = 2131364631;
+			
+			public const int FormRctBiomassaTabLayoutTabControlliTecnici = 2131364632;
+			
+			public const int FormRctBiomassaTabLayoutTabFirma = 2131364633;
+			
+			public const int FormRctBiomassaTabLayoutTabFoto = 2131364634;
+			
+			public const int FormRctBiomassaTabLayoutTabIntegrazione = 2131364635;
+			
+			public const int FormRctBiomassaTabLayoutTabNote = 2131364636;
+			
+			public const int FormRctBiomassaTabLayoutTabRisultatoControlli = 2131364637;
+			
+			public const int FormRctBiomassaTabLayoutTabStampa = 2131364638;
+			
+			public const int ImageViewData = 2131364639;
+			
+			public const int ImageViewOraFine = 2131364640;
+			
+			public const int ImageViewOraInizio = 2131364641;
+			
+			public const int IndUbicazione = 2131364642;
+			
+			public const int IvTipoManutenzione = 2131364643;
+			
+			public const int LayoutAgenda = 2131364644;
+			
+			public const int LayoutInterventi = 2131364645;
+			
+			public const int LayoutNotifiche = 2131364646;
+			
+			public const int LayoutPDFInterventi = 2131364647;
+			
+			public const int ListListaScadenze = 2131364648;
+			
+			public const int ListListaWebAppuntamenti = 2131364649;
+			
+			public const int ListListaWebInterventi = 2131364650;
+			
+			public const int ListListaWebNotifiche = 2131364651;
+			
+			public const int ListWebClienti = 2131364652;
+			
+			public const int LocaleInstallazione = 2131364653;
+			
+			public const int ResponsabileRagioneSociale = 2131364654;
+			
+			public const int ResponsabileTelefono = 2131364655;
+			
+			public const int TextV_prezzoriv = 2131364656;
+			
+			public const int TextV_ric_articolo = 2131364657;
+			
+			public const int TextV_ric_descarticolo = 2131364658;
+			
+			public const int act_btnEsci = 2131364659;
+			
+			public const int act_btnSync = 2131364660;
+			
+			public const int actionExit = 2131364661;
+			
+			public const int actionSave = 2131364662;
+			
+			public const int actionSubmit = 2131364663;
+			
+			public const int action_add = 2131364664;
+			
+			public const int action_aggiorna = 2131364665;
+			
+			public const int action_aggiornaScadenzeFab = 2131364666;
+			
+			public const int action_archivia_crea_nuovo_rct = 2131364667;
+			
+			public const int action_back_original = 2131364668;
+			
+			public const int action_cancel = 2131364669;
+			
+			public const int action_chiudi = 2131364670;
+			
+			public const int action_closeApp = 2131364671;
+			
+			public const int action_done = 2131364672;
+			
+			public const int action_edit_rct1 = 2131364673;
+			
+			public const int action_elimina_vecchi_scontrini = 2131364674;
+			
+			public const int action_esci = 2131364675;
+			
+			public const int action_exit = 2131364676;
+			
+			public const int action_form_save = 2131364677;
+			
+			public const int action_form_sincronizza = 2131364678;
+			
+			public const int action_generate_receipt = 2131364679;
+			
+			public const int action_home = 2131364680;
+			
+			public const int action_indietro = 2131364681;
+			
+			public const int action_logout = 2131364682;
+			
+			public const int action_menu = 2131364683;
+			
+			public const int action_open = 2131364684;
+			
+			public const int action_refresh = 2131364685;
+			
+			public const int action_reload_list = 2131364686;
+			
+			public const int action_save_and_openreport = 2131364687;
+			
+			public const int action_save_and_send = 2131364688;
+			
+			public const int action_save_and_share = 2131364689;
+			
+			public const int action_save_report = 2131364690;
+			
+			public const int action_save_reportAndOpen = 2131364691;
+			
+			public const int action_save_reportAndShare = 2131364692;
+			
+			public const int action_save_report_email = 2131364693;
+			
+			public const int action_save_report_open = 2131364694;
+			
+			public const int action_save_report_share = 2131364695;
+			
+			public const int action_savereport = 2131364696;
+			
+			public const int action_savereportandopen = 2131364697;
+			
+			public const int action_savereportandsendbyemail = 2131364698;
+			
+			public const int action_savereportandshare = 2131364699;
+			
+			public const int action_scheda_accertamento = 2131364700;
+			
+			public const int action_sendByEmail = 2131364701;
+			
+			public const int action_sync = 2131364702;
+			
+			public const int action_syncronize_all = 2131364703;
+			
+			public const int activity_form_email_account_list = 2131364704;
+			
+			public const int activity_form_email_fab_send = 2131364705;
+			
+			public const int activity_form_email_fab_send_layout = 2131364706;
+			
+			public const int activity_form_email_fab_send_no_reply = 2131364707;
+			
+			public const int activity_form_email_fab_send_no_reply_layout = 2131364708;
+			
+			public const int activity_form_email_tab_layout = 2131364709;
+			
+			public const int activity_form_email_tab_message = 2131364710;
+			
+			public const int activity_form_email_tab_panel_attachments = 2131364711;
+			
+			public const int activity_form_email_tab_panel_message = 2131364712;
+			
+			public const int activity_form_email_tab_panel_message_container = 2131364713;
+			
+			public const int activity_form_email_tab_recipients_button_add = 2131364714;
+			
+			public const int activity_form_email_tab_recipients_fieldGroup = 2131364715;
+			
+			public const int activity_form_email_tab_subject = 2131364716;
+			
+			public const int activty_form_email_attachments_list = 2131364717;
+			
+			public const int activty_form_email_fab_attachment_add_new = 2131364718;
+			
+			public const int adm_leggicontatori = 2131364719;
+			
+			public const int adm_letture = 2131364720;
+			
+			public const int all_fab_add_new = 2131364721;
+			
+			public const int all_list_view = 2131364722;
+			
+			public const int apparecchio = 2131364723;
+			
+			public const int apparecchio_anni_garanzia_textView = 2131364724;
+			
+			public const int apparecchio_anno_costruzione_textView = 2131364725;
+			
+			public const int apparecchio_codice_produzione_textView = 2131364726;
+			
+			public const int apparecchio_data_dismissione_textView = 2131364727;
+			
+			public const int apparecchio_data_installazione_textView = 2131364728;
+			
+			public const int apparecchio_data_penultima_analisi_textView = 2131364729;
+			
+			public const int apparecchio_data_penultima_manutenzione_textView = 2131364730;
+			
+			public const int apparecchio_data_prima_accensione_textView = 2131364731;
+			
+			public const int apparecchio_data_quartultima_analisi_textView = 2131364732;
+			
+			public const int apparecchio_data_quartultima_manutenzione_textView = 2131364733;
+			
+			public const int apparecchio_data_quintultima_manutenzione_textView = 2131364734;
+			
+			public const int apparecchio_data_scadenza_analisi_textView = 2131364735;
+			
+			public const int apparecchio_data_scadenza_manutenzione_textView = 2131364736;
+			
+			public const int apparecchio_data_terzultima_analisi_textView = 2131364737;
+			
+			public const int apparecchio_data_terzultima_manutenzione_textView = 2131364738;
+			
+			public const int apparecchio_data_ultima_analisi_textView = 2131364739;
+			
+			public const int apparecchio_data_ultima_manutenzione_textView = 2131364740;
+			
+			public const int apparecchio_denominazione_textView = 2131364741;
+			
+			public const int apparecchio_fieldset_date_analisi_label = 2131364742;
+			
+			public const int apparecchio_fieldset_date_manutenzioni_label = 2131364743;
+			
+			public const int apparecchio_fieldset_date_scadenza_label = 2131364744;
+			
+			public const int apparecchio_fieldset_dati_generali_label = 2131364745;
+			
+			public const int apparecchio_fieldset_dati_installazione_label = 2131364746;
+			
+			public const int apparecchio_fieldset_stato_label = 2131364747;
+			
+			public const int apparecchio_fieldsets_button_collapseAll = 2131364748;
+			
+			public const int apparecchio_fieldsets_button_expandAll = 2131364749;
+			
+			public const int apparecchio_installatore_textView = 2131364750;
+			
+			public const int apparecchio_locale_installazione_textView = 2131364751;
+			
+			public const int apparecchio_marca_textView = 2131364752;
+			
+			public const int apparecchio_matricola_textView = 2131364753;
+			
+			public const int apparecchio_modello_textView = 2131364754;
+			
+			public const int apparecchio_numero_apparecchio_textView = 2131364755;
+			
+			public const int apparecchio_stato_textView = 2131364756;
+			
+			public const int appuntamento_action_back = 2131364757;
+			
+			public const int autocompleteClientepagWebAnaDocumentiClienti = 2131364758;
+			
+			public const int autocompleteFornitorepagWebAnaDocumentiFornitori = 2131364759;
+			
+			public const int backBtnWebAnagrafiche = 2131364760;
+			
+			public const int basedrawer_button_right = 2131364761;
+			
+			public const int btnCal = 2131364762;
+			
+			public const int btnEliminaAvviso = 2131364763;
+			
+			public const int btnEliminaFirmaClientecantierigiornateform = 2131364764;
+			
+			public const int btnEliminaFirmaTecniccantierigiornateform = 2131364765;
+			
+			public const int btnFirmaClientecantierigiornateform = 2131364766;
+			
+			public const int btnFirmacantierigiornateform = 2131364767;
+			
+			public const int btnIndietro = 2131364768;
+			
+			public const int btnMenu = 2131364769;
+			
+			public const int btnSalvaRtc1 = 2131364770;
+			
+			public const int btn_ProdTrattamentoAcqua_UnitaDiMisura1 = 2131364771;
+			
+			public const int btn_ProdTrattamentoAcqua_UnitaDiMisura2 = 2131364772;
+			
+			public const int btn_calendar2 = 2131364773;
+			
+			public const int btn_exit = 2131364774;
+			
+			public const int btn_lista = 2131364775;
+			
+			public const int btnaggiornacontatore = 2131364776;
+			
+			public const int btncalendar = 2131364777;
+			
+			public const int btninoltraWhatsApppredefinito = 2131364778;
+			
+			public const int btninoltramessaggiopredefinito = 2131364779;
+			
+			public const int btnsalva = 2131364780;
+			
+			public const int btnsalvartc = 2131364781;
+			
+			public const int btntrc = 2131364782;
+			
+			public const int buttonOptions = 2131364783;
+			
+			public const int button_intervento = 2131364784;
+			
+			public const int button_notetecnico = 2131364785;
+			
+			public const int button_rct = 2131364786;
+			
+			public const int checkBoxAggiornaScadenzaAnalisi = 2131364787;
+			
+			public const int checkBoxAggiornaScadenzaBollino = 2131364788;
+			
+			public const int checkBoxAggiornaScadenzaContratto = 2131364789;
+			
+			public const int checkBoxAggiornaScadenzaManutenzione = 2131364790;
+			
+			public const int checkPossibiliInterv1 = 2131364791;
+			
+			public const int checkPossibiliInterv2 = 2131364792;
+			
+			public const int checkPossibiliInterv3 = 2131364793;
+			
+			public const int checkPossibiliInterv4 = 2131364794;
+			
+			public const int codice2 = 2131364795;
+			
+			public const int codiceArticoloTextView = 2131364796;
+			
+			public const int ctlEmail = 2131364797;
+			
+			public const int ctlFAXaux12 = 2131364798;
+			
+			public const int ctlTelefono = 2131364799;
+			
+			public const int ctlcitofono = 2131364800;
+			
+			public const int ctlpiano = 2131364801;
+			
+			public const int ctlscala = 2131364802;
+			
+			public const int dataIntervento = 2131364803;
+			
+			public const int datac = 2131364804;
+			
+			public const int descrizioneTextView = 2131364805;
+			
+			public const int di_invoice_bill_reason_vatcode_field = 2131364806;
+			
+			public const int dialog_chip_message_get_text_field_text = 2131364807;
+			
+			public const int dialog_chip_message_get_text_field_text_validation_summary = 2131364808;
+			
+			public const int displayTextView = 2131364809;
+			
+			public const int drawerLayout = 2131364810;
+			
+			public const int drawerLayoutM = 2131364811;
+			
+			public const int eControlloSottoraffreddamento = 2131364812;
+			
+			public const int eControlloSurriscaldamento = 2131364813;
+			
+			public const int eNumcir = 2131364814;
+			
+			public const int eNumcos = 2131364815;
+			
+			public const int eRCCliente = 2131364816;
+			
+			public const int eRCclienteB = 2131364817;
+			
+			public const int eTCondensa = 2131364818;
+			
+			public const int eTevapo = 2131364819;
+			
+			public const int eTingest = 2131364820;
+			
+			public const int eTingute = 2131364821;
+			
+			public const int eTuscest = 2131364822;
+			
+			public const int eTusute = 2131364823;
+			
+			public const int editTextRCTecnico = 2131364824;
+			
+			public const int edtDominioMysql = 2131364825;
+			
+			public const int edtIdDitta = 2131364826;
+			
+			public const int edtPIva = 2131364827;
+			
+			public const int edtPasswordMysql = 2131364828;
+			
+			public const int edtUtenteMysql = 2131364829;
+			
+			public const int eidappar = 2131364830;
+			
+			public const int einputapparecchio = 2131364831;
+			
+			public const int einputbollino = 2131364832;
+			
+			public const int einputcliente = 2131364833;
+			
+			public const int etAlleOre = 2131364834;
+			
+			public const int etBacharach = 2131364835;
+			
+			public const int etCO2 = 2131364836;
+			
+			public const int etDalleOre = 2131364837;
+			
+			public const int etNox = 2131364838;
+			
+			public const int etOsservazioni = 2131364839;
+			
+			public const int etPrescrizioni = 2131364840;
+			
+			public const int etRaccomandazioni = 2131364841;
+			
+			public const int etTempAmbiente = 2131364842;
+			
+			public const int etTempFumi = 2131364843;
+			
+			public const int etTempMandata = 2131364844;
+			
+			public const int etnom = 2131364845;
+			
+			public const int exitBtnWebAnagrafiche = 2131364846;
+			
+			public const int fabM = 2131364847;
+			
+			public const int fabWeb = 2131364848;
+			
+			public const int fab_add_righiscontrini = 2131364849;
+			
+			public const int fab_cantiere_giornata_add_new_tecnico = 2131364850;
+			
+			public const int fab_cantiere_giornata_salva = 2131364851;
+			
+			public const int fab_cantiere_giornata_sincronizza = 2131364852;
+			
+			public const int fabciao = 2131364853;
+			
+			public const int fie_Combustibile_Acquisti1 = 2131364854;
+			
+			public const int fie_Combustibile_Acquisti2 = 2131364855;
+			
+			public const int fie_Combustibile_AnnoFine1 = 2131364856;
+			
+			public const int fie_Combustibile_AnnoFine2 = 2131364857;
+			
+			public const int fie_Combustibile_AnnoInizio1 = 2131364858;
+			
+			public const int fie_Combustibile_AnnoInizio2 = 2131364859;
+			
+			public const int fie_Combustibile_Combustibile1 = 2131364860;
+			
+			public const int fie_Combustibile_Combustibile2 = 2131364861;
+			
+			public const int fie_Combustibile_Consumo1 = 2131364862;
+			
+			public const int fie_Combustibile_Consumo2 = 2131364863;
+			
+			public const int fie_Combustibile_LetturaFinale1 = 2131364864;
+			
+			public const int fie_Combustibile_LetturaFinale2 = 2131364865;
+			
+			public const int fie_Combustibile_LetturaIniziale1 = 2131364866;
+			
+			public const int fie_Combustibile_LetturaIniziale2 = 2131364867;
+			
+			public const int fie_Combustibile_UnitaDiMisura1 = 2131364868;
+			
+			public const int fie_Combustibile_UnitaDiMisura2 = 2131364869;
+			
+			public const int fie_Elettricita_AnnoFine1 = 2131364870;
+			
+			public const int fie_Elettricita_AnnoFine2 = 2131364871;
+			
+			public const int fie_Elettricita_AnnoInizio1 = 2131364872;
+			
+			public const int fie_Elettricita_AnnoInizio2 = 2131364873;
+			
+			public const int fie_Elettricita_Consumo1 = 2131364874;
+			
+			public const int fie_Elettricita_Consumo2 = 2131364875;
+			
+			public const int fie_Elettricita_LetturaFinale1 = 2131364876;
+			
+			public const int fie_Elettricita_LetturaFinale2 = 2131364877;
+			
+			public const int fie_Elettricita_LetturaIniziale1 = 2131364878;
+			
+			public const int fie_Elettricita_LetturaIniziale2 = 2131364879;
+			
+			public const int fie_ProdottoTrattamentoAcqua1 = 2131364880;
+			
+			public const int fie_ProdottoTrattamentoAcqua2 = 2131364881;
+			
+			public const int fie_ProdottoTrattamentoAcqua_AltripAusili1 = 2131364882;
+			
+			public const int fie_ProdottoTrattamentoAcqua_AltripAusili2 = 2131364883;
+			
+			public const int fie_ProdottoTrattamentoAcqua_AnnoFine1 = 2131364884;
+			
+			public const int fie_ProdottoTrattamentoAcqua_AnnoFine2 = 2131364885;
+			
+			public const int fie_ProdottoTrattamentoAcqua_AnnoInizio1 = 2131364886;
+			
+			public const int fie_ProdottoTrattamentoAcqua_AnnoInizio2 = 2131364887;
+			
+			public const int fie_ProdottoTrattamentoAcqua_CircuitoAcs1 = 2131364888;
+			
+			public const int fie_ProdottoTrattamentoAcqua_CircuitoAcs2 = 2131364889;
+			
+			public const int fie_ProdottoTrattamentoAcqua_Consumo1 = 2131364890;
+			
+			public const int fie_ProdottoTrattamentoAcqua_Consumo2 = 2131364891;
+			
+			public const int fie_ProdottoTrattamentoAcqua_ImpiantoTermico1 = 2131364892;
+			
+			public const int fie_ProdottoTrattamentoAcqua_ImpiantoTermico2 = 2131364893;
+			
+			public const int fie_ProdottoTrattamentoAcqua_Unita1 = 2131364894;
+			
+			public const int fie_ProdottoTrattamentoAcqua_Unita2 = 2131364895;
+			
+			public const int fie_ReintegroAcqua_AnnoFine1 = 2131364896;
+			
+			public const int fie_ReintegroAcqua_AnnoFine2 = 2131364897;
+			
+			public const int fie_ReintegroAcqua_AnnoInizio1 = 2131364898;
+			
+			public const int fie_ReintegroAcqua_AnnoInizio2 = 2131364899;
+			
+			public const int fie_ReintegroAcqua_Consumo1 = 2131364900;
+			
+			public const int fie_ReintegroAcqua_Consumo2 = 2131364901;
+			
+			public const int fie_ReintegroAcqua_LetturaFinale1 = 2131364902;
+			
+			public const int fie_ReintegroAcqua_LetturaFinale2 = 2131364903;
+			
+			public const int fie_ReintegroAcqua_LetturaIniziale1 = 2131364904;
+			
+			public const int fie_ReintegroAcqua_LetturaIniziale2 = 2131364905;
+			
+			public const int fieldButtonMenu = 2131364906;
+			
+			public const int fieldDataArrivo = 2131364907;
+			
+			public const int fieldDataIntervento = 2131364908;
+			
+			public const int fieldImpianto = 2131364909;
+			
+			public const int fieldIntervento_AliquotaIva = 2131364910;
+			
+			public const int fieldIntervento_AnomaliaRiscontrata = 2131364911;
+			
+			public const int fieldIntervento_BollinoAliquotaIva = 2131364912;
+			
+			public const int fieldIntervento_BollinoCodiceIvaId = 2131364913;
+			
+			public const int fieldIntervento_CodiceIvaId = 2131364914;
+			
+			public const int fieldIntervento_Data = 2131364915;
+			
+			public const int fieldIntervento_DescrizioneIntervento = 2131364916;
+			
+			public const int fieldIntervento_FirmaCliente = 2131364917;
+			
+			public const int fieldIntervento_FirmaTecnico = 2131364918;
+			
+			public const int fieldIntervento_ImportoAcconto = 2131364919;
+			
+			public const int fieldIntervento_ImportoBollino = 2131364920;
+			
+			public const int fieldIntervento_ImportoBollinoIvaInclusa = 2131364921;
+			
+			public const int fieldIntervento_ImportoDirittoDiChiamata = 2131364922;
+			
+			public const int fieldIntervento_ImportoDirittoDiChiamataIvaInclusa = 2131364923;
+			
+			public const int fieldIntervento_ImportoLavoro = 2131364924;
+			
+			public const int fieldIntervento_ImportoLavoroIvaInclusa = 2131364925;
+			
+			public const int fieldIntervento_ImportoRicevuta = 2131364926;
+			
+			public const int fieldIntervento_InterventoSospeso = 2131364927;
+			
+			public const int fieldIntervento_NumeroProtocollo = 2131364928;
+			
+			public const int fieldIntervento_OraFine = 2131364929;
+			
+			public const int fieldIntervento_OraInizio = 2131364930;
+			
+			public const int fieldIntervento_Saldo = 2131364931;
+			
+			public const int fieldIntervento_StatoImpianto = 2131364932;
+			
+			public const int fieldIntervento_TipoAttivita = 2131364933;
+			
+			public const int fieldIntervento_TipoIncasso = 2131364934;
+			
+			public const int fieldIntervento_TipoIntervento = 2131364935;
+			
+			public const int fieldIntervento_TipoPagamento = 2131364936;
+			
+			public const int fieldIntervento_TotaleDettagli = 2131364937;
+			
+			public const int fieldLavorazioneDescrizione = 2131364938;
+			
+			public const int fieldLavorazioneRadioInParte = 2131364939;
+			
+			public const int fieldLavorazioneRadioNonEseguite = 2131364940;
+			
+			public const int fieldLavorazioneRadioTotali = 2131364941;
+			
+			public const int fieldLavorazioneStato = 2131364942;
+			
+			public const int fieldOraInizioIntervento = 2131364943;
+			
+			public const int fieldTecnicoDescrizioneCosto = 2131364944;
+			
+			public const int fieldTecnicoPaymentHours = 2131364945;
+			
+			public const int fieldTecnicoStartFrom = 2131364946;
+			
+			public const int fieldTecnicoStartTo = 2131364947;
+			
+			public const int fieldTecnicoTecnico = 2131364948;
+			
+			public const int fieldTrattamentoAcquaAcsVuoto = 2131364949;
+			
+			public const int fieldTrattamentoAcquaRiscaldamentoVuoto = 2131364950;
+			
+			public const int field_apparecchi_scad_cap = 2131364951;
+			
+			public const int field_data_esecuzione_intervento = 2131364952;
+			
+			public const int field_data_richiesta_intervento = 2131364953;
+			
+			public const int field_data_verifica_analisi_combustione = 2131364954;
+			
+			public const int field_ora_fine = 2131364955;
+			
+			public const int field_ora_inizio = 2131364956;
+			
+			public const int field_scadenza_controllo = 2131364957;
+			
+			public const int field_scadenza_dichiarazione = 2131364958;
+			
+			public const int field_search = 2131364959;
+			
+			public const int flgModificato = 2131364960;
+			
+			public const int flgNonSincronizzato = 2131364961;
+			
+			public const int flgSincronizzato = 2131364962;
+			
+			public const int form_rcm_apparecchio_conclusioni_layout = 2131364963;
+			
+			public const int form_rcm_apparecchio_controlli_apparecchio_layout = 2131364964;
+			
+			public const int form_rcm_apparecchio_controlli_evacuazioneprodotticombustione_layout = 2131364965;
+			
+			public const int form_rcm_apparecchio_controlli_luogo_install_layout = 2131364966;
+			
+			public const int form_rcm_apparecchio_documentazione_layout = 2131364967;
+			
+			public const int form_rcm_apparecchio_firme_layout = 2131364968;
+			
+			public const int form_rcm_apparecchio_gas_tabContainerScrollView = 2131364969;
+			
+			public const int form_rcm_apparecchio_gas_tabLayout = 2131364970;
+			
+			public const int form_rcm_apparecchio_general_layout = 2131364971;
+			
+			public const int form_rcm_apparecchio_impianto_layout = 2131364972;
+			
+			public const int form_rcm_apparecchio_rapporto_layout = 2131364973;
+			
+			public const int fragment_scontrini_rigoscontrinoform_listview_righi = 2131364974;
+			
+			public const int fragment_scontrino_form_tab1 = 2131364975;
+			
+			public const int fragment_scontrino_form_tab2 = 2131364976;
+			
+			public const int gg_cantiere_nota_cantiere = 2131364977;
+			
+			public const int iconParcheggio = 2131364978;
+			
+			public const int iconTipoApparecchio = 2131364979;
+			
+			public const int iconTipoChiamata = 2131364980;
+			
+			public const int iconTipoIntervento = 2131364981;
+			
+			public const int iconZTL = 2131364982;
+			
+			public const int iconseq = 2131364983;
+			
+			public const int idHome = 2131364984;
+			
+			public const int idImgExit = 2131364985;
+			
+			public const int idImgPreventivi = 2131364986;
+			
+			public const int id_toggleButton = 2131364987;
+			
+			public const int idingranaggio = 2131364988;
+			
+			public const int imageBitmap = 2131364989;
+			
+			public const int imageViewOptions = 2131364990;
+			
+			public const int image_cantiere_giornata_firma_cliente = 2131364991;
+			
+			public const int image_cantiere_giornata_firma_tecnico = 2131364992;
+			
+			public const int imgBloccoNotifica = 2131364993;
+			
+			public const int imgFatture = 2131364994;
+			
+			public const int imgInterventi = 2131364995;
+			
+			public const int imgMacchinari = 2131364996;
+			
+			public const int imgOperazioneInt = 2131364997;
+			
+			public const int imgPriority = 2131364998;
+			
+			public const int imgtipoapp = 2131364999;
+			
+			public const int impiantoFieldsetCntConsumoAcqua = 2131365000;
+			
+			public const int impiantoFieldsetCntConsumoCombustibile = 2131365001;
+			
+			public const int impiantoFieldsetCntConsumoElettricita = 2131365002;
+			
+			public const int impiantoFieldsetCntConsumoProdottoTrattamentoAcqua = 2131365003;
+			
+			public const int impiantoFieldsetCntDatiCatastali = 2131365004;
+			
+			public const int impiantoFieldsetCntIndirizzo = 2131365005;
+			
+			public const int impiantoFieldsetCntResponsabilesLibretto = 2131365006;
+			
+			public const int impiantoFieldsetCntTermoregolazione = 2131365007;
+			
+			public const int impiantoFieldsetCntTipologia = 2131365008;
+			
+			public const int impiantoFieldsetCntTrattamentoAcqua = 2131365009;
+			
+			public const int impiantoFieldsetCntUsoGeneratore = 2131365010;
+			
+			public const int impiantoFieldsetLablConsumoAcqua = 2131365011;
+			
+			public const int impiantoFieldsetLablConsumoCombustibile = 2131365012;
+			
+			public const int impiantoFieldsetLablConsumoElettricita = 2131365013;
+			
+			public const int impiantoFieldsetLablConsumoProdottoTrattamentoAcqua = 2131365014;
+			
+			public const int impiantoFieldsetLablDammiTuttiILink = 2131365015;
+			
+			public const int impiantoFieldsetLablDatiCatastali = 2131365016;
+			
+			public const int impiantoFieldsetLablIndirizzo = 2131365017;
+			
+			public const int impiantoFieldsetLablResponsabilesLibretto = 2131365018;
+			
+			public const int impiantoFieldsetLablTermoregolazione = 2131365019;
+			
+			public const int impiantoFieldsetLablTipologia = 2131365020;
+			
+			public const int impiantoFieldsetLablTrattamentoAcqua = 2131365021;
+			
+			public const int impiantoFieldsetLablUsoGeneratore = 2131365022;
+			
+			public const int impiantoFieldsetLinkList = 2131365023;
+			
+			public const int impianto_contatore_bolletta_codice_fiscale_textView = 2131365024;
+			
+			public const int impianto_contatore_bolletta_indirizzo_textView = 2131365025;
+			
+			public const int impianto_contatore_bolletta_intestatario_textView = 2131365026;
+			
+			public const int impianto_contatore_pdr_textView = 2131365027;
+			
+			public const int impianto_contatore_pod_textView = 2131365028;
+			
+			public const int impianto_coordinate_latitudine_textView = 2131365029;
+			
+			public const int impianto_coordinate_longitudine_textView = 2131365030;
+			
+			public const int impianto_dati_catastali_foglio_textView = 2131365031;
+			
+			public const int impianto_dati_catastali_particella_textView = 2131365032;
+			
+			public const int impianto_dati_catastali_sezione_textView = 2131365033;
+			
+			public const int impianto_dati_catastali_subalterno_textView = 2131365034;
+			
+			public const int impianto_dati_generali_codice_catasto_textView = 2131365035;
+			
+			public const int impianto_dati_generali_data_scadenza_bollino_textView = 2131365036;
+			
+			public const int impianto_dati_generali_data_scadenza_contratto_textView = 2131365037;
+			
+			public const int impianto_dati_generali_potenza_termica_max_textView = 2131365038;
+			
+			public const int impianto_dati_generali_targa_textView = 2131365039;
+			
+			public const int impianto_disattivato_no = 2131365040;
+			
+			public const int impianto_disattivato_si = 2131365041;
+			
+			public const int impianto_fieldset_contatore_content = 2131365042;
+			
+			public const int impianto_fieldset_contatore_label = 2131365043;
+			
+			public const int impianto_fieldset_coordinate_geografiche_content = 2131365044;
+			
+			public const int impianto_fieldset_coordinate_geografiche_label = 2131365045;
+			
+			public const int impianto_fieldset_dati_catastali_content = 2131365046;
+			
+			public const int impianto_fieldset_dati_catastali_label = 2131365047;
+			
+			public const int impianto_fieldset_dati_generali_content = 2131365048;
+			
+			public const int impianto_fieldset_dati_generali_label = 2131365049;
+			
+			public const int impianto_fieldset_indirizzo_content = 2131365050;
+			
+			public const int impianto_fieldset_indirizzo_label = 2131365051;
+			
+			public const int impianto_fieldset_responsabile_content = 2131365052;
+			
+			public const int impianto_fieldset_responsabile_label = 2131365053;
+			
+			public const int impianto_fieldsets_button_collapseAll = 2131365054;
+			
+			public const int impianto_fieldsets_button_expandAll = 2131365055;
+			
+			public const int impianto_indirizzo_cap_textView = 2131365056;
+			
+			public const int impianto_indirizzo_comune_autoCompleteTextView = 2131365057;
+			
+			public const int impianto_indirizzo_comune_id_textView = 2131365058;
+			
+			public const int impianto_indirizzo_indirizzo_textView = 2131365059;
+			
+			public const int impianto_indirizzo_interno_textView = 2131365060;
+			
+			public const int impianto_indirizzo_numero_civico_textView = 2131365061;
+			
+			public const int impianto_indirizzo_palazzo_textView = 2131365062;
+			
+			public const int impianto_indirizzo_piano_textView = 2131365063;
+			
+			public const int impianto_indirizzo_provincia_textView = 2131365064;
+			
+			public const int impianto_indirizzo_scala_textView = 2131365065;
+			
+			public const int impianto_indirizzo_zona_autoCompleteTextView = 2131365066;
+			
+			public const int impianto_indirizzo_zona_codice_textView = 2131365067;
+			
+			public const int impianto_responsabile_cap_textView = 2131365068;
+			
+			public const int impianto_responsabile_codice_fiscale_textView = 2131365069;
+			
+			public const int impianto_responsabile_cognome_textView = 2131365070;
+			
+			public const int impianto_responsabile_comune_textView = 2131365071;
+			
+			public const int impianto_responsabile_indirizzo_textView = 2131365072;
+			
+			public const int impianto_responsabile_nome_textView = 2131365073;
+			
+			public const int impianto_responsabile_numero_civico_textView = 2131365074;
+			
+			public const int impianto_responsabile_partita_iva_textView = 2131365075;
+			
+			public const int impianto_responsabile_provincia_textView = 2131365076;
+			
+			public const int impianto_responsabile_ragione_sociale_textView = 2131365077;
+			
+			public const int impianto_responsabile_telefono_textView = 2131365078;
+			
+			public const int impianto_responsabile_titolo_textView = 2131365079;
+			
+			public const int impianto_termoregolazione_contabilizzazione_unitaimmobiliari_a_non_basso_consumo = 2131365080;
+			
+			public const int impianto_termoregolazione_contabilizzazione_unitaimmobiliari_assente = 2131365081;
+			
+			public const int impianto_termoregolazione_contabilizzazione_unitaimmobiliari_presente = 2131365082;
+			
+			public const int impianto_termoregolazione_contabilizzazione_unitaimmobiliari_setZero = 2131365083;
+			
+			public const int impianto_termoregolazione_corretto_funzionamento_sistemi_no = 2131365084;
+			
+			public const int impianto_termoregolazione_corretto_funzionamento_sistemi_non_presente = 2131365085;
+			
+			public const int impianto_termoregolazione_corretto_funzionamento_sistemi_non_verificato = 2131365086;
+			
+			public const int impianto_termoregolazione_corretto_funzionamento_sistemi_si = 2131365087;
+			
+			public const int impianto_termoregolazione_distribuzione_operativo = 2131365088;
+			
+			public const int impianto_termoregolazione_distribuzione_pompe = 2131365089;
+			
+			public const int impianto_termoregolazione_distribuzione_retiDistribuzione = 2131365090;
+			
+			public const int impianto_termoregolazione_tipo_contabilizzazione_assente = 2131365091;
+			
+			public const int impianto_termoregolazione_tipo_contabilizzazione_convenzionale = 2131365092;
+			
+			public const int impianto_termoregolazione_tipo_contabilizzazione_differenziata = 2131365093;
+			
+			public const int impianto_termoregolazione_tipo_contabilizzazione_integrata = 2131365094;
+			
+			public const int impianto_termoregolazione_valvole_termostatiche_assente = 2131365095;
+			
+			public const int impianto_termoregolazione_valvole_termostatiche_electroniche = 2131365096;
+			
+			public const int impianto_termoregolazione_valvole_termostatiche_manuali = 2131365097;
+			
+			public const int impianto_termoregolazione_valvole_termostatiche_termostatiche = 2131365098;
+			
+			public const int indirizzo = 2131365099;
+			
+			public const int ineditore = 2131365100;
+			
+			public const int inputNumero = 2131365101;
+			
+			public const int input_cantiere_giornata_cantiere = 2131365102;
+			
+			public const int input_cantiere_giornata_data = 2131365103;
+			
+			public const int input_cantiere_giornata_lavorazioni_extra = 2131365104;
+			
+			public const int input_cantiere_giornata_stato = 2131365105;
+			
+			public const int inputdataintervento = 2131365106;
+			
+			public const int inputindirizzo = 2131365107;
+			
+			public const int inputore = 2131365108;
+			
+			public const int itemCantiereGiornataList = 2131365109;
+			
+			public const int itemDelete = 2131365110;
+			
+			public const int itemSaveAndClose = 2131365111;
+			
+			public const int item_ButtonArrivo = 2131365112;
+			
+			public const int item_ButtonMenu = 2131365113;
+			
+			public const int item_LayoutCF = 2131365114;
+			
+			public const int item_LayoutCL = 2131365115;
+			
+			public const int item_LayoutInterventoDate = 2131365116;
+			
+			public const int item_LayoutInterventoProto = 2131365117;
+			
+			public const int item_LayoutRS = 2131365118;
+			
+			public const int item_TextAnagraficaCliente = 2131365119;
+			
+			public const int item_TextAnagraficaIndirizzo = 2131365120;
+			
+			public const int item_TextArticolo = 2131365121;
+			
+			public const int item_TextCF = 2131365122;
+			
+			public const int item_TextCL = 2131365123;
+			
+			public const int item_TextContabilizza = 2131365124;
+			
+			public const int item_TextDaStampare = 2131365125;
+			
+			public const int item_TextData = 2131365126;
+			
+			public const int item_TextDateTime = 2131365127;
+			
+			public const int item_TextDescrizioneLavorazione = 2131365128;
+			
+			public const int item_TextDocumento = 2131365129;
+			
+			public const int item_TextId = 2131365130;
+			
+			public const int item_TextIntervento = 2131365131;
+			
+			public const int item_TextInterventoDate = 2131365132;
+			
+			public const int item_TextInterventoProto = 2131365133;
+			
+			public const int item_TextNome = 2131365134;
+			
+			public const int item_TextOperatore = 2131365135;
+			
+			public const int item_TextOperatoreOnline = 2131365136;
+			
+			public const int item_TextOraArrivo = 2131365137;
+			
+			public const int item_TextQuantita = 2131365138;
+			
+			public const int item_TextRS = 2131365139;
+			
+			public const int item_TextStampato = 2131365140;
+			
+			public const int item_TextStatoSincroOffline = 2131365141;
+			
+			public const int item_TextStatoSincroOnline = 2131365142;
+			
+			public const int item_TextStatusInCoda = 2131365143;
+			
+			public const int item_TextStatusSincro = 2131365144;
+			
+			public const int item_TextTotale = 2131365145;
+			
+			public const int item_TextUnitaDiMisura = 2131365146;
+			
+			public const int ivdao = 2131365147;
+			
+			public const int ivmodifica = 2131365148;
+			
+			public const int ivupload = 2131365149;
+			
+			public const int layoutAgenda = 2131365150;
+			
+			public const int layoutAnaArchiviDocumentiClienti = 2131365151;
+			
+			public const int layoutAnaClienti = 2131365152;
+			
+			public const int layoutAnaFornitori = 2131365153;
+			
+			public const int layoutAnaFornitoriUtenze = 2131365154;
+			
+			public const int layoutAnaInstallatori = 2131365155;
+			
+			public const int layoutApp = 2131365156;
+			
+			public const int layoutArchiviDocumentiFornitori = 2131365157;
+			
+			public const int layoutAssistenze = 2131365158;
+			
+			public const int layoutFatture = 2131365159;
+			
+			public const int layoutInterventi = 2131365160;
+			
+			public const int layoutPreventivi = 2131365161;
+			
+			public const int layoutTasto_ddt = 2131365162;
+			
+			public const int layoutTasto_note = 2131365163;
+			
+			public const int layoutTasto_preventivi = 2131365164;
+			
+			public const int layoutTasto_ricevute = 2131365165;
+			
+			public const int layoutTasto_scadenze = 2131365166;
+			
+			public const int layoutTasto_web = 2131365167;
+			
+			public const int layout_cantiere_giornata_fab_salvasincronizza = 2131365168;
+			
+			public const int layout_cellulare = 2131365169;
+			
+			public const int layout_cellulare2 = 2131365170;
+			
+			public const int layout_citofono = 2131365171;
+			
+			public const int layout_notediservizio = 2131365172;
+			
+			public const int layout_notetecnico = 2131365173;
+			
+			public const int layout_scalapianointerno = 2131365174;
+			
+			public const int layout_telefono = 2131365175;
+			
+			public const int layout_telefono2 = 2131365176;
+			
+			public const int layout_zona = 2131365177;
+			
+			public const int lblClienteRagSoc = 2131365178;
+			
+			public const int lblData = 2131365179;
+			
+			public const int lblId = 2131365180;
+			
+			public const int lblIntervento_Apparecchio = 2131365181;
+			
+			public const int lblIntervento_CodiceImpianto = 2131365182;
+			
+			public const int lblIntervento_Indirizzo = 2131365183;
+			
+			public const int lblIntervento_Nominativo = 2131365184;
+			
+			public const int lblModcCliC = 2131365185;
+			
+			public const int lblOggettoCodiceImpianto = 2131365186;
+			
+			public const int lblOggettoComuneCapProv = 2131365187;
+			
+			public const int lblOggettoComuneViaIndirizzo = 2131365188;
+			
+			public const int lblOggettoIndirizzo = 2131365189;
+			
+			public const int lblOggettoMarca = 2131365190;
+			
+			public const int lblOggettoMatricola = 2131365191;
+			
+			public const int lblOggettoModello = 2131365192;
+			
+			public const int lblOggettoTargaMatricola = 2131365193;
+			
+			public const int lblRagSoc = 2131365194;
+			
+			public const int lblSAconRagioneSociale = 2131365195;
+			
+			public const int lblScadenzaAnalisi = 2131365196;
+			
+			public const int lblScadenzaBollino = 2131365197;
+			
+			public const int lblScadenzaContratto = 2131365198;
+			
+			public const int lblScadenzaManutenzione = 2131365199;
+			
+			public const int lblTecMSG = 2131365200;
+			
+			public const int lblcodicefiscale = 2131365201;
+			
+			public const int lblmessage = 2131365202;
+			
+			public const int lblperiodicita = 2131365203;
+			
+			public const int lblpiva = 2131365204;
+			
+			public const int lblpiva2 = 2131365205;
+			
+			public const int lblstazione = 2131365206;
+			
+			public const int lblstorica = 2131365207;
+			
+			public const int list = 2131365208;
+			
+			public const int listListaBollini = 2131365209;
+			
+			public const int listListaContratti = 2131365210;
+			
+			public const int listListaFGas = 2131365211;
+			
+			public const int listListaGaranzia = 2131365212;
+			
+			public const int listListaManutenzioni = 2131365213;
+			
+			public const int list_view = 2131365214;
+			
+			public const int listview_cantiere_giornata_costi_dipendenti = 2131365215;
+			
+			public const int listview_cantiere_giornata_lavorazioni = 2131365216;
+			
+			public const int localita = 2131365217;
+			
+			public const int lstDataAvvisi = 2131365218;
+			
+			public const int lstDataClientiWeb = 2131365219;
+			
+			public const int lstDataInterventi = 2131365220;
+			
+			public const int lstDataRicambi = 2131365221;
+			
+			public const int lstDataSMS = 2131365222;
+			
+			public const int lstDataStoricoAssistenzaCliente = 2131365223;
+			
+			public const int lstDatartc1 = 2131365224;
+			
+			public const int lstDatartc2 = 2131365225;
+			
+			public const int lstSchedaCliente = 2131365226;
+			
+			public const int lst_sms_destinatari_in = 2131365227;
+			
+			public const int m_Back = 2131365228;
+			
+			public const int m_aggiorna = 2131365229;
+			
+			public const int m_drawer_appuntamenti_agenda = 2131365230;
+			
+			public const int m_drawer_appuntamenti_agendaLV = 2131365231;
+			
+			public const int m_drawer_attivita = 2131365232;
+			
+			public const int m_drawer_avvisi = 2131365233;
+			
+			public const int m_drawer_ddt = 2131365234;
+			
+			public const int m_drawer_fatture = 2131365235;
+			
+			public const int m_drawer_home = 2131365236;
+			
+			public const int m_drawer_lgWeb = 2131365237;
+			
+			public const int m_drawer_listimpianti = 2131365238;
+			
+			public const int m_drawer_preventivi = 2131365239;
+			
+			public const int m_drawer_rapporti = 2131365240;
+			
+			public const int m_drawer_ricevute = 2131365241;
+			
+			public const int m_drawer_scadenze = 2131365242;
+			
+			public const int m_drawer_schermata_principale = 2131365243;
+			
+			public const int m_drawer_tabelleMob = 2131365244;
+			
+			public const int m_exit = 2131365245;
+			
+			public const int menuBack = 2131365246;
+			
+			public const int menuClose = 2131365247;
+			
+			public const int menuItem_AggiornaStatoStampa = 2131365248;
+			
+			public const int menuItem_AttivaStampa = 2131365249;
+			
+			public const int menuItem_Delete = 2131365250;
+			
+			public const int menuItem_Edit = 2131365251;
+			
+			public const int menuItem_Materiali = 2131365252;
+			
+			public const int menuItem_Save = 2131365253;
+			
+			public const int menuItem_SaveAndOpen = 2131365254;
+			
+			public const int menuItem_SaveAndSendByEmail = 2131365255;
+			
+			public const int menuItem_SaveAndShare = 2131365256;
+			
+			public const int menuItem_SaveNoAction = 2131365257;
+			
+			public const int menuItem_Sincronizza = 2131365258;
+			
+			public const int menuUpdate = 2131365259;
+			
+			public const int menu_action_scontrino_delete = 2131365260;
+			
+			public const int menu_action_scontrino_save = 2131365261;
+			
+			public const int menu_action_scontrino_save_and_archive_open = 2131365262;
+			
+			public const int menu_action_scontrino_save_and_archive_save = 2131365263;
+			
+			public const int menu_action_scontrino_save_and_archive_send_by_email = 2131365264;
+			
+			public const int menu_action_scontrino_save_and_archive_share = 2131365265;
+			
+			public const int menu_action_scontrino_sincronizza = 2131365266;
+			
+			public const int menu_action_scontrino_stampa_attiva = 2131365267;
+			
+			public const int menu_action_search = 2131365268;
+			
+			public const int menu_action_select = 2131365269;
+			
+			public const int menu_backBtn = 2131365270;
+			
+			public const int menu_chiudi = 2131365271;
+			
+			public const int menu_default_close = 2131365272;
+			
+			public const int menu_default_reload = 2131365273;
+			
+			public const int menu_delete = 2131365274;
+			
+			public const int menu_esci = 2131365275;
+			
+			public const int menu_fab_save_button = 2131365276;
+			
+			public const int menu_fab_save_button_layout = 2131365277;
+			
+			public const int menu_fab_scadenze_button = 2131365278;
+			
+			public const int menu_fab_scadenze_button_layout = 2131365279;
+			
+			public const int menu_fab_submit_button_base = 2131365280;
+			
+			public const int menu_fab_sync_button_base = 2131365281;
+			
+			public const int menu_fab_sync_button_layout = 2131365282;
+			
+			public const int menu_file_tabletoftraumi_entry_reload = 2131365283;
+			
+			public const int menu_file_tabletoftraumi_entry_resetfiltersandreload = 2131365284;
+			
+			public const int menu_file_tabletoftraumi_entry_showfilter = 2131365285;
+			
+			public const int menu_form_email_send = 2131365286;
+			
+			public const int menu_form_email_send_noreply = 2131365287;
+			
+			public const int menu_home = 2131365288;
+			
+			public const int menu_indietro = 2131365289;
+			
+			public const int menu_item_calcola_scadenze = 2131365290;
+			
+			public const int menu_item_cantiere_giornata_imposta_ore_lavorate = 2131365291;
+			
+			public const int menu_item_cantiere_giornata_merce_ordine_manuale = 2131365292;
+			
+			public const int menu_item_close = 2131365293;
+			
+			public const int menu_item_reload = 2131365294;
+			
+			public const int menu_item_save = 2131365295;
+			
+			public const int menu_item_sincronizza = 2131365296;
+			
+			public const int menu_moreoptions_clear = 2131365297;
+			
+			public const int menu_moreoptions_edit = 2131365298;
+			
+			public const int menu_refresh = 2131365299;
+			
+			public const int menu_toolbar = 2131365300;
+			
+			public const int mnuBack = 2131365301;
+			
+			public const int mnuExit = 2131365302;
+			
+			public const int mnuHome = 2131365303;
+			
+			public const int modal_entityselect_list = 2131365304;
+			
+			public const int modal_entityselect_list_button_search = 2131365305;
+			
+			public const int modal_entityselect_list_field_search = 2131365306;
+			
+			public const int modal_entityselect_list_item_card_button = 2131365307;
+			
+			public const int modal_entityselect_list_item_field_0 = 2131365308;
+			
+			public const int modal_entityselect_list_item_field_1 = 2131365309;
+			
+			public const int modal_entityselect_list_item_field_2 = 2131365310;
+			
+			public const int modal_entityselect_list_item_field_merged_icon = 2131365311;
+			
+			public const int modal_entityselect_list_item_field_unsynched_icon = 2131365312;
+			
+			public const int modal_entityselect_list_item_label_merged = 2131365313;
+			
+			public const int modal_macchina_select_list_item_macchina = 2131365314;
+			
+			public const int modal_report_params_select_button_pdf = 2131365315;
+			
+			public const int modal_report_params_select_button_pdf_a4 = 2131365316;
+			
+			public const int modal_report_params_select_field_modello_stampa = 2131365317;
+			
+			public const int modal_report_params_select_label_modello_stampa = 2131365318;
+			
+			public const int modal_time_range_select_field_end_time = 2131365319;
+			
+			public const int modal_time_range_select_field_start_time = 2131365320;
+			
+			public const int modal_title_menuitem_close = 2131365321;
+			
+			public const int modal_title_menuitem_delete = 2131365322;
+			
+			public const int modal_title_menuitem_reload = 2131365323;
+			
+			public const int modal_title_menuitem_save = 2131365324;
+			
+			public const int modal_title_menuitem_saveandclose = 2131365325;
+			
+			public const int modal_title_menuitem_savenew = 2131365326;
+			
+			public const int modal_valuedisplay_select_button_search = 2131365327;
+			
+			public const int modal_valuedisplay_select_field_search = 2131365328;
+			
+			public const int modal_valuedisplay_select_layout_search = 2131365329;
+			
+			public const int modal_voce_predefinita_scontrino_select_list_item_field_descrizione_ricambio = 2131365330;
+			
+			public const int modal_voce_predefinita_scontrino_select_list_item_field_ricambio = 2131365331;
+			
+			public const int mydrawer = 2131365332;
+			
+			public const int nav_Agenda = 2131365333;
+			
+			public const int nav_Anagrafica = 2131365334;
+			
+			public const int nav_Anagrafiche = 2131365335;
+			
+			public const int nav_Assistenza = 2131365336;
+			
+			public const int nav_Assistenze = 2131365337;
+			
+			public const int nav_Contabilita = 2131365338;
+			
+			public const int nav_Documenti = 2131365339;
+			
+			public const int nav_Fatturazione = 2131365340;
+			
+			public const int nav_Magazzino = 2131365341;
+			
+			public const int nav_RicevuteFiscali = 2131365342;
+			
+			public const int nav_SmsInviaMasivi = 2131365343;
+			
+			public const int nav_Tabelle = 2131365344;
+			
+			public const int nav_adm_datiestrazione = 2131365345;
+			
+			public const int nav_adm_fattura = 2131365346;
+			
+			public const int nav_adm_preventivo = 2131365347;
+			
+			public const int nav_adm_ricevute = 2131365348;
+			
+			public const int nav_agendaIntervento = 2131365349;
+			
+			public const int nav_agenda_interventi = 2131365350;
+			
+			public const int nav_amministrazioneFatturazione = 2131365351;
+			
+			public const int nav_amministrazione_DDT = 2131365352;
+			
+			public const int nav_amministrazione_Preventivi = 2131365353;
+			
+			public const int nav_amministrazione_Scadenziario = 2131365354;
+			
+			public const int nav_anagrafica_apparecchio = 2131365355;
+			
+			public const int nav_analisi = 2131365356;
+			
+			public const int nav_appar = 2131365357;
+			
+			public const int nav_apparecchi = 2131365358;
+			
+			public const int nav_apparecchio = 2131365359;
+			
+			public const int nav_apptcliente = 2131365360;
+			
+			public const int nav_appunt = 2131365361;
+			
+			public const int nav_appuntamenti1 = 2131365362;
+			
+			public const int nav_appuntamento_list = 2131365363;
+			
+			public const int nav_attivita = 2131365364;
+			
+			public const int nav_avvisi = 2131365365;
+			
+			public const int nav_back = 2131365366;
+			
+			public const int nav_calendario = 2131365367;
+			
+			public const int nav_calendario_cliente = 2131365368;
+			
+			public const int nav_client_service_1 = 2131365369;
+			
+			public const int nav_config = 2131365370;
+			
+			public const int nav_configs = 2131365371;
+			
+			public const int nav_create_rct_report = 2131365372;
+			
+			public const int nav_create_rct_report_and_open = 2131365373;
+			
+			public const int nav_create_rct_report_and_send_by_email = 2131365374;
+			
+			public const int nav_create_rct_report_and_share = 2131365375;
+			
+			public const int nav_esci = 2131365376;
+			
+			public const int nav_exit = 2131365377;
+			
+			public const int nav_fatturazioneclienti = 2131365378;
+			
+			public const int nav_gestione_sito = 2131365379;
+			
+			public const int nav_giornateCantiere = 2131365380;
+			
+			public const int nav_giornateIntervento = 2131365381;
+			
+			public const int nav_home2 = 2131365382;
+			
+			public const int nav_impostazioni = 2131365383;
+			
+			public const int nav_indietro = 2131365384;
+			
+			public const int nav_indietro_chiudi = 2131365385;
+			
+			public const int nav_inizio1 = 2131365386;
+			
+			public const int nav_inizio_Ap = 2131365387;
+			
+			public const int nav_interv_list_rtc = 2131365388;
+			
+			public const int nav_intervent = 2131365389;
+			
+			public const int nav_intervento = 2131365390;
+			
+			public const int nav_intervento_list = 2131365391;
+			
+			public const int nav_invioavviso = 2131365392;
+			
+			public const int nav_label_app_attive = 2131365393;
+			
+			public const int nav_label_app_conserv_e_Manut = 2131365394;
+			
+			public const int nav_label_avvisi = 2131365395;
+			
+			public const int nav_label_cerca_clienti = 2131365396;
+			
+			public const int nav_label_ditta_app_propria = 2131365397;
+			
+			public const int nav_label_interventi = 2131365398;
+			
+			public const int nav_lavorazioni_cantieri = 2131365399;
+			
+			public const int nav_lgweb = 2131365400;
+			
+			public const int nav_listino = 2131365401;
+			
+			public const int nav_logout = 2131365402;
+			
+			public const int nav_mainApp_to_tariffalegale = 2131365403;
+			
+			public const int nav_mainweb = 2131365404;
+			
+			public const int nav_operation_tools = 2131365405;
+			
+			public const int nav_profilo = 2131365406;
+			
+			public const int nav_recupero_credito = 2131365407;
+			
+			public const int nav_ricambi = 2131365408;
+			
+			public const int nav_rtc = 2131365409;
+			
+			public const int nav_rtc1 = 2131365410;
+			
+			public const int nav_rubrica_list = 2131365411;
+			
+			public const int nav_scadenze = 2131365412;
+			
+			public const int nav_sistemaInformativo = 2131365413;
+			
+			public const int nav_syncro = 2131365414;
+			
+			public const int nav_teconline = 2131365415;
+			
+			public const int nav_updown_1 = 2131365416;
+			
+			public const int nav_url_sap = 2131365417;
+			
+			public const int nav_vetrina = 2131365418;
+			
+			public const int nav_view1 = 2131365419;
+			
+			public const int nav_view4 = 2131365420;
+			
+			public const int nav_viewM = 2131365421;
+			
+			public const int nav_viewWeb = 2131365422;
+			
+			public const int nav_weblgas = 2131365423;
+			
+			public const int navigation_view = 2131365424;
+			
+			public const int navigation_view1 = 2131365425;
+			
+			public const int nestedScrollView = 2131365426;
+			
+			public const int opzioni_esci = 2131365427;
+			
+			public const int opzioni_indietro = 2131365428;
+			
+			public const int opzioni_quit = 2131365429;
+			
+			public const int overviewFieldInterventiDettagliDescrizioneArticolo = 2131365430;
+			
+			public const int overviewFieldInterventiDettagliDescrizioneLavoro = 2131365431;
+			
+			public const int overviewFieldInterventiDettagliIDArticolo = 2131365432;
+			
+			public const int overviewFieldInterventiDettagliIdDettaglio = 2131365433;
+			
+			public const int overviewFieldInterventiDettagliPrezzo = 2131365434;
+			
+			public const int overviewFieldInterventiDettagliQuantita = 2131365435;
+			
+			public const int overviewFieldInterventiDettagliQuantitaPrezzo = 2131365436;
+			
+			public const int pannello = 2131365437;
+			
+			public const int pausemusic = 2131365438;
+			
+			public const int pick_ore = 2131365439;
+			
+			public const int pick_ore2 = 2131365440;
+			
+			public const int playmusic = 2131365441;
+			
+			public const int progressBar1 = 2131365442;
+			
+			public const int quit = 2131365443;
+			
+			public const int radioButtonModalitaAggiornamentoInteroImpianto = 2131365444;
+			
+			public const int radioButtonModalitaAggiornamentoMacchinaSingola = 2131365445;
+			
+			public const int radioGroupModalitaAggiornamento = 2131365446;
+			
+			public const int radioTermoregCorrettoFunzionamentoSistemiNa = 2131365447;
+			
+			public const int radioTermoregCorrettoFunzionamentoSistemiNo = 2131365448;
+			
+			public const int radioTermoregCorrettoFunzionamentoSistemiSi = 2131365449;
+			
+			public const int radioTermoregCorrettoFunzionamentoSistemiVuoto = 2131365450;
+			
+			public const int radioTermoregTipoContabilizzazioneDiretta = 2131365451;
+			
+			public const int radioTermoregTipoContabilizzazioneIndiretta = 2131365452;
+			
+			public const int radioTermoregTipoContabilizzazioneNa = 2131365453;
+			
+			public const int radioTermoregTipoContabilizzazioneVuoto = 2131365454;
+			
+			public const int radioTermoregTipoDistribuzioneOrizzontale = 2131365455;
+			
+			public const int radioTermoregTipoDistribuzioneVerticale = 2131365456;
+			
+			public const int radioTermoregTipoDistribuzioneVuoto = 2131365457;
+			
+			public const int radioTermoregUnitaImmobiliariContabilizzateNa = 2131365458;
+			
+			public const int radioTermoregUnitaImmobiliariContabilizzateNo = 2131365459;
+			
+			public const int radioTermoregUnitaImmobiliariContabilizzateSi = 2131365460;
+			
+			public const int radioTermoregUnitaImmobiliariContabilizzateVuoto = 2131365461;
+			
+			public const int radioTermoregValvTermostPresentiNa = 2131365462;
+			
+			public const int radioTermoregValvTermostPresentiNo = 2131365463;
+			
+			public const int radioTermoregValvTermostPresentiSi = 2131365464;
+			
+			public const int radioTermoregValvTermostPresentiVuoto = 2131365465;
+			
+			public const int ragsoc = 2131365466;
+			
+			public const int rapportoControlloApparecchioLayout_ButtonCollapseFieldsets = 2131365467;
+			
+			public const int rapportoControlloApparecchioLayout_ButtonExpandFieldsets = 2131365468;
+			
+			public const int rapportoControlloFirmaLayout_FirmaCliente = 2131365469;
+			
+			public const int rapportoControlloFirmaLayout_FirmaClienteDelete = 2131365470;
+			
+			public const int rapportoControlloFirmaLayout_FirmaTecnico = 2131365471;
+			
+			public const int rapportoControlloFirmaLayout_FirmaTecnicoDelete = 2131365472;
+			
+			public const int rapportoControlloFirmaLayout_ImageViewFirmaCliente = 2131365473;
+			
+			public const int rapportoControlloFirmaLayout_ImageViewFirmaTecnico = 2131365474;
+			
+			public const int rapportoControlloFormField_ButtonApplicaBollino = 2131365475;
+			
+			public const int rapportoControlloFormField_DataControllo = 2131365476;
+			
+			public const int rapportoControlloFormField_DataFineControllo = 2131365477;
+			
+			public const int rapportoControlloFormField_DataInizioControllo = 2131365478;
+			
+			public const int rapportoControlloFormField_DittaManutentrice = 2131365479;
+			
+			public const int rapportoControlloFormField_LocaleInstallazione = 2131365480;
+			
+			public const int rapportoControlloFormField_NBollino = 2131365481;
+			
+			public const int rapportoControlloFormField_OnlyEdit_Stampa = 2131365482;
+			
+			public const int rapportoControlloFormField_RapportoDiDisattivazione = 2131365483;
+			
+			public const int rapportoControlloFormField_RapportoDiDisattivazioneNo = 2131365484;
+			
+			public const int rapportoControlloFormField_RapportoDiDisattivazioneSi = 2131365485;
+			
+			public const int rapportoControlloFormField_Stato = 2131365486;
+			
+			public const int rapportoControlloFormField_TerzoResponsabile = 2131365487;
+			
+			public const int rapportoControlloFormField_TipoControllo = 2131365488;
+			
+			public const int rapportoControlloFormField_TipoControllo_AnalisiCombustione = 2131365489;
+			
+			public const int rapportoControlloFormField_TipoControllo_Manutenzione = 2131365490;
+			
+			public const int rapportoControlloFormField_TipoOnere = 2131365491;
+			
+			public const int rapportoControlloFormField_TitoloResponsabilita = 2131365492;
+			
+			public const int rapportoControlloImpiantoLayout_ButtonCollapseFieldsets = 2131365493;
+			
+			public const int rapportoControlloImpiantoLayout_ButtonExpandFieldsets = 2131365494;
+			
+			public const int rapportoControlloImpiantoLayout_ButtonRilevaPosizione = 2131365495;
+			
+			public const int rapportoControlloImpiantoLayout_ImageButtonDataInstallazioneReset = 2131365496;
+			
+			public const int rapportoControlloInstalLayout_ImageButtonInstallatoreMore = 2131365497;
+			
+			public const int rapporto_b1_1 = 2131365498;
+			
+			public const int rapporto_b1_1_no = 2131365499;
+			
+			public const int rapporto_b1_1_si = 2131365500;
+			
+			public const int rapporto_b1_1_vuoto = 2131365501;
+			
+			public const int rapporto_b1_2 = 2131365502;
+			
+			public const int rapporto_b1_2_no = 2131365503;
+			
+			public const int rapporto_b1_2_si = 2131365504;
+			
+			public const int rapporto_b1_2_vuoto = 2131365505;
+			
+			public const int rapporto_b1_3 = 2131365506;
+			
+			public const int rapporto_b1_3_no = 2131365507;
+			
+			public const int rapporto_b1_3_si = 2131365508;
+			
+			public const int rapporto_b1_3_vuoto = 2131365509;
+			
+			public const int rapporto_b2_1 = 2131365510;
+			
+			public const int rapporto_b2_1_no = 2131365511;
+			
+			public const int rapporto_b2_1_si = 2131365512;
+			
+			public const int rapporto_b2_1_vuoto = 2131365513;
+			
+			public const int rapporto_b2_2 = 2131365514;
+			
+			public const int rapporto_b2_2_no = 2131365515;
+			
+			public const int rapporto_b2_2_si = 2131365516;
+			
+			public const int rapporto_b2_2_vuoto = 2131365517;
+			
+			public const int rapporto_b2_4 = 2131365518;
+			
+			public const int rapporto_b2_4_no = 2131365519;
+			
+			public const int rapporto_b2_4_si = 2131365520;
+			
+			public const int rapporto_b2_4_vuoto = 2131365521;
+			
+			public const int rapporto_b3_1 = 2131365522;
+			
+			public const int rapporto_b3_1_no = 2131365523;
+			
+			public const int rapporto_b3_1_si = 2131365524;
+			
+			public const int rapporto_b3_1_vuoto = 2131365525;
+			
+			public const int rapporto_b3_3 = 2131365526;
+			
+			public const int rapporto_b3_3_no = 2131365527;
+			
+			public const int rapporto_b3_3_si = 2131365528;
+			
+			public const int rapporto_b3_3_vuoto = 2131365529;
+			
+			public const int rapporto_b3_4 = 2131365530;
+			
+			public const int rapporto_b3_4_no = 2131365531;
+			
+			public const int rapporto_b3_4_si = 2131365532;
+			
+			public const int rapporto_b3_4_vuoto = 2131365533;
+			
+			public const int rapporto_b3_5 = 2131365534;
+			
+			public const int rapporto_b3_5_no = 2131365535;
+			
+			public const int rapporto_b3_5_si = 2131365536;
+			
+			public const int rapporto_b3_5_vuoto = 2131365537;
+			
+			public const int rapporto_b3_6 = 2131365538;
+			
+			public const int rapporto_b3_6_no = 2131365539;
+			
+			public const int rapporto_b3_6_si = 2131365540;
+			
+			public const int rapporto_b3_6_vuoto = 2131365541;
+			
+			public const int rapporto_b4_1 = 2131365542;
+			
+			public const int rapporto_b4_1_no = 2131365543;
+			
+			public const int rapporto_b4_1_si = 2131365544;
+			
+			public const int rapporto_b4_1_vuoto = 2131365545;
+			
+			public const int rapporto_b4_2 = 2131365546;
+			
+			public const int rapporto_b4_2_no = 2131365547;
+			
+			public const int rapporto_b4_2_si = 2131365548;
+			
+			public const int rapporto_b4_2_vuoto = 2131365549;
+			
+			public const int rapporto_b4_3 = 2131365550;
+			
+			public const int rapporto_b4_3_no = 2131365551;
+			
+			public const int rapporto_b4_3_si = 2131365552;
+			
+			public const int rapporto_b4_3_vuoto = 2131365553;
+			
+			public const int rapporto_b4_4 = 2131365554;
+			
+			public const int rapporto_b4_4_no = 2131365555;
+			
+			public const int rapporto_b4_4_si = 2131365556;
+			
+			public const int rapporto_b4_4_vuoto = 2131365557;
+			
+			public const int rapporto_b5_1 = 2131365558;
+			
+			public const int rapporto_b5_10 = 2131365559;
+			
+			public const int rapporto_b5_10_no = 2131365560;
+			
+			public const int rapporto_b5_10_si = 2131365561;
+			
+			public const int rapporto_b5_10_vuoto = 2131365562;
+			
+			public const int rapporto_b5_11 = 2131365563;
+			
+			public const int rapporto_b5_11_no = 2131365564;
+			
+			public const int rapporto_b5_11_si = 2131365565;
+			
+			public const int rapporto_b5_11_vuoto = 2131365566;
+			
+			public const int rapporto_b5_12 = 2131365567;
+			
+			public const int rapporto_b5_12_no = 2131365568;
+			
+			public const int rapporto_b5_12_si = 2131365569;
+			
+			public const int rapporto_b5_12_vuoto = 2131365570;
+			
+			public const int rapporto_b5_13 = 2131365571;
+			
+			public const int rapporto_b5_13_no = 2131365572;
+			
+			public const int rapporto_b5_13_si = 2131365573;
+			
+			public const int rapporto_b5_13_vuoto = 2131365574;
+			
+			public const int rapporto_b5_1_no = 2131365575;
+			
+			public const int rapporto_b5_1_si = 2131365576;
+			
+			public const int rapporto_b5_1_vuoto = 2131365577;
+			
+			public const int rapporto_b5_2 = 2131365578;
+			
+			public const int rapporto_b5_2_no = 2131365579;
+			
+			public const int rapporto_b5_2_si = 2131365580;
+			
+			public const int rapporto_b5_2_vuoto = 2131365581;
+			
+			public const int rapporto_b5_3 = 2131365582;
+			
+			public const int rapporto_b5_3_no = 2131365583;
+			
+			public const int rapporto_b5_3_si = 2131365584;
+			
+			public const int rapporto_b5_3_vuoto = 2131365585;
+			
+			public const int rapporto_b5_5 = 2131365586;
+			
+			public const int rapporto_b5_5_no = 2131365587;
+			
+			public const int rapporto_b5_5_si = 2131365588;
+			
+			public const int rapporto_b5_5_vuoto = 2131365589;
+			
+			public const int rapporto_b5_6 = 2131365590;
+			
+			public const int rapporto_b5_6_no = 2131365591;
+			
+			public const int rapporto_b5_6_si = 2131365592;
+			
+			public const int rapporto_b5_6_vuoto = 2131365593;
+			
+			public const int rapporto_b5_7 = 2131365594;
+			
+			public const int rapporto_b5_7_no = 2131365595;
+			
+			public const int rapporto_b5_7_si = 2131365596;
+			
+			public const int rapporto_b5_7_vuoto = 2131365597;
+			
+			public const int rapporto_b5_8 = 2131365598;
+			
+			public const int rapporto_b5_8_no = 2131365599;
+			
+			public const int rapporto_b5_8_si = 2131365600;
+			
+			public const int rapporto_b5_8_vuoto = 2131365601;
+			
+			public const int rapporto_b5_9 = 2131365602;
+			
+			public const int rapporto_b5_9_no = 2131365603;
+			
+			public const int rapporto_b5_9_si = 2131365604;
+			
+			public const int rapporto_b5_9_vuoto = 2131365605;
+			
+			public const int rapporto_b6_2 = 2131365606;
+			
+			public const int rapporto_b6_2_no = 2131365607;
+			
+			public const int rapporto_b6_2_si = 2131365608;
+			
+			public const int rapporto_b6_2_vuoto = 2131365609;
+			
+			public const int rapporto_b6_3 = 2131365610;
+			
+			public const int rapporto_b6_3_no = 2131365611;
+			
+			public const int rapporto_b6_3_si = 2131365612;
+			
+			public const int rapporto_b6_3_vuoto = 2131365613;
+			
+			public const int rapporto_b6_4 = 2131365614;
+			
+			public const int rapporto_b6_4_no = 2131365615;
+			
+			public const int rapporto_b6_4_si = 2131365616;
+			
+			public const int rapporto_b6_4_vuoto = 2131365617;
+			
+			public const int rapporto_b6_5 = 2131365618;
+			
+			public const int rapporto_b6_5_no = 2131365619;
+			
+			public const int rapporto_b6_5_si = 2131365620;
+			
+			public const int rapporto_b6_5_vuoto = 2131365621;
+			
+			public const int rapporto_bollino = 2131365622;
+			
+			public const int rapporto_bollino_applica_button = 2131365623;
+			
+			public const int rapporto_data_controllo = 2131365624;
+			
+			public const int rapporto_data_controllo_manutenzione = 2131365625;
+			
+			public const int rapporto_delete_firma_cliente_button = 2131365626;
+			
+			public const int rapporto_delete_firma_tecnico_button = 2131365627;
+			
+			public const int rapporto_ditta_manutenzione = 2131365628;
+			
+			public const int rapporto_firma_cliente_button = 2131365629;
+			
+			public const int rapporto_firma_cliente_imageView = 2131365630;
+			
+			public const int rapporto_firma_tecnico_button = 2131365631;
+			
+			public const int rapporto_firma_tecnico_imageView = 2131365632;
+			
+			public const int rapporto_idoneita_funzionamento_impianto = 2131365633;
+			
+			public const int rapporto_idoneita_funzionamento_impianto_No = 2131365634;
+			
+			public const int rapporto_idoneita_funzionamento_impianto_Si = 2131365635;
+			
+			public const int rapporto_lavori_effettuati_editText = 2131365636;
+			
+			public const int rapporto_numero_protocollo = 2131365637;
+			
+			public const int rapporto_numero_protocollo_info_label = 2131365638;
+			
+			public const int rapporto_ora_fine = 2131365639;
+			
+			public const int rapporto_ora_fine_button_clear = 2131365640;
+			
+			public const int rapporto_ora_inizio = 2131365641;
+			
+			public const int rapporto_ora_inizio_button_clear = 2131365642;
+			
+			public const int rapporto_osservazioni_editText = 2131365643;
+			
+			public const int rapporto_possibili_interventi_1_checkbox = 2131365644;
+			
+			public const int rapporto_possibili_interventi_2_checkbox = 2131365645;
+			
+			public const int rapporto_possibili_interventi_3_checkbox = 2131365646;
+			
+			public const int rapporto_possibili_interventi_4_checkbox = 2131365647;
+			
+			public const int rapporto_prescrizioni_editText = 2131365648;
+			
+			public const int rapporto_raccomandazioni_editText = 2131365649;
+			
+			public const int rapporto_scarico_condense_idoneo = 2131365650;
+			
+			public const int rapporto_scarico_condense_idoneo_no = 2131365651;
+			
+			public const int rapporto_scarico_condense_idoneo_si = 2131365652;
+			
+			public const int rapporto_scarico_condense_idoneo_vuoto = 2131365653;
+			
+			public const int rapporto_tecnico = 2131365654;
+			
+			public const int rapporto_tipo_onere = 2131365655;
+			
+			public const int rapporto_verifiche_fabbricante_esito_positivo = 2131365656;
+			
+			public const int rapporto_verifiche_fabbricante_esito_positivo_no = 2131365657;
+			
+			public const int rapporto_verifiche_fabbricante_esito_positivo_si = 2131365658;
+			
+			public const int rapporto_verifiche_fabbricante_esito_positivo_vuoto = 2131365659;
+			
+			public const int rctApparecchioPanel = 2131365660;
+			
+			public const int rctB11 = 2131365661;
+			
+			public const int rctB11No = 2131365662;
+			
+			public const int rctB11Si = 2131365663;
+			
+			public const int rctB11Vuoto = 2131365664;
+			
+			public const int rctB12 = 2131365665;
+			
+			public const int rctB12No = 2131365666;
+			
+			public const int rctB12Si = 2131365667;
+			
+			public const int rctB12Vuoto = 2131365668;
+			
+			public const int rctB13 = 2131365669;
+			
+			public const int rctB13No = 2131365670;
+			
+			public const int rctB13Si = 2131365671;
+			
+			public const int rctB13Vuoto = 2131365672;
+			
+			public const int rctB14 = 2131365673;
+			
+			public const int rctB14No = 2131365674;
+			
+			public const int rctB14Si = 2131365675;
+			
+			public const int rctB14Vuoto = 2131365676;
+			
+			public const int rctB21 = 2131365677;
+			
+			public const int rctB21Nc = 2131365678;
+			
+			public const int rctB21No = 2131365679;
+			
+			public const int rctB21Si = 2131365680;
+			
+			public const int rctB21Vuoto = 2131365681;
+			
+			public const int rctB22 = 2131365682;
+			
+			public const int rctB22Nc = 2131365683;
+			
+			public const int rctB22No = 2131365684;
+			
+			public const int rctB22Si = 2131365685;
+			
+			public const int rctB22Vuoto = 2131365686;
+			
+			public const int rctB23 = 2131365687;
+			
+			public const int rctB23Nc = 2131365688;
+			
+			public const int rctB23No = 2131365689;
+			
+			public const int rctB23Si = 2131365690;
+			
+			public const int rctB23Vuoto = 2131365691;
+			
+			public const int rctB24 = 2131365692;
+			
+			public const int rctB24Nc = 2131365693;
+			
+			public const int rctB24No = 2131365694;
+			
+			public const int rctB24Si = 2131365695;
+			
+			public const int rctB24Vuoto = 2131365696;
+			
+			public const int rctB32 = 2131365697;
+			
+			public const int rctB32Nc = 2131365698;
+			
+			public const int rctB32No = 2131365699;
+			
+			public const int rctB32Si = 2131365700;
+			
+			public const int rctB32Vuoto = 2131365701;
+			
+			public const int rctB53 = 2131365702;
+			
+			public const int rctB53Nc = 2131365703;
+			
+			public const int rctB53No = 2131365704;
+			
+			public const int rctB53Si = 2131365705;
+			
+			public const int rctB53Vuoto = 2131365706;
+			
+			public const int rctB54 = 2131365707;
+			
+			public const int rctB54Nc = 2131365708;
+			
+			public const int rctB54No = 2131365709;
+			
+			public const int rctB54Si = 2131365710;
+			
+			public const int rctB54Vuoto = 2131365711;
+			
+			public const int rctB55 = 2131365712;
+			
+			public const int rctB55Nc = 2131365713;
+			
+			public const int rctB55No = 2131365714;
+			
+			public const int rctB55Si = 2131365715;
+			
+			public const int rctB55Vuoto = 2131365716;
+			
+			public const int rctB57 = 2131365717;
+			
+			public const int rctB57Nc = 2131365718;
+			
+			public const int rctB57No = 2131365719;
+			
+			public const int rctB57Si = 2131365720;
+			
+			public const int rctB57Vuoto = 2131365721;
+			
+			public const int rctB59 = 2131365722;
+			
+			public const int rctB59Nc = 2131365723;
+			
+			public const int rctB59No = 2131365724;
+			
+			public const int rctB59Si = 2131365725;
+			
+			public const int rctB59Vuoto = 2131365726;
+			
+			public const int rctB63 = 2131365727;
+			
+			public const int rctB63Nc = 2131365728;
+			
+			public const int rctB63No = 2131365729;
+			
+			public const int rctB63Si = 2131365730;
+			
+			public const int rctB63Vuoto = 2131365731;
+			
+			public const int rctB64 = 2131365732;
+			
+			public const int rctB64Nc = 2131365733;
+			
+			public const int rctB64No = 2131365734;
+			
+			public const int rctB64Si = 2131365735;
+			
+			public const int rctB64Vuoto = 2131365736;
+			
+			public const int rctBacharach1 = 2131365737;
+			
+			public const int rctBacharach2 = 2131365738;
+			
+			public const int rctBacharach3 = 2131365739;
+			
+			public const int rctCO2 = 2131365740;
+			
+			public const int rctCOFumiSecchi = 2131365741;
+			
+			public const int rctCOFumiSecchiSenzaAria = 2131365742;
+			
+			public const int rctClientePanel = 2131365743;
+			
+			public const int rctCombustibile = 2131365744;
+			
+			public const int rctCondensatoriPanel = 2131365745;
+			
+			public const int rctControlliPanel = 2131365746;
+			
+			public const int rctDepressioneTemperaturaMandata = 2131365747;
+			
+			public const int rctDocumentazionePanel = 2131365748;
+			
+			public const int rctGruppoTermicoTipo = 2131365749;
+			
+			public const int rctInstallatorePanel = 2131365750;
+			
+			public const int rctMisurazioniPanel = 2131365751;
+			
+			public const int rctModelloStampaEmiliaRomagnaPanel = 2131365752;
+			
+			public const int rctModelloStampaLombardiaPanel = 2131365753;
+			
+			public const int rctModelloStampaPanel = 2131365754;
+			
+			public const int rctModuloTermico = 2131365755;
+			
+			public const int rctNOx = 2131365756;
+			
+			public const int rctO2 = 2131365757;
+			
+			public const int rctOsservazioniPanel = 2131365758;
+			
+			public const int rctPortataCombustibile = 2131365759;
+			
+			public const int rctPotenzaTermicaFocolare = 2131365760;
+			
+			public const int rctPotenzaTermicaUtile = 2131365761;
+			
+			public const int rctRendimentoCombustibile = 2131365762;
+			
+			public const int rctRendimentoCombustioneMinimoLegge = 2131365763;
+			
+			public const int rctRispettaIndiceBacharach = 2131365764;
+			
+			public const int rctRispettaIndiceBacharachNo = 2131365765;
+			
+			public const int rctRispettaIndiceBacharachSi = 2131365766;
+			
+			public const int rctRispettaIndiceBacharachVuoto = 2131365767;
+			
+			public const int rctRispettaLimiteCOFumiSecchi = 2131365768;
+			
+			public const int rctRispettaLimiteCOFumiSecchiNo = 2131365769;
+			
+			public const int rctRispettaLimiteCOFumiSecchiSi = 2131365770;
+			
+			public const int rctRispettaLimiteCOFumiSecchiVuoto = 2131365771;
+			
+			public const int rctRispettaRendimentoMinimoDiLegge = 2131365772;
+			
+			public const int rctRispettaRendimentoMinimoDiLeggeNo = 2131365773;
+			
+			public const int rctRispettaRendimentoMinimoDiLeggeSi = 2131365774;
+			
+			public const int rctRispettaRendimentoMinimoDiLeggeVuoto = 2131365775;
+			
+			public const int rctRodOtturatorePanel = 2131365776;
+			
+			public const int rctRotazionePanel = 2131365777;
+			
+			public const int rctTabContainerScrollview = 2131365778;
+			
+			public const int rctTabContainerTabLayout = 2131365779;
+			
+			public const int rctTecnologiaGeneratore = 2131365780;
+			
+			public const int rctTemperaturaAmbiente = 2131365781;
+			
+			public const int rctTemperaturaFumi = 2131365782;
+			
+			public const int rctTiraggio = 2131365783;
+			
+			public const int rctTiraggioForzato = 2131365784;
+			
+			public const int rctTiraggioNaturale = 2131365785;
+			
+			public const int rctTiraggioVuoto = 2131365786;
+			
+			public const int rctUnitaDiMisuraPortataCombustibile = 2131365787;
+			
+			public const int rct_form_tab_01 = 2131365788;
+			
+			public const int rct_form_tab_02 = 2131365789;
+			
+			public const int rct_form_tab_03 = 2131365790;
+			
+			public const int rct_form_tab_04 = 2131365791;
+			
+			public const int rct_form_tab_05 = 2131365792;
+			
+			public const int rct_form_tab_06 = 2131365793;
+			
+			public const int rct_form_tab_07 = 2131365794;
+			
+			public const int rct_form_tab_08 = 2131365795;
+			
+			public const int rct_form_tab_09 = 2131365796;
+			
+			public const int rct_form_tab_apparecchio_0_box_alimentazione_radio_button_01 = 2131365797;
+			
+			public const int rct_form_tab_apparecchio_0_gruppoFluidoTermovettore = 2131365798;
+			
+			public const int rct_form_tab_apparecchio_0_gruppoUsoAcquaSanitaria = 2131365799;
+			
+			public const int rct_form_tab_apparecchio_0_rbtn_metano_radio_button_01 = 2131365800;
+			
+			public const int rct_form_tab_controlli_0_rbtn_condotte_tracce_corrosione = 2131365801;
+			
+			public const int rct_form_tab_controlli_0_rbtn_condotte_tracce_corrosione_nc = 2131365802;
+			
+			public const int rct_form_tab_controlli_0_rbtn_condotte_tracce_corrosione_no = 2131365803;
+			
+			public const int rct_form_tab_controlli_0_rbtn_condotte_tracce_corrosione_si = 2131365804;
+			
+			public const int rct_form_tab_controlli_0_rbtn_condotte_tracce_corrosione_vuoto = 2131365805;
+			
+			public const int rct_form_tab_controlli_0_rbtn_esistenza_regolazioni_climatiche = 2131365806;
+			
+			public const int rct_form_tab_controlli_0_rbtn_esistenza_regolazioni_climatiche_nc = 2131365807;
+			
+			public const int rct_form_tab_controlli_0_rbtn_esistenza_regolazioni_climatiche_no = 2131365808;
+			
+			public const int rct_form_tab_controlli_0_rbtn_esistenza_regolazioni_climatiche_si = 2131365809;
+			
+			public const int rct_form_tab_controlli_0_rbtn_esistenza_regolazioni_climatiche_vuoto = 2131365810;
+			
+			public const int rct_form_tab_controlli_0_rbtn_funzionamento_regolazioni_climatiche = 2131365811;
+			
+			public const int rct_form_tab_controlli_0_rbtn_funzionamento_regolazioni_climatiche_nc = 2131365812;
+			
+			public const int rct_form_tab_controlli_0_rbtn_funzionamento_regolazioni_climatiche_no = 2131365813;
+			
+			public const int rct_form_tab_controlli_0_rbtn_funzionamento_regolazioni_climatiche_si = 2131365814;
+			
+			public const int rct_form_tab_controlli_0_rbtn_funzionamento_regolazioni_climatiche_vuoto = 2131365815;
+			
+			public const int rct_form_tab_controlli_0_rbtn_scoppio = 2131365816;
+			
+			public const int rct_form_tab_controlli_0_rbtn_scoppio_nc = 2131365817;
+			
+			public const int rct_form_tab_controlli_0_rbtn_scoppio_no = 2131365818;
+			
+			public const int rct_form_tab_controlli_0_rbtn_scoppio_si = 2131365819;
+			
+			public const int rct_form_tab_controlli_0_rbtn_scoppio_vuoto = 2131365820;
+			
+			public const int rct_form_tab_controlli_0_rbtn_temporizzatore_circolatore = 2131365821;
+			
+			public const int rct_form_tab_controlli_0_rbtn_temporizzatore_circolatore_nc = 2131365822;
+			
+			public const int rct_form_tab_controlli_0_rbtn_temporizzatore_circolatore_no = 2131365823;
+			
+			public const int rct_form_tab_controlli_0_rbtn_temporizzatore_circolatore_si = 2131365824;
+			
+			public const int rct_form_tab_controlli_0_rbtn_temporizzatore_circolatore_vuoto = 2131365825;
+			
+			public const int rct_form_tab_controlli_0_rbtn_termostato_ambiente = 2131365826;
+			
+			public const int rct_form_tab_controlli_0_rbtn_termostato_ambiente_nc = 2131365827;
+			
+			public const int rct_form_tab_controlli_0_rbtn_termostato_ambiente_no = 2131365828;
+			
+			public const int rct_form_tab_controlli_0_rbtn_termostato_ambiente_si = 2131365829;
+			
+			public const int rct_form_tab_controlli_0_rbtn_termostato_ambiente_vuoto = 2131365830;
+			
+			public const int rct_form_tab_controlli_0_rbtn_tiraggio_sufficiente_neibile = 2131365831;
+			
+			public const int rct_form_tab_controlli_0_rbtn_tiraggio_sufficiente_neibile_nc = 2131365832;
+			
+			public const int rct_form_tab_controlli_0_rbtn_tiraggio_sufficiente_neibile_no = 2131365833;
+			
+			public const int rct_form_tab_controlli_0_rbtn_tiraggio_sufficiente_neibile_si = 2131365834;
+			
+			public const int rct_form_tab_controlli_0_rbtn_tiraggio_sufficiente_neibile_vuoto = 2131365835;
+			
+			public const int rct_form_tab_documenti_0_rbtn_copia_rapporto_efficienza_precedente = 2131365836;
+			
+			public const int rct_form_tab_documenti_0_rbtn_copia_rapporto_efficienza_precedente_no = 2131365837;
+			
+			public const int rct_form_tab_documenti_0_rbtn_copia_rapporto_efficienza_precedente_si = 2131365838;
+			
+			public const int rct_form_tab_documenti_0_rbtn_copia_rapporto_efficienza_precedente_vuoto = 2131365839;
+			
+			public const int rct_form_tab_documenti_0_rbtn_dichiarazione_conformita = 2131365840;
+			
+			public const int rct_form_tab_documenti_0_rbtn_dichiarazione_conformita_no = 2131365841;
+			
+			public const int rct_form_tab_documenti_0_rbtn_dichiarazione_conformita_si = 2131365842;
+			
+			public const int rct_form_tab_documenti_0_rbtn_dichiarazione_conformita_vuoto = 2131365843;
+			
+			public const int rct_form_tab_documenti_0_rbtn_manuale_uso_manutenzione = 2131365844;
+			
+			public const int rct_form_tab_documenti_0_rbtn_manuale_uso_manutenzione_no = 2131365845;
+			
+			public const int rct_form_tab_documenti_0_rbtn_manuale_uso_manutenzione_si = 2131365846;
+			
+			public const int rct_form_tab_documenti_0_rbtn_manuale_uso_manutenzione_vuoto = 2131365847;
+			
+			public const int rct_form_tab_documenti_0_rbtn_scambiatore_calore_condensazioine = 2131365848;
+			
+			public const int rct_form_tab_documenti_0_rbtn_scambiatore_calore_condensazioine_no = 2131365849;
+			
+			public const int rct_form_tab_documenti_0_rbtn_scambiatore_calore_condensazioine_si = 2131365850;
+			
+			public const int rct_form_tab_documenti_0_rbtn_scambiatore_calore_condensazioine_vuoto = 2131365851;
+			
+			public const int rct_form_tab_lo = 2131365852;
+			
+			public const int rct_form_tab_misure_0_fld_misure_professionale_potenza_utile_reale = 2131365853;
+			
+			public const int rct_form_tab_misure_0_fld_misure_professionale_primo_controllo_temperatura_mandata_in = 2131365854;
+			
+			public const int rct_form_tab_misure_0_fld_misure_professionale_rendimento_combustione = 2131365855;
+			
+			public const int rct_form_tab_misure_0_fld_misure_professionale_rendimento_minimo_di_legge = 2131365856;
+			
+			public const int rct_form_tab_misure_0_fld_misure_professionale_secondo_controllo_differenziale_temperatura = 2131365857;
+			
+			public const int rct_form_tab_misure_0_fld_misure_professionale_secondo_controllo_temperatura_mandata_out = 2131365858;
+			
+			public const int rct_form_tab_misure_0_fld_misure_professionale_temperatura_mandata_out = 2131365859;
+			
+			public const int rct_form_tab_sc = 2131365860;
+			
+			public const int scalaubicazione = 2131365861;
+			
+			public const int scontrini_form_fab_save = 2131365862;
+			
+			public const int scontrini_form_fab_save_layout = 2131365863;
+			
+			public const int scontrini_form_fab_send = 2131365864;
+			
+			public const int scontrini_form_fab_send_layout = 2131365865;
+			
+			public const int scontrini_form_fab_submit = 2131365866;
+			
+			public const int scontrino_cliente_input = 2131365867;
+			
+			public const int scontrino_codicefiscale_input = 2131365868;
+			
+			public const int scontrino_codicelotteria_input = 2131365869;
+			
+			public const int scontrino_form_tablayout = 2131365870;
+			
+			public const int scontrino_form_tablayout_container_scrollview = 2131365871;
+			
+			public const int scontrino_idcliente_input = 2131365872;
+			
+			public const int scontrino_idintervento_input = 2131365873;
+			
+			public const int scontrino_intervento_input = 2131365874;
+			
+			public const int scontrino_operatore_Input = 2131365875;
+			
+			public const int scontrino_stampa_attivata_input = 2131365876;
+			
+			public const int scontrino_stampa_attivata_input_no = 2131365877;
+			
+			public const int scontrino_stampa_attivata_input_si = 2131365878;
+			
+			public const int scontrino_statostampa_input = 2131365879;
+			
+			public const int scontrino_tipopagamento_input = 2131365880;
+			
+			public const int scontrino_totale_input = 2131365881;
+			
+			public const int scontrino_totaleimponibile_input = 2131365882;
+			
+			public const int scontrino_totaleiva_input = 2131365883;
+			
+			public const int scrollViewContent = 2131365884;
+			
+			public const int spinnerListaClienti = 2131365885;
+			
+			public const int tabContainerScrollView = 2131365886;
+			
+			public const int tabCostiDipendenti = 2131365887;
+			
+			public const int tabFirme = 2131365888;
+			
+			public const int tabIntervento = 2131365889;
+			
+			public const int tabLayout_firme = 2131365890;
+			
+			public const int tabPanelApparecchio = 2131365891;
+			
+			public const int tabPanelConclusione = 2131365892;
+			
+			public const int tabPanelConfigurazione = 2131365893;
+			
+			public const int tabPanelControlli = 2131365894;
+			
+			public const int tabPanelCostiDipendenti = 2131365895;
+			
+			public const int tabPanelDocumentazione = 2131365896;
+			
+			public const int tabPanelFirme = 2131365897;
+			
+			public const int tabPanelGenerali = 2131365898;
+			
+			public const int tabPanelIntervento = 2131365899;
+			
+			public const int tabPanelMacchina = 2131365900;
+			
+			public const int tabPanelMisurazioni = 2131365901;
+			
+			public const int tabPanelRicambi = 2131365902;
+			
+			public const int tabPanelTrattamentoAcquaAcs = 2131365903;
+			
+			public const int tabPanelTrattamentoAcquaRiscaldamento = 2131365904;
+			
+			public const int tabRicambi = 2131365905;
+			
+			public const int tab_cantiere_giornata_costi_dipendenti = 2131365906;
+			
+			public const int tab_cantiere_giornata_dati_generali = 2131365907;
+			
+			public const int tab_cantiere_giornata_firme = 2131365908;
+			
+			public const int tab_cantiere_giornata_lavorazioni_svolte = 2131365909;
+			
+			public const int tablayout_cantiere_giornata = 2131365910;
+			
+			public const int tablayout_cantiere_giornata_scrollview = 2131365911;
+			
+			public const int textViewAOra = 2131365912;
+			
+			public const int textViewApparecchio = 2131365913;
+			
+			public const int textViewCliente = 2131365914;
+			
+			public const int textViewDaOra = 2131365915;
+			
+			public const int textViewDataAnno = 2131365916;
+			
+			public const int textViewDataGiorno = 2131365917;
+			
+			public const int textViewDataMese = 2131365918;
+			
+			public const int textViewDescrizione = 2131365919;
+			
+			public const int textViewDescrizioneIva = 2131365920;
+			
+			public const int textViewDescrizioneReparto = 2131365921;
+			
+			public const int textViewGiorno = 2131365922;
+			
+			public const int textViewIdReparto = 2131365923;
+			
+			public const int textViewImponibile = 2131365924;
+			
+			public const int textViewImporto = 2131365925;
+			
+			public const int textViewIndirizzo = 2131365926;
+			
+			public const int textViewIndirizzoCliente = 2131365927;
+			
+			public const int textViewOreLavorative = 2131365928;
+			
+			public const int textViewPrezzo = 2131365929;
+			
+			public const int textViewQuantita = 2131365930;
+			
+			public const int textViewRicambio = 2131365931;
+			
+			public const int textViewStringValue = 2131365932;
+			
+			public const int textViewTecnico = 2131365933;
+			
+			public const int textViewTitle = 2131365934;
+			
+			public const int textViewTotaleImponibile = 2131365935;
+			
+			public const int textViewTotaleIva = 2131365936;
+			
+			public const int textViewUnitaMisura = 2131365937;
+			
+			public const int textView_Causale = 2131365938;
+			
+			public const int textView_Cliente = 2131365939;
+			
+			public const int textView_DataAnno = 2131365940;
+			
+			public const int textView_DataGiorno = 2131365941;
+			
+			public const int textView_DataMese = 2131365942;
+			
+			public const int textView_Indirizzo = 2131365943;
+			
+			public const int textView_OraFine = 2131365944;
+			
+			public const int textView_OraInizio = 2131365945;
+			
+			public const int textView_Stato = 2131365946;
+			
+			public const int text_indirizzo = 2131365947;
+			
+			public const int text_ragsoc = 2131365948;
+			
+			public const int textanalisi = 2131365949;
+			
+			public const int textbollino = 2131365950;
+			
+			public const int textemail = 2131365951;
+			
+			public const int textinputCheckTrattamAcqAcs_Addolcimento = 2131365952;
+			
+			public const int textinputCheckTrattamAcqAcs_CondizChimico = 2131365953;
+			
+			public const int textinputCheckTrattamAcqAcs_Filtrazione = 2131365954;
+			
+			public const int textinputCheckTrattamAcqRisc_Addolcimento = 2131365955;
+			
+			public const int textinputCheckTrattamAcqRisc_CondizChimico = 2131365956;
+			
+			public const int textinputCheckTrattamAcqRisc_Filtrazione = 2131365957;
+			
+			public const int textinputCondizioanalitaESicurezzaRadioIdoneitaFunzImpiantoNo = 2131365958;
+			
+			public const int textinputCondizioanalitaESicurezzaRadioIdoneitaFunzImpiantoSi = 2131365959;
+			
+			public const int textinputCondizionalitaESicurezzaRadioIdoneitaFunzImpiant = 2131365960;
+			
+			public const int textinputEditTextNumeroProtocollo = 2131365961;
+			
+			public const int textinputEdittextRapportoControlloUsoGeneratore_Altro = 2131365962;
+			
+			public const int textinputEdittextRapportoControlloUsoGeneratore_AltroDescrizione = 2131365963;
+			
+			public const int textinputEdittextRapportoControlloUsoGeneratore_ProduzioneAcs = 2131365964;
+			
+			public const int textinputEdittextRapportoControlloUsoGeneratore_Raffrescamento = 2131365965;
+			
+			public const int textinputEdittextRapportoControlloUsoGeneratore_Riscaldamento = 2131365966;
+			
+			public const int textinputEdittextRapportoControllo_CodiceCatasto = 2131365967;
+			
+			public const int textinputEdittextRapportoControllo_ComuneImp = 2131365968;
+			
+			public const int textinputEdittextRapportoControllo_ComuneText = 2131365969;
+			
+			public const int textinputEdittextRapportoControllo_DataInstallazione = 2131365970;
+			
+			public const int textinputEdittextRapportoControllo_DataScadBollino = 2131365971;
+			
+			public const int textinputEdittextRapportoControllo_DataScadenzaAnalComb = 2131365972;
+			
+			public const int textinputEdittextRapportoControllo_DataScadenzaContratto = 2131365973;
+			
+			public const int textinputEdittextRapportoControllo_DataScadenzaPuliziaEManut = 2131365974;
+			
+			public const int textinputEdittextRapportoControllo_IdInstallatore = 2131365975;
+			
+			public const int textinputEdittextRapportoControllo_IdMarca = 2131365976;
+			
+			public const int textinputEdittextRapportoControllo_Identificativomatricolaapparecchiatura = 2131365977;
+			
+			public const int textinputEdittextRapportoControllo_ImpiantoDatiCatastaliFoglio = 2131365978;
+			
+			public const int textinputEdittextRapportoControllo_ImpiantoDatiCatastaliParticella = 2131365979;
+			
+			public const int textinputEdittextRapportoControllo_ImpiantoDatiCatastaliSezione = 2131365980;
+			
+			public const int textinputEdittextRapportoControllo_ImpiantoDatiCatastaliSubalterno = 2131365981;
+			
+			public const int textinputEdittextRapportoControllo_ImpiantoPdr = 2131365982;
+			
+			public const int textinputEdittextRapportoControllo_ImpiantoPod = 2131365983;
+			
+			public const int textinputEdittextRapportoControllo_Indirizzo = 2131365984;
+			
+			public const int textinputEdittextRapportoControllo_Installatore = 2131365985;
+			
+			public const int textinputEdittextRapportoControllo_Interno = 2131365986;
+			
+			public const int textinputEdittextRapportoControllo_Latitudine = 2131365987;
+			
+			public const int textinputEdittextRapportoControllo_Longitudine = 2131365988;
+			
+			public const int textinputEdittextRapportoControllo_Marca = 2131365989;
+			
+			public const int textinputEdittextRapportoControllo_Matricola = 2131365990;
+			
+			public const int textinputEdittextRapportoControllo_Modello = 2131365991;
+			
+			public const int textinputEdittextRapportoControllo_NumeroCivico = 2131365992;
+			
+			public const int textinputEdittextRapportoControllo_Palazzo = 2131365993;
+			
+			public const int textinputEdittextRapportoControllo_Piano = 2131365994;
+			
+			public const int textinputEdittextRapportoControllo_PmT = 2131365995;
+			
+			public const int textinputEdittextRapportoControllo_ProssimoControlloDa = 2131365996;
+			
+			public const int textinputEdittextRapportoControllo_ResponsabileCap = 2131365997;
+			
+			public const int textinputEdittextRapportoControllo_ResponsabileCodiceFiscale = 2131365998;
+			
+			public const int textinputEdittextRapportoControllo_ResponsabileCognome = 2131365999;
+			
+			public const int textinputEdittextRapportoControllo_ResponsabileComuneId = 2131366000;
+			
+			public const int textinputEdittextRapportoControllo_ResponsabileComuneNome = 2131366001;
+			
+			public const int textinputEdittextRapportoControllo_ResponsabileIndirizzo = 2131366002;
+			
+			public const int textinputEdittextRapportoControllo_ResponsabileNome = 2131366003;
+			
+			public const int textinputEdittextRapportoControllo_ResponsabileNumeroCivico = 2131366004;
+			
+			public const int textinputEdittextRapportoControllo_ResponsabilePartitaIVA = 2131366005;
+			
+			public const int textinputEdittextRapportoControllo_ResponsabileProvincia = 2131366006;
+			
+			public const int textinputEdittextRapportoControllo_ResponsabileRagioneSociale = 2131366007;
+			
+			public const int textinputEdittextRapportoControllo_ResponsabileTelefono = 2131366008;
+			
+			public const int textinputEdittextRapportoControllo_Scala = 2131366009;
+			
+			public const int textinputEdittextRapportoControllo_TargaCarburante = 2131366010;
+			
+			public const int textinputEdittextTermoregAltriSistemiTermoreg = 2131366011;
+			
+			public const int textinputEdittextTrattamentoAcqua_DurezzaAcqua = 2131366012;
+			
+			public const int textinputLabelInfoProtocollo = 2131366013;
+			
+			public const int textinputLinearControlTypes = 2131366014;
+			
+			public const int textinputOssERaccom_Osservazioni = 2131366015;
+			
+			public const int textinputOssERaccom_Prescrizioni = 2131366016;
+			
+			public const int textinputOssERaccom_Raccomandazioni = 2131366017;
+			
+			public const int textinputRadioAcqAcs = 2131366018;
+			
+			public const int textinputRadioAcqAcs_Assente = 2131366019;
+			
+			public const int textinputRadioAcqAcs_NonRich = 2131366020;
+			
+			public const int textinputRadioAcqAcs_Presente = 2131366021;
+			
+			public const int textinputRadioAcqRisc = 2131366022;
+			
+			public const int textinputRadioAcqRisc_Assente = 2131366023;
+			
+			public const int textinputRadioAcqRisc_NonRich = 2131366024;
+			
+			public const int textinputRadioAcqRisc_Presente = 2131366025;
+			
+			public const int textinputRadioTermoregCorrettoFunzionamentoSistemi = 2131366026;
+			
+			public const int textinputRadioTermoregTipoContabilizzazione = 2131366027;
+			
+			public const int textinputRadioTermoregTipoDistribuzione = 2131366028;
+			
+			public const int textinputRadioTermoregUnitaImmobiliariContabilizzate = 2131366029;
+			
+			public const int textinputRadioTermoregValvTermostPresenti = 2131366030;
+			
+			public const int textmanuten = 2131366031;
+			
+			public const int textsms = 2131366032;
+			
+			public const int timebtn1 = 2131366033;
+			
+			public const int timebtn2 = 2131366034;
+			
+			public const int tipointerv = 2131366035;
+			
+			public const int togbt = 2131366036;
+			
+			public const int toggleChiuso = 2131366037;
+			
+			public const int toolbar1 = 2131366038;
+			
+			public const int toolbarBaseContainer = 2131366039;
+			
+			public const int toolbarFormMenuCloseItem = 2131366040;
+			
+			public const int toolbarFormMenuDeleteItem = 2131366041;
+			
+			public const int toolbarFormMenuReloadItem = 2131366042;
+			
+			public const int toolbarFormMenuSaveItem = 2131366043;
+			
+			public const int toolbarM = 2131366044;
+			
+			public const int toolbarWeb = 2131366045;
+			
+			public const int toolbar_Tab = 2131366046;
+			
+			public const int toolbarinvio = 2131366047;
+			
+			public const int txtBollino = 2131366048;
+			
+			public const int txtCF = 2131366049;
+			
+			public const int txtCO = 2131366050;
+			
+			public const int txtCell = 2131366051;
+			
+			public const int txtCitof = 2131366052;
+			
+			public const int txtCompenso = 2131366053;
+			
+			public const int txtDataAvviso = 2131366054;
+			
+			public const int txtDataBollino = 2131366055;
+			
+			public const int txtDescrizioneAvviso = 2131366056;
+			
+			public const int txtErrors = 2131366057;
+			
+			public const int txtIcCliente = 2131366058;
+			
+			public const int txtId = 2131366059;
+			
+			public const int txtIdApp = 2131366060;
+			
+			public const int txtIdComune = 2131366061;
+			
+			public const int txtIdDataIntervento = 2131366062;
+			
+			public const int txtIdzona = 2131366063;
+			
+			public const int txtInfos = 2131366064;
+			
+			public const int txtListScadenzeCerca = 2131366065;
+			
+			public const int txtListWebAppuntamentiCerca = 2131366066;
+			
+			public const int txtListaBolliniCerca = 2131366067;
+			
+			public const int txtListaCercaWeb = 2131366068;
+			
+			public const int txtListaContrattiCerca = 2131366069;
+			
+			public const int txtListaFGasCerca = 2131366070;
+			
+			public const int txtListaGaranziaCerca = 2131366071;
+			
+			public const int txtListaManutenzioniCerca = 2131366072;
+			
+			public const int txtLocalita = 2131366073;
+			
+			public const int txtMessage = 2131366074;
+			
+			public const int txtNomeapp = 2131366075;
+			
+			public const int txtNumeroC = 2131366076;
+			
+			public const int txtNuovoAppAnnotazione = 2131366077;
+			
+			public const int txtNuovoAppChiamataEFFETTUATA = 2131366078;
+			
+			public const int txtNuovoAppId = 2131366079;
+			
+			public const int txtNuovoAppIdTecnico = 2131366080;
+			
+			public const int txtNuovoAppTipo = 2131366081;
+			
+			public const int txtNuovoAppTxtCausale = 2131366082;
+			
+			public const int txtPI = 2131366083;
+			
+			public const int txtRFISPROVA = 2131366084;
+			
+			public const int txtRagSoc = 2131366085;
+			
+			public const int txtRagione = 2131366086;
+			
+			public const int txtResponsabileTelefono = 2131366087;
+			
+			public const int txtSaldo = 2131366088;
+			
+			public const int txtScadenza = 2131366089;
+			
+			public const int txtScadenzaAvviso = 2131366090;
+			
+			public const int txtScadenzaBollino = 2131366091;
+			
+			public const int txtScalaapp = 2131366092;
+			
+			public const int txtSchedaAnalisi = 2131366093;
+			
+			public const int txtSchedaDescrizioneGI = 2131366094;
+			
+			public const int txtSchedaImportoGI = 2131366095;
+			
+			public const int txtSchedaManu = 2131366096;
+			
+			public const int txtTel = 2131366097;
+			
+			public const int txtTelefonoappresponsabile = 2131366098;
+			
+			public const int txtTipoApp = 2131366099;
+			
+			public const int txtUbiapp = 2131366100;
+			
+			public const int txtViewDatalistasms = 2131366101;
+			
+			public const int txtViewMessaggioCliente = 2131366102;
+			
+			public const int txtViewNomeCliente = 2131366103;
+			
+			public const int txtViewNomelistasms = 2131366104;
+			
+			public const int txtViewTelefono = 2131366105;
+			
+			public const int txtViewdominio = 2131366106;
+			
+			public const int txtViewpIvaAttivazione = 2131366107;
+			
+			public const int txtViewpassword = 2131366108;
+			
+			public const int txtViewuser = 2131366109;
+			
+			public const int txtWarnings = 2131366110;
+			
+			public const int txtZone = 2131366111;
+			
+			public const int txt_anno = 2131366112;
+			
+			public const int txt_apparecchio = 2131366113;
+			
+			public const int txt_causale = 2131366114;
+			
+			public const int txt_chiu = 2131366115;
+			
+			public const int txt_codCli = 2131366116;
+			
+			public const int txt_comune = 2131366117;
+			
+			public const int txt_data = 2131366118;
+			
+			public const int txt_descrInt = 2131366119;
+			
+			public const int txt_esito = 2131366120;
+			
+			public const int txt_fax = 2131366121;
+			
+			public const int txt_giorno = 2131366122;
+			
+			public const int txt_importo = 2131366123;
+			
+			public const int txt_indirizzo = 2131366124;
+			
+			public const int txt_localita = 2131366125;
+			
+			public const int txt_mese = 2131366126;
+			
+			public const int txt_nomeDoc = 2131366127;
+			
+			public const int txt_nominativo = 2131366128;
+			
+			public const int txt_numero = 2131366129;
+			
+			public const int txt_ora = 2131366130;
+			
+			public const int txt_oraF = 2131366131;
+			
+			public const int txt_oraI = 2131366132;
+			
+			public const int txt_oreI1 = 2131366133;
+			
+			public const int txt_provincia = 2131366134;
+			
+			public const int txt_ragSoc = 2131366135;
+			
+			public const int txt_stato = 2131366136;
+			
+			public const int txt_tecnico = 2131366137;
+			
+			public const int txt_tel = 2131366138;
+			
+			public const int txt_telefono = 2131366139;
+			
+			public const int txt_totale = 2131366140;
+			
+			public const int txt_web = 2131366141;
+			
+			public const int txtareaapp = 2131366142;
+			
+			public const int txtbollino = 2131366143;
+			
+			public const int txtbollinoapp = 2131366144;
+			
+			public const int txtcel = 2131366145;
+			
+			public const int txtcodfis = 2131366146;
+			
+			public const int txtdatacon = 2131366147;
+			
+			public const int txtdataddt = 2131366148;
+			
+			public const int txtiTel = 2131366149;
+			
+			public const int txtlocinst = 2131366150;
+			
+			public const int txto2 = 2131366151;
+			
+			public const int txtpiva = 2131366152;
+			
+			public const int txtragsoc = 2131366153;
+			
+			public const int txtrequisiti = 2131366154;
+			
+			public const int txtresp = 2131366155;
+			
+			public const int txtscade = 2131366156;
+			
+			public const int txtscadenza = 2131366157;
+			
+			public const int txtscanalisiapp = 2131366158;
+			
+			public const int txtscmanutapp = 2131366159;
+			
+			public const int txttipoimpi = 2131366160;
+			
+			public const int txttipomanu = 2131366161;
+			
+			public const int txttotaleimponibile = 2131366162;
+			
+			public const int usoGeneratoreAltroDescrLayout = 2131366163;
+			
+			public const int validation_summary_tabdatigenerali_attivastampa = 2131366164;
+			
+			public const int validation_summary_tabdatigenerali_codicefiscale = 2131366165;
+			
+			public const int validation_summary_tabdatigenerali_codicelotteria = 2131366166;
+			
+			public const int validation_summary_tabdatigenerali_operatore = 2131366167;
+			
+			public const int validation_summary_tabdatigenerali_statostampa = 2131366168;
+			
+			public const int validation_summary_tabdatigenerali_tipopagamento = 2131366169;
+			
+			public const int webView2 = 2131366170;
+			
+			public const int webViewCalendar = 2131366171;
+			
+			public const int webagenda = 2131366172;
+			
+			public const int webartibologici = 2131366173;
+			
+			public const int webassist = 2131366174;
+			
+			public const int webcontabilita = 2131366175;
+			
+			public const int webfatturazione = 2131366176;
+			
+			public const int webmagazzino = 2131366177;
+			
+			public const int webniventi = 2131366178;
+			
+			public const int webtabelle = 2131366179;
+			
+			public const int webview = 2131366180;
+			
+			public const int xmlInterventicerca = 2131366181;
+			
+			public const int xmlListaNote = 2131366182;
+			
+			public const int xmlToolbarApplication = 2131366183;
+			
+			public const int xml_list_res = 2131366184;
 		}
 	}
 }

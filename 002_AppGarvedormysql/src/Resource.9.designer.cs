@@ -5,7 +5,7 @@ namespace App.Garvedor.mysql {
 	
 	public partial class Resource {
 		
-		public class Layout {
+		public partial class Layout {
 			
 			// aapt resource value: 0x7f0d0000
 			public const int abc_action_bar_title_item = 2131558400;
@@ -1515,6 +1515,465 @@ namespace App.Garvedor.mysql {
 			
 			// aapt resource value: 0x7f0d01f6
 			public const int validation_summary = 2131558902;
+			
+			// aapt resource value: 0x7f0d01f7
+			public const int ApparecchioForm = 2131558903;
+			
+			// aapt resource value: 0x7f0d01f8
+			public const int ApriWeb = 2131558904;
+			
+			// aapt resource value: 0x7f0d01f9
+			public const int BaseContainerLayout = 2131558905;
+			
+			// aapt resource value: 0x7f0d01fa
+			public const int CantiereGiornataListItem = 2131558906;
+			
+			// aapt resource value: 0x7f0d01fb
+			public const int CantiereGiornataMerceListItem = 2131558907;
+			
+			// aapt resource value: 0x7f0d01fc
+			public const int CantiereLavorazioneListItem = 2131558908;
+			
+			// aapt resource value: 0x7f0d01fd
+			public const int Cliente = 2131558909;
+			
+			// aapt resource value: 0x7f0d01fe
+			public const int Deatails = 2131558910;
+			
+			// aapt resource value: 0x7f0d01ff
+			public const int DialogContentRigoScontrinoForm = 2131558911;
+			
+			// aapt resource value: 0x7f0d0200
+			public const int FormRctBiomassa = 2131558912;
+			
+			// aapt resource value: 0x7f0d0201
+			public const int GeneralSpinnerItemLayout = 2131558913;
+			
+			// aapt resource value: 0x7f0d0202
+			public const int Layout_elenco_RTC = 2131558914;
+			
+			// aapt resource value: 0x7f0d0203
+			public const int Layout_elenco_lista_preventivi = 2131558915;
+			
+			// aapt resource value: 0x7f0d0204
+			public const int Layout_elenco_lista_ricevute = 2131558916;
+			
+			// aapt resource value: 0x7f0d0205
+			public const int LgWeb = 2131558917;
+			
+			// aapt resource value: 0x7f0d0206
+			public const int ListAllRicambi = 2131558918;
+			
+			// aapt resource value: 0x7f0d0207
+			public const int ListAssBollini = 2131558919;
+			
+			// aapt resource value: 0x7f0d0208
+			public const int ListAssContratti = 2131558920;
+			
+			// aapt resource value: 0x7f0d0209
+			public const int ListAssDdt = 2131558921;
+			
+			// aapt resource value: 0x7f0d020a
+			public const int ListAssFGas = 2131558922;
+			
+			// aapt resource value: 0x7f0d020b
+			public const int ListAssFatture = 2131558923;
+			
+			// aapt resource value: 0x7f0d020c
+			public const int ListAssGaranzia = 2131558924;
+			
+			// aapt resource value: 0x7f0d020d
+			public const int ListAssManutenzioni = 2131558925;
+			
+			// aapt resource value: 0x7f0d020e
+			public const int ListAssNote = 2131558926;
+			
+			// aapt resource value: 0x7f0d020f
+			public const int ListAssPreventivi = 2131558927;
+			
+			// aapt resource value: 0x7f0d0210
+			public const int ListAssRicevute = 2131558928;
+			
+			// aapt resource value: 0x7f0d0211
+			public const int ListInterventi = 2131558929;
+			
+			// aapt resource value: 0x7f0d0212
+			public const int ListViewItemIntervDettagli_Simple = 2131558930;
+			
+			// aapt resource value: 0x7f0d0213
+			public const int ListViewItemIntervDipendenti_Simple = 2131558931;
+			
+			// aapt resource value: 0x7f0d0214
+			public const int ListViewItemScontriniDettagli_Simple = 2131558932;
+			
+			// aapt resource value: 0x7f0d0215
+			public const int ListViewItemStringValue_Simple = 2131558933;
+			
+			// aapt resource value: 0x7f0d0216
+			public const int ListaArchivioPdf = 2131558934;
+			
+			// aapt resource value: 0x7f0d0217
+			public const int ListaArchivioPdfFornitori = 2131558935;
+			
+			// aapt resource value: 0x7f0d0218
+			public const int ListaScadenze = 2131558936;
+			
+			// aapt resource value: 0x7f0d0219
+			public const int ListaWeb = 2131558937;
+			
+			// aapt resource value: 0x7f0d021a
+			public const int ListaWebAppuntamenti = 2131558938;
+			
+			// aapt resource value: 0x7f0d021b
+			public const int PagRTCPDA2 = 2131558939;
+			
+			// aapt resource value: 0x7f0d021c
+			public const int Rct2FormActivityContent = 2131558940;
+			
+			// aapt resource value: 0x7f0d021d
+			public const int ScontrinoListItem = 2131558941;
+			
+			// aapt resource value: 0x7f0d021e
+			public const int SpinnerDisplayTemplate = 2131558942;
+			
+			// aapt resource value: 0x7f0d021f
+			public const int Tabelle = 2131558943;
+			
+			// aapt resource value: 0x7f0d0220
+			public const int activity_MieModificherubrica = 2131558944;
+			
+			// aapt resource value: 0x7f0d0221
+			public const int activity_PagNuovoAvviso = 2131558945;
+			
+			// aapt resource value: 0x7f0d0222
+			public const int activity_appuntamento_details = 2131558946;
+			
+			// aapt resource value: 0x7f0d0223
+			public const int activity_appuntamento_list = 2131558947;
+			
+			// aapt resource value: 0x7f0d0224
+			public const int activity_cantiere_giornata_list = 2131558948;
+			
+			// aapt resource value: 0x7f0d0225
+			public const int activity_cantiere_giornata_merce_list = 2131558949;
+			
+			// aapt resource value: 0x7f0d0226
+			public const int activity_cantiere_lavorazione_list = 2131558950;
+			
+			// aapt resource value: 0x7f0d0227
+			public const int activity_cantierelavorazione_form = 2131558951;
+			
+			// aapt resource value: 0x7f0d0228
+			public const int activity_cantieri_giornate_form = 2131558952;
+			
+			// aapt resource value: 0x7f0d0229
+			public const int activity_cliente_appuntamento_details = 2131558953;
+			
+			// aapt resource value: 0x7f0d022a
+			public const int activity_cliente_appuntamento_list = 2131558954;
+			
+			// aapt resource value: 0x7f0d022b
+			public const int activity_cliente_form = 2131558955;
+			
+			// aapt resource value: 0x7f0d022c
+			public const int activity_form_email = 2131558956;
+			
+			// aapt resource value: 0x7f0d022d
+			public const int activity_form_intervenuti_create_fragment_advanced = 2131558957;
+			
+			// aapt resource value: 0x7f0d022e
+			public const int activity_pagRtc1 = 2131558958;
+			
+			// aapt resource value: 0x7f0d022f
+			public const int activity_pag_ricambi = 2131558959;
+			
+			// aapt resource value: 0x7f0d0230
+			public const int activity_scontrini_list = 2131558960;
+			
+			// aapt resource value: 0x7f0d0231
+			public const int activity_scontrino_form = 2131558961;
+			
+			// aapt resource value: 0x7f0d0232
+			public const int apparecchi_list_row = 2131558962;
+			
+			// aapt resource value: 0x7f0d0233
+			public const int appuntamenti_list_row = 2131558963;
+			
+			// aapt resource value: 0x7f0d0234
+			public const int avvisi_list_row = 2131558964;
+			
+			// aapt resource value: 0x7f0d0235
+			public const int base_list = 2131558965;
+			
+			// aapt resource value: 0x7f0d0236
+			public const int cantiere_giornata_costo_dipendente_form_dialog = 2131558966;
+			
+			// aapt resource value: 0x7f0d0237
+			public const int cantiere_nota_dettaglio_form_dialog = 2131558967;
+			
+			// aapt resource value: 0x7f0d0238
+			public const int clienti_list_row = 2131558968;
+			
+			// aapt resource value: 0x7f0d0239
+			public const int clientiweb_list_row = 2131558969;
+			
+			// aapt resource value: 0x7f0d023a
+			public const int control_blank_modal = 2131558970;
+			
+			// aapt resource value: 0x7f0d023b
+			public const int control_spinner_simple_list_item_single_selected_wrap_content = 2131558971;
+			
+			// aapt resource value: 0x7f0d023c
+			public const int dialog_articolo_select_list_item = 2131558972;
+			
+			// aapt resource value: 0x7f0d023d
+			public const int dialog_attachmentinfo = 2131558973;
+			
+			// aapt resource value: 0x7f0d023e
+			public const int dialog_chip_message_get_text = 2131558974;
+			
+			// aapt resource value: 0x7f0d023f
+			public const int dialog_form_base = 2131558975;
+			
+			// aapt resource value: 0x7f0d0240
+			public const int dialog_mc_aggiornamento_scadenze_fields = 2131558976;
+			
+			// aapt resource value: 0x7f0d0241
+			public const int dialog_mc_target_list_box = 2131558977;
+			
+			// aapt resource value: 0x7f0d0242
+			public const int dialog_message = 2131558978;
+			
+			// aapt resource value: 0x7f0d0243
+			public const int dialog_parent = 2131558979;
+			
+			// aapt resource value: 0x7f0d0244
+			public const int dialog_rigo_intervento_detail_form = 2131558980;
+			
+			// aapt resource value: 0x7f0d0245
+			public const int dialog_select_list_item = 2131558981;
+			
+			// aapt resource value: 0x7f0d0246
+			public const int dialog_signature = 2131558982;
+			
+			// aapt resource value: 0x7f0d0247
+			public const int dialog_signature_date_time = 2131558983;
+			
+			// aapt resource value: 0x7f0d0248
+			public const int form_activity_rct_3 = 2131558984;
+			
+			// aapt resource value: 0x7f0d0249
+			public const int form_cantiere_giornate = 2131558985;
+			
+			// aapt resource value: 0x7f0d024a
+			public const int form_intervento = 2131558986;
+			
+			// aapt resource value: 0x7f0d024b
+			public const int form_rcm_apparecchio_gas_layout = 2131558987;
+			
+			// aapt resource value: 0x7f0d024c
+			public const int fragNuovoAppuntamento = 2131558988;
+			
+			// aapt resource value: 0x7f0d024d
+			public const int layout_WebAnagrafiche = 2131558989;
+			
+			// aapt resource value: 0x7f0d024e
+			public const int layout_pagListaWebInterventi = 2131558990;
+			
+			// aapt resource value: 0x7f0d024f
+			public const int layout_pagListaWebNotifiche = 2131558991;
+			
+			// aapt resource value: 0x7f0d0250
+			public const int layout_webAnaInstallatori = 2131558992;
+			
+			// aapt resource value: 0x7f0d0251
+			public const int layout_webAssBollini = 2131558993;
+			
+			// aapt resource value: 0x7f0d0252
+			public const int layout_webAssContratti = 2131558994;
+			
+			// aapt resource value: 0x7f0d0253
+			public const int layout_webAssFGas = 2131558995;
+			
+			// aapt resource value: 0x7f0d0254
+			public const int list_item_cantiere_lavorazione_dettaglio = 2131558996;
+			
+			// aapt resource value: 0x7f0d0255
+			public const int list_item_cantiere_lavorazione_tecnico = 2131558997;
+			
+			// aapt resource value: 0x7f0d0256
+			public const int list_item_giornata_cantiere_lavorazione = 2131558998;
+			
+			// aapt resource value: 0x7f0d0257
+			public const int list_item_giornata_cantiere_tecnico = 2131558999;
+			
+			// aapt resource value: 0x7f0d0258
+			public const int listview_dettaglisms = 2131559000;
+			
+			// aapt resource value: 0x7f0d0259
+			public const int listview_listesms = 2131559001;
+			
+			// aapt resource value: 0x7f0d025a
+			public const int listview_macchina = 2131559002;
+			
+			// aapt resource value: 0x7f0d025b
+			public const int listview_utenti = 2131559003;
+			
+			// aapt resource value: 0x7f0d025c
+			public const int modal_entityselect_list = 2131559004;
+			
+			// aapt resource value: 0x7f0d025d
+			public const int modal_entityselect_list_item = 2131559005;
+			
+			// aapt resource value: 0x7f0d025e
+			public const int modal_macchina_select_list_item = 2131559006;
+			
+			// aapt resource value: 0x7f0d025f
+			public const int modal_report_params_select = 2131559007;
+			
+			// aapt resource value: 0x7f0d0260
+			public const int modal_time_range_select = 2131559008;
+			
+			// aapt resource value: 0x7f0d0261
+			public const int modal_valuedisplay_select = 2131559009;
+			
+			// aapt resource value: 0x7f0d0262
+			public const int modal_voce_predefinita_scontrino_select_list_item = 2131559010;
+			
+			// aapt resource value: 0x7f0d0263
+			public const int nav_label_avvisi = 2131559011;
+			
+			// aapt resource value: 0x7f0d0264
+			public const int nav_label_avviso = 2131559012;
+			
+			// aapt resource value: 0x7f0d0265
+			public const int nav_label_esplosi = 2131559013;
+			
+			// aapt resource value: 0x7f0d0266
+			public const int nav_label_foto = 2131559014;
+			
+			// aapt resource value: 0x7f0d0267
+			public const int pagAssGaranzia = 2131559015;
+			
+			// aapt resource value: 0x7f0d0268
+			public const int pagAssManutenzioni = 2131559016;
+			
+			// aapt resource value: 0x7f0d0269
+			public const int pagAssistenze = 2131559017;
+			
+			// aapt resource value: 0x7f0d026a
+			public const int pagListaDDT = 2131559018;
+			
+			// aapt resource value: 0x7f0d026b
+			public const int pagListaFatture = 2131559019;
+			
+			// aapt resource value: 0x7f0d026c
+			public const int pagListaNote = 2131559020;
+			
+			// aapt resource value: 0x7f0d026d
+			public const int pagListaWebAnaClienti = 2131559021;
+			
+			// aapt resource value: 0x7f0d026e
+			public const int pagListaWebAnaFornitori = 2131559022;
+			
+			// aapt resource value: 0x7f0d026f
+			public const int pagListaWebAnaFornitoriGas = 2131559023;
+			
+			// aapt resource value: 0x7f0d0270
+			public const int pagWebAgendaInterventi = 2131559024;
+			
+			// aapt resource value: 0x7f0d0271
+			public const int pagWebAnaDocumentiClienti = 2131559025;
+			
+			// aapt resource value: 0x7f0d0272
+			public const int pagWebAnaDocumentiFornitori = 2131559026;
+			
+			// aapt resource value: 0x7f0d0273
+			public const int pagWebContabilita = 2131559027;
+			
+			// aapt resource value: 0x7f0d0274
+			public const int pagWebDocumenti = 2131559028;
+			
+			// aapt resource value: 0x7f0d0275
+			public const int pagWebFatturazione = 2131559029;
+			
+			// aapt resource value: 0x7f0d0276
+			public const int pag_infocliente = 2131559030;
+			
+			// aapt resource value: 0x7f0d0277
+			public const int pag_invio_sms = 2131559031;
+			
+			// aapt resource value: 0x7f0d0278
+			public const int pag_liste_sms = 2131559032;
+			
+			// aapt resource value: 0x7f0d0279
+			public const int pag_mainweb = 2131559033;
+			
+			// aapt resource value: 0x7f0d027a
+			public const int rowRicercaNotifiche = 2131559034;
+			
+			// aapt resource value: 0x7f0d027b
+			public const int rowRicercaRTC = 2131559035;
+			
+			// aapt resource value: 0x7f0d027c
+			public const int rowRicercaRTC2 = 2131559036;
+			
+			// aapt resource value: 0x7f0d027d
+			public const int rowRicercaScadenze = 2131559037;
+			
+			// aapt resource value: 0x7f0d027e
+			public const int rowRicercaWebAppuntamenti = 2131559038;
+			
+			// aapt resource value: 0x7f0d027f
+			public const int rowRicercaWebClienti = 2131559039;
+			
+			// aapt resource value: 0x7f0d0280
+			public const int rowRicercaWebFornitori = 2131559040;
+			
+			// aapt resource value: 0x7f0d0281
+			public const int rowRicercaWebInstallatori = 2131559041;
+			
+			// aapt resource value: 0x7f0d0282
+			public const int rowRicercaWebInterventi = 2131559042;
+			
+			// aapt resource value: 0x7f0d0283
+			public const int rowSchedaCliente = 2131559043;
+			
+			// aapt resource value: 0x7f0d0284
+			public const int rowSchedaClienteInterventi = 2131559044;
+			
+			// aapt resource value: 0x7f0d0285
+			public const int rowSchedaClienteTecnico = 2131559045;
+			
+			// aapt resource value: 0x7f0d0286
+			public const int rowStoricoAssistenza = 2131559046;
+			
+			// aapt resource value: 0x7f0d0287
+			public const int rw_configuraz_form = 2131559047;
+			
+			// aapt resource value: 0x7f0d0288
+			public const int schedacliente = 2131559048;
+			
+			// aapt resource value: 0x7f0d0289
+			public const int spinner_item_top_label_field_sel_tecnico = 2131559049;
+			
+			// aapt resource value: 0x7f0d028a
+			public const int spinner_view_value = 2131559050;
+			
+			// aapt resource value: 0x7f0d028b
+			public const int support_simple_spinner_drop_item = 2131559051;
+			
+			// aapt resource value: 0x7f0d028c
+			public const int validation_result_dialog_row = 2131559052;
+			
+			// aapt resource value: 0x7f0d028d
+			public const int validation_summary_control = 2131559053;
+			
+			// aapt resource value: 0x7f0d028e
+			public const int view_macchine_aggiornamento_scadenze = 2131559054;
+			
+			// aapt resource value: 0x7f0d028f
+			public const int xml_generic_list_res = 2131559055;
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
