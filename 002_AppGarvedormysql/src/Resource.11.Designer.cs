@@ -1176,6 +1176,168 @@ namespace App.Garvedor.mysql {
 			
 			public const int yes = 2131952190;
 			
+			public const int menu_agenda = 2131952191;
+			
+			public const int menu_aggiorna = 2131952192;
+			
+			public const int menu_aggiorna_scadenze = 2131952193;
+			
+			public const int menu_aggiorna_stato_stampa = 2131952194;
+			
+			public const int menu_anagrafiche = 2131952195;
+			
+			public const int menu_analisi = 2131952196;
+			
+			public const int menu_annulla = 2131952197;
+			
+			public const int menu_apparecchi = 2131952198;
+			
+			public const int menu_apparecchi_attivi = 2131952199;
+			
+			public const int menu_appuntamenti = 2131952200;
+			
+			public const int menu_apri = 2131952201;
+			
+			public const int menu_articolo = 2131952202;
+			
+			public const int menu_assistenze = 2131952203;
+			
+			public const int menu_attiva_stampa = 2131952204;
+			
+			public const int menu_avvisi = 2131952205;
+			
+			public const int menu_azzera_filtri_e_ricarica = 2131952206;
+			
+			public const int menu_cerca = 2131952207;
+			
+			public const int menu_chiudi = 2131952208;
+			
+			public const int menu_clienti = 2131952209;
+			
+			public const int menu_conservazione_e_manutenzione = 2131952210;
+			
+			public const int menu_contabilita = 2131952211;
+			
+			public const int menu_ddt = 2131952212;
+			
+			public const int menu_ditta = 2131952213;
+			
+			public const int menu_documenti = 2131952214;
+			
+			public const int menu_elimina = 2131952215;
+			
+			public const int menu_elimina_scontrini_vecchi = 2131952216;
+			
+			public const int menu_esci = 2131952217;
+			
+			public const int menu_escludi_controlli = 2131952218;
+			
+			public const int menu_estrazione_dati = 2131952219;
+			
+			public const int menu_fatto = 2131952220;
+			
+			public const int menu_fatturazione = 2131952221;
+			
+			public const int menu_fatture = 2131952222;
+			
+			public const int menu_filtri = 2131952223;
+			
+			public const int menu_genera_scontrino = 2131952224;
+			
+			public const int menu_gestionale_web = 2131952225;
+			
+			public const int menu_giornate_cantiere = 2131952226;
+			
+			public const int menu_home = 2131952227;
+			
+			public const int menu_imposta_ore_lavorate = 2131952228;
+			
+			public const int menu_impostazioni = 2131952229;
+			
+			public const int menu_includi_controlli = 2131952230;
+			
+			public const int menu_indietro = 2131952231;
+			
+			public const int menu_informazioni = 2131952232;
+			
+			public const int menu_inizio = 2131952233;
+			
+			public const int menu_interventi = 2131952234;
+			
+			public const int menu_invia = 2131952235;
+			
+			public const int menu_invia_senza_risposta = 2131952236;
+			
+			public const int menu_lettura_contatori = 2131952237;
+			
+			public const int menu_listino = 2131952238;
+			
+			public const int menu_magazzino = 2131952239;
+			
+			public const int menu_materiali = 2131952240;
+			
+			public const int menu_modifica = 2131952241;
+			
+			public const int menu_modifica_rapporto = 2131952242;
+			
+			public const int menu_nuovo = 2131952243;
+			
+			public const int menu_ordine_manuale_materiali = 2131952244;
+			
+			public const int menu_preventivi = 2131952245;
+			
+			public const int menu_principale = 2131952246;
+			
+			public const int menu_profilo = 2131952247;
+			
+			public const int menu_rapporti_di_controllo = 2131952248;
+			
+			public const int menu_recupero_crediti = 2131952249;
+			
+			public const int menu_ricarica = 2131952250;
+			
+			public const int menu_ricevute = 2131952251;
+			
+			public const int menu_salva = 2131952252;
+			
+			public const int menu_salva_e_apri_rapporto = 2131952253;
+			
+			public const int menu_salva_e_chiudi = 2131952254;
+			
+			public const int menu_salva_e_condividi_rapporto = 2131952255;
+			
+			public const int menu_salva_e_invia_per_e_mail = 2131952256;
+			
+			public const int menu_salva_e_nuovo = 2131952257;
+			
+			public const int menu_salva_rapporto = 2131952258;
+			
+			public const int menu_scadenze = 2131952259;
+			
+			public const int menu_seleziona = 2131952260;
+			
+			public const int menu_sincronizza = 2131952261;
+			
+			public const int menu_svuota = 2131952262;
+			
+			public const int menu_tabelle = 2131952263;
+			
+			public const int menu_voce_predefinita = 2131952264;
+			
+			public const int activity_label_form_cliente = 2131952265;
+			
+			public const int activity_label_form_email = 2131952266;
+			
+			public const int activity_label_form_rcm_apparecchio_gas = 2131952267;
+			
+			public const int activity_label_form_rct_1 = 2131952268;
+			
+			public const int activity_label_form_rct_2 = 2131952269;
+			
+			public const int activity_label_form_rct_biomassa = 2131952270;
+			
+			public const int activity_label_form_scontrino = 2131952271;
+			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
