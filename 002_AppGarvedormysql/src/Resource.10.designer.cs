@@ -421,6 +421,9 @@ namespace App.Garvedor.mysql {
 			
 			// aapt resource value: 0x7f0f008a
 			public const int web_cliente_menu = 2131689610;
+			
+			// aapt resource value: 0x7f0f008b
+			public const int main_drawer = 2131689611;
 			static Menu() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
