@@ -8793,6 +8793,8 @@ namespace App.Garvedor.mysql {
 			public const int xmlToolbarApplication = 2131366183;
 			
 			public const int xml_list_res = 2131366184;
+			
+			public const int FormRctBiomassaApparecchioFieldset4GeneratoreDiCaloreLabel_ = 2131366185;
 		}
 	}
 }
