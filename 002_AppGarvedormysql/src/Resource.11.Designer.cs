@@ -1338,6 +1338,18 @@ namespace App.Garvedor.mysql {
 			
 			public const int activity_label_form_scontrino = 2131952271;
 			
+			public const int FormTextOptionUnassigned = 2131952272;
+			
+			public const int rct_TipoInt = 2131952273;
+			
+			public const int rct_nomecittadino = 2131952274;
+			
+			public const int rct_onere = 2131952275;
+			
+			public const int rct_tecnico = 2131952276;
+			
+			public const int select_comune_dialog_title = 2131952277;
+			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
