@@ -31,7 +31,6 @@ namespace App.Tests
             }
             finally
             {
-                Environment.SetEnvironmentVariable("HOME", fixture.Home);
                 Directory.Delete(home, true);
             }
         }
