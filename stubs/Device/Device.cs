@@ -152,7 +152,19 @@ namespace AndroidStandIn
 
         public void Type(string id, string text) => Do(() =>
         {
-            if (View(id) is not TextView field) throw new DeviceException($"'{id}' takes no text");
+            // A date or time picker is turned to the day (yyyy-MM-dd) or the time (HH:mm) typed.
+            var view = View(id);
+            switch (view)
+            {
+                case DatePicker date:
+                    date.DateTime = DateTime.ParseExact(text, "yyyy-MM-dd", CultureInfo.InvariantCulture);
+                    return;
+                case TimePicker time:
+                    var value = TimeSpan.ParseExact(text, "hh\\:mm", CultureInfo.InvariantCulture);
+                    (time.Hour, time.Minute) = (value.Hours, value.Minutes);
+                    return;
+            }
+            if (view is not TextView field) throw new DeviceException($"'{id}' takes no text");
             Touchable(field);
             field.RequestFocus();
             field.Text = text;
