@@ -1181,7 +1181,7 @@ namespace App.Garvedor.mysql
                     NrRicevuta = intervento.NrRicevuta,
                     DataRicevuta = ParseHelper.ParseNullableDateOrDefault(intervento.DataRicevuta, null),
                     ImportoRicevuta = ParseHelper.ParseDoubleOrDefault(intervento.ImportoRicevuta, 0),
-                    IVA = Parser.ParseInt32(intervento.IVA, 0),
+                    IVA = (int)ParseHelper.ParseDoubleOrDefault(intervento.IVA, 0),
                     dataChiamata = ParseHelper.ParseNullableDateOrDefault(intervento.dataChiamata, null),
                     ImportoPasto = ParseHelper.ParseDoubleOrDefault(intervento.ImportoPasto, 0),
                     ImportoOreManodopera = ParseHelper.ParseDoubleOrDefault(intervento.ImportoOreManodopera, 0),

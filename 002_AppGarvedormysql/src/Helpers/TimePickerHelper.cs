@@ -47,9 +47,8 @@ public static class TimePickerHelper
             if (dlgTitle is not null)
                 dlg.SetTitle(dlgTitle);
 
-            // Both buttons get empty handlers; the time is still delivered through the dialog's
-            // time-set callback.
-            dlg.SetButton(context.GetString(Resource.String.lbldone1), (s, a) => { });
+            // The OK button keeps the dialog's own handler, the one that delivers the time to the
+            // callback; the cancel button gets an empty one.
             dlg.SetButton2(context.GetString(Resource.String.cancel), (s, a) => { });
         }
 
