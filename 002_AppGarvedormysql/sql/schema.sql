@@ -722,7 +722,7 @@ CREATE TABLE scontrini (
   Contabilizza TINYINT(1),
   DaStampare TINYINT,
   Data DATETIME,
-  DataOra DATETIME,
+  DataOra VARCHAR(255),
   Documento TEXT,
   IdCliente INT,
   IdDitta INT,

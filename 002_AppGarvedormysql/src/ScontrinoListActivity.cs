@@ -206,7 +206,7 @@ namespace App.Garvedor.mysql
         /// </summary>
         public void ActionSincronizza(int id)
         {
-            ActivityHelper.LockUiAndRunTask(this, new ImpiantoDAL().Sincronizza, id, Resource.String.text_message_sincronizza, Resource.String.text_caption_button_annulla, (result) =>
+            ActivityHelper.LockUiAndRunTask(this, new ScontriniDAL().Sincronizza, id, Resource.String.text_message_sincronizza, Resource.String.text_caption_button_annulla, (result) =>
             {
                 if (result) { SnackbarHelper.ShowSuccess(RootView, Resource.String.scontrino_list_action_sincronizza_popup_successo_message); }
                 else        { SnackbarHelper.ShowError(RootView, Resource.String.scontrino_list_action_sincronizza_popup_fallito_message); }
@@ -492,7 +492,7 @@ namespace App.Garvedor.mysql
         /// </summary>
         protected string GetEmail(int id)
         {
-            var item = id != 0 ? items?.FirstOrDefault(x => x.IdOffline == id) : null;
+            var item = id != 0 ? items?.FirstOrDefault(x => x.Id == id) : null;
 
             if (item == null)
             {

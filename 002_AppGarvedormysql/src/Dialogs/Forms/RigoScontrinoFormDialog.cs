@@ -70,6 +70,12 @@ namespace App.Garvedor.mysql.Dialogs.Forms
         public RigoScontrinoFormDialog(Activity activity, ScontriniDettagli initData) : base(activity)
         {
             this.initData = initData;
+            data = new ScontriniDettagli();
+            db = new Database();
+            configurazioniDao = new LeggiScontriniConfigurazioni();
+            dao = new LeggiScontriniDettagli();
+            // The line's layout has no validation summaries: errors are shown in the dialog.
+            FieldToValidationSummaryIdMap = new Dictionary<string, int>();
         }
 
         
@@ -592,7 +598,7 @@ namespace App.Garvedor.mysql.Dialogs.Forms
             // The on-screen values are copied into data first, so edits that have not been
             // committed yet are counted as changes.
             BindViewToData();
-            return ModelHelper.AreDifferent(data, persistedEntity);
+            return ModelHelper.AreDifferent(data, dataOriginal);
         }
 
         protected override void ReinitializeForAddNew()
