@@ -15,7 +15,6 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using App.Garvedor.Domain;
-using App.Garvedor.Domain.Data.Helpers;
 using App.Garvedor.Domain.Reports;
 using App.Garvedor.mysql.Dialogs;
 using App.Garvedor.mysql.Dialogs.Forms;
@@ -323,9 +322,9 @@ namespace App.Garvedor.mysql
             DateTime.TryParseExact(data.oreI1, "HH:mm", CultureInfo.InvariantCulture, DateTimeStyles.None, out var dtOreIntervento1);
             DateTime.TryParseExact(data.oreI2, "HH:mm", CultureInfo.InvariantCulture, DateTimeStyles.None, out var dtOreIntervento2);
             SignatureDateTimeDialog dlg = new SignatureDateTimeDialog(this, Resource.String.signature_cliente_title_with_date,
-                data: dtData,
-                oraFrom: dtOreIntervento1,
-                oraTo: dtOreIntervento2);
+                date: dtData,
+                startTime: dtOreIntervento1,
+                endTime: dtOreIntervento2);
             dlg.Save += (s, a) =>
             {
                 SetFirmaCliente(a.Bitmap, result =>
@@ -741,7 +740,7 @@ namespace App.Garvedor.mysql
             {
                 case Resource.Id.fieldIntervento_CodiceIvaId:
                     {
-                        var codiceIvaKey = fieldCodiceIvaId.GetSelectedKey<string, string>();
+                        var codiceIvaKey = fieldCodiceIvaId.GetSelectedKey();
                         if (codiceIvaKey != data.Idiva)
                         {
                             data.Idiva = codiceIvaKey;
@@ -753,7 +752,7 @@ namespace App.Garvedor.mysql
                     break;
                 case Resource.Id.fieldIntervento_BollinoCodiceIvaId:
                     {
-                        var codiceIvaKey = fieldBollinoCodiceIvaId.GetSelectedKey<string, string>();
+                        var codiceIvaKey = fieldBollinoCodiceIvaId.GetSelectedKey();
                         if (codiceIvaKey != data.IdIvaBollino)
                         {
                             data.IdIvaBollino = codiceIvaKey;
@@ -950,8 +949,8 @@ namespace App.Garvedor.mysql
                             DatePickerHelper.DateFieldOnClick(
                                 this,
                                 dateField,
-                                date: data.data.ParseDateOrDefault(),
-                                title: GetString(Resource.String.prompt_data));
+                                defaultDate: data.data.ParseDateOrDefault(),
+                                dlgTitle: GetString(Resource.String.prompt_data));
                         }
                         break;
                 }
@@ -970,8 +969,8 @@ namespace App.Garvedor.mysql
                             TimePickerHelper.TimeFieldOnClick(
                                 this,
                                 textField,
-                                time: data.oreI1.ParseTimeSpanOrDefault(),
-                                title: GetString(Resource.String.prompt_time_from));
+                                defaultTime: data.oreI1.ParseTimeSpanOrDefault(),
+                                dlgTitle: GetString(Resource.String.prompt_time_from));
                         }
                         break;
                     case Resource.Id.fieldIntervento_OraFine:
@@ -979,8 +978,8 @@ namespace App.Garvedor.mysql
                             TimePickerHelper.TimeFieldOnClick(
                                 this,
                                 textField,
-                                time: data.oreI2.ParseTimeSpanOrDefault(),
-                                title: GetString(Resource.String.prompt_time_to));
+                                defaultTime: data.oreI2.ParseTimeSpanOrDefault(),
+                                dlgTitle: GetString(Resource.String.prompt_time_to));
                         }
                         break;
                 }
@@ -1676,12 +1675,12 @@ namespace App.Garvedor.mysql
 
             // The VAT id is normalised through ParseInt32, so a placeholder selection is stored as
             // "0". The stamp-fee VAT id is stored as the raw key.
-            viewData.Idiva = this.fieldCodiceIvaId.GetSelectedKey<string, string>().ParseInt32().ToString();
+            viewData.Idiva = this.fieldCodiceIvaId.GetSelectedKey().ParseInt32().ToString();
             viewData.IVA = this.fieldAliquotaIva.Text;
-            viewData.IdIvaBollino = this.fieldBollinoCodiceIvaId.GetSelectedKey<string, string>();
+            viewData.IdIvaBollino = this.fieldBollinoCodiceIvaId.GetSelectedKey();
 
-            viewData.TipoAttivita = this.fieldTipoAttivita.GetSelectedKey<string, string>();
-            viewData.IdPAgamento = this.fieldTipoPagamento.GetSelectedKey<string, string>().ParseInt32().ToString();
+            viewData.TipoAttivita = this.fieldTipoAttivita.GetSelectedKey();
+            viewData.IdPAgamento = this.fieldTipoPagamento.GetSelectedKey().ParseInt32().ToString();
             viewData.ImportoRicevuta = this.fieldImportoRicevuta.Text;
             viewData.ImportoBollino = this.fieldImportoBollino.Text;
             viewData.Acconto = this.fieldImportoAcconto.Text;
@@ -1986,10 +1985,10 @@ namespace App.Garvedor.mysql
                     var to = GetEmail();
                     ActivityHelper.ActionSendEmail(
                         this,
-                        to: to.IsEmailAddress() ? new string[] { to } : Array.Empty<string>(),
+                        recipients: to.IsEmailAddress() ? new string[] { to } : Array.Empty<string>(),
                         subject: GetString(ReportEmailSubjectResourceId),
                         body: GetString(ReportEmailBodyResourceId),
-                        attachmentFilePaths: new string[] { filePath }
+                        attachmentPaths: new string[] { filePath }
                     );
                 }
             };
@@ -2027,10 +2026,10 @@ namespace App.Garvedor.mysql
                 return;
             }
             var filePath = ReportNameHelper.GetFilePathIntervento(
-                NumRicevuta: data.NrRicevuta ?? "",
-                NomeAnagrafica: data.AnagraficaCliente ?? "",
+                numero: data.NrRicevuta ?? "",
+                ragioneSociale: data.AnagraficaCliente ?? "",
                 pageSize: pageSize,
-                format: format
+                extension: format
             );
             Action<byte[]> onReportCompleted = fileContent =>
             {

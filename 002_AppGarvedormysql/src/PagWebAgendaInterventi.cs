@@ -28,7 +28,6 @@ using AndroidX.DrawerLayout.Widget;
 using AndroidX.AppCompat.Widget;
 using Java.Lang;
 using App.Garvedor.mysql.Resources;
-using System.Data.SQLite;
 using SQLite;
 using System.IO;
 using Application = Android.App.Application;
@@ -42,6 +41,7 @@ using System.Net.Http;
 using App.Garvedor.Domain;
 using AlveRen.GarveDor.Domain;
 using Android.OS;
+using DataHelper = App.Garvedor.mysql.Resources.DataHelper;
 
 namespace App.Garvedor.mysql
 {

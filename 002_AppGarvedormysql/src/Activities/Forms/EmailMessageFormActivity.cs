@@ -58,7 +58,7 @@ namespace App.Garvedor.mysql.Activities.Forms
         protected EditText fieldMessage;
         protected ImageButton buttonAddRecipient;
 
-        public override EmailMessageFormViewModel ViewModel { get; set; } = new EmailMessageFormViewModel();
+        public override EmailMessageFormViewModel ViewModel { get; set; } = new EmailMessageFormViewModel(GarveDorApplication.Instance);
 
         protected override int ContentViewResourceId => Resource.Layout.activity_form_email;
         protected override int MenuResourceId => Resource.Menu.menu_activity_form_email;
@@ -295,7 +295,7 @@ namespace App.Garvedor.mysql.Activities.Forms
             SpinnerKvpAdapterHelper.SetAdapter(fieldEmailAccountId,
                 ViewModel.FieldValueDisplayCollection.GetOptions(nameof(EmailMessageFormViewData.EmailAccountId)).ToList(),
                 new KeyValuePair<string, string>("", String.Format(GetString(Resource.String.item_is_select_me), GetString(Resource.String.common_term_emailaccount))),
-                textViewResourceId: Resource.Layout.control_spinner_simple_list_item_single_selected_wrap_content);
+                dropDownViewResourceId: Resource.Layout.control_spinner_simple_list_item_single_selected_wrap_content);
 
             // Despite the name, this holds the form data of the view model.
             var htmlHelper = ViewModel.FormData;

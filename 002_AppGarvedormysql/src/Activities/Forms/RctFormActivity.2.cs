@@ -12,8 +12,6 @@ using App.Garvedor.mysql.Dialogs.Select;
 using App.Garvedor.mysql.Helpers;
 using App.Garvedor.mysql.ExtensionMethods;
 using App.Garvedor.mysql.Models.Validation;
-using App.Garvedor.Mysql.Data_Access.Dao;
-using App.Garvedor.Mysql.Data_Access.DAL;
 using AlveRen.Parsing;
 using AlveRen.GarveDor.Domain.Helpers;
 using AlveRen.GarveDor.Domain.Aggregates.Macchine;
@@ -404,7 +402,7 @@ namespace App.Garvedor.mysql.Activities.Forms
                             , ModelloStampaOptions.ToList()
                             , new KeyValuePair<string, string>(string.Empty, "Seleziona modello stampa...")
                             , selectedIndex: modelloStampaSelectedIndex
-                            , resource: Resource.Layout.spinner_view_value);
+                            , dropDownViewResourceId: Resource.Layout.spinner_view_value);
 
             // Receives the resolved value, so the dependent parts of the form follow the same
             // model as the spinner, including the default.
@@ -508,7 +506,7 @@ namespace App.Garvedor.mysql.Activities.Forms
                             , optionsDict.ToList()
                             , new KeyValuePair<string, string>(string.Empty, string.Format(GetString(Resource.String.spinner_select_field), GetString(Resource.String.validation_field_localeinstallazione)))
                             , selectedIndex: (!string.IsNullOrEmpty(data.LocaleInstallazione) && optionsDict.ContainsKey(data.LocaleInstallazione)) ? optionsDict.Keys.ToList().IndexOf(data.LocaleInstallazione) : -1
-                            , resource: Resource.Layout.spinner_view_value);
+                            , dropDownViewResourceId: Resource.Layout.spinner_view_value);
 
             //Data installazione
             fieldApparecchioDataInstallazione.Text = data.DataInstApp ?? "";
@@ -585,7 +583,7 @@ namespace App.Garvedor.mysql.Activities.Forms
                             , optionsDict.ToList()
                             , new KeyValuePair<string, string>(string.Empty, string.Format(GetString(Resource.String.spinner_select_field), GetString(Resource.String.fields_titolo_responsabilita)))
                             , selectedIndex: (!string.IsNullOrEmpty(data.TipoAnagrafica) && optionsDict.ContainsKey(data.TipoAnagrafica)) ? optionsDict.Keys.ToList().IndexOf(data.TipoAnagrafica) : -1
-                            , resource: Resource.Layout.spinner_view_value);
+                            , dropDownViewResourceId: Resource.Layout.spinner_view_value);
             fieldResponsabileCognome.Text = data.ResponsabileCognome ?? "";
             fieldResponsabileNome.Text = data.ResponsabileNome ?? "";
             fieldResponsabileRagioneSociale.Text = data.ResponsabileRagioneSociale ?? "";

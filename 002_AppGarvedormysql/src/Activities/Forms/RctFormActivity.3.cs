@@ -1,10 +1,8 @@
 using Android.Content.Res;
 using Android.Views;
 using Android.Widget;
-using App.Garvedor.Application;
 using App.Garvedor.Domain;
 using App.Garvedor.mysql.Dialogs.Select;
-using App.Garvedor.mysql.Enums;
 using App.Garvedor.mysql.Helpers;
 using AlveRen.Domain.SeedWork.ValueOptions;
 using AlveRen.GarveDor.Domain.Aggregates.RapportiControllo;
@@ -12,6 +10,7 @@ using AlveRen.Parsing;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Resource_String = App.Garvedor.mysql.Resource.String;
 
 namespace App.Garvedor.mysql.Activities.Forms
 {

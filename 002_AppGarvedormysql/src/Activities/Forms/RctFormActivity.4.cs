@@ -11,12 +11,9 @@ using FluentValidation;
 using App.Garvedor.Domain;
 using AlveRen.Domain.SeedWork.ValueOptions;
 using AlveRen.GarveDor.Domain;
-using AlveRen.GarveDor.Domain.Aggregates.Common;
 using AlveRen.GarveDor.Domain.Aggregates.Macchine;
 using AlveRen.GarveDor.Domain.Aggregates.RapportiControllo;
-using AlveRen.GarveDor.Domain.Enums;
 using AlveRen.GarveDor.Domain.Helpers;
-using AlveRen.GarveDor.Domain.ValueOptions;
 using AlveRen.Parsing;
 using Plugin.Settings;
 using App.Garvedor.mysql.Helpers;
@@ -441,9 +438,6 @@ namespace App.Garvedor.mysql.Activities.Forms
 
 
 
-
-        // Select modello stampa
-        protected bool fieldModelloStampaUserSelected = false;
 
         /// <summary>
         /// Sets a flag that the next spinner selection comes from the user. Only ACTION_DOWN sets

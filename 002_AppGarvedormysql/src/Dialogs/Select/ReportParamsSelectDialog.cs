@@ -9,7 +9,6 @@ using App.Garvedor.Domain;
 using App.Garvedor.mysql.Helpers;
 using AlveRen.GarveDor.Domain.Helpers;
 using AlveRen.GarveDor.Services.Dtos;
-using AlveRen.Parsing.Values;
 
 namespace App.Garvedor.mysql.Dialogs.Select
 {
@@ -34,7 +33,7 @@ namespace App.Garvedor.mysql.Dialogs.Select
 		/// A null options map becomes an empty one and a null selected key becomes "", so later
 		/// code never dereferences null.
 		/// </summary>
-		public ReportParamsSelectDialog(Activity activity, Dictionary<string, string> modelloStampaOptions, string selected) : base(activity)
+		public ReportParamsSelectDialog(Activity activity, Dictionary<string, string> modelloStampaOptions = null, string selected = null) : base(activity)
 		{
 			Activity = activity;
 			ModelloStampaOptions = modelloStampaOptions ?? new Dictionary<string, string>();
