@@ -371,11 +371,12 @@ namespace AndroidStandIn
 
         bool Busy()
         {
+            // Threads first: one that posts its last work and ends between the two looks would else be missed.
+            if (ThreadNames.Count(uiThreadName) > 1 || Volatile.Read(ref operations) > 0) return true;
             lock (gate)
             {
-                if (queue.Count > 0) return true;
+                return queue.Count > 0;
             }
-            return Volatile.Read(ref operations) > 0 || ThreadNames.Count(uiThreadName) > 1;
         }
     }
 
