@@ -101,7 +101,7 @@ namespace AndroidStandIn
             foreach (var (which, (text, handler)) in Buttons)
             {
                 var button = new Button(context) { Id = names[which].Id, IdName = names[which].Name, Text = text ?? "" };
-                button.Click += (s, e) =>
+                button.PlatformClick = () =>
                 {
                     handler?.Invoke(dialog, new DialogClickEventArgs(which));
                     dialog.Dismiss();

@@ -116,11 +116,15 @@ namespace Android.Views
         public event EventHandler<FocusChangeEventArgs> FocusChange;
         public event EventHandler<KeyEventArgs> KeyPress;
 
+        /// <summary>The click listener the platform sets (a dialog's buttons): the app's Click handler replaces it, as SetOnClickListener does.</summary>
+        internal Action PlatformClick { get; set; }
+
         internal bool PerformClick()
         {
-            var any = Click != null;
+            var any = Click != null || PlatformClick != null;
             OnClickDefault();
-            Click?.Invoke(this, EventArgs.Empty);
+            if (Click != null) Click.Invoke(this, EventArgs.Empty);
+            else PlatformClick?.Invoke();
             return any;
         }
 
