@@ -25,7 +25,7 @@ public static class AuthenticationRoutes
     /// Servizi and Configurazioni follows Tabelle. Technicians (TipoTecnico &gt; 0) are users, the others
     /// administrators. The company's ServiceEndDate is the one <see cref="Sessions"/> holds: none unless set.
     /// </summary>
-    private static IResult LogIn(LoginRequest request, CompanyDatabase db, Sessions sessions)
+    private static IResult LogIn(LoginRequest request, CompanyDatabase db, Sessions sessions, HttpResponse response)
     {
         if (string.IsNullOrWhiteSpace(request.DeviceId))
             return Results.Unauthorized();
@@ -38,6 +38,9 @@ public static class AuthenticationRoutes
         var userId = Convert.ToInt32(user["IdCollaboratoe"]);
         var dittaId = Convert.ToInt32(company["IDditta"]);
         var technician = Convert.ToInt32(user["TipoTecnico"] ?? 0) > 0;
+        var token = sessions.Issue(userId, dittaId);
+        // The client logs out with no body and no bearer: the session cookie its HTTP client keeps tells which one.
+        response.Cookies.Append(Sessions.SessionCookie, token.Token, new CookieOptions { HttpOnly = true });
         return Results.Ok(new LoginResponse
         {
             User = new LoginResponseUser
@@ -69,7 +72,7 @@ public static class AuthenticationRoutes
                     ServiceEndDate = sessions.ServiceEndDate(dittaId),
                 },
             },
-            AuthenticationToken = sessions.Issue(userId, dittaId),
+            AuthenticationToken = token,
         });
     }
 

@@ -34,9 +34,13 @@ public class Sessions
         return token;
     }
 
+    /// <summary>The cookie that carries the token of the log-in to the log-out.</summary>
+    public const string SessionCookie = "session";
+
+    /// <summary>Ends the session of the request's bearer token, else of its session cookie.</summary>
     public void Revoke(HttpRequest request)
     {
-        if (BearerToken(request) is { } token)
+        if ((BearerToken(request) ?? request.Cookies[SessionCookie]) is { } token)
             sessions.TryRemove(token, out _);
     }
 
