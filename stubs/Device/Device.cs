@@ -18,9 +18,11 @@ namespace AndroidStandIn
     {
         const string AndroidNs = "http://schemas.android.com/apk/res/android";
         static readonly XName NameAttr = XName.Get("name", AndroidNs);
+        static readonly CultureInfo Italian = CultureInfo.GetCultureInfo("it-IT");
 
         readonly Assembly app;
         readonly string previousHome;
+        readonly CultureInfo previousCulture = CultureInfo.CurrentCulture, previousDefaultCulture = CultureInfo.DefaultThreadCurrentCulture;
         readonly List<(Type Type, bool Launcher)> activities = new List<(Type, bool)>();
         int screenMark;
 
@@ -48,6 +50,8 @@ namespace AndroidStandIn
             Directory.CreateDirectory(Path.Combine(home, "Documents"));
             var device = new Device(app, System.Environment.GetEnvironmentVariable("HOME"));
             System.Environment.SetEnvironmentVariable("HOME", home);
+            // The phone is set to Italian, as the app's users' are: its threads parse and format numbers and dates so.
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = Italian;
             var manifest = LoadManifest(app);
             var package = (string)manifest?.Root.Attribute("package") ?? app.GetName().Name;
             Host.Reset(app, home, package);
@@ -330,6 +334,8 @@ namespace AndroidStandIn
         {
             if (!Host.Exited) Host.ExitApp(0);
             System.Environment.SetEnvironmentVariable("HOME", previousHome);
+            CultureInfo.DefaultThreadCurrentCulture = previousDefaultCulture;
+            CultureInfo.CurrentCulture = previousCulture;
         }
 
         /// <summary>Runs one command line (as the console takes them) and returns what it prints.</summary>
