@@ -34,7 +34,9 @@ namespace App.Garvedor.mysql
 
         /// <summary>
         /// The rows of a SELECT, one JObject per row keyed by the column name or alias as written
-        /// in the query. Values are text as the Italian device shows them: dates dd/MM/yyyy (with
+        /// in the query; of two columns with one name the first is kept (as a DataTable keeps it,
+        /// e.g. a formatted "date_format(OraArrivo, '%H:%i') AS OraArrivo" over a later raw
+        /// OraArrivo). Values are text as the Italian device shows them: dates dd/MM/yyyy (with
         /// HH:mm:ss for DATETIME), numbers with a decimal comma, booleans True/False, BLOBs as
         /// Base64; NULL stays a null value. An empty list when the query fails.
         /// </summary>
@@ -52,6 +54,8 @@ namespace App.Garvedor.mysql
                     var riga = new JObject();
                     for (int i = 0; i < reader.FieldCount; i++)
                     {
+                        if (riga.ContainsKey(reader.GetName(i)))
+                            continue;
                         var testo = Testo(reader.GetValue(i), reader.GetDataTypeName(i));
                         riga[reader.GetName(i)] = testo is null ? JValue.CreateNull() : new JValue(testo);
                     }
