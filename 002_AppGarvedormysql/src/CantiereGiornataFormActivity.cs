@@ -159,7 +159,7 @@ namespace App.Garvedor.mysql
                 return;
             }
 			Intent intent = new Intent(this, typeof(CantiereGiornataMerceListActivity));
-			intent.PutExtra("id", data.Id);
+			intent.PutExtra("id", data.IdGiornata);
 			StartActivity(intent);
 		}
 

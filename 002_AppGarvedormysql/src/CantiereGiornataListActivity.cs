@@ -451,6 +451,9 @@ namespace App.Garvedor.mysql
         }
         protected void LockUiAndGenerateReport(int id, string format = "PDF", string pageSize = "A4", Action<byte[]> onCompleted = null)
         {
+            // No report of a work day exists among the report classes: nothing is generated and
+            // the empty content is handed back, so the caller tells the user the file was not made.
+            onCompleted?.Invoke(System.Array.Empty<byte>());
         }
 
         protected override void OnCreate(Android.OS.Bundle savedInstanceState)

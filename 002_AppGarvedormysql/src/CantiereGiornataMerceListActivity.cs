@@ -184,7 +184,7 @@ namespace App.Garvedor.mysql
             // blank title.
             this.cantiereGiornataId = Parser.ParseInt32(this.Intent.GetStringExtra("id") ?? "", 0);
             this.items = dao.GetListByIdGiornata(this.cantiereGiornataId.ToString()) ?? new List<GiornateCantiereMateriali>();
-            this.giornata = this.giornateCantiereDao.GetByIdOffline(this.cantiereGiornataId) ?? new GiornateCantiere();
+            this.giornata = this.giornateCantiereDao.GetById(this.cantiereGiornataId.ToString()) ?? new GiornateCantiere();
         }
         /// <summary>
         /// Needs LoadViewData first; fieldCantiere and listView must exist in the layout or this

@@ -323,7 +323,8 @@ namespace App.Garvedor.mysql
                     if (gdal.IDCostiDipendenti == 0)
                     {
                         gdal.InsGiornataDipendenti(ref gdal);
-                        db.UpdateDettIntIdDip(i.Id, gdal.IDCostiDipendenti);
+                        i.IDCostiDipendenti = gdal.IDCostiDipendenti.ToString();
+                        leggidip.Update(i);
                     }
                     else
                     {
