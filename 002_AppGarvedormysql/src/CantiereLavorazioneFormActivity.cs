@@ -115,13 +115,13 @@ namespace App.Garvedor.mysql
                 onCompleted?.Invoke(false);
             }
 
-            // The sync reads the day from local storage by its offline Id, so it must run only
+            // The sync reads the job from local storage by its offline Id, so it must run only
             // after any save has finished.
             var doScincronizza = new Action(() =>
             {
-                var dao = new GiornataDAL();
+                var dao = new CodLAVDAL();
 
-                var success = dao.SincronizzaGiornata(this.data.Id);
+                var success = dao.SincronizzaIntervento(this.data.Id);
 
                 if (success)
                 {
@@ -592,7 +592,7 @@ namespace App.Garvedor.mysql
         {
             // A null result from the DAO becomes an empty list, so the list adapter and the
             // lookups by Id always have a list.
-            this.costiDipendenti = this.costoDipendeteDao.GetListByIdLavoro(data.Id.ToString()) ?? new List<InterventiDipendenti>();
+            this.costiDipendenti = this.costoDipendeteDao.GetListByIdLavoroOffline(data.Id) ?? new List<InterventiDipendenti>();
         }
 
         protected void LoadViewDataFirme()

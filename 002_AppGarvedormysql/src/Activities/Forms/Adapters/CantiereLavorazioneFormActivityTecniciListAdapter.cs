@@ -12,13 +12,15 @@ namespace App.Garvedor.mysql.Activities.Forms.Adapters
 {
 	/// <summary>
 	/// This is the same row layout as the day technicians adapter, but for the technicians on a
-	/// single job. It does not override the menu resource IDs, so those come from the base class.
+	/// single job.
 	/// </summary>
 	public class CantiereLavorazioneFormActivityTecniciListAdapter : ActivityListAdapter<CantiereLavorazioneFormActivity, InterventiDipendenti>
 	{
 		#region View UI Properties
 
 		protected override int ViewLayoutResourceId { get => Resource.Layout.list_item_cantiere_lavorazione_tecnico; }
+		protected override int ContextMenuResourceId { get => Resource.Menu.generic_list_item_contextual_menu; }
+		protected override int MenuButtonResourceId { get => Resource.Id.fieldButtonMenu; }
 
 		#endregion
 
