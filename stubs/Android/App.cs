@@ -76,6 +76,8 @@ namespace Android.App
             caller = from;
             requestCode = code;
             Title = Attribute.GetCustomAttribute(GetType(), typeof(ActivityAttribute)) is ActivityAttribute a ? a.Label : GetType().Name;
+            // A label naming a string resource shows the string, as the manifest's android:label does.
+            if (Title?.StartsWith("@string/") == true) Title = ResourceTable.GetString(Title.Substring("@string/".Length));
         }
 
         internal void Create()

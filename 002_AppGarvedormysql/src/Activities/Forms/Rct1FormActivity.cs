@@ -540,9 +540,9 @@ namespace App.Garvedor.mysql.Activities.Forms
             Resource.Id.rctInstallatorePanel
         };
 
-        protected override Dictionary<string, int> FieldToValidationSummaryIdMap { get; set; }
+        protected override Dictionary<string, int> FieldToValidationSummaryIdMap { get; set; } = new Dictionary<string, int>();
 
-        protected override Dictionary<int, int> ApparecchioFieldsetLablToContentMap { get; }
+        protected override Dictionary<int, int> ApparecchioFieldsetLablToContentMap { get; } = new Dictionary<int, int>();
 
         /// <summary>
         /// The default print layout is the national one. The regional panels stay hidden unless

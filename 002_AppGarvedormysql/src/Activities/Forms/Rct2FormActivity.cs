@@ -256,7 +256,7 @@ namespace App.Garvedor.mysql.Activities.Forms
                 Resource.Id.tabPanelApparecchio
             };
 
-        protected override Dictionary<string, int> FieldToValidationSummaryIdMap { get; set; }
+        protected override Dictionary<string, int> FieldToValidationSummaryIdMap { get; set; } = new Dictionary<string, int>();
 
         protected override string ModelloStampaDefault => Rct2ModelloStampaValues.Rct2Italia.Value;
 
@@ -276,7 +276,7 @@ namespace App.Garvedor.mysql.Activities.Forms
 
         #region Metodi del ContentView
 
-        protected override Dictionary<int, int> ApparecchioFieldsetLablToContentMap { get; }
+        protected override Dictionary<int, int> ApparecchioFieldsetLablToContentMap { get; } = new Dictionary<int, int>();
 
         private FluentValidation.IValidator<RapportoControllo> validator;
         /// <summary>

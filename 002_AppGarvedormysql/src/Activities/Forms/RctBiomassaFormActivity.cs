@@ -278,7 +278,7 @@ namespace App.Garvedor.mysql.Activities.Forms
                 Resource.Id.FormRctBiomassaTabLayoutTabFoto
             };
 
-        protected override Dictionary<string, int> FieldToValidationSummaryIdMap {get;set;}
+        protected override Dictionary<string, int> FieldToValidationSummaryIdMap {get;set;} = new Dictionary<string, int>();
 
         /// <summary>
         /// A new report starts with the Italy biomass print template.
@@ -286,7 +286,7 @@ namespace App.Garvedor.mysql.Activities.Forms
         protected override string ModelloStampaDefault => RctBiomassaModelloStampaValues.RctBiomassaItalia.Value;
         protected override Dictionary<string, string> ModelloStampaOptions => modelloStampaOptions;
 
-        protected override Dictionary<int, int> ApparecchioFieldsetLablToContentMap { get; } = new Dictionary<int, int>() { { Resource.Id.FormRctBiomassaApparecchioFieldset2TiraggioLabel_, Resource.Id.FormRctBiomassaApparecchioFieldset2Tiraggio_ }, { Resource.Id.FormRctBiomassaApparecchioFieldset3TipologiaCannaFumariaLabel_, Resource.Id.FormRctBiomassaApparecchioFieldset3TipologiaCannaFumaria_ }, { Resource.Id.FormRctBiomassaApparecchioFieldset4GeneratoreDiCalore_, Resource.Id.FormRctBiomassaApparecchioFieldset4GeneratoreDiCalore_ }, { Resource.Id.FormRctBiomassaApparecchioFieldsetBruciatoreLabel_, Resource.Id.FormRctBiomassaApparecchioFieldsetBruciatore_ } };
+        protected override Dictionary<int, int> ApparecchioFieldsetLablToContentMap { get; } = new Dictionary<int, int>() { { Resource.Id.FormRctBiomassaApparecchioFieldset2TiraggioLabel_, Resource.Id.FormRctBiomassaApparecchioFieldset2Tiraggio_ }, { Resource.Id.FormRctBiomassaApparecchioFieldset3TipologiaCannaFumariaLabel_, Resource.Id.FormRctBiomassaApparecchioFieldset3TipologiaCannaFumaria_ }, { Resource.Id.FormRctBiomassaApparecchioFieldset4GeneratoreDiCaloreLabel_, Resource.Id.FormRctBiomassaApparecchioFieldset4GeneratoreDiCalore_ }, { Resource.Id.FormRctBiomassaApparecchioFieldsetBruciatoreLabel_, Resource.Id.FormRctBiomassaApparecchioFieldsetBruciatore_ } };
 
         /// <summary>
         /// The validator is built on first access and then reused for the life of the activity.

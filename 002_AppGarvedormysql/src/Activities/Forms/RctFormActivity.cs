@@ -42,40 +42,40 @@ namespace App.Garvedor.mysql.Activities.Forms {
         /// values the binding code reads and writes.
         /// </summary>
         protected static readonly Dictionary<bool, int> IdoneitaFunzionamentoImpiantoValueToRadioIdMap = new Dictionary<bool, int> {
-            { true, Resource.Id.fieldIdoneitaFunzionamentoImpiantoSi },
-            { false, Resource.Id.fieldIdoneitaFunzionamentoImpiantoNo }
+            { true, Resource.Id.textinputCondizioanalitaESicurezzaRadioIdoneitaFunzImpiantoSi },
+            { false, Resource.Id.textinputCondizioanalitaESicurezzaRadioIdoneitaFunzImpiantoNo }
         };
 
         protected static readonly Dictionary<bool, int> RapportoDiDisattivazioneValueToRadioIdMap = new Dictionary<bool, int> {
-            { true, Resource.Id.fieldRapportoDiDisattivazioneSi },
-            { false, Resource.Id.fieldRapportoDiDisattivazioneNo },
+            { true, Resource.Id.rapportoControlloFormField_RapportoDiDisattivazioneSi },
+            { false, Resource.Id.rapportoControlloFormField_RapportoDiDisattivazioneNo },
         };
 
         protected static readonly Dictionary<int, int> TermoregDistribuzioneValueToRadioIdMap = new Dictionary<int, int> {
-            {0, Resource.Id.fieldTermoregTipoDistribuzioneVuoto},
-            {1, Resource.Id.fieldTermoregTipoDistribuzioneOrizzontale},
-            {2, Resource.Id.fieldTermoregTipoDistribuzioneVerticale}
+            {0, Resource.Id.radioTermoregTipoDistribuzioneVuoto},
+            {1, Resource.Id.radioTermoregTipoDistribuzioneOrizzontale},
+            {2, Resource.Id.radioTermoregTipoDistribuzioneVerticale}
         };
 
         protected static readonly Dictionary<int, int> TermoregUnitaImmobiliariContabilizzateValueToRadioIdMap = new Dictionary<int, int> {
-            {0, Resource.Id.fieldTermoregUnitaImmobiliariContabilizzateVuoto},
-            {1, Resource.Id.fieldTermoregUnitaImmobiliariContabilizzateNa},
-            {2, Resource.Id.fieldTermoregUnitaImmobiliariContabilizzateSi},
-            {3, Resource.Id.fieldTermoregUnitaImmobiliariContabilizzateNo}
+            {0, Resource.Id.radioTermoregUnitaImmobiliariContabilizzateVuoto},
+            {1, Resource.Id.radioTermoregUnitaImmobiliariContabilizzateNa},
+            {2, Resource.Id.radioTermoregUnitaImmobiliariContabilizzateSi},
+            {3, Resource.Id.radioTermoregUnitaImmobiliariContabilizzateNo}
         };
 
         protected static readonly Dictionary<int, int> TermoregolazioneTipoContabilizzazioneValueToRadioIdMap = new Dictionary<int, int> {
-            {0, Resource.Id.fieldTermoregTipoContabilizzazioneVuoto},
-            {1, Resource.Id.fieldTermoregTipoContabilizzazioneNa},
-            {2, Resource.Id.fieldTermoregTipoContabilizzazioneDiretta},
-            {3, Resource.Id.fieldTermoregTipoContabilizzazioneIndiretta}
+            {0, Resource.Id.radioTermoregTipoContabilizzazioneVuoto},
+            {1, Resource.Id.radioTermoregTipoContabilizzazioneNa},
+            {2, Resource.Id.radioTermoregTipoContabilizzazioneDiretta},
+            {3, Resource.Id.radioTermoregTipoContabilizzazioneIndiretta}
         };
 
         protected static readonly Dictionary<int, int> TermoregValvoleTermostatichePresentiValueToRadioIdMap = new Dictionary<int, int> {
-            {0, Resource.Id.fieldTermoregValvoleTermostatichePresentiVuoto},
-            {1, Resource.Id.fieldTermoregValvoleTermostatichePresentiNa},
-            {2, Resource.Id.fieldTermoregValvoleTermostatichePresentiSi},
-            {3, Resource.Id.fieldTermoregValvoleTermostatichePresentiNo}
+            {0, Resource.Id.radioTermoregValvTermostPresentiVuoto},
+            {1, Resource.Id.radioTermoregValvTermostPresentiNa},
+            {2, Resource.Id.radioTermoregValvTermostPresentiSi},
+            {3, Resource.Id.radioTermoregValvTermostPresentiNo}
         };
 
         /// <summary>
@@ -83,11 +83,11 @@ namespace App.Garvedor.mysql.Activities.Forms {
         /// reading back from the button cannot recover which one was stored.
         /// </summary>
         protected static readonly Dictionary<int, int> TermoregCorrettoFunzionamentoSistemiValueToRadioIdMap = new Dictionary<int, int> {
-            {0, Resource.Id.fieldTermoregCorrettoFunzionamentoSistemiSi},
-            {1, Resource.Id.fieldTermoregCorrettoFunzionamentoSistemiSi},
-            {2, Resource.Id.fieldTermoregCorrettoFunzionamentoSistemiNa},
-            {3, Resource.Id.fieldTermoregCorrettoFunzionamentoSistemiNo},
-            {4, Resource.Id.fieldTermoregCorrettoFunzionamentoSistemiVuoto}
+            {0, Resource.Id.radioTermoregCorrettoFunzionamentoSistemiSi},
+            {1, Resource.Id.radioTermoregCorrettoFunzionamentoSistemiSi},
+            {2, Resource.Id.radioTermoregCorrettoFunzionamentoSistemiNa},
+            {3, Resource.Id.radioTermoregCorrettoFunzionamentoSistemiNo},
+            {4, Resource.Id.radioTermoregCorrettoFunzionamentoSistemiVuoto}
         };
 
         /// <summary>
@@ -96,23 +96,23 @@ namespace App.Garvedor.mysql.Activities.Forms {
         /// </summary>
         protected static readonly Dictionary<int, int> TrattamentoAcquaRaffrescamentoValueToRadioIdMap = new Dictionary<int, int> {
             {0, Resource.Id.fieldTrattamentoAcquaRiscaldamentoVuoto},
-            {1, Resource.Id.fieldTrattamentoAcquaRiscaldamentoPresente},
-            {2, Resource.Id.fieldTrattamentoAcquaRiscaldamentoNonRichiesto},
-            {3, Resource.Id.fieldTrattamentoAcquaRiscaldamentoAssente}
+            {1, Resource.Id.textinputRadioAcqRisc_Presente},
+            {2, Resource.Id.textinputRadioAcqRisc_NonRich},
+            {3, Resource.Id.textinputRadioAcqRisc_Assente}
         };
 
         protected static readonly Dictionary<int, int> TrattamentoAcquaRiscaldamentoValueToRadioIdMap = new Dictionary<int, int> {
             {0, Resource.Id.fieldTrattamentoAcquaRiscaldamentoVuoto},
-            {1, Resource.Id.fieldTrattamentoAcquaRiscaldamentoPresente},
-            {2, Resource.Id.fieldTrattamentoAcquaRiscaldamentoNonRichiesto},
-            {3, Resource.Id.fieldTrattamentoAcquaRiscaldamentoAssente}
+            {1, Resource.Id.textinputRadioAcqRisc_Presente},
+            {2, Resource.Id.textinputRadioAcqRisc_NonRich},
+            {3, Resource.Id.textinputRadioAcqRisc_Assente}
         };
 
         protected static readonly Dictionary<int, int> TrattamentoAcquaAcsValueToRadioIdMap = new Dictionary<int, int> {
             {0, Resource.Id.fieldTrattamentoAcquaAcsVuoto},
-            {1, Resource.Id.fieldTrattamentoAcquaAcsPresente},
-            {2, Resource.Id.fieldTrattamentoAcquaAcsNonRichiesto},
-            {3, Resource.Id.fieldTrattamentoAcquaAcsAssente}
+            {1, Resource.Id.textinputRadioAcqAcs_Presente},
+            {2, Resource.Id.textinputRadioAcqAcs_NonRich},
+            {3, Resource.Id.textinputRadioAcqAcs_Assente}
         };
 
         /// <summary>
@@ -120,8 +120,8 @@ namespace App.Garvedor.mysql.Activities.Forms {
         /// it.
         /// </summary>
         protected static readonly Dictionary<int, int> TipoControlloValueToRadioIdMap = new Dictionary<int, int> {
-            {1, Resource.Id.fieldTipoControlloManutenzione},
-            {2, Resource.Id.fieldTipoControlloAnalisiCombustione}
+            {1, Resource.Id.rapportoControlloFormField_TipoControllo_Manutenzione},
+            {2, Resource.Id.rapportoControlloFormField_TipoControllo_AnalisiCombustione}
         };
 
         /// <summary>
@@ -411,15 +411,15 @@ namespace App.Garvedor.mysql.Activities.Forms {
         protected ImageView fieldFirmaTecnico;
 
         // ** DAO's
-        protected LeggiImpianto dao;
-        protected LeggiFirme firmeDao;
-        protected LeggiTblTipoScadenza tipoScadenzaDao;
-        protected LeggiCollabor tecnicoDao;
-        protected LeggiCombusti combustibileDao;
-        protected LeggiComuni comuneDao;
-        protected LeggiInstallatori installatoreDao;
-        protected LeggiMarche marcaDao;
-        protected LeggiDitte dittaDao;
+        protected LeggiImpianto dao = new LeggiImpianto();
+        protected LeggiFirme firmeDao = new LeggiFirme();
+        protected LeggiTblTipoScadenza tipoScadenzaDao = new LeggiTblTipoScadenza();
+        protected LeggiCollabor tecnicoDao = new LeggiCollabor();
+        protected LeggiCombusti combustibileDao = new LeggiCombusti();
+        protected LeggiComuni comuneDao = new LeggiComuni();
+        protected LeggiInstallatori installatoreDao = new LeggiInstallatori();
+        protected LeggiMarche marcaDao = new LeggiMarche();
+        protected LeggiDitte dittaDao = new LeggiDitte();
 
         // ** Form data
         protected RapportoControllo dataOriginal;
@@ -448,8 +448,8 @@ namespace App.Garvedor.mysql.Activities.Forms {
         protected virtual List<LinearLayout> TabPanels { get; set; }
         protected virtual int TabContainerScrollViewResourceId => Resource.Id.rctTabContainerScrollview;
         protected virtual AndroidX.Core.Widget.NestedScrollView TabContainerScrollView { get; set; }
-        protected virtual List<TextView> ApparecchioFieldsetLabls { get; set; }
-        protected virtual List<TextView> ImpiantoFieldsetLabls { get; set; }
+        protected virtual List<TextView> ApparecchioFieldsetLabls { get; set; } = new List<TextView>();
+        protected virtual List<TextView> ImpiantoFieldsetLabls { get; set; } = new List<TextView>();
 
         protected override int MenuResourceId => Resource.Menu.rct_form_menu;
 
