@@ -356,9 +356,10 @@ namespace App.Garvedor.mysql
 
                 if (request.UpdateDataScadenzaAnalisi)
                 {
-                    // Dates are stored as quoted yyyy-MM-dd text, for example '2024-03-05'. A
-                    // selected field with no value is set to SQL NULL.
-                    updates.Add("ScadenzaAnalisi", request.DataScadenzaAnalisi.HasValue ? @"'" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(request.DataScadenzaAnalisi.Value.ToString("yyyy-MM-dd")) + @"'" : "NULL");
+                    // Dates are stored as quoted dd/MM/yyyy text, as SetDatiControllo and the
+                    // downloads store them, for example '05/03/2024'. A selected field with no
+                    // value is set to SQL NULL.
+                    updates.Add("ScadenzaAnalisi", request.DataScadenzaAnalisi.HasValue ? @"'" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(FormatHelper.FormatDate(request.DataScadenzaAnalisi.Value)) + @"'" : "NULL");
                 }
 
                 if (request.UpdateDataScadenzaBollino)
@@ -371,12 +372,12 @@ namespace App.Garvedor.mysql
 
                 if (request.UpdateDataScadenzaContratto)
                 {
-                    updates.Add("ScadenzaContratto", request.DataScadenzaContratto.HasValue ? @"'" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(request.DataScadenzaContratto.Value.ToString("yyyy-MM-dd")) + @"'" : "NULL");
+                    updates.Add("ScadenzaContratto", request.DataScadenzaContratto.HasValue ? @"'" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(FormatHelper.FormatDate(request.DataScadenzaContratto.Value)) + @"'" : "NULL");
                 }
 
                 if (request.UpdateDataScadenzaManutenzione)
                 {
-                    updates.Add("ScadenzaManutenzione", request.DataScadenzaManutenzione.HasValue ? @"'" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(request.DataScadenzaManutenzione.Value.ToString("yyyy-MM-dd")) + @"'" : "NULL");
+                    updates.Add("ScadenzaManutenzione", request.DataScadenzaManutenzione.HasValue ? @"'" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(FormatHelper.FormatDate(request.DataScadenzaManutenzione.Value)) + @"'" : "NULL");
                 }
 
                 // Nothing was selected, so the database is left untouched.
@@ -385,7 +386,7 @@ namespace App.Garvedor.mysql
                     return false;
                 }
 
-                // Each entry becomes "Column=value". For example: ScadenzaAnalisi='2024-03-05',
+                // Each entry becomes "Column=value". For example: ScadenzaAnalisi='05/03/2024',
                 // ScadenzaBollino=''.
                 var campi = updates.ToList().Select(x => x.Key + @"=" + x.Value);
 

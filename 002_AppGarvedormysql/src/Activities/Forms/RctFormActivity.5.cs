@@ -192,8 +192,8 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
         viewData.raccomandazioni = ((TextView) this.fieldRaccomandazioni).Text;
         viewData.prescrizioni = ((TextView) this.fieldPrescrizioni).Text;
         // If no radio button is checked, this defaults to true, so the installation counts as fit
-        // for operation.
-        viewData.funzionamento = RadioGroupHelper.GetCheckedRadioButtonValue(this.fieldIdoneitaFunzionamentoImpianto, IdoneitaFunzionamentoImpiantoValueToRadioIdMap, true) .ToString();
+        // for operation. Stored as "1"/"0", as the binding and the server column read it.
+        viewData.funzionamento = RadioGroupHelper.GetCheckedRadioButtonValue(this.fieldIdoneitaFunzionamentoImpianto, IdoneitaFunzionamentoImpiantoValueToRadioIdMap, true) ? "1" : "0";
     }
 
     /// <summary>
@@ -255,7 +255,7 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
     protected virtual void GetViewDataTabImpiantoCoordinate(ref RapportoControllo viewData)
     {
         viewData.lat = AlveRen.GarveDor.Domain.Helpers.FormatHelper.FormatDouble(ParseHelper.ParseNullableDoubleOrDefault(((TextView) this.fieldImpiantoLatitudine).Text));
-        viewData.lat = AlveRen.GarveDor.Domain.Helpers.FormatHelper.FormatDouble(ParseHelper.ParseNullableDoubleOrDefault(((TextView) this.fieldImpiantoLongitudine).Text));
+        viewData.lon = AlveRen.GarveDor.Domain.Helpers.FormatHelper.FormatDouble(ParseHelper.ParseNullableDoubleOrDefault(((TextView) this.fieldImpiantoLongitudine).Text));
     }
 
     protected virtual void GetViewDataTabImpiantoResponsabile(ref RapportoControllo viewData)
@@ -272,6 +272,7 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
         viewData.ResponsabileCodFis = ((TextView) this.fieldResponsabileCodiceFiscale).Text;
         viewData.ResponsabilePartitaIva = ((TextView) this.fieldResponsabilePartitaIva).Text;
         viewData.ResponsabileTelefono = ((TextView) this.fieldResponsabileTelefono).Text;
+        viewData.TipoAnagrafica = SpinnerKvpAdapterHelper.GetSelected(this.fieldResponsabileTitoloResponsabilita).Key;
     }
 
     protected virtual void GetViewDatawTabImpiantoDatiCatastali(ref RapportoControllo viewData)
