@@ -585,14 +585,12 @@ namespace App.Garvedor.mysql.Activities.Forms
 
         /// <summary>
         /// This shows at most one regional panel, the one whose value matches modelloStampa; any
-        /// other value hides both. A panel missing from the tab's view is skipped rather than
-        /// failing.
+        /// other value hides both. The panels sit in the print-model tab's panel; one missing from
+        /// it is skipped rather than failing.
         /// </summary>
         protected override void AggiornaFormModelloStampa(string modelloStampa)
         {
-            var pnlLombardia = (LinearLayout)TabLayout
-                .GetTabAt(TabLayoutHelper.GetTabIndexById(TabPanelResourceIds, Resource.Id.rctModelloStampaPanel))
-                .View
+            var pnlLombardia = (LinearLayout)TabPanels[TabLayoutHelper.GetTabIndexById(TabPanelResourceIds, Resource.Id.rctModelloStampaPanel)]
                 .FindViewById(Resource.Id.rctModelloStampaLombardiaPanel);
             if (pnlLombardia != null)
             {
@@ -604,9 +602,7 @@ namespace App.Garvedor.mysql.Activities.Forms
                     : ViewStates.Gone;
             }
 
-            var pnlEmiliaRomagna = (LinearLayout)TabLayout
-                .GetTabAt(TabLayoutHelper.GetTabIndexById(TabPanelResourceIds, Resource.Id.rctModelloStampaPanel))
-                .View
+            var pnlEmiliaRomagna = (LinearLayout)TabPanels[TabLayoutHelper.GetTabIndexById(TabPanelResourceIds, Resource.Id.rctModelloStampaPanel)]
                 .FindViewById(Resource.Id.rctModelloStampaEmiliaRomagnaPanel);
             if (pnlEmiliaRomagna != null)
             {

@@ -206,7 +206,7 @@ namespace App.Garvedor.mysql.Activities.Forms {
         /// Maps fieldset label ids to content ids for expanding and collapsing. Derived classes
         /// supply the appliance set, since it depends on the print model.
         /// </summary>
-        protected virtual Dictionary<int, int> ApparecchioFieldsetLablToContentMap { get; }
+        protected virtual Dictionary<int, int> ApparecchioFieldsetLablToContentMap { get; } = new Dictionary<int, int>();
 
         protected Button buttonApparecchioCollapseAllFieldsets;
         /// <summary>
