@@ -210,6 +210,14 @@ namespace AndroidStandIn
             return value;
         }
 
+        /// <summary>A layout_width/height value: match_parent (-1), wrap_content (-2) or a size in dp/px/sp.</summary>
+        static int Size(string value) => value switch
+        {
+            "match_parent" or "fill_parent" => ViewGroup.LayoutParams.MatchParent,
+            null or "wrap_content" => ViewGroup.LayoutParams.WrapContent,
+            _ => int.TryParse(new string(value.TakeWhile(char.IsDigit).ToArray()), out var size) ? size : ViewGroup.LayoutParams.WrapContent,
+        };
+
         static void Apply(Context context, XElement element, View view)
         {
             ApplyId(element, view);
@@ -218,6 +226,8 @@ namespace AndroidStandIn
             if (Bool(element, "clickable") is bool clickable) view.Clickable = clickable;
             if (Bool(element, "focusable") is bool focusable) view.Focusable = focusable;
             if (Attr(element, "tag") is string tag) view.Tag = tag;
+            // As on Android, an inflated view carries the layout params its layout_width/height give.
+            view.LayoutParameters ??= new ViewGroup.LayoutParams(Size(Attr(element, "layout_width")), Size(Attr(element, "layout_height")));
 
             if (view is TextView textView)
             {
