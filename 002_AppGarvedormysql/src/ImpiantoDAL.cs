@@ -1936,6 +1936,95 @@ namespace App.Garvedor.mysql
 
             i.Bollino = r.Bollino;
 
+            // The rest of the report as the forms edit it (water treatment, consumption,
+            // thermoregulation, climate measurements, checks), written by UpdateMacchine and
+            // UpdateRapporto.
+            i.Destinazione = r.Destinazione == "True" ? true : false;
+            i.Altro = r.Altro == "True" ? true : false;
+            i.descr_altro = r.descr_altro;
+            i.idbruciatore = r.idbruciatore.ParseDoubleOrDefault();
+            i.rendimentominimo = r.RendimentoMinimo.ParseDoubleOrDefault();
+            i.condensazione = r.condensazione.ParseInt32(0);
+            i.Int_fuoriGar = r.Int_FuoriGar == "True" ? true : false;
+            i.DurezzaAcqua = r.DurezzaAcqua;
+            i.B1_4 = r.B1_4.ParseInt32(0);
+            i.B2_4 = r.B2_4.ParseInt32(0);
+            i.ModuloTermico = r.ModuloTermico;
+            i.check1 = r.Check1 == "True" ? true : false;
+            i.check2 = r.Check2 == "True" ? true : false;
+            i.check3 = r.Check3 == "True" ? true : false;
+            i.check4 = r.Check4 == "True" ? true : false;
+            i.Lavori = r.Lavori;
+            i.B6_5 = r.B6_5.ParseInt32(0);
+            i.ProvaEseguita = r.ProvaEseguita.ParseInt32(0);
+            i.ClimaSurriscaldamento = r.ClimaSurriscaldamento.ParseNullableDoubleOrDefault();
+            i.ClimaSottoraffreddamento = r.ClimaSottoraffreddamento.ParseNullableDoubleOrDefault();
+            i.ClimaTCondensa = r.ClimaTCondensa.ParseNullableDoubleOrDefault();
+            i.ClimaTEvaporazione = r.ClimaTEvaporazione.ParseNullableDoubleOrDefault();
+            i.ClimaTIngLatoEst = r.ClimaTIngLatoEst.ParseNullableDoubleOrDefault();
+            i.ClimaTUscLatoEst = r.ClimaTUscLatoEst.ParseNullableDoubleOrDefault();
+            i.ClimaTIngLatoUtente = r.ClimaTIngLatoUtente.ParseNullableDoubleOrDefault();
+            i.ClimaTUscLatoUtente = r.ClimaTUscLatoUtente.ParseNullableDoubleOrDefault();
+            i.ClimaNumeroCircuito = r.ClimaNumeroCircuito;
+            i.TermoregolazioneDistribuzione = r.TermoregolazioneDistribuzione.ParseInt32(0);
+            i.TermoregolazioneUnitaContabilizzate = r.TermoregolazioneUnitaContabilizzate.ParseInt32(0);
+            i.TermoregolazioneContabilizzazione = r.TermoregolazioneContabilizzazione.ParseInt32(0);
+            i.TermoregolazioneValvole = r.TermoregolazioneValvole.ParseInt32(0);
+            i.TermoregolazioneAltriSistemi = r.TermoregolazioneAltriSistemi;
+            i.TermoregolazioneFunzionamento = r.TermoregolazioneFunzionamento.ParseInt32(0);
+            i.AcquaEsercizio1 = r.AcquaEsercizio1;
+            i.AcquaEsercizio2 = r.AcquaEsercizio2;
+            i.AcquaEsercizioIniziale1 = r.AcquaEsercizioIniziale1;
+            i.AcquaEsercizioIniziale2 = r.AcquaEsercizioIniziale2;
+            i.AcquaEsercizioFinale1 = r.AcquaEsercizioFinale1;
+            i.AcquaEsercizioFinale2 = r.AcquaEsercizioFinale2;
+            i.AcquaEsercizioConsumoTotale1 = r.AcquaEsercizioConsumoTotale1;
+            i.AcquaEsercizioConsumoTotale2 = r.AcquaEsercizioConsumoTotale2;
+            i.AcquaProdotto1 = r.AcquaProdotto1;
+            i.AcquaProdotto2 = r.AcquaProdotto2;
+            i.AcquaEsercizioProdotto1 = r.AcquaEsercizioProdotto1;
+            i.AcquaEsercizioProdotto2 = r.AcquaEsercizioProdotto2;
+            i.AcquaConsumata1 = r.AcquaConsumata1;
+            i.AcquaConsumata2 = r.AcquaConsumata2;
+            i.AcquaUM1 = r.AcquaUM1;
+            i.AcquaUM2 = r.AcquaUM2;
+            i.AcquaCIT1 = r.AcquaCIT1 == "True" ? true : false;
+            i.AcquaCIT2 = r.AcquaCIT2 == "True" ? true : false;
+            i.AcquaAcs1 = r.AcquaAcs1 == "True" ? true : false;
+            i.AcquaAcs2 = r.AcquaAcs2 == "True" ? true : false;
+            i.AcquaAa1 = r.AcquaAa1 == "True" ? true : false;
+            i.AcquaAa2 = r.AcquaAa2 == "True" ? true : false;
+            i.Combustibile1 = r.Combustibile1;
+            i.Combustibile2 = r.Combustibile2;
+            i.CombUM1 = r.CombUM1;
+            i.CombUM2 = r.CombUM2;
+            i.CombEsercizio1 = r.CombEsercizio1;
+            i.CombEsercizio2 = r.CombEsercizio2;
+            i.CombAcquisti1 = r.CombAcquisti1;
+            i.CombAcquisti2 = r.CombAcquisti2;
+            i.CombIniziale1 = r.CombIniziale1;
+            i.CombIniziale2 = r.CombIniziale2;
+            i.CombFinale1 = r.CombFinale1;
+            i.CombFinale2 = r.CombFinale2;
+            i.CombConsumo1 = r.CombConsumo1;
+            i.CombConsumo2 = r.CombConsumo2;
+            i.ElettricoEsercizio1 = r.ElettricoEsercizio1;
+            i.ElettricoEsercizio2 = r.ElettricoEsercizio2;
+            i.ElettricoIniziale1 = r.ElettricoIniziale1;
+            i.ElettricoIniziale2 = r.ElettricoIniziale2;
+            i.ElettricoFinale1 = r.ElettricoFinale1;
+            i.ElettricoFinale2 = r.ElettricoFinale2;
+            i.ElettricoConsumo1 = r.ElettricoConsumo1;
+            i.ElettricoConsumo2 = r.ElettricoConsumo2;
+            i.PotenzaAssorbita = r.PotenzaAssorbita.ParseNullableDoubleOrDefault();
+            i.TUFluido = r.TUFluido.ParseNullableDoubleOrDefault();
+            i.TBUAria = r.TBUAria.ParseNullableDoubleOrDefault();
+            i.TILEsterno = r.TILEsterno.ParseNullableDoubleOrDefault();
+            i.TULEsterno = r.TULEsterno.ParseNullableDoubleOrDefault();
+            i.TILMacchina = r.TILMacchina.ParseNullableDoubleOrDefault();
+            i.TULMacchina = r.TULMacchina.ParseNullableDoubleOrDefault();
+            i.IDGUID = r.IDGUID;
+
 
             // The report update runs only after the equipment update succeeds, so a failure never
             // leaves a new report attached to stale equipment data.

@@ -1182,6 +1182,8 @@ namespace App.Garvedor.mysql
             }
             else
             {
+                // The update is keyed on the local Id, so the new row takes the existing one's.
+                rapport.Id = rapportEsistente.Id;
                 Update(rapport);
             }
             return true;

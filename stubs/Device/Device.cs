@@ -17,10 +17,12 @@ namespace AndroidStandIn
     public sealed class Device : IDisposable
     {
         const string AndroidNs = "http://schemas.android.com/apk/res/android";
+        static readonly CultureInfo Italian = new CultureInfo("it-IT");
         static readonly XName NameAttr = XName.Get("name", AndroidNs);
 
         readonly Assembly app;
         readonly string previousHome;
+        readonly CultureInfo previousCulture = CultureInfo.CurrentCulture, previousDefaultCulture = CultureInfo.DefaultThreadCurrentCulture;
         readonly List<(Type Type, bool Launcher)> activities = new List<(Type, bool)>();
         int screenMark;
 
@@ -48,6 +50,9 @@ namespace AndroidStandIn
             Directory.CreateDirectory(Path.Combine(home, "Documents"));
             var device = new Device(app, System.Environment.GetEnvironmentVariable("HOME"));
             System.Environment.SetEnvironmentVariable("HOME", home);
+            // The phone speaks Italian, as the app's users' phones do: numbers and dates the app parses
+            // or formats with the current culture read as on those phones (decimal comma).
+            CultureInfo.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = Italian;
             var manifest = LoadManifest(app);
             var package = (string)manifest?.Root.Attribute("package") ?? app.GetName().Name;
             Host.Reset(app, home, package);
@@ -325,11 +330,13 @@ namespace AndroidStandIn
         /// <summary>Closes every screen: the app ends.</summary>
         public void Quit() => Do(() => Host.ExitApp(0));
 
-        /// <summary>Closes the app and gives the process back the HOME it had before the boot.</summary>
+        /// <summary>Closes the app and gives the process back the HOME and culture it had before the boot.</summary>
         public void Dispose()
         {
             if (!Host.Exited) Host.ExitApp(0);
             System.Environment.SetEnvironmentVariable("HOME", previousHome);
+            CultureInfo.CurrentCulture = previousCulture;
+            CultureInfo.DefaultThreadCurrentCulture = previousDefaultCulture;
         }
 
         /// <summary>Runs one command line (as the console takes them) and returns what it prints.</summary>

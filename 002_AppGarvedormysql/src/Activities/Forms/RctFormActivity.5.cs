@@ -135,13 +135,13 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
         viewData.AcquaEsercizioConsumoTotale2 = ((TextView) this.fieldConsumoAcquaReintegroBiennio2Consumo).Text;
 
         viewData.AcquaEsercizioProdotto1 = biennio1Prodotto.ToString();
-        viewData.AcquaProdotto1 = ((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio1Consumo).Text;
-        viewData.AcquaUM1 = ((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio1).Text;
-        viewData.AcquaConsumata1 = ((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio1UnitaDiMisura).Text;
+        viewData.AcquaProdotto1 = ((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio1).Text;
+        viewData.AcquaUM1 = ((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio1UnitaDiMisura).Text;
+        viewData.AcquaConsumata1 = ((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio1Consumo).Text;
         viewData.AcquaEsercizioProdotto2 = biennio2Prodotto.ToString();
-        viewData.AcquaProdotto2 = ((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio2Consumo).Text;
-        viewData.AcquaUM2 = ((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio2).Text;
-        viewData.AcquaConsumata2 = ((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio2UnitaDiMisura).Text;
+        viewData.AcquaProdotto2 = ((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio2).Text;
+        viewData.AcquaUM2 = ((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio2UnitaDiMisura).Text;
+        viewData.AcquaConsumata2 = ((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio2Consumo).Text;
 
         viewData.CombEsercizio1 = biennio1Combustibile.ToString();
         viewData.CombIniziale1 = ((TextView) this.fieldConsumoCombustibileBiennio1LetturaIniziale).Text;
@@ -159,11 +159,11 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
 
         // The electricity periods take their period text from the fuel period objects built above,
         // not from fields of their own.
-        viewData.ElettricoEsercizio1 = biennio1Combustibile.ToString();
+        viewData.ElettricoEsercizio1 = new BiennioEsercizio(Parser.ParseNullableInt32(((TextView) this.fieldConsumoElettricitaBiennio1AnnoInizio).Text), Parser.ParseNullableInt32(((TextView) this.fieldConsumoElettricitaBiennio1AnnoFine).Text)).ToString();
         viewData.ElettricoIniziale1 = ((TextView) this.fieldConsumoElettricitaBiennio1LetturaIniziale).Text;
         viewData.ElettricoFinale1 = ((TextView) this.fieldConsumoElettricitaBiennio1LetturaFinale).Text;
         viewData.ElettricoConsumo1 = ((TextView) this.fieldConsumoElettricitaBiennio1Consumo).Text;
-        viewData.ElettricoEsercizio2 = biennio2Combustibile.ToString();
+        viewData.ElettricoEsercizio2 = new BiennioEsercizio(Parser.ParseNullableInt32(((TextView) this.fieldConsumoElettricitaBiennio2AnnoInizio).Text), Parser.ParseNullableInt32(((TextView) this.fieldConsumoElettricitaBiennio2AnnoFine).Text)).ToString();
         viewData.ElettricoIniziale2 = ((TextView) this.fieldConsumoElettricitaBiennio2LetturaIniziale).Text;
         viewData.ElettricoFinale2 = ((TextView) this.fieldConsumoElettricitaBiennio2LetturaFinale).Text;
         viewData.ElettricoConsumo2 = ((TextView) this.fieldConsumoElettricitaBiennio2Consumo).Text;
