@@ -505,7 +505,7 @@ namespace App.Garvedor.mysql
                     ResponsabileIndirizzoVia = rct.ResponsabileVia,
                     ResponsabileIndirizzoNumeroCivico = rct.ResponsabileNumero,
                     ResponsabileIndirizzoComuneId = Parser.ParseInt32(rct.ResponsabileComune, 0),
-                    ResponsabileIndirizzoComuneNome = rct.ResponsabileComune,
+                    ResponsabileIndirizzoComuneNome = rct.ResponsabileComuneDescrizione,
                     UsoGeneratoreAltro = rct.Altro == "1",
                     UsoGeneratoreProduzioneAcs = rct.PrdAcquaCalda == "1",
                     UsoGeneratoreRaffrescamento = rct.Destinazione == "1",

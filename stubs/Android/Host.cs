@@ -371,11 +371,14 @@ namespace AndroidStandIn
 
         bool Busy()
         {
+            // Threads and async work are looked at before the queue: one that posts its last work and
+            // ends between the two looks has its work in the queue by then.
+            var working = Volatile.Read(ref operations) > 0 || ThreadNames.Count(uiThreadName) > 1;
             lock (gate)
             {
                 if (queue.Count > 0) return true;
             }
-            return Volatile.Read(ref operations) > 0 || ThreadNames.Count(uiThreadName) > 1;
+            return working;
         }
     }
 

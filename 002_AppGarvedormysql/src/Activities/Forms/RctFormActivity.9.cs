@@ -294,7 +294,7 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
                 ResponsabileIndirizzoVia = record.ResponsabileVia,
                 ResponsabileIndirizzoNumeroCivico = record.ResponsabileNumero,
                 ResponsabileIndirizzoComuneId = Parser.ParseInt32(record.ResponsabileComune, 0),
-                ResponsabileIndirizzoComuneNome = record.ResponsabileComune,
+                ResponsabileIndirizzoComuneNome = record.ResponsabileComuneDescrizione,
 
                 UsoGeneratoreAltro = record.Altro == "1",
                 UsoGeneratoreProduzioneAcs = record.PrdAcquaCalda == "1",
