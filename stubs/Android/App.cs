@@ -275,13 +275,13 @@ namespace Android.App
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(ButtonPositive, text, handler); return this; }
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(ButtonNegative, text, handler); return this; }
 
+            /// <summary>As Android's: the content is made when shown, so buttons set on the dialog meanwhile show too.</summary>
             public AlertDialog Create()
             {
                 var dialog = new AlertDialog(context);
                 p.CopyTo(dialog.P);
                 dialog.SetCancelable(p.Cancelable);
                 dialog.Title = p.Title;
-                dialog.Create();
                 return dialog;
             }
 

@@ -21,8 +21,12 @@ namespace AndroidStandIn
 
         readonly Assembly app;
         readonly string previousHome;
+        readonly CultureInfo previousCulture = CultureInfo.CurrentCulture, previousDefaultCulture = CultureInfo.DefaultThreadCurrentCulture;
         readonly List<(Type Type, bool Launcher)> activities = new List<(Type, bool)>();
         int screenMark;
+
+        /// <summary>The phone's locale.</summary>
+        static readonly CultureInfo Locale = CultureInfo.GetCultureInfo("it-IT");
 
         /// <summary>How long a command may wait for the app's background work.</summary>
         public TimeSpan SettleTimeout { get; set; } = TimeSpan.FromSeconds(120);
@@ -48,6 +52,8 @@ namespace AndroidStandIn
             Directory.CreateDirectory(Path.Combine(home, "Documents"));
             var device = new Device(app, System.Environment.GetEnvironmentVariable("HOME"));
             System.Environment.SetEnvironmentVariable("HOME", home);
+            // The phone's locale is the technician's, Italian: the app reads and writes numbers and dates in it.
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = Locale;
             var manifest = LoadManifest(app);
             var package = (string)manifest?.Root.Attribute("package") ?? app.GetName().Name;
             Host.Reset(app, home, package);
@@ -325,11 +331,13 @@ namespace AndroidStandIn
         /// <summary>Closes every screen: the app ends.</summary>
         public void Quit() => Do(() => Host.ExitApp(0));
 
-        /// <summary>Closes the app and gives the process back the HOME it had before the boot.</summary>
+        /// <summary>Closes the app and gives the process back the HOME and the locale it had before the boot.</summary>
         public void Dispose()
         {
             if (!Host.Exited) Host.ExitApp(0);
             System.Environment.SetEnvironmentVariable("HOME", previousHome);
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = previousDefaultCulture;
+            CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = previousCulture;
         }
 
         /// <summary>Runs one command line (as the console takes them) and returns what it prints.</summary>
