@@ -136,6 +136,22 @@ namespace App.Garvedor.mysql.AppSettings
             }
         }
 
+        /// <summary>
+        /// The page UtilitySincronizza fetches to tell whether the device is online before a sync.
+        /// </summary>
+        static readonly string InternetCheckUrlDefault = "https://www.google.it/";
+        public static string InternetCheckUrl
+        {
+            get
+            {
+                return AppSettings.GetValueOrDefault(nameof(InternetCheckUrl), InternetCheckUrlDefault);
+            }
+            set
+            {
+                AppSettings.AddOrUpdateValue(nameof(InternetCheckUrl), value);
+            }
+        }
+
         static readonly string ArubaFattAuthBaseUrlDefault = GlobalSettings.Instance.ArubaFattAuthBaseUrl;
         public static string ArubaFattAuthBaseUrl
         {
