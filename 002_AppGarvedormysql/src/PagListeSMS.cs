@@ -70,6 +70,8 @@ namespace App.Garvedor.mysql
                     myAction1 = Intent.GetStringExtra("Controllo");
                     sky_download = myAction1;
                 }
+                if (sky_download != "0")
+                    sincronizza.SincronizzaSMS(false);
             }
             catch (System.Exception ex)
             {
