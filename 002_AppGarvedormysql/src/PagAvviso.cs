@@ -103,8 +103,8 @@ namespace App.Garvedor.mysql
             var btn = FindViewById<Button>(Resource.Id.btnEliminaAvviso);
             btn.Click += btnElimina_Click;
             var  tog= FindViewById<ToggleButton>(Resource.Id.togbt);
-            // The toggle stores Blocco as "1" for done and "0" for pending; both branches write
-            // the same record, identified by the intent id.
+            // The toggle stores Blocco as "True" for done and "False" for pending, as the sync reads
+            // and downloads it; both branches write the same record, identified by the intent id.
             tog.Click +=(object o, EventArgs e)=> {
                 try
                 {
@@ -114,7 +114,7 @@ namespace App.Garvedor.mysql
                         string id = Intent.GetStringExtra("id");
                         int _id = int.Parse(id);
                         av.Id = _id;
-                        av.Blocco = "1";
+                        av.Blocco = "True";
                         db.UpdateAvvisoEffettuato(av);
                         Toast.MakeText(this, "Avviso salvato correttamente", ToastLength.Short).Show();
                     }
@@ -125,7 +125,7 @@ namespace App.Garvedor.mysql
                         string id = Intent.GetStringExtra("id");
                         int _id = int.Parse(id);
                         av.Id = _id;
-                        av.Blocco = "0";
+                        av.Blocco = "False";
                         db.UpdateAvvisoEffettuato(av);
                          Toast.MakeText(this, "Avviso salvato correttamente", ToastLength.Short).Show();
                     }
