@@ -19,6 +19,7 @@ using Android.Runtime;
 using Environment = Android.OS.Environment;
 using ContentResolver = Android.Content.ContentResolver;
 using Android.Database;
+using Google.Android.Material.FloatingActionButton;
 
 using File = Java.IO.File;
 using Java.Lang;
@@ -61,6 +62,8 @@ namespace App.Garvedor.mysql
             drawerToggle.SyncState();
             navigationView = FindViewById<NavigationView>(Resource.Id.nav_view);
             setupDrawerContent(navigationView);
+            _imageView = FindViewById<ImageView>(Resource.Id.imageView1);
+            FindViewById<FloatingActionButton>(Resource.Id.fab).Click += TakeAPicture;
 
             // The folder is created only when a camera app exists. Otherwise _dir stays null.
             if (IsThereAnAppToTakePictures())
