@@ -58,6 +58,8 @@ namespace App.Tests
             device.Pick("listView", 0);
             device.Tap("button_rct");
             device.Button(1);
+            device.Pick("rctTabContainerTabLayout", 8);
+            device.Check("rapportoControlloFormField_TipoControllo_Manutenzione");
             device.Pick("rctTabContainerTabLayout", 9);
             device.Tap("rapportoControlloImpiantoLayout_ButtonExpandFieldsets");
             device.Type("textinputEdittextRapportoControllo_PmT", "24,5");
@@ -123,7 +125,7 @@ namespace App.Tests
 
             Assert.Contains("Record salvato", device.Snackbars);
             var rct = Boiler();
-            Assert.Equal((Today, "09:00", "10:00"), (rct.DataInterv, rct.DalleOre, rct.AlleOre));
+            Assert.Equal((Today, "09:00", "10:00", "True"), (rct.DataInterv, rct.DalleOre, rct.AlleOre, rct.Manutenzione));
             Assert.Equal(("1", "BNCLCU70A01F205X", "25,00", "24,50"), (rct.TipoAnagrafica, rct.ResponsabileCodFis, rct.DurezzaAcqua, rct.PotTermCentraleUtile));
             Assert.Equal(("1", "2", "True", "1"), (rct.TrattamentodurezzaACS, rct.TermoregolazioneDistribuzione, rct.tiraggioNat, rct.NrAppGruppoTermico));
             var firme = new LeggiFirme().GetByIdRapporto(1);

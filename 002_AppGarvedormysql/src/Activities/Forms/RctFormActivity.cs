@@ -116,12 +116,12 @@ namespace App.Garvedor.mysql.Activities.Forms {
         };
 
         /// <summary>
-        /// Only values 1 and 2 have a button. Any other value has no entry, so the lookup fails for
-        /// it.
+        /// 0 is maintenance and 1 combustion analysis, as the report tab binds and reads them. Any
+        /// other value has no entry, so the lookup fails for it.
         /// </summary>
         protected static readonly Dictionary<int, int> TipoControlloValueToRadioIdMap = new Dictionary<int, int> {
-            {1, Resource.Id.rapportoControlloFormField_TipoControllo_Manutenzione},
-            {2, Resource.Id.rapportoControlloFormField_TipoControllo_AnalisiCombustione}
+            {0, Resource.Id.rapportoControlloFormField_TipoControllo_Manutenzione},
+            {1, Resource.Id.rapportoControlloFormField_TipoControllo_AnalisiCombustione}
         };
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace App.Garvedor.mysql.Activities.Forms {
         protected const int TermoregCorrettoFunzionamentoSistemiValueDefault = 0;
 
         /// <summary>
-        /// The default 1 selects the maintenance button.
+        /// The default 1 selects the combustion-analysis button.
         /// </summary>
         protected const int TipoControlloValueDefault = 1;
 
