@@ -76,6 +76,8 @@ namespace Android.App
             caller = from;
             requestCode = code;
             Title = Attribute.GetCustomAttribute(GetType(), typeof(ActivityAttribute)) is ActivityAttribute a ? a.Label : GetType().Name;
+            // A label naming a string resource shows the string, as the manifest's android:label does.
+            if (Title?.StartsWith("@string/") == true) Title = ResourceTable.GetString(Title.Substring("@string/".Length));
         }
 
         internal void Create()
@@ -275,13 +277,13 @@ namespace Android.App
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(ButtonPositive, text, handler); return this; }
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(ButtonNegative, text, handler); return this; }
 
+            /// <summary>As Android's: the content is made when shown, so buttons set on the dialog meanwhile show too.</summary>
             public AlertDialog Create()
             {
                 var dialog = new AlertDialog(context);
                 p.CopyTo(dialog.P);
                 dialog.SetCancelable(p.Cancelable);
                 dialog.Title = p.Title;
-                dialog.Create();
                 return dialog;
             }
 

@@ -1,10 +1,7 @@
 using System.Globalization;
-using System.Net;
-using System.Net.Sockets;
 using AndroidStandIn;
 using App.Garvedor.Domain;
 using App.Garvedor.mysql;
-using App.Garvedor.mysql.AppSettings;
 using App.Garvedor.mysql.Resources.DataHelper;
 using App.Tests.Fixtures;
 using SQLite;
@@ -19,7 +16,7 @@ namespace App.Tests
         const int Giornata = 7;
 
         readonly ActivatedFixture fixture;
-        readonly OnlineProbe probe = new OnlineProbe();
+        readonly LoopbackSite site = new();
 
         public CantiereGiornataTests(ActivatedFixture fixture)
         {
@@ -29,13 +26,13 @@ namespace App.Tests
             ActivatedFixture.Rows("UPDATE cantierigiornate SET IdGiornata = @Giornata; UPDATE cantierigiornatechecklist SET IdGiornata = @Giornata", new { Giornata });
         }
 
-        public void Dispose() => probe.Dispose();
+        public void Dispose() => site.Dispose();
 
         /// <summary>Boots, with the app's online check answered here, and opens the drawer's workday list.</summary>
         Device OpenList()
         {
             var device = Device.Boot(fixture.Home);
-            Settings.InternetCheckUrl = probe.Url;
+            site.ServeInternetCheck();
             device.Nav("nav_giornateCantiere");
             return device;
         }
@@ -160,38 +157,5 @@ namespace App.Tests
             Assert.Equal("Creazione non riuscita", device.Snackbars.Last());
             Assert.Empty(device.Intents);
         }
-    }
-
-    /// <summary>A page on this machine that answers the app's online check (setting InternetCheckUrl).</summary>
-    sealed class OnlineProbe : IDisposable
-    {
-        readonly HttpListener listener = new HttpListener();
-
-        public string Url { get; }
-
-        public OnlineProbe()
-        {
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            Url = $"http://127.0.0.1:{((IPEndPoint)free.LocalEndpoint).Port}/";
-            free.Stop();
-            listener.Prefixes.Add(Url);
-            listener.Start();
-            _ = Answer();
-        }
-
-        async Task Answer()
-        {
-            try
-            {
-                while (true) (await listener.GetContextAsync()).Response.Close();
-            }
-            catch (Exception)
-            {
-                // closed
-            }
-        }
-
-        public void Dispose() => listener.Close();
     }
 }

@@ -137,8 +137,7 @@ namespace App.Garvedor.mysql.AppSettings
         }
 
         /// <summary>
-        /// Page that UtilitySincronizza.isInternetAviable asks for to tell whether the device is
-        /// online.
+        /// The page UtilitySincronizza fetches to tell whether the device is online before a sync.
         /// </summary>
         static readonly string InternetCheckUrlDefault = "https://www.google.it/";
         public static string InternetCheckUrl
