@@ -17,7 +17,7 @@ namespace Android.OS
 
         internal void Put(string key, object value) => values[key] = value;
 
-        public string GetString(string key) => values.TryGetValue(key, out var v) ? v as string ?? v?.ToString() : null;
+        public string GetString(string key) => values.TryGetValue(key, out var v) ? v as string : null;
 
         internal ICollection<string> KeySet() => values.Keys;
 
