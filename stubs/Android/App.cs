@@ -75,7 +75,9 @@ namespace Android.App
             Intent = intent;
             caller = from;
             requestCode = code;
-            Title = Attribute.GetCustomAttribute(GetType(), typeof(ActivityAttribute)) is ActivityAttribute a ? ResourceTable.Resolve(a.Label) : GetType().Name;
+            Title = Attribute.GetCustomAttribute(GetType(), typeof(ActivityAttribute)) is ActivityAttribute a ? a.Label : GetType().Name;
+            // A label naming a string resource shows the string, as the manifest's android:label does.
+            if (Title?.StartsWith("@string/") == true) Title = ResourceTable.GetString(Title.Substring("@string/".Length));
         }
 
         internal void Create()
@@ -275,13 +277,13 @@ namespace Android.App
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(ButtonPositive, text, handler); return this; }
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(ButtonNegative, text, handler); return this; }
 
+            /// <summary>As Android's: the content is made when shown, so buttons set on the dialog meanwhile show too.</summary>
             public AlertDialog Create()
             {
                 var dialog = new AlertDialog(context);
                 p.CopyTo(dialog.P);
                 dialog.SetCancelable(p.Cancelable);
                 dialog.Title = p.Title;
-                dialog.Create();
                 return dialog;
             }
 
@@ -316,7 +318,7 @@ namespace Android.App
             : base(context)
         {
             this.listener = listener;
-            DatePicker = new DatePicker(context) { DateTime = new DateTime(year, monthOfYear + 1, dayOfMonth), IdName = "android:datePicker" };
+            DatePicker = new DatePicker(context) { DateTime = new DateTime(year, monthOfYear + 1, dayOfMonth) };
             P.View = DatePicker;
             P.SetButton(ButtonPositive, ResourceTable.GetString(Android.Resource.String.Ok), (s, e) =>
                 this.listener?.OnDateSet(DatePicker, DatePicker.DateTime.Year, DatePicker.DateTime.Month - 1, DatePicker.DateTime.Day));
@@ -347,7 +349,7 @@ namespace Android.App
             : base(context)
         {
             this.listener = listener;
-            picker = new TimePicker(context) { Hour = hourOfDay, Minute = minute, IdName = "android:timePicker" };
+            picker = new TimePicker(context) { Hour = hourOfDay, Minute = minute };
             P.View = picker;
             P.SetButton(ButtonPositive, ResourceTable.GetString(Android.Resource.String.Ok), (s, e) =>
             {
