@@ -318,7 +318,7 @@ namespace Android.App
             : base(context)
         {
             this.listener = listener;
-            DatePicker = new DatePicker(context) { DateTime = new DateTime(year, monthOfYear + 1, dayOfMonth) };
+            DatePicker = new DatePicker(context) { DateTime = new DateTime(year, monthOfYear + 1, dayOfMonth), IdName = "android:datePicker" };
             P.View = DatePicker;
             P.SetButton(ButtonPositive, ResourceTable.GetString(Android.Resource.String.Ok), (s, e) =>
                 this.listener?.OnDateSet(DatePicker, DatePicker.DateTime.Year, DatePicker.DateTime.Month - 1, DatePicker.DateTime.Day));
@@ -349,7 +349,7 @@ namespace Android.App
             : base(context)
         {
             this.listener = listener;
-            picker = new TimePicker(context) { Hour = hourOfDay, Minute = minute };
+            picker = new TimePicker(context) { Hour = hourOfDay, Minute = minute, IdName = "android:timePicker" };
             P.View = picker;
             P.SetButton(ButtonPositive, ResourceTable.GetString(Android.Resource.String.Ok), (s, e) =>
             {

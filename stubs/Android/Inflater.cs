@@ -192,13 +192,6 @@ namespace AndroidStandIn
             };
         }
 
-        /// <summary>A layout_width or layout_height: match_parent, wrap_content or a size in whole units (dp, px).</summary>
-        static int Size(string value) => value switch
-        {
-            "match_parent" or "fill_parent" => ViewGroup.LayoutParams.MatchParent,
-            _ => int.TryParse(new string((value ?? "").TakeWhile(char.IsDigit).ToArray()), out var size) ? size : ViewGroup.LayoutParams.WrapContent,
-        };
-
         static bool? Bool(XElement element, string name)
         {
             var value = Attr(element, name);
@@ -229,8 +222,6 @@ namespace AndroidStandIn
         {
             ApplyId(element, view);
             ApplyVisibility(element, view);
-            // As a parent gives each view it inflates: its layout size.
-            view.LayoutParameters = new ViewGroup.LayoutParams(Size(Attr(element, "layout_width")), Size(Attr(element, "layout_height")));
             if (Bool(element, "enabled") is bool enabled) view.Enabled = enabled;
             if (Bool(element, "clickable") is bool clickable) view.Clickable = clickable;
             if (Bool(element, "focusable") is bool focusable) view.Focusable = focusable;
