@@ -87,10 +87,10 @@ namespace App.Garvedor.mysql.Dialogs.Forms
             data.quantita = 1.ToString();
             // An empty or missing unit of measure falls back to "NR".
             data.UM = articolo.UM is not null && !String.IsNullOrEmpty(articolo.UM) ? articolo.UM : "NR";
-            data.Importo = FormatHelper.FormatDouble(ParseHelper.ParseDoubleOrDefault(articolo.PrezzoVendita));
+            data.Importo = ParseHelper.ParseDoubleOrDefault(articolo.PrezzoVendita).ToString();
             data.Sconto = 0.ToString();
             data.Idiva = Parser.ParseInt32(articolo.IdIva, 0).ToString();
-            data.IVA = FormatHelper.FormatDouble(ParseHelper.ParseDoubleOrDefault(articolo.Iva));
+            data.IVA = ParseHelper.ParseDoubleOrDefault(articolo.Iva).ToString();
         }
 
         private void AggiornaPrezzo(int controlId)
