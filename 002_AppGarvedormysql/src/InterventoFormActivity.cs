@@ -2113,7 +2113,7 @@ namespace App.Garvedor.mysql
             try
             {
                 intervento = dao.GetByIdOffline(idIntervento) ?? new Domain.Interventi();
-                anagrafica = db.Selectcliente(idIntervento)?.FirstOrDefault() ?? new Rubrica();
+                anagrafica = db.Selectcliente(intervento.IDcliente.ParseInt32())?.FirstOrDefault() ?? new Rubrica();
                 // A missing or unparsable company id defaults to 1.
                 ditta = new LeggiDitte().GetReportDataSet(intervento.IdDitta.ParseInt32(1)) ?? new DittaReportDataSet();
                 firme = firmeDao.GetByIdInterventoOffline(idIntervento) ?? new Domain.Firme();

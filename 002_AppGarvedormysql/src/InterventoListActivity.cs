@@ -311,7 +311,7 @@ namespace App.Garvedor.mysql
             try
             {
                 intervento = this.dao.GetByIdOffline(id) ?? new Interventi();
-                cliente = this.db.Selectcliente(id).FirstOrDefault() ?? new Rubrica();
+                cliente = this.db.Selectcliente(Parser.ParseInt32(intervento.IDcliente, 0)).FirstOrDefault() ?? new Rubrica();
                 ditta = new LeggiDitte().GetReportDataSet(Parser.ParseInt32(intervento.IdDitta, 1)) ?? new DittaReportDataSet();
                 firme = this.firmeDao.GetByIdInterventoOffline(id) ?? new Firme();
                 righi = this.dettaglioDao.GetListByIdLavoroOffline(id) ?? new List<InterventiDettagli>();
