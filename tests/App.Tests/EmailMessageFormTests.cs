@@ -40,7 +40,7 @@ namespace App.Tests
             device.Nav("nav_appuntamenti1");
             device.Pick("listView", 0);
             device.Tap("button_intervento");
-            device.Type("fieldIntervento_NumeroProtocollo", "15");
+            device.Type("fieldIntervento_NumeroProtocollo", "36");
             device.Tap("fabSalva");
             device.Menu("action_save_and_send");
             device.Tap("modal_report_params_select_button_pdf");

@@ -1,4 +1,3 @@
-using System.Globalization;
 using AndroidStandIn;
 using Android.Widget;
 using App.Garvedor.Domain;
@@ -134,35 +133,26 @@ namespace App.Tests
         [Fact]
         public void Filled_and_signed_the_intervention_keeps_rows_hours_signatures_and_the_totals_Interventi_computes()
         {
-            var culture = CultureInfo.CurrentCulture;
-            try
-            {
-                using var device = OpenIntervento(fixture);
-                device.Tap("ImageViewData");
-                device.Type("datePicker", "2026-03-10");
-                device.Button(1);
-                FillAndSign(device);
+            using var device = OpenIntervento(fixture);
+            device.Tap("ImageViewData");
+            device.Type("datePicker", "2026-03-10");
+            device.Button(1);
+            FillAndSign(device);
 
-                var intervento = Assert.Single(Local<Interventi>(fixture));
-                var riga = Assert.Single(Local<InterventiDettagli>(fixture));
-                var tecnico = Assert.Single(Local<InterventiDipendenti>(fixture));
-                var firme = Assert.Single(Local<Firme>(fixture));
-                Assert.Equal(("10/03/2026", "08:30", "10:15"), (intervento.data, intervento.oreI1, intervento.oreI2));
-                Assert.Equal(("GU1", "4,00", "2,50", "22,00"), (riga.ricambio, riga.quantita, riga.Importo, riga.IVA));
-                Assert.Equal(("ROSSI MARIO", "08:30", "10:45", "02:15"), (tecnico.Tecnico, tecnico.daOra, tecnico.aOra, tecnico.oreLavorative));
-                Assert.True(firme.FirmaCliente.Length > 0 && firme.FirmaTecnico.Length > 0);
-                // 122,00 labour + 36,60 call fee + 12,20 part, less 20,00 paid on account
-                var totale = Interventi.CalcolaTotaleIvaInclusa(intervento, new[] { riga }, 0);
-                Assert.Equal(170.80, totale, 2);
-                Assert.Equal(FormatHelper.FormatMoneyAmount(totale), device.View<EditText>("fieldIntervento_ImportoRicevuta").Text);
-                Assert.Equal(FormatHelper.FormatMoneyAmount(Interventi.CalcolaTotaleRighiIvaInclusa(new[] { riga })), device.View<TextView>("fieldIntervento_TotaleDettagli").Text);
-                Assert.Equal(FormatHelper.FormatMoneyAmount(Interventi.CalcolaSaldo(intervento)), device.View<TextView>("fieldIntervento_Saldo").Text);
-            }
-            finally
-            {
-                // The date picker sets the UI thread's culture, and the UI thread is this test's.
-                CultureInfo.CurrentCulture = culture;
-            }
+            var intervento = Assert.Single(Local<Interventi>(fixture));
+            var riga = Assert.Single(Local<InterventiDettagli>(fixture));
+            var tecnico = Assert.Single(Local<InterventiDipendenti>(fixture));
+            var firme = Assert.Single(Local<Firme>(fixture));
+            Assert.Equal(("10/03/2026", "08:30", "10:15"), (intervento.data, intervento.oreI1, intervento.oreI2));
+            Assert.Equal(("GU1", "4,00", "2,50", "22,00"), (riga.ricambio, riga.quantita, riga.Importo, riga.IVA));
+            Assert.Equal(("ROSSI MARIO", "08:30", "10:45", "02:15"), (tecnico.Tecnico, tecnico.daOra, tecnico.aOra, tecnico.oreLavorative));
+            Assert.True(firme.FirmaCliente.Length > 0 && firme.FirmaTecnico.Length > 0);
+            // 122,00 labour + 36,60 call fee + 12,20 part; the balance is less the 20,00 paid on account
+            var totale = Interventi.CalcolaTotaleIvaInclusa(intervento, new[] { riga }, 0);
+            Assert.Equal(170.80, totale, 2);
+            Assert.Equal(FormatHelper.FormatMoneyAmount(totale), device.View<EditText>("fieldIntervento_ImportoRicevuta").Text);
+            Assert.Equal(FormatHelper.FormatMoneyAmount(Interventi.CalcolaTotaleRighiIvaInclusa(new[] { riga })), device.View<TextView>("fieldIntervento_TotaleDettagli").Text);
+            Assert.Equal(FormatHelper.FormatMoneyAmount(Interventi.CalcolaSaldo(intervento)), device.View<TextView>("fieldIntervento_Saldo").Text);
         }
 
         [Fact]
@@ -191,13 +181,13 @@ namespace App.Tests
                 Assert.Contains("MediaBox[0 0 " + width, pdf);
             }
 
+            File.Delete(a4);
             device.Tap("xml_list_res", 0, "btnMenu");
             device.Menu("action_savereportandsendbyemail");
             device.Tap("modal_report_params_select_button_pdf");
-            device.Button(1);
-            var mail = Assert.IsType<EmailMessageFormActivity>(device.CurrentActivity);
-            Assert.Equal(new[] { a4 }, mail.ViewModel.FormData.AttachmentPaths);
-            Assert.Equal(new[] { "l.bianchi@example.com" }, mail.ViewModel.FormData.Recipients);
+            var mail = Assert.IsType<EmailMessageFormActivity>(device.CurrentActivity).ViewModel.FormData;
+            Assert.True(File.Exists(Assert.Single(mail.AttachmentPaths)));
+            Assert.Equal(new[] { "l.bianchi@example.com" }, mail.Recipients);
         }
 
         [Fact]

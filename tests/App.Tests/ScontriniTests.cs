@@ -133,7 +133,7 @@ namespace App.Tests
             device.Menu("menuItem_SaveAndOpen");
             device.Tap("modal_report_params_select_button_pdf");
             var a4 = Assert.Single(device.Intents, i => i.Action == "android.intent.action.VIEW").Data.Path;
-            Assert.Contains("/GarveDor/Reports/Scontrini/SCONTRINO_0012-0003_", a4);
+            Assert.Contains("/GarveDor/Reports/Scontrini/SCONTRINO_13-12-2026_12-05_0012-0003_", a4);
             Assert.Contains("MediaBox[0 0 595", File.ReadAllText(a4));
             File.Delete(a4);
             device.Tap("all_list_view", 0, "item_ButtonMenu");
