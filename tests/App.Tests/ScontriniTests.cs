@@ -63,6 +63,10 @@ namespace App.Tests
             using var device = NewReceiptWithLine();
 
             Assert.Contains("DIRITTO DI CHIAMATA | 1,00 | IVA 22%", device.Screen());
+            // Opened and closed unchanged, the line asks nothing.
+            device.Pick("fragment_scontrini_rigoscontrinoform_listview_righi", 0);
+            device.Tap("buttonLeft");
+            Assert.Null(device.CurrentDialog);
             device.Pick("scontrino_form_tablayout", 0);
             Assert.Equal(("36,60", "30,00", "6,60"), (device.View<TextView>("scontrino_totale_input").Text,
                 device.View<TextView>("scontrino_totaleimponibile_input").Text, device.View<TextView>("scontrino_totaleiva_input").Text));
