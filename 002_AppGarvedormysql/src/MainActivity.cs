@@ -11,7 +11,8 @@ namespace App.Garvedor.mysql
     /// <summary>
     /// Home screen and launcher: the drawer screen every home/close item returns to. On creation
     /// it makes the local tables; without a valid activation it opens the connection screen,
-    /// otherwise it refreshes the local store from the company database.
+    /// otherwise, when started by the launcher, it refreshes the local store from the company
+    /// database.
     /// </summary>
     [Activity(Label = "GarveDor", MainLauncher = true, Theme = "@style/AppTheme.NoActionBar")]
     public class MainActivity : MainDrawerActivity
@@ -32,8 +33,12 @@ namespace App.Garvedor.mysql
                 return;
             }
 
-            // Local tables emptied and the reference tables (company, VAT, payments, brands...)
-            // downloaded again.
+            // At the start only (the launcher's intent): local tables emptied and the reference
+            // tables (company, VAT, payments, brands...) downloaded again. Home and the drawer's
+            // "Inizio" bring this screen back without it, keeping local work not yet synced.
+            if (Intent?.Action != Intent.ActionMain)
+                return;
+
             ActivityHelper.LockUiAndRunTask(
                 this,
                 () =>

@@ -63,7 +63,9 @@ namespace AndroidStandIn
             {
                 var launcher = device.activities.FirstOrDefault(a => a.Launcher).Type
                     ?? throw new InvalidOperationException("The manifest marks no activity as MAIN/LAUNCHER");
-                device.Do(() => Host.StartActivity(Host.Application, new Intent(Host.Application, launcher).AddFlags(ActivityFlags.NewTask), -1));
+                // As the launcher does: action MAIN, category LAUNCHER.
+                device.Do(() => Host.StartActivity(Host.Application, new Intent(Host.Application, launcher)
+                    .SetAction(Intent.ActionMain).AddCategory(Intent.CategoryLauncher).AddFlags(ActivityFlags.NewTask), -1));
             }
             return device;
         }
@@ -443,7 +445,9 @@ namespace AndroidStandIn
         {
             var root = TopWindow;
             return ScreenWriter.All(root).FirstOrDefault(v => v.IdName != null && (v.IdName == id || v.IdName == "android:" + id))
-                ?? ScreenWriter.All(root).FirstOrDefault(v => ScreenWriter.IdName(v) is string name && (name == id || name == "android:" + id));
+                ?? ScreenWriter.All(root).FirstOrDefault(v => ScreenWriter.IdName(v) is string name && (name == id || name == "android:" + id))
+                // A view the app made without an id (a dialog's field) goes by its type: the first shown one.
+                ?? ScreenWriter.Shown(root).FirstOrDefault(v => ScreenWriter.IdName(v) == null && string.Equals(v.GetType().Name, id, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>A person can only touch what is shown; a disabled view takes the touch and does nothing.</summary>
