@@ -89,7 +89,7 @@ namespace App.Garvedor.mysql
         {
             try
             {
-                HttpWebRequest iNetRequest = (HttpWebRequest)WebRequest.Create("https://www.google.it/");
+                HttpWebRequest iNetRequest = (HttpWebRequest)WebRequest.Create(AppSettings.Settings.InternetProbeUrl);
                 iNetRequest.Timeout = 1000;
                 WebResponse iNetResponse = iNetRequest.GetResponse();
                 iNetResponse.Close();

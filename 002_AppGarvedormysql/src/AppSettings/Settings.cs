@@ -136,6 +136,22 @@ namespace App.Garvedor.mysql.AppSettings
             }
         }
 
+        /// <summary>
+        /// Address that UtilitySincronizza asks to tell whether the device is online.
+        /// </summary>
+        static readonly string InternetProbeUrlDefault = "https://www.google.it/";
+        public static string InternetProbeUrl
+        {
+            get
+            {
+                return AppSettings.GetValueOrDefault(nameof(InternetProbeUrl), InternetProbeUrlDefault);
+            }
+            set
+            {
+                AppSettings.AddOrUpdateValue(nameof(InternetProbeUrl), value);
+            }
+        }
+
         static readonly string ArubaFattAuthBaseUrlDefault = GlobalSettings.Instance.ArubaFattAuthBaseUrl;
         public static string ArubaFattAuthBaseUrl
         {
