@@ -149,8 +149,8 @@ namespace App.Garvedor.mysql
                 var dbFilePath = System.IO.Path.Combine(folder, "Utenti.db");
                 using var conn = new SQLiteConnection(dbFilePath, true);
                 {
-                    // Deletes by idcliente, not by the local Id column.
-                    conn.Query<Rubrica>("Delete  from rubrica where idcliente=?", id);
+                    // The local Id is the server's idcliente.
+                    conn.Query<Rubrica>("Delete  from rubrica where Id=?", id);
 
                     return true;
                 }

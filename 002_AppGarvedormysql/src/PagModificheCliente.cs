@@ -176,7 +176,7 @@ namespace App.Garvedor.mysql
                 itemmc.CodFis = txtcodicefiscale.Text;
                 qry = qry + " CodFis='" + EscapeSql(itemmc.CodFis) + "' ,";
             }
-            qry = qry + "   modifica = " + itemmc.Modificato;
+            qry = qry + "   Modificato = " + itemmc.Modificato;
 
             itemmc.Id = int.Parse(lblidrub2.Text);
             qry = qry + " where Id=" + itemmc.Id.ToString();

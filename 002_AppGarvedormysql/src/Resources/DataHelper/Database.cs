@@ -607,7 +607,7 @@ namespace App.Garvedor.mysql.Resources.DataHelper
             {
                 using (var conn = new SQLiteConnection(Path.Combine(folder, "Utenti.db"), true))
                 {
-                    return conn.Query<Rubrica>("Select * from Rubrica where Modifica=1");
+                    return conn.Query<Rubrica>("Select * from Rubrica where Modificato=1");
                 }
             }
             catch (SQLite.SQLiteException ex)
@@ -1338,7 +1338,7 @@ namespace App.Garvedor.mysql.Resources.DataHelper
                 {
                     // Clears the modifica flag so the client no longer appears in
                     // SelectClienteModifica.
-                    conn.Query<Rubrica>("Update Rubrica set modifica=0 where Id=?",Id);
+                    conn.Query<Rubrica>("Update Rubrica set Modificato=0 where Id=?",Id);
                     return true;
                 }
             }
