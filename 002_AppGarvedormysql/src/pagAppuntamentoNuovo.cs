@@ -344,7 +344,7 @@ namespace App.Garvedor.mysql
             lstSourceClienti = db.SelectTableCliente();
             List<string> clienti = new List<string>();
 
-            for (int i = 1; i <= this.lstSourceClienti.Count - 1; i++)
+            for (int i = 0; i <= this.lstSourceClienti.Count - 1; i++)
             {
                 clienti.Add(this.lstSourceClienti[i].Id.ToString() + ") " + this.lstSourceClienti[i].Rag_Soc.ToString());
             }
