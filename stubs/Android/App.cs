@@ -75,7 +75,7 @@ namespace Android.App
             Intent = intent;
             caller = from;
             requestCode = code;
-            Title = Attribute.GetCustomAttribute(GetType(), typeof(ActivityAttribute)) is ActivityAttribute a ? a.Label : GetType().Name;
+            Title = Attribute.GetCustomAttribute(GetType(), typeof(ActivityAttribute)) is ActivityAttribute a ? ResourceTable.Resolve(a.Label) : GetType().Name;
         }
 
         internal void Create()
@@ -189,6 +189,7 @@ namespace Android.App
 
         bool created;
         Window window;
+        internal bool IsCreated => created;
         internal bool cancelable = true;
 
         public Dialog(Context context) { Context = context; }
@@ -258,9 +259,16 @@ namespace Android.App
         public void SetMessage(string message) { P.Message = message; P.Refresh(this); }
         public void SetIcon(int iconId) { }
 
-        public void SetButton(string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton(ButtonPositive, text, handler);
-        public void SetButton2(string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton(ButtonNegative, text, handler);
-        public void SetButton3(string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton(ButtonNeutral, text, handler);
+        public void SetButton(string text, EventHandler<DialogClickEventArgs> handler) => SetButton(ButtonPositive, text, handler);
+        public void SetButton2(string text, EventHandler<DialogClickEventArgs> handler) => SetButton(ButtonNegative, text, handler);
+        public void SetButton3(string text, EventHandler<DialogClickEventArgs> handler) => SetButton(ButtonNeutral, text, handler);
+
+        /// <summary>A button set on a dialog the builder has already made shows too (Android lays the dialog out when shown).</summary>
+        void SetButton(int which, string text, EventHandler<DialogClickEventArgs> handler)
+        {
+            P.SetButton(which, text, handler);
+            if (IsCreated) P.Install(this);
+        }
 
         public class Builder : Java.Lang.Object
         {

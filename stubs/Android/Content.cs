@@ -345,8 +345,12 @@ namespace Android.Content.PM
             public NameNotFoundException(string message) : base(message) { }
         }
 
+        /// <summary>Outside apps installed on the device besides the app (a technician's phone has WhatsApp).</summary>
+        internal static readonly string[] OutsidePackages = { "com.whatsapp" };
+
         public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
         {
+            if (OutsidePackages.Contains(packageName)) return new PackageInfo { VersionName = "1.0.0", LongVersionCode = 1 };
             if (packageName != Host.PackageName) throw new NameNotFoundException(packageName);
             var version = Host.AppAssembly?.GetName().Version ?? new Version(1, 0);
             return new PackageInfo { VersionName = version.ToString(3), LongVersionCode = version.Major };

@@ -104,7 +104,7 @@ namespace AndroidStandIn
             var id = IdName(view);
             var text = view.ShownText;
             // The window's content frame (android:content) is no part of what the app shows.
-            var shows = view.Id != Android.Resource.Id.Content && (id != null || text != null || view is AdapterView || view is AutoCompleteTextView { IsPopupShowing: true });
+            var shows = view.Id != Android.Resource.Id.Content && (id != null || text != null || view is EditText || view is AdapterView || view is AutoCompleteTextView { IsPopupShowing: true });
             if (shows)
             {
                 sb.Append(' ', depth * 2).Append(id ?? "-").Append(' ').Append(view.GetType().Name);
