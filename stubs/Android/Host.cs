@@ -371,11 +371,12 @@ namespace AndroidStandIn
 
         bool Busy()
         {
+            // Handlers and threads first: one that has ended has already queued what it posted.
+            if (Volatile.Read(ref operations) > 0 || ThreadNames.Count(uiThreadName) > 1) return true;
             lock (gate)
             {
-                if (queue.Count > 0) return true;
+                return queue.Count > 0;
             }
-            return Volatile.Read(ref operations) > 0 || ThreadNames.Count(uiThreadName) > 1;
         }
     }
 
