@@ -1,0 +1,174 @@
+using AndroidStandIn;
+using Android.Widget;
+using App.Garvedor.mysql;
+using App.Garvedor.mysql.Activities.Forms;
+using App.Garvedor.mysql.Resources.DataHelper;
+using App.Tests.Fixtures;
+using SQLite;
+
+namespace App.Tests
+{
+    /// <summary>Setup, sync and moving around: the connection, the daily activation, the start's download, the drawer.</summary>
+    [Collection(ActivatedCollection.Name)]
+    public class SetupTests
+    {
+        readonly ActivatedFixture fixture;
+
+        public SetupTests(ActivatedFixture fixture)
+        {
+            this.fixture = fixture;
+            fixture.Reset();
+            ActivatedFixture.SeedJobs();
+        }
+
+        [Fact]
+        public void Job1_an_empty_company_number_is_saved_as_0_and_shown_again_as_1()
+        {
+            var home = Directory.CreateTempSubdirectory("garvedor-fresh-").FullName;
+            try
+            {
+                using var device = Device.Boot(home);
+                device.Type("edtIdDitta", "");
+                device.Tap("saveFab");
+
+                Assert.Contains("Errore connessione!", device.Snackbars);
+                Assert.Equal(0, new Database().GetUtenteById(1).IdDitta);
+                device.Back();
+                device.Nav("nav_impostazioni");
+                Assert.Equal("1", device.View<EditText>("edtIdDitta").Text);
+            }
+            finally
+            {
+                Directory.Delete(home, true);
+            }
+        }
+
+        [Fact]
+        public void Job2_todays_activation_needs_no_server_and_another_days_is_refused_and_stops_the_download()
+        {
+            // The licence server refuses everything: true can only come from today's stamp.
+            Assert.True(new ConfiguraMobile().Riattiva());
+
+            var yesterday = int.Parse(DateTime.Today.AddDays(-1).ToString("ddMMyyyy"));
+            using (var local = new SQLiteConnection(fixture.LocalDatabase))
+                local.Execute("UPDATE Utente SET Riattiva = ? WHERE Id = 1", yesterday);
+
+            using var device = Device.Boot(fixture.Home);
+
+            Assert.IsType<ConfigurazioniFormActivity>(device.CurrentActivity);
+            Assert.Empty(new Database().Selecttbiva());
+            Assert.Equal(yesterday, new Database().GetUtenteById(1).Riattiva);
+        }
+
+        [Fact]
+        public void Job4_the_start_downloads_the_reference_tables_and_going_home_keeps_local_work()
+        {
+            using var device = Device.Boot(fixture.Home);
+            Assert.Equal("IVA 22%", Assert.Single(new Database().Selecttbiva()).DescrizioneIva);
+            device.Nav("nav_appuntamenti1");
+            Assert.Single(new LeggiAgenda().GetList());
+
+            device.Nav("nav_inizio1");
+
+            Assert.IsType<MainActivity>(device.CurrentActivity);
+            Assert.Single(new LeggiAgenda().GetList());
+            Assert.Single(new Database().Selecttbiva());
+            device.Back();
+            Assert.True(device.Closed);
+        }
+
+        [Fact]
+        public void Job5_sync_pushes_an_offline_customer_change_and_downloads_vat_and_notices()
+        {
+            ActivatedFixture.Insert("agendablocco", new
+            {
+                Idagenda = 50, annota = "NOTIFICHE", blocco = false, data = DateTime.Today, Scadenza = DateTime.Today.AddDays(7),
+                Causale = "BOLLINO IN SCADENZA", Nominativo = "BIANCHI LUCA", Tecnico = ActivatedFixture.Technician, Idcliente = 1,
+            });
+            using var probe = new LoopbackProbe();
+            using var device = Device.Boot(fixture.Home);
+            device.Nav("nav_appuntamenti1");
+            LoopbackProbe.Offline();
+            device.Start("PagModificheCliente", "id=1");
+            device.Type("ctlFAXaux12", "348 1112223");
+            device.Tap("btnsalva");
+            device.Button(1);
+            Assert.Equal("333 1234567", CellulareInMariaDb());
+            Assert.Equal("1", new Database().Selectcliente(1)[0].Modificato);
+
+            probe.Online();
+            device.Nav("nav_syncro");
+
+            Assert.Contains("Sincronizzazione eseguita correttamente", device.Toasts);
+            Assert.Equal("348 1112223", CellulareInMariaDb());
+            Assert.Equal("0", new Database().Selectcliente(1)[0].Modificato);
+            Assert.Equal("BOLLINO IN SCADENZA", Assert.Single(new Database().SelectTableAvvisi()).Causale);
+            Assert.Single(new Database().Selecttbiva());
+        }
+
+        static object CellulareInMariaDb() => ActivatedFixture.Rows("SELECT cellulare FROM clienti WHERE idcliente = 1")[0]["cellulare"];
+
+        [Theory]
+        [InlineData("nav_anagrafica_apparecchio", typeof(ApparecchioListActivity), "LUNA 24")]
+        [InlineData("nav_inizio_Ap", typeof(ClienteAppuntamentoListActivity), "BIANCHI LUCA")]
+        [InlineData("nav_giornateCantiere", typeof(CantiereGiornataListActivity), "CENTRALE TERMICA")]
+        [InlineData("nav_giornateIntervento", typeof(InterventoListActivity), "")]
+        [InlineData("nav_appuntamenti1", typeof(AppuntamentoListActivity), "BIANCHI LUCA")]
+        [InlineData("nav_impostazioni", typeof(ConfigurazioniFormActivity), ActivatedFixture.Username)]
+        public void Job6_each_drawer_item_opens_its_screen_with_its_data(string item, Type screen, string data)
+        {
+            using var device = Device.Boot(fixture.Home);
+            // The agenda's download brings its customers into the address book.
+            device.Nav("nav_appuntamenti1");
+            device.Back();
+
+            device.Nav(item);
+
+            Assert.IsType(screen, device.CurrentActivity);
+            Assert.Contains(data, device.Screen());
+        }
+
+        [Theory]
+        [InlineData("PagAvvisi", "nav_back")]
+        [InlineData("PagAvviso", "nav_home")]
+        [InlineData("PagInfoCliente", "menu_delete", "idcliente=1", "idmacchina=")]
+        [InlineData("PagListaRTC", "m_drawer_home")]
+        [InlineData("PagListeSMS", "nav_indietro")]
+        [InlineData("PagMainWeb", "nav_indietro_chiudi")]
+        [InlineData("PagModificheCliente", "action_home", "id=1")]
+        [InlineData("PagNuovoAvviso", "action_home")]
+        [InlineData("PagWebAgendaInterventi", "idHome")]
+        [InlineData("PagWebAnagrafiche", "idingranaggio")]
+        [InlineData("PagWebAssistenze", "action_home")]
+        [InlineData("PagWebContabilita", "opzioni_quit")]
+        [InlineData("PagWebDocumenti", "opzioni_quit")]
+        [InlineData("PagWebMagazzino", "mnuHome")]
+        [InlineData("PagWebTabelle", "mnuHome")]
+        [InlineData("pagAppuntamentoNuovo", "action_aggiorna")]
+        [InlineData("pagListaDDT", "menu_refresh")]
+        [InlineData("pagListaFatture", "menu_refresh")]
+        [InlineData("pagListaNote", "btn_lista")]
+        [InlineData("pagListaPreventivi", "m_home")]
+        [InlineData("pagListaRicevute", "m_home")]
+        [InlineData("pagListaScadenze", "action_home")]
+        [InlineData("pagListaWebAppuntamenti", "action_home")]
+        [InlineData("pagListaWebInterventi", "action_menu")]
+        [InlineData("pagListaWebNotifiche", "action_menu")]
+        [InlineData("pagWebAnaClienti", "nav_home")]
+        [InlineData("pagWebAnaFornitori", "nav_home")]
+        [InlineData("pagWebCliente", "playmusic")]
+        [InlineData("pagWebFatturazione", "opzioni_quit")]
+        public void Job6_a_screens_home_item_opens_the_home_screen(string screen, string item, params string[] extras)
+        {
+            using var device = Device.Boot(fixture.Home);
+            device.Nav("nav_appuntamenti1");
+            device.Start(screen, extras);
+
+            // Some screens have the item in the options menu, others in their own drawer.
+            try { device.Menu(item); }
+            catch (DeviceException) { device.Nav(item); }
+
+            Assert.IsType<MainActivity>(device.CurrentActivity);
+        }
+    }
+}
