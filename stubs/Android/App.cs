@@ -75,7 +75,9 @@ namespace Android.App
             Intent = intent;
             caller = from;
             requestCode = code;
-            Title = Attribute.GetCustomAttribute(GetType(), typeof(ActivityAttribute)) is ActivityAttribute a ? ResourceTable.Resolve(a.Label) : GetType().Name;
+            Title = Attribute.GetCustomAttribute(GetType(), typeof(ActivityAttribute)) is ActivityAttribute a ? a.Label : GetType().Name;
+            // A label naming a string resource shows the string, as the manifest's android:label does.
+            if (Title?.StartsWith("@string/") == true) Title = ResourceTable.GetString(Title.Substring("@string/".Length));
         }
 
         internal void Create()
@@ -189,7 +191,6 @@ namespace Android.App
 
         bool created;
         Window window;
-        internal bool IsCreated => created;
         internal bool cancelable = true;
 
         public Dialog(Context context) { Context = context; }
@@ -259,16 +260,9 @@ namespace Android.App
         public void SetMessage(string message) { P.Message = message; P.Refresh(this); }
         public void SetIcon(int iconId) { }
 
-        public void SetButton(string text, EventHandler<DialogClickEventArgs> handler) => SetButton(ButtonPositive, text, handler);
-        public void SetButton2(string text, EventHandler<DialogClickEventArgs> handler) => SetButton(ButtonNegative, text, handler);
-        public void SetButton3(string text, EventHandler<DialogClickEventArgs> handler) => SetButton(ButtonNeutral, text, handler);
-
-        /// <summary>A button set on a dialog the builder has already made shows too (Android lays the dialog out when shown).</summary>
-        void SetButton(int which, string text, EventHandler<DialogClickEventArgs> handler)
-        {
-            P.SetButton(which, text, handler);
-            if (IsCreated) P.Install(this);
-        }
+        public void SetButton(string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton(ButtonPositive, text, handler);
+        public void SetButton2(string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton(ButtonNegative, text, handler);
+        public void SetButton3(string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton(ButtonNeutral, text, handler);
 
         public class Builder : Java.Lang.Object
         {
@@ -283,13 +277,13 @@ namespace Android.App
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(ButtonPositive, text, handler); return this; }
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(ButtonNegative, text, handler); return this; }
 
+            /// <summary>As Android's: the content is made when shown, so buttons set on the dialog meanwhile show too.</summary>
             public AlertDialog Create()
             {
                 var dialog = new AlertDialog(context);
                 p.CopyTo(dialog.P);
                 dialog.SetCancelable(p.Cancelable);
                 dialog.Title = p.Title;
-                dialog.Create();
                 return dialog;
             }
 

@@ -101,9 +101,9 @@ namespace App.Tests
         [Fact]
         public void Job35_the_legacy_card_shows_the_customer_and_its_edit_reaches_the_office()
         {
-            using var probe = new LoopbackProbe();
+            using var site = new LoopbackSite();
             using var device = BootWithAddressBook();
-            probe.Online();
+            site.ServeInternetCheck();
             device.Start("PagInfoCliente", "idcliente=1", "idmacchina=");
             Assert.Contains("BIANCHI LUCA", device.Screen());
 

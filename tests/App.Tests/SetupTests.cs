@@ -1,7 +1,7 @@
 using AndroidStandIn;
 using Android.Widget;
 using App.Garvedor.mysql;
-using App.Garvedor.mysql.Activities.Forms;
+using App.Garvedor.mysql.AppSettings;
 using App.Garvedor.mysql.Resources.DataHelper;
 using App.Tests.Fixtures;
 using SQLite;
@@ -85,10 +85,11 @@ namespace App.Tests
                 Idagenda = 50, annota = "NOTIFICHE", blocco = false, data = DateTime.Today, Scadenza = DateTime.Today.AddDays(7),
                 Causale = "BOLLINO IN SCADENZA", Nominativo = "BIANCHI LUCA", Tecnico = ActivatedFixture.Technician, Idcliente = 1,
             });
-            using var probe = new LoopbackProbe();
+            using var site = new LoopbackSite();
             using var device = Device.Boot(fixture.Home);
             device.Nav("nav_appuntamenti1");
-            LoopbackProbe.Offline();
+            // Offline: the online check's page is on a port nothing listens on.
+            Settings.InternetCheckUrl = "http://127.0.0.1:9/";
             device.Start("PagModificheCliente", "id=1");
             device.Type("ctlFAXaux12", "348 1112223");
             device.Tap("btnsalva");
@@ -96,7 +97,7 @@ namespace App.Tests
             Assert.Equal("333 1234567", CellulareInMariaDb());
             Assert.Equal("1", new Database().Selectcliente(1)[0].Modificato);
 
-            probe.Online();
+            site.ServeInternetCheck();
             device.Nav("nav_syncro");
 
             Assert.Contains("Sincronizzazione eseguita correttamente", device.Toasts);
@@ -160,6 +161,9 @@ namespace App.Tests
         [InlineData("pagWebFatturazione", "opzioni_quit")]
         public void Job6_a_screens_home_item_opens_the_home_screen(string screen, string item, params string[] extras)
         {
+            // The legacy and online-office screens read the portal host and the technician's flags too.
+            using var site = new LoopbackSite();
+            site.WritePortalUser(fixture);
             using var device = Device.Boot(fixture.Home);
             device.Nav("nav_appuntamenti1");
             device.Start(screen, extras);

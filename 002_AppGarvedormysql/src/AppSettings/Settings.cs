@@ -137,18 +137,18 @@ namespace App.Garvedor.mysql.AppSettings
         }
 
         /// <summary>
-        /// Address that UtilitySincronizza asks to tell whether the device is online.
+        /// The page UtilitySincronizza fetches to tell whether the device is online before a sync.
         /// </summary>
-        static readonly string InternetProbeUrlDefault = "https://www.google.it/";
-        public static string InternetProbeUrl
+        static readonly string InternetCheckUrlDefault = "https://www.google.it/";
+        public static string InternetCheckUrl
         {
             get
             {
-                return AppSettings.GetValueOrDefault(nameof(InternetProbeUrl), InternetProbeUrlDefault);
+                return AppSettings.GetValueOrDefault(nameof(InternetCheckUrl), InternetCheckUrlDefault);
             }
             set
             {
-                AppSettings.AddOrUpdateValue(nameof(InternetProbeUrl), value);
+                AppSettings.AddOrUpdateValue(nameof(InternetCheckUrl), value);
             }
         }
 
