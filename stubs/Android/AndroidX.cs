@@ -172,7 +172,6 @@ namespace AndroidX.AppCompat.Widget
     public class Toolbar : ViewGroup
     {
         public Toolbar(Context context) : base(context) { }
-        public Toolbar(Context context, IAttributeSet attrs) : base(context) { }
 
         public string Title { get; set; }
 
@@ -184,13 +183,11 @@ namespace AndroidX.AppCompat.Widget
     public class AppCompatButton : Button
     {
         public AppCompatButton(Context context) : base(context) { }
-        public AppCompatButton(Context context, IAttributeSet attrs) : base(context) { }
     }
 
     public class AppCompatCheckBox : CheckBox
     {
         public AppCompatCheckBox(Context context) : base(context) { }
-        public AppCompatCheckBox(Context context, IAttributeSet attrs) : base(context) { }
     }
 
     /// <summary>A pop-up menu over a view; the device picks its items with the menu command while it is shown.</summary>
@@ -272,7 +269,6 @@ namespace AndroidX.Core.Widget
     public class NestedScrollView : FrameLayout
     {
         public NestedScrollView(Context context) : base(context) { }
-        public NestedScrollView(Context context, IAttributeSet attrs) : base(context) { }
 
         public void SmoothScrollTo(int x, int y) { }
     }
@@ -285,7 +281,6 @@ namespace AndroidX.DrawerLayout.Widget
         readonly List<IDrawerListener> listeners = new List<IDrawerListener>();
 
         public DrawerLayout(Context context) : base(context) { }
-        public DrawerLayout(Context context, IAttributeSet attrs) : base(context) { }
 
         internal bool Open { get; set; }
 

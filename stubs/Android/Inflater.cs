@@ -7,12 +7,9 @@ using Android.Widget;
 
 namespace AndroidStandIn
 {
-    /// <summary>The XML attributes of a view being inflated.</summary>
+    /// <summary>What an inflated view of the app gets as its attributes (the inflater itself applies the ones it knows).</summary>
     internal sealed class XmlAttributeSet : Java.Lang.Object, Android.Util.IAttributeSet
     {
-        readonly XElement element;
-
-        internal XmlAttributeSet(XElement element) { this.element = element; }
     }
 
     internal static class Inflater
@@ -109,7 +106,7 @@ namespace AndroidStandIn
         {
             var tag = element.Name.LocalName == "view" ? Attr(element, "class") : element.Name.LocalName;
             var type = ResolveType(tag) ?? throw new InflateException($"Error inflating class {tag}");
-            var attrs = new XmlAttributeSet(element);
+            var attrs = new XmlAttributeSet();
             View view;
             var withAttrs = type.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(Context), typeof(Android.Util.IAttributeSet) }, null);
             var plain = type.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(Context) }, null);

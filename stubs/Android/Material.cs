@@ -14,7 +14,6 @@ namespace Google.Android.Material.Navigation
         IOnNavigationItemSelectedListener listener;
 
         public NavigationView(Context context) : base(context) { MenuImpl = new Menu(context); }
-        public NavigationView(Context context, IAttributeSet attrs) : this(context) { }
 
         public event EventHandler<NavigationItemSelectedEventArgs> NavigationItemSelected;
 
@@ -113,7 +112,6 @@ namespace Google.Android.Material.Tabs
             AddView(strip);
         }
 
-        public TabLayout(Context context, IAttributeSet attrs) : this(context) { }
 
         public int SelectedTabPosition { get; private set; } = -1;
 
@@ -202,7 +200,6 @@ namespace Google.Android.Material.FloatingActionButton
     public class FloatingActionButton : ImageButton
     {
         public FloatingActionButton(Context context) : base(context) { }
-        public FloatingActionButton(Context context, IAttributeSet attrs) : base(context) { }
 
         public void Show() => Visibility = ViewStates.Visible;
         public void Hide() => Visibility = ViewStates.Gone;
@@ -216,7 +213,6 @@ namespace Google.Android.Material.Chip
         View.IOnClickListener closeListener;
 
         public Chip(Context context) : base(context) { }
-        public Chip(Context context, IAttributeSet attrs) : base(context) { }
 
         public bool Checkable { get; set; } = true;
         public bool CloseIconVisible { get; set; }
@@ -234,7 +230,6 @@ namespace Google.Android.Material.Chip
     public class ChipGroup : ViewGroup
     {
         public ChipGroup(Context context) : base(context) { }
-        public ChipGroup(Context context, IAttributeSet attrs) : base(context) { }
 
     }
 }

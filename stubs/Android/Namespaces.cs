@@ -137,13 +137,11 @@ namespace Google.Android.Material.TextField
     public class TextInputLayout : global::Android.Widget.LinearLayout
     {
         public TextInputLayout(global::Android.Content.Context context) : base(context) { }
-        public TextInputLayout(global::Android.Content.Context context, global::Android.Util.IAttributeSet attrs) : base(context) { }
     }
 
     public class TextInputEditText : global::Android.Widget.EditText
     {
         public TextInputEditText(global::Android.Content.Context context) : base(context) { }
-        public TextInputEditText(global::Android.Content.Context context, global::Android.Util.IAttributeSet attrs) : base(context) { }
     }
 }
 

@@ -94,7 +94,6 @@ namespace Xamarin.Controls
         internal readonly List<PointF[]> Strokes = new List<PointF[]>();
 
         public SignaturePadView(Context context) : base(context) { }
-        public SignaturePadView(Context context, IAttributeSet attrs) : base(context) { }
 
         const float StrokeWidth = 3;
 

@@ -81,7 +81,6 @@ namespace Android.Views
         ViewStates visibility;
 
         public View(Context context) { Context = context; }
-        public View(Context context, IAttributeSet attrs) : this(context) { }
 
         public Context Context { get; }
         public int Id { get; set; }
@@ -248,7 +247,6 @@ namespace Android.Views
         readonly List<View> children = new List<View>();
 
         public ViewGroup(Context context) : base(context) { }
-        public ViewGroup(Context context, IAttributeSet attrs) : base(context) { }
 
         public int ChildCount => children.Count;
 

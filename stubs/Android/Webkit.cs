@@ -47,7 +47,6 @@ namespace Android.Webkit
         WebChromeClient chrome;
 
         public WebView(Context context) : base(context) { }
-        public WebView(Context context, IAttributeSet attrs) : base(context) { }
 
         public WebSettings Settings { get; } = new WebSettings();
         public int Progress { get; private set; }

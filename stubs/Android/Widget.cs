@@ -26,7 +26,6 @@ namespace Android.Widget
         string text = "";
 
         public TextView(Context context) : base(context) { }
-        public TextView(Context context, IAttributeSet attrs) : base(context) { }
 
         public string Text
         {
@@ -111,7 +110,6 @@ namespace Android.Widget
     public class EditText : TextView
     {
         public EditText(Context context) : base(context) { Focusable = true; }
-        public EditText(Context context, IAttributeSet attrs) : base(context) { Focusable = true; }
 
         public int SelectionStart { get; private set; }
 
@@ -123,7 +121,6 @@ namespace Android.Widget
     public class Button : TextView
     {
         public Button(Context context) : base(context) { }
-        public Button(Context context, IAttributeSet attrs) : base(context) { }
     }
 
     public abstract class CompoundButton : Button
@@ -131,7 +128,6 @@ namespace Android.Widget
         bool isChecked;
 
         protected CompoundButton(Context context) : base(context) { }
-        protected CompoundButton(Context context, IAttributeSet attrs) : base(context) { }
 
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
@@ -171,19 +167,16 @@ namespace Android.Widget
     public class CheckBox : CompoundButton
     {
         public CheckBox(Context context) : base(context) { }
-        public CheckBox(Context context, IAttributeSet attrs) : base(context) { }
     }
 
     public class ToggleButton : CompoundButton
     {
         public ToggleButton(Context context) : base(context) { }
-        public ToggleButton(Context context, IAttributeSet attrs) : base(context) { }
     }
 
     public class RadioButton : CompoundButton
     {
         public RadioButton(Context context) : base(context) { }
-        public RadioButton(Context context, IAttributeSet attrs) : base(context) { }
 
         /// <summary>A click checks a radio button; it never unchecks it.</summary>
         public override void Toggle()
@@ -200,7 +193,6 @@ namespace Android.Widget
     public class ImageView : View
     {
         public ImageView(Context context) : base(context) { }
-        public ImageView(Context context, IAttributeSet attrs) : base(context) { }
 
         internal int ImageResource { get; private set; }
         internal Bitmap Bitmap { get; private set; }
@@ -234,13 +226,11 @@ namespace Android.Widget
     public class ImageButton : ImageView
     {
         public ImageButton(Context context) : base(context) { }
-        public ImageButton(Context context, IAttributeSet attrs) : base(context) { }
     }
 
     public class ProgressBar : View
     {
         public ProgressBar(Context context) : base(context) { }
-        public ProgressBar(Context context, IAttributeSet attrs) : base(context) { }
 
         public int Progress { get; set; }
     }
@@ -248,7 +238,6 @@ namespace Android.Widget
     public class FrameLayout : ViewGroup
     {
         public FrameLayout(Context context) : base(context) { }
-        public FrameLayout(Context context, IAttributeSet attrs) : base(context) { }
     }
 
     public class LinearLayout : ViewGroup
@@ -268,19 +257,16 @@ namespace Android.Widget
     public class RelativeLayout : ViewGroup
     {
         public RelativeLayout(Context context) : base(context) { }
-        public RelativeLayout(Context context, IAttributeSet attrs) : base(context) { }
     }
 
     public class AbsoluteLayout : ViewGroup
     {
         public AbsoluteLayout(Context context) : base(context) { }
-        public AbsoluteLayout(Context context, IAttributeSet attrs) : base(context) { }
     }
 
     public class ScrollView : FrameLayout
     {
         public ScrollView(Context context) : base(context) { }
-        public ScrollView(Context context, IAttributeSet attrs) : base(context) { }
 
         public bool FillViewport { get; set; }
     }
@@ -288,13 +274,11 @@ namespace Android.Widget
     public class HorizontalScrollView : FrameLayout
     {
         public HorizontalScrollView(Context context) : base(context) { }
-        public HorizontalScrollView(Context context, IAttributeSet attrs) : base(context) { }
     }
 
     public class DatePicker : FrameLayout
     {
         public DatePicker(Context context) : base(context) { }
-        public DatePicker(Context context, IAttributeSet attrs) : base(context) { }
 
         public DateTime DateTime { get; set; } = DateTime.Today;
 
@@ -304,7 +288,6 @@ namespace Android.Widget
     public class TimePicker : FrameLayout
     {
         public TimePicker(Context context) : base(context) { }
-        public TimePicker(Context context, IAttributeSet attrs) : base(context) { }
 
         internal int Hour { get; set; }
         internal int Minute { get; set; }
@@ -463,7 +446,6 @@ namespace Android.Widget
         IAdapter adapter;
 
         protected AdapterView(Context context) : base(context) { }
-        protected AdapterView(Context context, IAttributeSet attrs) : base(context) { }
 
         public event EventHandler<ItemClickEventArgs> ItemClick;
         public event EventHandler<ItemSelectedEventArgs> ItemSelected;
@@ -547,7 +529,6 @@ namespace Android.Widget
     public abstract class AdapterView<T> : AdapterView where T : class, IAdapter
     {
         protected AdapterView(Context context) : base(context) { }
-        protected AdapterView(Context context, IAttributeSet attrs) : base(context) { }
 
         public new T Adapter
         {
@@ -559,14 +540,12 @@ namespace Android.Widget
     public abstract class AbsListView : AdapterView<IListAdapter>
     {
         protected AbsListView(Context context) : base(context) { }
-        protected AbsListView(Context context, IAttributeSet attrs) : base(context) { }
 
     }
 
     public class ListView : AbsListView
     {
         public ListView(Context context) : base(context) { }
-        public ListView(Context context, IAttributeSet attrs) : base(context) { }
     }
 
     public abstract class AbsSpinner : AdapterView<ISpinnerAdapter>
@@ -575,7 +554,6 @@ namespace Android.Widget
         bool layoutPending;
 
         protected AbsSpinner(Context context) : base(context) { }
-        protected AbsSpinner(Context context, IAttributeSet attrs) : base(context) { }
 
         public void SetSelection(int position)
         {
@@ -615,7 +593,6 @@ namespace Android.Widget
     public class Spinner : AbsSpinner
     {
         public Spinner(Context context) : base(context) { }
-        public Spinner(Context context, IAttributeSet attrs) : base(context) { }
     }
 
     public class AutoCompleteTextView : EditText
@@ -623,7 +600,6 @@ namespace Android.Widget
         IListAdapter adapter;
 
         public AutoCompleteTextView(Context context) : base(context) { }
-        public AutoCompleteTextView(Context context, IAttributeSet attrs) : base(context) { }
 
         internal int Threshold { get; set; } = 2;
         public bool IsPopupShowing { get; private set; }
@@ -674,7 +650,6 @@ namespace Android.Widget
     public class RadioGroup : LinearLayout
     {
         public RadioGroup(Context context) : base(context) { }
-        public RadioGroup(Context context, IAttributeSet attrs) : base(context) { }
 
         public int CheckedRadioButtonId => Children.OfType<RadioButton>().FirstOrDefault(r => r.Checked)?.Id ?? -1;
 
