@@ -199,7 +199,7 @@ namespace AndroidX.AppCompat.Widget
         public PopupMenu(Context context, global::Android.Views.View anchor)
         {
             this.context = context;
-            MenuImpl = new Menu(context);
+            MenuImpl = new Menu();
         }
 
         public IMenu Menu => MenuImpl;

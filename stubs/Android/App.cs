@@ -75,9 +75,8 @@ namespace Android.App
             Intent = intent;
             caller = from;
             requestCode = code;
-            Title = Attribute.GetCustomAttribute(GetType(), typeof(ActivityAttribute)) is ActivityAttribute a ? a.Label : GetType().Name;
             // A label naming a string resource shows the string, as the manifest's android:label does.
-            if (Title?.StartsWith("@string/") == true) Title = ResourceTable.GetString(Title.Substring("@string/".Length));
+            Title = Attribute.GetCustomAttribute(GetType(), typeof(ActivityAttribute)) is ActivityAttribute a ? ResourceTable.Text(a.Label) : GetType().Name;
         }
 
         internal void Create()
@@ -115,7 +114,7 @@ namespace Android.App
 
         internal void BuildOptionsMenu()
         {
-            var menu = new Menu(this);
+            var menu = new Menu();
             optionsMenuShown = OnCreateOptionsMenu(menu);
             optionsMenu = menu;
             if (optionsMenuShown) optionsMenuShown = OnPrepareOptionsMenu(menu);

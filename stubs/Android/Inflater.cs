@@ -19,39 +19,15 @@ namespace AndroidStandIn
 
         internal static void Reset() => types = null;
 
-        internal static string Attr(XElement e, string name) =>
+        static string Attr(XElement e, string name) =>
             e.Attributes().FirstOrDefault(a => a.Name.LocalName == name && a.Name.NamespaceName != ToolsNamespace)?.Value;
 
         internal static View Inflate(Context context, int resource, ViewGroup root, bool attachToRoot)
         {
-            var framework = FrameworkLayout(context, resource);
-            if (framework != null)
-            {
-                if (root != null && attachToRoot)
-                {
-                    root.AddView(framework);
-                    return root;
-                }
-                return framework;
-            }
-
-            var element = ResourceTable.Xml("Layout", resource).Root;
-            if (element.Name.LocalName == "merge")
-            {
-                if (root == null) throw new InflateException("<merge /> can be used only with a valid ViewGroup root and attachToRoot=true");
-                InflateChildren(context, element, root);
-                return root;
-            }
-
-            var view = CreateView(context, element);
-            InflateChildren(context, element, view);
-            Finish(element, view);
-            if (root != null && attachToRoot)
-            {
-                root.AddView(view);
-                return root;
-            }
-            return view;
+            var view = FrameworkLayout(context, resource) ?? Build(context, ResourceTable.Xml("Layout", resource).Root);
+            if (root == null || !attachToRoot) return view;
+            root.AddView(view);
+            return root;
         }
 
         /// <summary>The framework's simple list and spinner rows: one text view (android:id/text1).</summary>
@@ -69,51 +45,42 @@ namespace AndroidStandIn
             }
         }
 
-        static void InflateChildren(Context context, XElement element, View parent)
+        /// <summary>The view of an element with the views of its child elements (an include brings in its layout).</summary>
+        static View Build(Context context, XElement element)
         {
+            var view = CreateView(context, element);
             foreach (var child in element.Elements())
             {
-                var tag = child.Name.LocalName;
-                if (tag == "requestFocus" || tag == "tag") continue;
-                if (parent is not ViewGroup group) throw new InflateException($"<{tag}> inside <{element.Name.LocalName}>, which is no view group");
-                if (tag == "include")
+                if (view is not ViewGroup group) throw new InflateException($"<{child.Name.LocalName}> inside <{element.Name.LocalName}>, which is no view group");
+                View childView;
+                if (child.Name.LocalName == "include")
                 {
                     var layout = Attr(child, "layout") ?? throw new InflateException("<include> without a layout");
-                    var layoutName = layout.Substring(layout.IndexOf('/') + 1);
-                    var includedRoot = ResourceTable.Xml("Layout", layoutName).Root;
-                    if (includedRoot.Name.LocalName == "merge")
-                    {
-                        InflateChildren(context, includedRoot, group);
-                        continue;
-                    }
-                    var included = CreateView(context, includedRoot);
-                    InflateChildren(context, includedRoot, included);
-                    Finish(includedRoot, included);
+                    childView = Build(context, ResourceTable.Xml("Layout", RefName(layout)).Root);
                     // The include's own id and visibility win over the included root's.
-                    ApplyId(child, included);
-                    ApplyVisibility(child, included);
-                    group.AddView(included);
-                    continue;
+                    ApplyId(child, childView);
+                    ApplyVisibility(child, childView);
                 }
-                var view = CreateView(context, child);
-                group.AddView(view);
-                InflateChildren(context, child, view);
-                Finish(child, view);
+                else
+                {
+                    childView = Build(context, child);
+                }
+                group.AddView(childView);
             }
+            return view;
         }
 
         static View CreateView(Context context, XElement element)
         {
-            var tag = element.Name.LocalName == "view" ? Attr(element, "class") : element.Name.LocalName;
+            var tag = element.Name.LocalName;
             var type = ResolveType(tag) ?? throw new InflateException($"Error inflating class {tag}");
-            var attrs = new XmlAttributeSet();
             View view;
             var withAttrs = type.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(Context), typeof(Android.Util.IAttributeSet) }, null);
             var plain = type.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(Context) }, null);
             try
             {
                 view = withAttrs != null
-                    ? (View)withAttrs.Invoke(new object[] { context, attrs })
+                    ? (View)withAttrs.Invoke(new object[] { context, new XmlAttributeSet() })
                     : plain != null ? (View)plain.Invoke(new object[] { context })
                     : throw new InflateException($"{type.FullName} has no (Context) or (Context, IAttributeSet) constructor");
             }
@@ -125,7 +92,7 @@ namespace AndroidStandIn
             return view;
         }
 
-        internal static Type ResolveType(string tag)
+        static Type ResolveType(string tag)
         {
             if (types == null)
             {
@@ -139,41 +106,24 @@ namespace AndroidStandIn
                 }
                 types = map;
             }
-            var candidates = new List<string>();
-            if (!tag.Contains('.'))
-            {
-                candidates.Add("Android.Widget." + tag);
-                candidates.Add("Android.Views." + tag);
-                candidates.Add("Android.Webkit." + tag);
-            }
-            else
-            {
-                candidates.Add(tag);
-                if (tag.StartsWith("com.google.android.material.", StringComparison.OrdinalIgnoreCase))
-                {
-                    candidates.Add("Google.Android.Material." + tag.Substring("com.google.android.material.".Length));
-                }
-                if (tag.StartsWith("android.", StringComparison.OrdinalIgnoreCase))
-                {
-                    candidates.Add(tag);
-                }
-            }
-            foreach (var candidate in candidates)
-            {
-                if (types.TryGetValue(candidate, out var type)) return type;
-            }
-            var simple = tag.Substring(tag.LastIndexOf('.') + 1);
-            var bySimpleName = types.Values.Where(t => string.Equals(t.Name, simple, StringComparison.OrdinalIgnoreCase)).Distinct().ToList();
-            return bySimpleName.Count == 1 ? bySimpleName[0] : null;
+            // Framework views go by their simple name; AndroidX ones by their Java name (the case aside); Material's
+            // Java package is Google.Android.Material here.
+            const string material = "com.google.android.material.";
+            var candidates = !tag.Contains('.') ? new[] { "Android.Widget." + tag, "Android.Views." + tag, "Android.Webkit." + tag }
+                : tag.StartsWith(material, StringComparison.OrdinalIgnoreCase) ? new[] { "Google.Android.Material." + tag.Substring(material.Length) }
+                : new[] { tag };
+            return candidates.Select(c => types.GetValueOrDefault(c)).FirstOrDefault(t => t != null);
         }
+
+        /// <summary>The name a reference gives: "name" of "@+id/name", "@layout/name"...</summary>
+        static string RefName(string value) => value.Substring(value.IndexOf('/') + 1);
 
         static void ApplyId(XElement element, View view)
         {
             var id = Attr(element, "id");
             if (id == null) return;
-            var name = id.Substring(id.IndexOf('/') + 1);
             var framework = id.StartsWith("@android:id/") || id.StartsWith("@+android:id/");
-            view.IdName = framework ? "android:" + name : name;
+            view.IdName = framework ? "android:" + RefName(id) : RefName(id);
             view.Id = ResourceTable.Find("Id", view.IdName);
         }
 
@@ -189,24 +139,6 @@ namespace AndroidStandIn
             };
         }
 
-        static bool? Bool(XElement element, string name)
-        {
-            var value = Attr(element, name);
-            return value == null ? null : value == "true";
-        }
-
-        static string Text(XElement element, string name)
-        {
-            var value = Attr(element, name);
-            if (value == null) return null;
-            if (value.StartsWith("@string/") || value.StartsWith("@android:string/"))
-            {
-                var stringName = value.Substring(value.IndexOf('/') + 1);
-                return value.StartsWith("@android:") ? stringName : ResourceTable.GetString(stringName);
-            }
-            return value;
-        }
-
         /// <summary>A layout_width/height value: match_parent (-1), wrap_content (-2) or a size in dp/px/sp.</summary>
         static int Size(string value) => value switch
         {
@@ -219,89 +151,58 @@ namespace AndroidStandIn
         {
             ApplyId(element, view);
             ApplyVisibility(element, view);
-            if (Bool(element, "enabled") is bool enabled) view.Enabled = enabled;
-            if (Bool(element, "clickable") is bool clickable) view.Clickable = clickable;
-            if (Bool(element, "focusable") is bool focusable) view.Focusable = focusable;
-            if (Attr(element, "tag") is string tag) view.Tag = tag;
             // As on Android, an inflated view carries the layout params its layout_width/height give.
             view.LayoutParameters ??= new ViewGroup.LayoutParams(Size(Attr(element, "layout_width")), Size(Attr(element, "layout_height")));
 
-            if (view is TextView textView)
+            if (view is TextView textView && Attr(element, "text") is string text)
             {
-                if (Text(element, "text") is string text) textView.SetTextSilently(text);
-                if (Text(element, "hint") is string hint) textView.Hint = hint;
-                if (view is CompoundButton compound && Bool(element, "checked") is bool isChecked) compound.SetCheckedSilently(isChecked);
+                textView.SetTextSilently(ResourceTable.Text(text));
             }
             if (view is LinearLayout linear && Attr(element, "orientation") is string orientation)
             {
                 linear.Orientation = orientation == "vertical" ? Orientation.Vertical : Orientation.Horizontal;
             }
-            if (view is AbsSpinner || view is ListView)
+            if ((view is AbsSpinner || view is ListView) && Attr(element, "entries") is string entries)
             {
-                var entries = Attr(element, "entries");
-                if (entries != null && entries.StartsWith("@array/"))
-                {
-                    var items = ResourceTable.GetStringArray(entries.Substring(7));
-                    var layout = view is ListView ? Android.Resource.Layout.SimpleListItem1 : Android.Resource.Layout.SimpleSpinnerItem;
-                    ((AdapterView)view).SetAdapterInternal(new ArrayAdapter<string>(context, layout, items));
-                }
-            }
-            if (view is AndroidX.AppCompat.Widget.Toolbar toolbar && Text(element, "title") is string title)
-            {
-                toolbar.Title = title;
+                var layout = view is ListView ? Android.Resource.Layout.SimpleListItem1 : Android.Resource.Layout.SimpleSpinnerItem;
+                ((AdapterView)view).Adapter = new ArrayAdapter<string>(context, layout, ResourceTable.GetStringArray(RefName(entries)));
             }
             if (view is Google.Android.Material.Navigation.NavigationView navigation)
             {
                 if (Attr(element, "headerLayout") is string header)
                 {
-                    navigation.AddHeaderView(Inflate(context, ResourceTable.Find("Layout", header.Substring(header.IndexOf('/') + 1)), null, false));
+                    navigation.AddView(Build(context, ResourceTable.Xml("Layout", RefName(header)).Root));
                 }
                 if (Attr(element, "menu") is string menu)
                 {
-                    InflateMenu(ResourceTable.Xml("Menu", menu.Substring(menu.IndexOf('/') + 1)).Root, navigation.MenuImpl, 0);
+                    InflateMenu(ResourceTable.Xml("Menu", RefName(menu)).Root, navigation.MenuImpl);
                 }
             }
         }
 
-        /// <summary>What needs the children: a radio group's checked button.</summary>
-        static void Finish(XElement element, View view)
-        {
-            if (view is RadioGroup group && Attr(element, "checkedButton") is string checkedButton)
-            {
-                var id = ResourceTable.Find("Id", checkedButton.Substring(checkedButton.IndexOf('/') + 1));
-                group.FindViewById<RadioButton>(id)?.SetCheckedSilently(true);
-            }
-        }
-
-        internal static void InflateMenu(XElement element, Menu menu, int groupId)
+        internal static void InflateMenu(XElement element, Menu menu)
         {
             foreach (var child in element.Elements())
             {
                 switch (child.Name.LocalName)
                 {
                     case "group":
-                        var group = Attr(child, "id");
-                        InflateMenu(child, menu, group == null ? 0 : ResourceTable.Find("Id", group.Substring(group.IndexOf('/') + 1)));
+                        InflateMenu(child, menu);
                         break;
                     case "item":
                         var id = Attr(child, "id");
-                        var name = id?.Substring(id.IndexOf('/') + 1);
-                        var item = new Android.Views.MenuItem(menu)
+                        var name = id == null ? null : RefName(id);
+                        var item = new Android.Views.MenuItem
                         {
                             IdName = name,
                             ItemId = name == null ? 0 : ResourceTable.Find("Id", name),
-                            GroupId = groupId,
-                            Title = Text(child, "title"),
+                            Title = ResourceTable.Text(Attr(child, "title")),
                         };
-                        if (Bool(child, "visible") is bool visible) item.IsVisible = visible;
-                        if (Bool(child, "enabled") is bool enabled) item.IsEnabled = enabled;
-                        if (Bool(child, "checkable") is bool checkable) item.Checkable = checkable;
-                        if (Bool(child, "checked") is bool isChecked) item.IsChecked = isChecked;
                         var sub = child.Elements().FirstOrDefault(e => e.Name.LocalName == "menu");
                         if (sub != null)
                         {
-                            item.SubMenuImpl = new Menu(menu.Context);
-                            InflateMenu(sub, item.SubMenuImpl, 0);
+                            item.SubMenuImpl = new Menu();
+                            InflateMenu(sub, item.SubMenuImpl);
                         }
                         menu.Items.Add(item);
                         break;

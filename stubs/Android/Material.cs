@@ -10,22 +10,16 @@ namespace Google.Android.Material.Navigation
     public class NavigationView : FrameLayout
     {
         internal readonly Menu MenuImpl;
-        readonly List<View> headers = new List<View>();
         IOnNavigationItemSelectedListener listener;
 
-        public NavigationView(Context context) : base(context) { MenuImpl = new Menu(context); }
+        public NavigationView(Context context) : base(context) { MenuImpl = new Menu(); }
 
         public event EventHandler<NavigationItemSelectedEventArgs> NavigationItemSelected;
 
         public void InflateMenu(int resId) => new MenuInflater(Context).Inflate(resId, MenuImpl);
 
-        internal void AddHeaderView(View view)
-        {
-            headers.Add(view);
-            AddView(view);
-        }
-
-        public View GetHeaderView(int index) => headers[index];
+        /// <summary>The header views are the drawer's children (app:headerLayout); null past the last, as on Android.</summary>
+        public View GetHeaderView(int index) => GetChildAt(index);
 
         public void SetNavigationItemSelectedListener(IOnNavigationItemSelectedListener listener) => this.listener = listener;
 

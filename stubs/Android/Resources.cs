@@ -275,6 +275,9 @@ namespace AndroidStandIn
             return float.Parse(number, System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        /// <summary>A text as a label, title or layout gives it: "@string/name" is the string, other text is itself.</summary>
+        internal static string Text(string value) => value != null && value.StartsWith("@string/") ? GetString(value.Substring("@string/".Length)) : value;
+
         /// <summary>Resolves a value that refers to another (@string/x, @color/x); other values stay as they are.</summary>
         internal static string Resolve(string value)
         {

@@ -14,24 +14,14 @@ namespace Android.Text
         ExclusiveExclusive = 0x21,
     }
 
-    public interface ISpanned : Java.Lang.ICharSequence
-    {
-    }
-
-    public interface ISpannable : ISpanned
-    {
-    }
-
-    public class SpannableString : Java.Lang.Object, ISpannable, Widget.IParcelableSpans
+    /// <summary>Text with spans: the device shows the text; how spans paint it is nothing it shows.</summary>
+    public class SpannableString : Java.Lang.Object, Java.Lang.ICharSequence
     {
         readonly string text;
-        internal readonly List<(Java.Lang.Object What, int Start, int End)> Spans = new();
 
         public SpannableString(string source) { text = source ?? ""; }
 
-        public int Length() => text.Length;
-
-        public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags) => Spans.Add((what, start, end));
+        public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags) { }
 
         public override string ToString() => text;
     }

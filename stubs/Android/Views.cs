@@ -409,10 +409,6 @@ namespace Android.Views
     {
         internal readonly List<MenuItem> Items = new List<MenuItem>();
 
-        internal Menu(Context context) { Context = context; }
-
-        internal Context Context { get; }
-
         public IMenuItem FindItem(int id)
         {
             foreach (var item in Items)
@@ -439,16 +435,11 @@ namespace Android.Views
 
     internal sealed class MenuItem : Java.Lang.Object, IMenuItem
     {
-        internal MenuItem(Menu menu) { Menu = menu; }
-
-        internal Menu Menu { get; }
         internal string IdName { get; set; }
         internal string Title { get; set; }
-        internal bool Checkable { get; set; }
         internal Menu SubMenuImpl { get; set; }
 
         public int ItemId { get; set; }
-        internal int GroupId { get; set; }
         internal bool IsChecked { get; set; }
         internal bool IsEnabled { get; set; } = true;
         internal bool IsVisible { get; set; } = true;
@@ -467,7 +458,7 @@ namespace Android.Views
         internal MenuInflater(Context context) { this.context = context; }
 
         /// <summary>Adds the items of a menu XML resource (items, groups, nested menus) to the menu.</summary>
-        public void Inflate(int menuRes, IMenu menu) => Inflater.InflateMenu(ResourceTable.Xml("Menu", menuRes).Root, (Menu)menu, 0);
+        public void Inflate(int menuRes, IMenu menu) => Inflater.InflateMenu(ResourceTable.Xml("Menu", menuRes).Root, (Menu)menu);
     }
 
     public class LayoutInflater : Java.Lang.Object

@@ -27,18 +27,21 @@ namespace Android.Widget
 
         public TextView(Context context) : base(context) { }
 
+        /// <summary>A change of text tells the watchers as Android tells them (also when the app sets it).</summary>
         public string Text
         {
             get => text;
-            set => ChangeText(value ?? "");
+            set
+            {
+                text = value ?? "";
+                TextChanged?.Invoke(this, new TextChangedEventArgs());
+                AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs());
+                OnTextSet(text);
+            }
         }
 
-        internal string Hint { get; set; }
         public GravityFlags Gravity { get; set; }
         public InputTypes InputType { get; set; } = InputTypes.ClassText;
-        internal Color CurrentTextColor { get; private set; } = Color.Black;
-        internal TypefaceStyle TypefaceStyle { get; private set; }
-        internal IParcelableSpans Spans { get; private set; }
 
         public event EventHandler<TextChangedEventArgs> TextChanged;
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
@@ -47,27 +50,13 @@ namespace Android.Widget
         /// <summary>Sets the text as inflation does, before any watcher is attached.</summary>
         internal void SetTextSilently(string value) => text = value ?? "";
 
-        /// <summary>A change of text, with the watchers told as Android tells them (also when the app sets it).</summary>
-        internal virtual void ChangeText(string value)
-        {
-            var old = text;
-            text = value;
-            TextChanged?.Invoke(this, new TextChangedEventArgs());
-            AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs());
-            OnTextSet(old, value);
-        }
+        internal virtual void OnTextSet(string value) { }
 
-        internal virtual void OnTextSet(string old, string value) { }
+        public void SetText(Java.Lang.ICharSequence value, BufferType type) => Text = value?.ToString();
 
-        public void SetText(Java.Lang.ICharSequence value, BufferType type)
-        {
-            Spans = value as IParcelableSpans;
-            Text = value?.ToString();
-        }
+        public void SetTextColor(Color color) { }
 
-        public void SetTextColor(Color color) => CurrentTextColor = color;
-
-        public void SetTypeface(Typeface tf, TypefaceStyle style) => TypefaceStyle = style;
+        public void SetTypeface(Typeface tf, TypefaceStyle style) { }
 
         public void SetWidth(int pixels) => LayoutParameters = new ViewGroup.LayoutParams(pixels, LayoutParameters?.Height ?? ViewGroup.LayoutParams.WrapContent);
 
@@ -76,12 +65,6 @@ namespace Android.Widget
         public int Length() => text.Length;
 
         internal override string ShownText => text.Length > 0 ? text : null;
-
-        internal override IEnumerable<string> ShownState()
-        {
-            foreach (var s in base.ShownState()) yield return s;
-            if (text.Length == 0 && !string.IsNullOrEmpty(Hint)) yield return "hint: " + Hint;
-        }
 
         public enum BufferType
         {
@@ -103,10 +86,6 @@ namespace Android.Widget
         }
     }
 
-    internal interface IParcelableSpans
-    {
-    }
-
     public class EditText : TextView
     {
         public EditText(Context context) : base(context) { Focusable = true; }
@@ -115,7 +94,7 @@ namespace Android.Widget
 
         public void SetSelection(int index) => SelectionStart = Math.Clamp(index, 0, Text.Length);
 
-        internal override void OnTextSet(string old, string value) => SelectionStart = value.Length;
+        internal override void OnTextSet(string value) => SelectionStart = value.Length;
     }
 
     public class Button : TextView
@@ -453,7 +432,13 @@ namespace Android.Widget
         public IAdapter Adapter
         {
             get => adapter;
-            set => SetAdapterInternal(value);
+            set
+            {
+                if (adapter is BaseAdapter oldBase) oldBase.Changed -= OnDataChanged;
+                adapter = value;
+                if (adapter is BaseAdapter newBase) newBase.Changed += OnDataChanged;
+                OnDataChanged();
+            }
         }
 
         public int SelectedItemPosition { get; internal set; } = InvalidPosition;
@@ -461,14 +446,6 @@ namespace Android.Widget
         internal int Count => adapter?.Count ?? 0;
 
         public Java.Lang.Object GetItemAtPosition(int position) => adapter == null || position < 0 || position >= adapter.Count ? null : adapter.GetItem(position);
-
-        internal virtual void SetAdapterInternal(IAdapter value)
-        {
-            if (adapter is BaseAdapter oldBase) oldBase.Changed -= OnDataChanged;
-            adapter = value;
-            if (adapter is BaseAdapter newBase) newBase.Changed += OnDataChanged;
-            OnDataChanged();
-        }
 
         internal virtual void OnDataChanged() { }
 
@@ -617,9 +594,9 @@ namespace Android.Widget
         public void DismissDropDown() => IsPopupShowing = false;
 
         /// <summary>Typing filters the adapter and opens the drop-down once the threshold is reached.</summary>
-        internal override void OnTextSet(string old, string value)
+        internal override void OnTextSet(string value)
         {
-            base.OnTextSet(old, value);
+            base.OnTextSet(value);
             if (!IsFocused || adapter == null || choosing) return;
             if (value.Length >= Threshold)
             {

@@ -254,7 +254,7 @@ namespace AndroidStandIn
             IMenuItem item;
             if (id == "home" || id == "android:home")
             {
-                item = new Android.Views.MenuItem(activity.optionsMenu ?? new Android.Views.Menu(activity)) { ItemId = Android.Resource.Id.Home, IdName = "android:home" };
+                item = new Android.Views.MenuItem { ItemId = Android.Resource.Id.Home, IdName = "android:home" };
             }
             else
             {

@@ -91,7 +91,7 @@ namespace AndroidStandIn
             {
                 sb.Append(indent).Append(item.IdName ?? item.ItemId.ToString());
                 if (!string.IsNullOrEmpty(item.Title)) sb.Append(" \"").Append(item.Title).Append('"');
-                if (item.Checkable || item.IsChecked) sb.Append(item.IsChecked ? " [checked]" : " [unchecked]");
+                if (item.IsChecked) sb.Append(" [checked]");
                 if (!item.IsEnabled) sb.Append(" [disabled]");
                 sb.AppendLine();
                 if (item.SubMenuImpl != null) WriteItems(sb, item.SubMenuImpl, indent + "  ");
