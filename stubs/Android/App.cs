@@ -46,7 +46,7 @@ namespace Android.App
         public virtual void OnLowMemory() { }
     }
 
-    public class Activity : ContextThemeWrapper
+    public class Activity : ContextWrapper
     {
         internal bool finishing;
         internal bool destroyed;
@@ -66,7 +66,7 @@ namespace Android.App
         public virtual LayoutInflater LayoutInflater => LayoutInflater.From(this);
         public virtual MenuInflater MenuInflater => new MenuInflater(this);
         public FragmentManager FragmentManager { get; } = new FragmentManager();
-        public View CurrentFocus => Host.Focused != null && Window.Contains(Host.Focused) ? Host.Focused : null;
+        public View CurrentFocus => Window.CurrentFocus;
         public bool IsDestroyed => destroyed;
         internal virtual string Title { get; set; }
 
@@ -182,7 +182,7 @@ namespace Android.App
         public void RequestPermissions(string[] permissions, int requestCode) { }
     }
 
-    public class Dialog : Java.Lang.Object, IDialogInterface
+    public class Dialog : Java.Lang.Object
     {
         public const int ButtonPositive = -1;
         public const int ButtonNegative = -2;

@@ -75,11 +75,6 @@ namespace Android.Content
     {
     }
 
-    public interface IDialogInterface
-    {
-        void Dismiss();
-    }
-
     public class DialogClickEventArgs : EventArgs
     {
         public DialogClickEventArgs(int which) { Which = which; }
@@ -375,11 +370,8 @@ namespace Android.Content.Res
 
         public class NotFoundException : Exception
         {
-            public NotFoundException() { }
             public NotFoundException(string message) : base(message) { }
         }
-
-        internal static void Reset() => ResourceTable.Reset();
 
         public Util.DisplayMetrics DisplayMetrics { get; } = new Util.DisplayMetrics();
 

@@ -31,7 +31,7 @@ namespace AndroidStandIn
     public static class Host
     {
         internal static Assembly AppAssembly;
-        internal static string PackageName = "app";
+        internal static string PackageName;
         internal static string Home;
         internal static UiLoop Loop;
         internal static Application Application;
@@ -42,18 +42,15 @@ namespace AndroidStandIn
         internal static readonly List<(BroadcastReceiver Receiver, IntentFilter Filter)> Receivers = new();
         internal static readonly List<Android.Locations.ILocationListener> LocationListeners = new();
         internal static Android.Locations.Location LastLocation;
-        internal static Android.OS.Bundle NoState = null;
         internal static View Focused;
         internal static object PopupMenu;
-        internal static bool Echo;
         internal static bool Exited;
-        internal static int? ExitStatus;
         static readonly object recordsGate = new object();
 
         internal static Activity CurrentActivity => Activities.LastOrDefault(a => !a.finishing);
 
         /// <summary>Folder of the device's own storage (external storage, app files, preferences), below HOME.</summary>
-        internal static string DataDir => Path.Combine(Home ?? System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile), "android");
+        internal static string DataDir => Path.Combine(Home, "android");
 
         internal static string AppDataDir => Path.Combine(DataDir, "data", PackageName);
 
@@ -64,7 +61,7 @@ namespace AndroidStandIn
         {
             AppAssembly = app;
             Home = home;
-            PackageName = packageName ?? "app";
+            PackageName = packageName;
             Loop = new UiLoop();
             Application = null;
             Activities.Clear();
@@ -77,22 +74,15 @@ namespace AndroidStandIn
             Focused = null;
             PopupMenu = null;
             Exited = false;
-            ExitStatus = null;
             ResourceTable.Reset();
             Inflater.Reset();
             Android.Content.SharedPreferences.Reset();
             Plugin.Settings.CrossSettings.Reset();
-            Xamarin.Essentials.Share.Reset();
         }
 
         internal static void Record(string kind, string text, Intent intent = null)
         {
-            var record = new Record(kind, text, intent);
-            lock (recordsGate) Records.Add(record);
-            if (Echo)
-            {
-                Console.Error.WriteLine(record.ToString());
-            }
+            lock (recordsGate) Records.Add(new Record(kind, text, intent));
         }
 
         internal static List<Record> RecordsSnapshot()
@@ -100,9 +90,8 @@ namespace AndroidStandIn
             lock (recordsGate) return Records.ToList();
         }
 
-        internal static void ExitApp(int status)
+        internal static void ExitApp()
         {
-            ExitStatus = status;
             Exited = true;
             foreach (var activity in Activities.ToList())
             {

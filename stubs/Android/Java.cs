@@ -41,7 +41,7 @@ namespace Java.Lang
     public static class JavaSystem
     {
         /// <summary>Ends the app: the device closes every screen.</summary>
-        public static void Exit(int status) => AndroidStandIn.Host.ExitApp(status);
+        public static void Exit(int status) => AndroidStandIn.Host.ExitApp();
     }
 }
 

@@ -74,8 +74,6 @@ namespace Xamarin.Essentials
     /// <summary>Sharing hands the file to the system's share sheet: the device records it.</summary>
     public static class Share
     {
-        internal static void Reset() { }
-
         public static Task RequestAsync(ShareFileRequest request)
         {
             if (request?.File == null) throw new ArgumentNullException(nameof(request));

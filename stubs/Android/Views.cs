@@ -72,10 +72,6 @@ namespace Android.Views
     {
     }
 
-    public class ContextThemeWrapper : ContextWrapper
-    {
-    }
-
     public class View : Java.Lang.Object
     {
         ViewStates visibility;
@@ -93,12 +89,6 @@ namespace Android.Views
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
         public int Height => LayoutParameters?.Height > 0 ? LayoutParameters.Height : 0;
         public IBinder WindowToken { get; } = null;
-        internal float TranslationY { get; set; }
-        internal float Rotation { get; set; }
-        internal Color BackgroundColor { get; private set; }
-        internal int BackgroundResource { get; private set; }
-        internal int MinimumHeight { get; private set; }
-        internal int MinimumWidth { get; private set; }
 
         /// <summary>The id's name as the layout wrote it (also when the app has no constant for it).</summary>
         internal string IdName { get; set; }
@@ -130,8 +120,6 @@ namespace Android.Views
         /// <summary>What the view itself does on a click before its listeners run (toggles, selection).</summary>
         internal virtual void OnClickDefault() { }
 
-        internal bool HasTouchHandlers => Touch != null;
-
         /// <summary>A finger down and up as Android delivers it; true when a touch listener kept the events.</summary>
         internal bool DispatchTouch()
         {
@@ -151,14 +139,6 @@ namespace Android.Views
             if (LongClick == null) return false;
             var args = new LongClickEventArgs(true);
             LongClick(this, args);
-            return args.Handled;
-        }
-
-        internal bool DispatchKey(KeyEvent e)
-        {
-            if (KeyPress == null) return false;
-            var args = new KeyEventArgs(true, e.KeyCode, e);
-            KeyPress(this, args);
             return args.Handled;
         }
 
@@ -189,15 +169,15 @@ namespace Android.Views
 
         internal virtual IEnumerable<View> Children => Enumerable.Empty<View>();
 
-        public ViewPropertyAnimator Animate() => new ViewPropertyAnimator(this);
+        public ViewPropertyAnimator Animate() => new ViewPropertyAnimator();
 
         /// <summary>Inflates a layout into the given root (View.inflate).</summary>
         public static View Inflate(Context context, int resource, ViewGroup root) => LayoutInflater.From(context).Inflate(resource, root);
 
-        public void SetBackgroundColor(Color color) => BackgroundColor = color;
-        public void SetBackgroundResource(int resid) => BackgroundResource = resid;
-        public void SetMinimumHeight(int minHeight) => MinimumHeight = minHeight;
-        public void SetMinimumWidth(int minWidth) => MinimumWidth = minWidth;
+        public void SetBackgroundColor(Color color) { }
+        public void SetBackgroundResource(int resid) { }
+        public void SetMinimumHeight(int minHeight) { }
+        public void SetMinimumWidth(int minWidth) { }
 
         /// <summary>The text a person reads on the view, if any.</summary>
         internal virtual string ShownText => null;
@@ -322,11 +302,9 @@ namespace Android.Views
         public Context Context { get; }
         public View DecorView => decor;
         public View CurrentFocus => Host.Focused != null && Contains(Host.Focused) ? Host.Focused : null;
-        internal WindowManagerFlags Flags { get; private set; }
-        internal View ContentView => content.GetChildAt(0);
 
-        public void AddFlags(WindowManagerFlags flags) => Flags |= flags;
-        public void ClearFlags(WindowManagerFlags flags) => Flags &= ~flags;
+        public void AddFlags(WindowManagerFlags flags) { }
+        public void ClearFlags(WindowManagerFlags flags) { }
         public void SetSoftInputMode(SoftInput mode) { }
         public void SetLayout(int width, int height) { }
 
@@ -353,22 +331,17 @@ namespace Android.Views
 
     public class ViewPropertyAnimator : Java.Lang.Object
     {
-        readonly View view;
         Animation.Animator.IAnimatorListener listener;
 
-        internal ViewPropertyAnimator(View view) { this.view = view; }
-
-        /// <summary>Animations end at once: the view takes its final values and the listener hears start and end.</summary>
+        /// <summary>Animations end at once: the listener hears start and end.</summary>
         public ViewPropertyAnimator TranslationY(float value)
         {
-            view.TranslationY = value;
             Ended();
             return this;
         }
 
         public ViewPropertyAnimator RotationBy(float value)
         {
-            view.Rotation += value;
             Ended();
             return this;
         }

@@ -343,12 +343,12 @@ namespace AndroidStandIn
         });
 
         /// <summary>Closes every screen: the app ends.</summary>
-        public void Quit() => Do(() => Host.ExitApp(0));
+        public void Quit() => Do(Host.ExitApp);
 
         /// <summary>Closes the app and gives the process back the HOME and the locale it had before the boot.</summary>
         public void Dispose()
         {
-            if (!Host.Exited) Host.ExitApp(0);
+            if (!Host.Exited) Host.ExitApp();
             System.Environment.SetEnvironmentVariable("HOME", previousHome);
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = previousDefaultCulture;
             CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = previousCulture;
