@@ -9,29 +9,14 @@ using AndroidStandIn;
 
 namespace AndroidX.Core.App
 {
-    public class ComponentActivity : global::Android.App.Activity
-    {
-    }
-
     public static class ActivityCompat
     {
         public static void RequestPermissions(global::Android.App.Activity activity, string[] permissions, int requestCode) => activity.RequestPermissions(permissions, requestCode);
     }
 }
 
-namespace AndroidX.Activity
-{
-    public class ComponentActivity : Core.App.ComponentActivity
-    {
-    }
-}
-
 namespace AndroidX.Fragment.App
 {
-    public class FragmentActivity : AndroidX.Activity.ComponentActivity
-    {
-    }
-
     public class Fragment : Java.Lang.Object
     {
     }
@@ -39,7 +24,7 @@ namespace AndroidX.Fragment.App
 
 namespace AndroidX.AppCompat.App
 {
-    public class AppCompatActivity : Fragment.App.FragmentActivity
+    public class AppCompatActivity : Activity
     {
         ActionBar actionBar;
 
@@ -96,12 +81,7 @@ namespace AndroidX.AppCompat.App
         public void OnDrawerStateChanged(int newState) { }
     }
 
-    public class AppCompatDialog : Dialog
-    {
-        public AppCompatDialog(Context context) : base(context) { }
-    }
-
-    public class AlertDialog : AppCompatDialog
+    public class AlertDialog : Dialog
     {
         internal readonly AlertParams P = new AlertParams();
 
@@ -183,11 +163,6 @@ namespace AndroidX.AppCompat.Widget
     public class AppCompatButton : Button
     {
         public AppCompatButton(Context context) : base(context) { }
-    }
-
-    public class AppCompatCheckBox : CheckBox
-    {
-        public AppCompatCheckBox(Context context) : base(context) { }
     }
 
     /// <summary>A pop-up menu over a view; the device picks its items with the menu command while it is shown.</summary>
@@ -339,13 +314,6 @@ namespace AndroidX.Preference
     }
 
     public abstract class PreferenceFragmentCompat : Fragment.App.Fragment
-    {
-    }
-}
-
-namespace AndroidX.RecyclerView.Widget
-{
-    public class RecyclerView : Java.Lang.Object
     {
     }
 }

@@ -196,7 +196,6 @@ namespace Android.App
 
         public Context Context { get; }
         public Window Window => window ??= new Window(Context);
-        public bool IsShowing { get; private set; }
         internal Activity Owner { get; private set; }
         internal string Title { get; set; }
 
@@ -213,18 +212,12 @@ namespace Android.App
         public virtual void Show()
         {
             Create();
-            if (IsShowing) return;
-            IsShowing = true;
+            if (Host.Dialogs.Contains(this)) return;
             Owner = Context as Activity ?? Host.CurrentActivity;
             Host.Dialogs.Add(this);
         }
 
-        public virtual void Dismiss()
-        {
-            if (!IsShowing) return;
-            IsShowing = false;
-            Host.Dialogs.Remove(this);
-        }
+        public virtual void Dismiss() => Host.Dialogs.Remove(this);
 
         /// <summary>The back key on a cancelable dialog.</summary>
         internal void Cancel() => Dismiss();

@@ -112,8 +112,6 @@ namespace Android.Graphics
 
         internal void EraseColor(int color) => Array.Fill(Pixels, color);
 
-        public void Recycle() { }
-
         public bool Compress(CompressFormat format, int quality, Stream stream)
         {
             Png.Write(this, stream);

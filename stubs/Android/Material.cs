@@ -60,14 +60,11 @@ namespace Google.Android.Material.Navigation
 
 namespace Google.Android.Material.Snackbar
 {
-    public abstract class BaseTransientBottomBar : Java.Lang.Object
+    /// <summary>A message at the bottom of the screen; shown means recorded.</summary>
+    public class Snackbar : Java.Lang.Object
     {
         public const int LengthLong = 0;
-    }
 
-    /// <summary>A message at the bottom of the screen; shown means recorded.</summary>
-    public class Snackbar : BaseTransientBottomBar
-    {
         readonly TextView text;
 
         Snackbar(View parent, string message)
@@ -95,7 +92,7 @@ namespace Google.Android.Material.Snackbar
 
 namespace Google.Android.Material.Tabs
 {
-    public class TabLayout : HorizontalScrollView
+    public class TabLayout : FrameLayout
     {
         readonly List<Tab> tabs = new List<Tab>();
         readonly LinearLayout strip;
@@ -202,28 +199,24 @@ namespace Google.Android.Material.FloatingActionButton
 
 namespace Google.Android.Material.Chip
 {
-    public class Chip : AndroidX.AppCompat.Widget.AppCompatCheckBox
+    public class Chip : CheckBox
     {
-        View.IOnClickListener closeListener;
-
         public Chip(Context context) : base(context) { }
 
         public bool Checkable { get; set; } = true;
         public bool CloseIconVisible { get; set; }
 
-        public void SetOnCloseIconClickListener(View.IOnClickListener listener) => closeListener = listener;
+        public void SetOnCloseIconClickListener(View.IOnClickListener listener) { }
 
-        public override void Toggle()
+        internal override void Toggle()
         {
             if (Checkable) base.Toggle();
         }
-
-        internal void PerformCloseIconClick() => closeListener?.OnClick(this);
     }
+
 
     public class ChipGroup : ViewGroup
     {
         public ChipGroup(Context context) : base(context) { }
-
     }
 }

@@ -1,9 +1,4 @@
 // Stand-in for the Android platform: namespaces the app imports without using anything from them (one platform type each).
-namespace Android.Database
-{
-    public interface ICursor { }
-}
-
 namespace Android.Graphics.Pdf
 {
     public class PdfDocument : Java.Lang.Object { }
@@ -12,11 +7,6 @@ namespace Android.Graphics.Pdf
 namespace Android.Hardware
 {
     public class SensorManager : Java.Lang.Object { }
-}
-
-namespace Android.Media
-{
-    public class MediaScannerConnection : Java.Lang.Object { }
 }
 
 namespace Android.Media.Session
@@ -74,6 +64,11 @@ namespace AndroidX.Core.View
     public static class ViewCompat { }
 }
 
+namespace AndroidX.RecyclerView.Widget
+{
+    public class RecyclerView : Java.Lang.Object { }
+}
+
 namespace AndroidX.RecyclerView.Widget.Util
 {
     public class ThreadUtil : Java.Lang.Object { }
@@ -81,34 +76,22 @@ namespace AndroidX.RecyclerView.Widget.Util
 
 namespace Google.Android.Material.AppBar
 {
-    public class AppBarLayout : global::Android.Widget.LinearLayout
-    {
-        public AppBarLayout(global::Android.Content.Context context) : base(context) { }
-    }
+    public class AppBarLayout : Java.Lang.Object { }
 }
 
 namespace Google.Android.Material.BottomNavigation
 {
-    public class BottomNavigationView : global::Android.Widget.FrameLayout
-    {
-        public BottomNavigationView(global::Android.Content.Context context) : base(context) { }
-    }
+    public class BottomNavigationView : Java.Lang.Object { }
 }
 
 namespace Google.Android.Material.Bottomsheet
 {
-    public class BottomSheetDialog : AndroidX.AppCompat.App.AppCompatDialog
-    {
-        public BottomSheetDialog(global::Android.Content.Context context) : base(context) { }
-    }
+    public class BottomSheetDialog : Java.Lang.Object { }
 }
 
 namespace Google.Android.Material.Button
 {
-    public class MaterialButton : AndroidX.AppCompat.Widget.AppCompatButton
-    {
-        public MaterialButton(global::Android.Content.Context context) : base(context) { }
-    }
+    public class MaterialButton : Java.Lang.Object { }
 }
 
 namespace Google.Android.Material.DatePicker
@@ -118,31 +101,17 @@ namespace Google.Android.Material.DatePicker
 
 namespace Google.Android.Material.MaterialSwitch
 {
-    public class MaterialSwitch : global::Android.Widget.CompoundButton
-    {
-        public MaterialSwitch(global::Android.Content.Context context) : base(context) { }
-    }
+    public class MaterialSwitch : Java.Lang.Object { }
 }
 
 namespace Google.Android.Material.Slider
 {
-    public class Slider : global::Android.Views.View
-    {
-        public Slider(global::Android.Content.Context context) : base(context) { }
-    }
+    public class Slider : Java.Lang.Object { }
 }
 
 namespace Google.Android.Material.TextField
 {
-    public class TextInputLayout : global::Android.Widget.LinearLayout
-    {
-        public TextInputLayout(global::Android.Content.Context context) : base(context) { }
-    }
-
-    public class TextInputEditText : global::Android.Widget.EditText
-    {
-        public TextInputEditText(global::Android.Content.Context context) : base(context) { }
-    }
+    public class TextInputLayout : Java.Lang.Object { }
 }
 
 namespace Java.IO
@@ -194,5 +163,5 @@ namespace SignaturePad
 
 namespace Android.Database.Sqlite
 {
-    public abstract class SQLiteOpenHelper : Java.Lang.Object { }
+    public class SQLiteOpenHelper : Java.Lang.Object { }
 }

@@ -27,7 +27,6 @@ namespace Android.OS
     public sealed class Looper : Java.Lang.Object
     {
         public static Looper MainLooper { get; } = new Looper();
-        public static Looper MyLooper() => MainLooper;
     }
 
     /// <summary>Posts work to the UI loop; the device runs it (delays elapse at once) before its next command.</summary>

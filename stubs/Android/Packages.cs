@@ -54,11 +54,6 @@ namespace Xamarin.Essentials
         public static void Init(Android.App.Activity activity, Bundle bundle) { }
     }
 
-    public abstract class ShareRequestBase
-    {
-        public string Title { get; set; }
-    }
-
     public class ShareFile
     {
         public ShareFile(string fullPath) { FullPath = fullPath; }
@@ -66,8 +61,9 @@ namespace Xamarin.Essentials
         internal string FullPath { get; }
     }
 
-    public class ShareFileRequest : ShareRequestBase
+    public class ShareFileRequest
     {
+        public string Title { get; set; }
         public ShareFile File { get; set; }
     }
 
@@ -176,19 +172,11 @@ namespace Android.Gms.Maps.Model
 
     public class Marker : Java.Lang.Object
     {
-        internal Marker(MarkerOptions options) { Position = options.Position; }
-
-        internal LatLng Position { get; }
     }
 }
 
 namespace Android.Gms.Maps
 {
-    public interface IOnMapReadyCallback
-    {
-        void OnMapReady(GoogleMap googleMap);
-    }
-
     public static class MapsInitializer
     {
         public static void Initialize(Context context) { }
@@ -196,13 +184,11 @@ namespace Android.Gms.Maps
 
     public class CameraUpdate : Java.Lang.Object
     {
-        internal CameraUpdate(Model.LatLng target) { Target = target; }
-        internal Model.LatLng Target { get; }
     }
 
     public static class CameraUpdateFactory
     {
-        public static CameraUpdate NewLatLng(Model.LatLng latLng) => new CameraUpdate(latLng);
+        public static CameraUpdate NewLatLng(Model.LatLng latLng) => new CameraUpdate();
     }
 
     public class UiSettings : Java.Lang.Object
@@ -212,25 +198,20 @@ namespace Android.Gms.Maps
         public bool MyLocationButtonEnabled { get; set; } = true;
     }
 
-    /// <summary>A map without tiles: it keeps its markers and camera target, and records them.</summary>
+    /// <summary>A map without tiles: the markers it is given are recorded.</summary>
     public class GoogleMap : Java.Lang.Object
     {
-        internal readonly List<Model.Marker> Markers = new List<Model.Marker>();
-
         public UiSettings UiSettings { get; } = new UiSettings();
-        internal Model.LatLng CameraTarget { get; private set; }
 
         public event EventHandler<MapClickEventArgs> MapClick;
 
         public Model.Marker AddMarker(Model.MarkerOptions options)
         {
-            var marker = new Model.Marker(options);
-            Markers.Add(marker);
             Host.Record("map", $"marker {options.Position?.Latitude} {options.Position?.Longitude}");
-            return marker;
+            return new Model.Marker();
         }
 
-        public void MoveCamera(CameraUpdate update) => CameraTarget = update.Target;
+        public void MoveCamera(CameraUpdate update) { }
 
         public class MapClickEventArgs : EventArgs
         {

@@ -40,11 +40,10 @@ namespace Android.Webkit
     }
 
     /// <summary>Loads nothing from the network: each page it is asked for is recorded, with the client's callbacks.</summary>
-    public class WebView : Widget.AbsoluteLayout
+    public class WebView : Views.ViewGroup
     {
         readonly List<string> history = new List<string>();
         WebViewClient client;
-        WebChromeClient chrome;
 
         public WebView(Context context) : base(context) { }
 
@@ -54,7 +53,7 @@ namespace Android.Webkit
 
         public void SetWebViewClient(WebViewClient client) => this.client = client;
 
-        public void SetWebChromeClient(WebChromeClient client) => chrome = client;
+        public void SetWebChromeClient(WebChromeClient client) { }
 
         public void LoadUrl(string url)
         {
@@ -66,16 +65,6 @@ namespace Android.Webkit
             client?.OnLoadResource(this, url);
             Progress = 100;
             client?.OnPageFinished(this, url);
-        }
-
-        public void Reload()
-        {
-            if (Url != null)
-            {
-                var url = Url;
-                history.RemoveAt(history.Count - 1);
-                LoadUrl(url);
-            }
         }
 
         public bool CanGoBack() => history.Count > 1;

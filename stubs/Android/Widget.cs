@@ -126,7 +126,7 @@ namespace Android.Widget
 
         internal virtual void OnCheckedSet(bool value) { }
 
-        public virtual void Toggle() => Checked = !Checked;
+        internal virtual void Toggle() => Checked = !Checked;
 
         internal override void OnClickDefault() => Toggle();
 
@@ -158,7 +158,7 @@ namespace Android.Widget
         public RadioButton(Context context) : base(context) { }
 
         /// <summary>A click checks a radio button; it never unchecks it.</summary>
-        public override void Toggle()
+        internal override void Toggle()
         {
             if (!Checked) Checked = true;
         }
@@ -238,21 +238,11 @@ namespace Android.Widget
         public RelativeLayout(Context context) : base(context) { }
     }
 
-    public class AbsoluteLayout : ViewGroup
-    {
-        public AbsoluteLayout(Context context) : base(context) { }
-    }
-
     public class ScrollView : FrameLayout
     {
         public ScrollView(Context context) : base(context) { }
 
         public bool FillViewport { get; set; }
-    }
-
-    public class HorizontalScrollView : FrameLayout
-    {
-        public HorizontalScrollView(Context context) : base(context) { }
     }
 
     public class DatePicker : FrameLayout
@@ -307,10 +297,6 @@ namespace Android.Widget
         View GetDropDownView(int position, View convertView, ViewGroup parent);
     }
 
-    public interface IFilterable
-    {
-    }
-
     public abstract class Filter : Java.Lang.Object
     {
     }
@@ -346,7 +332,7 @@ namespace Android.Widget
     }
 
     /// <summary>Rows of text made from a list of objects (their ToString), filtered by prefix for auto-complete.</summary>
-    public class ArrayAdapter : BaseAdapter, IFilterable
+    public class ArrayAdapter : BaseAdapter
     {
         readonly Context context;
         readonly int resource;
@@ -514,13 +500,7 @@ namespace Android.Widget
         }
     }
 
-    public abstract class AbsListView : AdapterView<IListAdapter>
-    {
-        protected AbsListView(Context context) : base(context) { }
-
-    }
-
-    public class ListView : AbsListView
+    public class ListView : AdapterView<IListAdapter>
     {
         public ListView(Context context) : base(context) { }
     }

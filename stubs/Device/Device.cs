@@ -129,7 +129,14 @@ namespace AndroidStandIn
         public Activity CurrentActivity => Host.CurrentActivity;
 
         /// <summary>The dialog shown on top of the current activity, if any.</summary>
-        public Dialog CurrentDialog => Host.Dialogs.LastOrDefault(d => d.IsShowing && (d.Owner == CurrentActivity || d.Owner == null));
+        public Dialog CurrentDialog => ShownDialogs().LastOrDefault();
+
+        /// <summary>The dialogs shown over the current activity, the top one last.</summary>
+        IEnumerable<Dialog> ShownDialogs()
+        {
+            var activity = CurrentActivity;
+            return Host.Dialogs.Where(d => d.Owner == activity || d.Owner == null);
+        }
 
         /// <summary>Everything recorded since boot: toasts, snackbars, log lines, outside intents, SMS, shares, pages.</summary>
         public IReadOnlyList<Record> Records => Host.RecordsSnapshot();
@@ -451,9 +458,8 @@ namespace AndroidStandIn
 
         IEnumerable<View> Windows()
         {
-            var activity = CurrentActivity;
-            if (activity != null) yield return activity.Window.DecorView;
-            foreach (var dialog in Host.Dialogs.Where(d => d.IsShowing && (d.Owner == activity || d.Owner == null)).ToList())
+            if (CurrentActivity != null) yield return CurrentActivity.Window.DecorView;
+            foreach (var dialog in ShownDialogs().ToList())
             {
                 yield return dialog.Window.DecorView;
             }
