@@ -29,22 +29,37 @@ namespace AndroidStandIn
 
         internal void SetButton(int which, string text, EventHandler<DialogClickEventArgs> handler) => Buttons[which] = (text, handler);
 
-        internal void CopyTo(AlertParams other)
+        /// <summary>A picker dialog's content: the picker, OK (which hands on the value picked) and Cancel.</summary>
+        internal void SetPicker(View picker, Action set)
         {
-            other.Title = Title;
-            other.Message = Message;
-            other.View = View;
-            other.Items = Items;
-            other.ItemsHandler = ItemsHandler;
-            other.CheckedItems = CheckedItems;
-            other.MultiChoiceHandler = MultiChoiceHandler;
-            other.Cancelable = Cancelable;
-            foreach (var b in Buttons) other.Buttons[b.Key] = b.Value;
+            View = picker;
+            SetButton(Dialog.ButtonPositive, ResourceTable.GetString(Android.Resource.String.Ok), (s, e) => set());
+            SetButton(Dialog.ButtonNegative, ResourceTable.GetString(Android.Resource.String.Cancel), null);
+        }
+
+        /// <summary>
+        /// The builder's create(): the dialog takes these parameters; as Android's, its content is made when it is
+        /// shown, so buttons set on the dialog meanwhile show too.
+        /// </summary>
+        internal T Create<T>(T dialog) where T : AlertDialog
+        {
+            var p = dialog.P;
+            p.Title = Title;
+            p.Message = Message;
+            p.View = View;
+            p.Items = Items;
+            p.ItemsHandler = ItemsHandler;
+            p.CheckedItems = CheckedItems;
+            p.MultiChoiceHandler = MultiChoiceHandler;
+            foreach (var b in Buttons) p.Buttons[b.Key] = b.Value;
+            dialog.Title = Title;
+            dialog.SetCancelable(Cancelable);
+            return dialog;
         }
 
         internal Button Button(int which) => buttonViews.TryGetValue(which, out var b) ? b : null;
 
-        internal void Refresh(Dialog dialog)
+        internal void Refresh()
         {
             if (titleView != null)
             {
@@ -66,7 +81,7 @@ namespace AndroidStandIn
             messageView = new TextView(context) { Id = Android.Resource.Id.Message, IdName = "android:message" };
             root.AddView(titleView);
             root.AddView(messageView);
-            Refresh(dialog);
+            Refresh();
 
             if (Items != null)
             {
@@ -110,7 +125,6 @@ namespace AndroidStandIn
                 root.AddView(button);
             }
             dialog.SetContentView(root);
-            dialog.SetCancelable(Cancelable);
         }
 
         sealed class ItemsAdapter : BaseAdapter

@@ -81,24 +81,15 @@ namespace AndroidX.AppCompat.App
         public void OnDrawerStateChanged(int newState) { }
     }
 
-    public class AlertDialog : Dialog
+    /// <summary>AppCompat's alert dialog shows as the framework's does (Android.App.AlertDialog); its builder is AppCompat's.</summary>
+    public class AlertDialog : global::Android.App.AlertDialog
     {
-        internal readonly AlertParams P = new AlertParams();
-
         protected AlertDialog(Context context) : base(context) { }
 
-        protected override void OnCreate(Bundle savedInstanceState)
-        {
-            base.OnCreate(savedInstanceState);
-            P.Install(this);
-        }
-
-        public override void SetTitle(string title) { base.SetTitle(title); P.Title = title; P.Refresh(this); }
-        public void SetMessage(string message) { P.Message = message; P.Refresh(this); }
         public Button GetButton(int whichButton) => P.Button(whichButton);
         public void InvalidateOptionsMenu() { }
 
-        public class Builder : Java.Lang.Object
+        public new class Builder : Java.Lang.Object
         {
             readonly Context context;
             readonly AlertParams p = new AlertParams();
@@ -127,15 +118,7 @@ namespace AndroidX.AppCompat.App
                 return this;
             }
 
-            public AlertDialog Create()
-            {
-                var dialog = new AlertDialog(context);
-                p.CopyTo(dialog.P);
-                dialog.SetCancelable(p.Cancelable);
-                dialog.Title = p.Title;
-                dialog.Create();
-                return dialog;
-            }
+            public AlertDialog Create() => p.Create(new AlertDialog(context));
 
             public AlertDialog Show()
             {

@@ -248,8 +248,8 @@ namespace Android.App
             P.Install(this);
         }
 
-        public override void SetTitle(string title) { base.SetTitle(title); P.Title = title; P.Refresh(this); }
-        public void SetMessage(string message) { P.Message = message; P.Refresh(this); }
+        public override void SetTitle(string title) { base.SetTitle(title); P.Title = title; P.Refresh(); }
+        public void SetMessage(string message) { P.Message = message; P.Refresh(); }
         public void SetIcon(int iconId) { }
 
         public void SetButton(string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton(ButtonPositive, text, handler);
@@ -269,15 +269,7 @@ namespace Android.App
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(ButtonPositive, text, handler); return this; }
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(ButtonNegative, text, handler); return this; }
 
-            /// <summary>As Android's: the content is made when shown, so buttons set on the dialog meanwhile show too.</summary>
-            public AlertDialog Create()
-            {
-                var dialog = new AlertDialog(context);
-                p.CopyTo(dialog.P);
-                dialog.SetCancelable(p.Cancelable);
-                dialog.Title = p.Title;
-                return dialog;
-            }
+            public AlertDialog Create() => p.Create(new AlertDialog(context));
 
             public AlertDialog Show()
             {
@@ -311,10 +303,7 @@ namespace Android.App
         {
             this.listener = listener;
             DatePicker = new DatePicker(context) { DateTime = new DateTime(year, monthOfYear + 1, dayOfMonth), IdName = "android:datePicker" };
-            P.View = DatePicker;
-            P.SetButton(ButtonPositive, ResourceTable.GetString(Android.Resource.String.Ok), (s, e) =>
-                this.listener?.OnDateSet(DatePicker, DatePicker.DateTime.Year, DatePicker.DateTime.Month - 1, DatePicker.DateTime.Day));
-            P.SetButton(ButtonNegative, ResourceTable.GetString(Android.Resource.String.Cancel), null);
+            P.SetPicker(DatePicker, () => this.listener?.OnDateSet(DatePicker, DatePicker.DateTime.Year, DatePicker.DateTime.Month - 1, DatePicker.DateTime.Day));
         }
 
         public DatePicker DatePicker { get; }
@@ -342,13 +331,11 @@ namespace Android.App
         {
             this.listener = listener;
             picker = new TimePicker(context) { Hour = hourOfDay, Minute = minute, IdName = "android:timePicker" };
-            P.View = picker;
-            P.SetButton(ButtonPositive, ResourceTable.GetString(Android.Resource.String.Ok), (s, e) =>
+            P.SetPicker(picker, () =>
             {
                 this.listener?.OnTimeSet(picker, picker.Hour, picker.Minute);
                 handler?.Invoke(this, new TimeSetEventArgs(picker.Hour, picker.Minute));
             });
-            P.SetButton(ButtonNegative, ResourceTable.GetString(Android.Resource.String.Cancel), null);
         }
 
         public interface IOnTimeSetListener
