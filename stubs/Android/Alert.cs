@@ -23,7 +23,6 @@ namespace AndroidStandIn
         internal readonly SortedDictionary<int, (string Text, EventHandler<DialogClickEventArgs> Handler)> Buttons =
             new SortedDictionary<int, (string, EventHandler<DialogClickEventArgs>)>(Comparer<int>.Create((a, b) => b.CompareTo(a)));
 
-        readonly Dictionary<int, Button> buttonViews = new Dictionary<int, Button>();
         TextView titleView;
         TextView messageView;
 
@@ -57,7 +56,13 @@ namespace AndroidStandIn
             return dialog;
         }
 
-        internal Button Button(int which) => buttonViews.TryGetValue(which, out var b) ? b : null;
+        /// <summary>The id of a dialog button: android:button1 positive, button2 negative, button3 neutral.</summary>
+        internal static int ButtonId(int which) => which switch
+        {
+            Dialog.ButtonPositive => Android.Resource.Id.Button1,
+            Dialog.ButtonNegative => Android.Resource.Id.Button2,
+            _ => Android.Resource.Id.Button3,
+        };
 
         internal void Refresh()
         {
@@ -77,15 +82,15 @@ namespace AndroidStandIn
         {
             var context = dialog.Context;
             var root = new LinearLayout(context) { Orientation = Orientation.Vertical };
-            titleView = new TextView(context) { Id = Android.Resource.Id.Title, IdName = "android:title" };
-            messageView = new TextView(context) { Id = Android.Resource.Id.Message, IdName = "android:message" };
+            titleView = new TextView(context) { Id = Android.Resource.Id.Title };
+            messageView = new TextView(context) { Id = Android.Resource.Id.Message };
             root.AddView(titleView);
             root.AddView(messageView);
             Refresh();
 
             if (Items != null)
             {
-                var list = new ListView(context) { Id = Android.Resource.Id.List, IdName = "android:list" };
+                var list = new ListView(context) { Id = Android.Resource.Id.List };
                 list.Adapter = new ItemsAdapter(context, this);
                 list.ItemClick += (s, e) =>
                 {
@@ -107,21 +112,14 @@ namespace AndroidStandIn
                 root.AddView(View);
             }
 
-            var names = new Dictionary<int, (int Id, string Name)>
-            {
-                [Dialog.ButtonPositive] = (Android.Resource.Id.Button1, "android:button1"),
-                [Dialog.ButtonNegative] = (Android.Resource.Id.Button2, "android:button2"),
-                [Dialog.ButtonNeutral] = (Android.Resource.Id.Button3, "android:button3"),
-            };
             foreach (var (which, (text, handler)) in Buttons)
             {
-                var button = new Button(context) { Id = names[which].Id, IdName = names[which].Name, Text = text ?? "" };
+                var button = new Button(context) { Id = ButtonId(which), Text = text ?? "" };
                 button.PlatformClick = () =>
                 {
                     handler?.Invoke(dialog, new DialogClickEventArgs(which));
                     dialog.Dismiss();
                 };
-                buttonViews[which] = button;
                 root.AddView(button);
             }
             dialog.SetContentView(root);

@@ -86,7 +86,7 @@ namespace AndroidX.AppCompat.App
     {
         protected AlertDialog(Context context) : base(context) { }
 
-        public Button GetButton(int whichButton) => P.Button(whichButton);
+        public Button GetButton(int whichButton) => FindViewById<Button>(AlertParams.ButtonId(whichButton));
         public void InvalidateOptionsMenu() { }
 
         public new class Builder : Java.Lang.Object

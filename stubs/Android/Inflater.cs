@@ -39,7 +39,7 @@ namespace AndroidStandIn
                 case Android.Resource.Layout.SimpleSpinnerItem:
                 case Android.Resource.Layout.SimpleSpinnerDropDownItem:
                 case Android.Resource.Layout.SimpleDropDownItem1Line:
-                    return new TextView(context) { Id = Android.Resource.Id.Text1, IdName = "android:text1" };
+                    return new TextView(context) { Id = Android.Resource.Id.Text1 };
                 default:
                     return null;
             }

@@ -37,8 +37,6 @@ namespace Google.Android.Material.Navigation
             return handled;
         }
 
-        internal global::Android.Views.MenuItem FindItem(string name) => MenuImpl.FindByName(name);
-
         public interface IOnNavigationItemSelectedListener
         {
             bool OnNavigationItemSelected(IMenuItem menuItem);
@@ -71,7 +69,7 @@ namespace Google.Android.Material.Snackbar
         {
             var context = parent.Context;
             var layout = new LinearLayout(context);
-            text = new TextView(context) { Id = ResourceTable.Find("Id", "snackbar_text"), IdName = "snackbar_text", Text = message ?? "" };
+            text = new TextView(context) { Id = ResourceTable.Find("Id", "snackbar_text"), Text = message ?? "" };
             layout.AddView(text);
             View = layout;
         }

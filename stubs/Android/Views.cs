@@ -75,6 +75,7 @@ namespace Android.Views
     public class View : Java.Lang.Object
     {
         ViewStates visibility;
+        string idName;
 
         public View(Context context) { Context = context; }
 
@@ -90,8 +91,12 @@ namespace Android.Views
         public int Height => LayoutParameters?.Height > 0 ? LayoutParameters.Height : 0;
         public IBinder WindowToken { get; } = null;
 
-        /// <summary>The id's name as the layout wrote it (also when the app has no constant for it).</summary>
-        internal string IdName { get; set; }
+        /// <summary>The id's name: as the layout wrote it (also when the app has no constant for it), else its constant's.</summary>
+        internal string IdName
+        {
+            get => idName ?? (Id != 0 ? ResourceTable.NameOf("Id", Id) : null);
+            set => idName = value;
+        }
 
         public ViewStates Visibility
         {
@@ -382,23 +387,17 @@ namespace Android.Views
     {
         internal readonly List<MenuItem> Items = new List<MenuItem>();
 
-        public IMenuItem FindItem(int id)
-        {
-            foreach (var item in Items)
-            {
-                if (item.ItemId == id) return item;
-                var inner = item.SubMenuImpl?.FindItem(id);
-                if (inner != null) return inner;
-            }
-            return null;
-        }
+        public IMenuItem FindItem(int id) => Find(item => item.ItemId == id);
 
-        internal MenuItem FindByName(string name)
+        internal MenuItem FindByName(string name) => Find(item => string.Equals(item.IdName, name, StringComparison.OrdinalIgnoreCase));
+
+        /// <summary>The first item that matches, sub-menus included.</summary>
+        MenuItem Find(Func<MenuItem, bool> match)
         {
             foreach (var item in Items)
             {
-                if (string.Equals(item.IdName, name, StringComparison.OrdinalIgnoreCase)) return item;
-                var inner = item.SubMenuImpl?.FindByName(name);
+                if (match(item)) return item;
+                var inner = item.SubMenuImpl?.Find(match);
                 if (inner != null) return inner;
             }
             return null;

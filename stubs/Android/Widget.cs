@@ -538,7 +538,7 @@ namespace Android.Widget
             return true;
         }
 
-        internal override string ShownText => SelectedItemPosition >= 0 && SelectedItemPosition < Count ? Rows.TextOf(RenderRow(SelectedItemPosition)) : null;
+        internal override string ShownText => SelectedItemPosition >= 0 && SelectedItemPosition < Count ? ViewTree.TextOf(RenderRow(SelectedItemPosition)) : null;
 
         internal override IEnumerable<string> ShownState()
         {
@@ -597,7 +597,7 @@ namespace Android.Widget
             if (adapter == null || position < 0 || position >= adapter.Count) throw new ArgumentOutOfRangeException(nameof(position), $"row {position} of {adapter?.Count ?? 0}");
             var row = adapter.GetView(position, null, null);
             choosing = true;
-            try { Text = adapter.GetItem(position)?.ToString() ?? Rows.TextOf(row); }
+            try { Text = adapter.GetItem(position)?.ToString() ?? ViewTree.TextOf(row); }
             finally { choosing = false; }
             IsPopupShowing = false;
             ItemClick?.Invoke(this, new AdapterView.ItemClickEventArgs(null, row, position, adapter.GetItemId(position)));
@@ -637,22 +637,18 @@ namespace Android.Widget
         }
     }
 
-    /// <summary>Reads the texts a row view shows.</summary>
-    internal static class Rows
+    /// <summary>Walks a tree of views (the device finds views and reads rows with it).</summary>
+    internal static class ViewTree
     {
-        internal static string TextOf(View view)
-        {
-            if (view == null) return "";
-            var texts = new List<string>();
-            Collect(view, texts);
-            return string.Join(" | ", texts);
-        }
+        /// <summary>The view and all below it.</summary>
+        internal static IEnumerable<View> All(View root) => root.Children.SelectMany(All).Prepend(root);
 
-        static void Collect(View view, List<string> texts)
-        {
-            if (view.Visibility != ViewStates.Visible) return;
-            if (view is TextView t && !string.IsNullOrEmpty(t.Text)) texts.Add(t.Text.Replace("\n", " "));
-            foreach (var child in view.Children) Collect(child, texts);
-        }
+        /// <summary>The view and all below it that are shown (a view not shown hides what it holds).</summary>
+        internal static IEnumerable<View> Shown(View root) =>
+            root.Visibility != ViewStates.Visible ? Enumerable.Empty<View>() : root.Children.SelectMany(Shown).Prepend(root);
+
+        /// <summary>The texts a row view shows, on one line.</summary>
+        internal static string TextOf(View view) => view == null ? ""
+            : string.Join(" | ", Shown(view).OfType<TextView>().Where(t => t.Text.Length > 0).Select(t => t.Text.Replace("\n", " ")));
     }
 }

@@ -204,7 +204,7 @@ namespace AndroidStandIn
             if (View(list) is not AdapterView adapterView || adapterView.Adapter == null) throw new DeviceException($"'{list}' is no list");
             if (row < 0 || row >= adapterView.Adapter.Count) throw new DeviceException($"'{list}' has no row {row}");
             var rowView = adapterView.RenderRow(row);
-            return ScreenWriter.All(rowView).FirstOrDefault(v => ScreenWriter.IdName(v) == id) ?? throw new DeviceException($"no view '{id}' in row {row} of '{list}'");
+            return ViewTree.All(rowView).FirstOrDefault(v => v.IdName == id) ?? throw new DeviceException($"no view '{id}' in row {row} of '{list}'");
         }
 
         public void LongTap(string id) => Do(() =>
@@ -277,9 +277,9 @@ namespace AndroidStandIn
         public void Nav(string id) => Do(() =>
         {
             var activity = CurrentActivity ?? throw new DeviceException("no screen");
-            var navigation = ScreenWriter.All(activity.Window.DecorView).OfType<Google.Android.Material.Navigation.NavigationView>().FirstOrDefault()
+            var navigation = ViewTree.All(activity.Window.DecorView).OfType<Google.Android.Material.Navigation.NavigationView>().FirstOrDefault()
                 ?? throw new DeviceException("this screen has no drawer");
-            var item = navigation.FindItem(id) ?? throw new DeviceException($"no item '{id}' in the drawer");
+            var item = navigation.MenuImpl.FindByName(id) ?? throw new DeviceException($"no item '{id}' in the drawer");
             if (!item.IsVisible || !item.IsEnabled) throw new DeviceException($"'{id}' is not available");
             (navigation.Parent as AndroidX.DrawerLayout.Widget.DrawerLayout)?.SetOpen(true);
             navigation.PerformItemSelected(item);
@@ -290,7 +290,7 @@ namespace AndroidStandIn
         {
             var dialog = CurrentDialog ?? throw new DeviceException("no dialog on screen");
             var button = dialog.Window.DecorView.FindViewById(n switch { 1 => Android.Resource.Id.Button1, 2 => Android.Resource.Id.Button2, 3 => Android.Resource.Id.Button3, _ => -1 })
-                ?? ScreenWriter.Shown(dialog.Window.DecorView).OfType<Android.Widget.Button>().ElementAtOrDefault(n - 1)
+                ?? ViewTree.Shown(dialog.Window.DecorView).OfType<Android.Widget.Button>().ElementAtOrDefault(n - 1)
                 ?? throw new DeviceException($"no button {n} in the dialog");
             if (Touchable(button)) button.PerformClick();
         });
@@ -448,7 +448,7 @@ namespace AndroidStandIn
             var any = false;
             foreach (var root in Windows())
             {
-                foreach (var spinner in ScreenWriter.All(root).OfType<AbsSpinner>().ToList())
+                foreach (var spinner in ViewTree.All(root).OfType<AbsSpinner>().ToList())
                 {
                     any |= spinner.Layout();
                 }
@@ -470,10 +470,9 @@ namespace AndroidStandIn
         View FindView(string id)
         {
             var root = TopWindow;
-            return ScreenWriter.All(root).FirstOrDefault(v => v.IdName != null && (v.IdName == id || v.IdName == "android:" + id))
-                ?? ScreenWriter.All(root).FirstOrDefault(v => ScreenWriter.IdName(v) is string name && (name == id || name == "android:" + id))
+            return ViewTree.All(root).FirstOrDefault(v => v.IdName is string name && (name == id || name == "android:" + id))
                 // A view the app made without an id (a dialog's field) goes by its type: the first shown one.
-                ?? ScreenWriter.Shown(root).FirstOrDefault(v => ScreenWriter.IdName(v) == null && string.Equals(v.GetType().Name, id, StringComparison.OrdinalIgnoreCase));
+                ?? ViewTree.Shown(root).FirstOrDefault(v => v.IdName == null && string.Equals(v.GetType().Name, id, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>A person can only touch what is shown; a disabled view takes the touch and does nothing.</summary>
@@ -481,7 +480,7 @@ namespace AndroidStandIn
         {
             for (var v = view; v != null; v = v.Parent as View)
             {
-                if (v.Visibility != ViewStates.Visible) throw new DeviceException($"'{ScreenWriter.IdName(view)}' is not shown");
+                if (v.Visibility != ViewStates.Visible) throw new DeviceException($"'{view.IdName}' is not shown");
             }
             return view.Enabled;
         }

@@ -13,28 +13,6 @@ namespace AndroidStandIn
     /// </summary>
     internal static class ScreenWriter
     {
-        internal static IEnumerable<View> All(View root)
-        {
-            yield return root;
-            foreach (var child in root.Children)
-            {
-                foreach (var v in All(child)) yield return v;
-            }
-        }
-
-        internal static IEnumerable<View> Shown(View root)
-        {
-            if (root.Visibility != ViewStates.Visible) yield break;
-            yield return root;
-            foreach (var child in root.Children)
-            {
-                foreach (var v in Shown(child)) yield return v;
-            }
-        }
-
-        internal static string IdName(View view) =>
-            view.IdName ?? (view.Id != 0 ? ResourceTable.NameOf("Id", view.Id) : null);
-
         internal static string Write(Device device, List<Record> records)
         {
             var sb = new StringBuilder();
@@ -101,7 +79,7 @@ namespace AndroidStandIn
         static void WriteTree(StringBuilder sb, View view, int depth)
         {
             if (view.Visibility != ViewStates.Visible) return;
-            var id = IdName(view);
+            var id = view.IdName;
             var text = view.ShownText;
             // The window's content frame (android:content) is no part of what the app shows.
             var shows = view.Id != Android.Resource.Id.Content && (id != null || text != null || view is EditText || view is AdapterView || view is AutoCompleteTextView { IsPopupShowing: true });
@@ -122,7 +100,7 @@ namespace AndroidStandIn
                 case AutoCompleteTextView auto when auto.IsPopupShowing && auto.Adapter != null:
                     for (var i = 0; i < auto.Adapter.Count; i++)
                     {
-                        sb.Append(' ', depth * 2).Append(i).Append(": ").AppendLine(Rows.TextOf(auto.Adapter.GetView(i, null, null)));
+                        sb.Append(' ', depth * 2).Append(i).Append(": ").AppendLine(ViewTree.TextOf(auto.Adapter.GetView(i, null, null)));
                     }
                     break;
                 case Google.Android.Material.Navigation.NavigationView navigation:
@@ -154,7 +132,7 @@ namespace AndroidStandIn
             for (var i = 0; i < count; i++)
             {
                 var row = adapter.GetView(i, null, list);
-                sb.Append(' ', depth * 2).Append(i).Append(": ").AppendLine(Rows.TextOf(row));
+                sb.Append(' ', depth * 2).Append(i).Append(": ").AppendLine(ViewTree.TextOf(row));
             }
         }
     }
