@@ -103,32 +103,17 @@ namespace AndroidStandIn
                     }
                 }
             }
-            var app = AppResourceClass();
-            if (app != null) Add(app, "");
+            Add(Host.AppAssembly.GetType("App.Garvedor.mysql.Resource"), "");
             Add(typeof(Android.Resource), "android:");
             byName = names;
             byId = ids;
         }
 
-        static Type AppResourceClass()
-        {
-            if (Host.AppAssembly == null) return null;
-            return Host.AppAssembly.GetType("App.Garvedor.mysql.Resource")
-                ?? Host.AppAssembly.GetTypes().FirstOrDefault(t => t.Name == "Resource" && t.GetNestedType("Id") != null);
-        }
-
-        /// <summary>Id of a resource by kind (Id, Layout, String...) and name; framework names start with "android:".</summary>
+        /// <summary>Id of a resource by kind (Id, Layout, String...) and name, 0 for none; framework names start with "android:".</summary>
         internal static int Find(string kind, string name)
         {
             LoadIds();
-            if (byName.TryGetValue(kind, out var names))
-            {
-                if (names.TryGetValue(name, out var id)) return id;
-                var framework = names.Keys.FirstOrDefault(k => string.Equals(k, "android:" + name.Replace("android:", ""), StringComparison.OrdinalIgnoreCase)
-                    || (k.StartsWith("android:") && string.Equals(k.Substring(8), name.Replace("android:", ""), StringComparison.OrdinalIgnoreCase)));
-                if (framework != null) return names[framework];
-            }
-            return 0;
+            return byName.TryGetValue(kind, out var names) && names.TryGetValue(name, out var id) ? id : 0;
         }
 
         internal static string NameOf(string kind, int id)
@@ -137,24 +122,17 @@ namespace AndroidStandIn
             return byId.TryGetValue(kind, out var ids) && ids.TryGetValue(id, out var name) ? name : null;
         }
 
-        internal static XDocument Xml(string kind, int id)
-        {
-            var name = NameOf(kind, id) ?? throw new Android.Content.Res.Resources.NotFoundException($"Resource ID #0x{id:x}");
-            return Xml(kind, name);
-        }
+        /// <summary>The name of a resource id, or the exception Android gives for an id it doesn't have.</summary>
+        static string NameOrThrow(string kind, int id) =>
+            NameOf(kind, id) ?? throw new Android.Content.Res.Resources.NotFoundException($"{kind} resource ID #0x{id:x}");
+
+        internal static XDocument Xml(string kind, int id) => Xml(kind, NameOrThrow(kind, id));
 
         internal static XDocument Xml(string kind, string name)
         {
             var logical = $"res/{kind.ToLowerInvariant()}/{name}.xml";
-            using var stream = Host.AppAssembly?.GetManifestResourceStream(logical)
+            using var stream = Host.AppAssembly.GetManifestResourceStream(logical)
                 ?? throw new Android.Content.Res.Resources.NotFoundException($"{logical} is not in the app");
-            return XDocument.Load(stream);
-        }
-
-        internal static XDocument Manifest()
-        {
-            using var stream = Host.AppAssembly.GetManifestResourceStream("res/AndroidManifest.xml")
-                ?? throw new InvalidOperationException("res/AndroidManifest.xml is not in the app");
             return XDocument.Load(stream);
         }
 
@@ -165,25 +143,20 @@ namespace AndroidStandIn
             var a = new Dictionary<string, string[]>();
             var c = new Dictionary<string, string>();
             var d = new Dictionary<string, string>();
-            foreach (var logical in Host.AppAssembly?.GetManifestResourceNames() ?? Array.Empty<string>())
+            // Only the default folder: qualified ones (values-v21, values-en...) don't apply to this device.
+            foreach (var logical in Host.AppAssembly.GetManifestResourceNames().Where(n => n.StartsWith("res/values/") && n.EndsWith(".xml")))
             {
-                if (!logical.StartsWith("res/values") || !logical.EndsWith(".xml")) continue;
-                // Only the default folder: qualified ones (values-v21, values-en...) don't apply to this device.
-                if (!logical.StartsWith("res/values/")) continue;
                 using var stream = Host.AppAssembly.GetManifestResourceStream(logical);
                 var doc = XDocument.Load(stream, LoadOptions.PreserveWhitespace);
                 foreach (var e in doc.Root.Elements())
                 {
                     var name = (string)e.Attribute("name");
-                    if (name == null) continue;
                     switch (e.Name.LocalName)
                     {
                         case "string":
                             s[name] = Unescape(InnerText(e));
                             break;
                         case "string-array":
-                        case "array":
-                        case "integer-array":
                             a[name] = e.Elements("item").Select(i => Unescape(InnerText(i))).ToArray();
                             break;
                         case "color":
@@ -191,9 +164,6 @@ namespace AndroidStandIn
                             break;
                         case "dimen":
                             d[name] = e.Value.Trim();
-                            break;
-                        case "item":
-                            if ((string)e.Attribute("type") == "color") c[name] = e.Value.Trim();
                             break;
                     }
                 }
@@ -229,12 +199,8 @@ namespace AndroidStandIn
             return sb.ToString();
         }
 
-        internal static string GetString(int id)
-        {
-            if (frameworkStrings.TryGetValue(id, out var framework)) return framework;
-            var name = NameOf("String", id) ?? throw new Android.Content.Res.Resources.NotFoundException($"String resource ID #0x{id:x}");
-            return GetString(name);
-        }
+        internal static string GetString(int id) =>
+            frameworkStrings.TryGetValue(id, out var framework) ? framework : GetString(NameOrThrow("String", id));
 
         internal static string GetString(string name)
         {
@@ -243,13 +209,7 @@ namespace AndroidStandIn
                 : throw new Android.Content.Res.Resources.NotFoundException($"String resource @string/{name}");
         }
 
-        internal static string[] GetStringArray(int id)
-        {
-            LoadValues();
-            var name = NameOf("Array", id) ?? throw new Android.Content.Res.Resources.NotFoundException($"Array resource ID #0x{id:x}");
-            return arrays.TryGetValue(name, out var value) ? value.Select(Resolve).ToArray()
-                : throw new Android.Content.Res.Resources.NotFoundException($"Array resource @array/{name}");
-        }
+        internal static string[] GetStringArray(int id) => GetStringArray(NameOrThrow("Array", id));
 
         internal static string[] GetStringArray(string name)
         {
@@ -261,7 +221,7 @@ namespace AndroidStandIn
         internal static Android.Graphics.Color GetColor(int id)
         {
             LoadValues();
-            var name = NameOf("Color", id) ?? throw new Android.Content.Res.Resources.NotFoundException($"Color resource ID #0x{id:x}");
+            var name = NameOrThrow("Color", id);
             return colors.TryGetValue(name, out var value) ? Android.Graphics.Color.ParseColor(Resolve(value))
                 : throw new Android.Content.Res.Resources.NotFoundException($"Color resource @color/{name}");
         }
@@ -269,7 +229,7 @@ namespace AndroidStandIn
         internal static float GetDimension(int id)
         {
             LoadValues();
-            var name = NameOf("Dimension", id) ?? throw new Android.Content.Res.Resources.NotFoundException($"Dimension resource ID #0x{id:x}");
+            var name = NameOrThrow("Dimension", id);
             if (!dimens.TryGetValue(name, out var value)) throw new Android.Content.Res.Resources.NotFoundException($"Dimension @dimen/{name}");
             var number = new string(value.TakeWhile(ch => char.IsDigit(ch) || ch == '.').ToArray());
             return float.Parse(number, System.Globalization.CultureInfo.InvariantCulture);
