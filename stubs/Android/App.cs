@@ -36,7 +36,6 @@ namespace Android.App
 
     public class Application : ContextWrapper
     {
-        internal Application() { }
         public Application(IntPtr javaReference, Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         /// <summary>The application context.</summary>

@@ -10,7 +10,7 @@ using Android.Widget;
 namespace AndroidStandIn
 {
     /// <summary>
-    /// The phone with the app installed. <see cref="Boot(string, bool)"/> starts it; each command method
+    /// The phone with the app installed. <see cref="Boot"/> starts it; each command method
     /// does what a person would do and returns once the app has finished its work (UI posts, async
     /// handlers and threads the UI started).
     /// </summary>
@@ -22,14 +22,14 @@ namespace AndroidStandIn
         readonly Assembly app;
         readonly string previousHome;
         readonly CultureInfo previousCulture = CultureInfo.CurrentCulture, previousDefaultCulture = CultureInfo.DefaultThreadCurrentCulture;
-        readonly List<(Type Type, bool Launcher)> activities = new List<(Type, bool)>();
+        Type launcher;
         int screenMark;
 
         /// <summary>The phone's locale.</summary>
         static readonly CultureInfo Locale = CultureInfo.GetCultureInfo("it-IT");
 
         /// <summary>How long a command may wait for the app's background work.</summary>
-        public TimeSpan SettleTimeout { get; set; } = TimeSpan.FromSeconds(120);
+        static readonly TimeSpan SettleTimeout = TimeSpan.FromSeconds(120);
 
         Device(Assembly app, string previousHome)
         {
@@ -37,16 +37,15 @@ namespace AndroidStandIn
             this.previousHome = previousHome;
         }
 
-        /// <summary>Boots the app that the device has installed (App.Garvedor.mysql) with its data below <paramref name="home"/>.</summary>
-        public static Device Boot(string home, bool launch = true) => Boot(Assembly.Load("App.Garvedor.mysql"), home, launch);
-
         /// <summary>
-        /// Boots an app assembly: HOME becomes <paramref name="home"/> (the documents folder and the device's
-        /// storage live below it), the [Application] class is created and its OnCreate runs, then the
-        /// launcher activity starts (unless <paramref name="launch"/> is false). The calling thread is the UI thread.
+        /// Boots the app the device has installed (App.Garvedor.mysql): HOME becomes <paramref name="home"/> (the
+        /// documents folder and the device's storage live below it), the [Application] class is created and its
+        /// OnCreate runs, then the launcher activity starts (unless <paramref name="launch"/> is false). The calling
+        /// thread is the UI thread.
         /// </summary>
-        public static Device Boot(Assembly app, string home, bool launch = true)
+        public static Device Boot(string home, bool launch = true)
         {
+            var app = Assembly.Load("App.Garvedor.mysql");
             // The app's documents folder (SpecialFolder.Personal: $HOME/Documents here) exists on a phone
             // from the install on; .NET gives "" for a missing one.
             Directory.CreateDirectory(Path.Combine(home, "Documents"));
@@ -54,9 +53,9 @@ namespace AndroidStandIn
             System.Environment.SetEnvironmentVariable("HOME", home);
             // The phone's locale is the technician's, Italian: the app reads and writes numbers and dates in it.
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = Locale;
-            var manifest = LoadManifest(app);
-            var package = (string)manifest?.Root.Attribute("package") ?? app.GetName().Name;
-            Host.Reset(app, home, package);
+            using var stream = app.GetManifestResourceStream("res/AndroidManifest.xml");
+            var manifest = XDocument.Load(stream);
+            Host.Reset(app, home, (string)manifest.Root.Attribute("package"));
             Host.Loop.Attach();
             device.ReadActivities(manifest);
             Host.Loop.Run(() =>
@@ -67,8 +66,7 @@ namespace AndroidStandIn
             device.Settle();
             if (launch)
             {
-                var launcher = device.activities.FirstOrDefault(a => a.Launcher).Type
-                    ?? throw new InvalidOperationException("The manifest marks no activity as MAIN/LAUNCHER");
+                var launcher = device.launcher ?? throw new InvalidOperationException("The manifest marks no activity as MAIN/LAUNCHER");
                 // As the launcher does: action MAIN, category LAUNCHER.
                 device.Do(() => Host.StartActivity(Host.Application, new Intent(Host.Application, launcher)
                     .SetAction(Intent.ActionMain).AddCategory(Intent.CategoryLauncher).AddFlags(ActivityFlags.NewTask), -1));
@@ -76,52 +74,35 @@ namespace AndroidStandIn
             return device;
         }
 
-        static XDocument LoadManifest(Assembly app)
-        {
-            using var stream = app.GetManifestResourceStream("res/AndroidManifest.xml");
-            return stream == null ? null : XDocument.Load(stream);
-        }
-
-        Type FindType(string name, string package)
-        {
-            if (name.StartsWith(".")) name = package + name;
-            return app.GetType(name)
-                ?? app.GetTypes().FirstOrDefault(t => t.FullName == name || t.Name == name.Substring(name.LastIndexOf('.') + 1) && typeof(Context).IsAssignableFrom(t));
-        }
+        /// <summary>A class the manifest names (by its full name, as a Xamarin build writes it).</summary>
+        Type FindType(XElement element) => app.GetType((string)element.Attribute(NameAttr))
+            ?? throw new InvalidOperationException($"The manifest names a class that is not in the app: {(string)element.Attribute(NameAttr)}");
 
         void ReadActivities(XDocument manifest)
         {
-            var package = (string)manifest?.Root.Attribute("package") ?? "";
-            foreach (var e in manifest?.Descendants("activity") ?? Enumerable.Empty<XElement>())
+            foreach (var e in manifest.Descendants("activity"))
             {
-                var type = FindType((string)e.Attribute(NameAttr), package)
-                    ?? throw new InvalidOperationException($"The manifest names an activity that is not in the app: {(string)e.Attribute(NameAttr)}");
-                var launcher = e.Descendants("intent-filter").Any(f =>
+                var type = FindType(e);
+                if (e.Descendants("intent-filter").Any(f =>
                     f.Elements("action").Any(a => (string)a.Attribute(NameAttr) == Intent.ActionMain)
-                    && f.Elements("category").Any(c => (string)c.Attribute(NameAttr) == Intent.CategoryLauncher));
-                activities.Add((type, launcher));
+                    && f.Elements("category").Any(c => (string)c.Attribute(NameAttr) == Intent.CategoryLauncher)))
+                {
+                    launcher ??= type;
+                }
                 Host.DeclaredActivities.Add(type);
             }
             // As the Xamarin build does, [Activity] classes join the manifest (MainLauncher = true gives the launcher).
             foreach (var type in app.GetTypes().Where(t => typeof(Activity).IsAssignableFrom(t) && !t.IsAbstract))
             {
                 if (type.GetCustomAttribute<ActivityAttribute>() is not ActivityAttribute attribute || Host.DeclaredActivities.Contains(type)) continue;
-                activities.Add((type, attribute.MainLauncher));
+                if (attribute.MainLauncher) launcher ??= type;
                 Host.DeclaredActivities.Add(type);
             }
         }
 
-        Application CreateApplication(XDocument manifest)
-        {
-            var name = (string)manifest?.Root.Element("application")?.Attribute(NameAttr);
-            var type = name != null ? FindType(name, (string)manifest.Root.Attribute("package") ?? "")
-                : app.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null);
-            if (type == null) return new Application();
-            var withHandle = type.GetConstructor(new[] { typeof(IntPtr), typeof(Android.Runtime.JniHandleOwnership) });
-            return withHandle != null
-                ? (Application)withHandle.Invoke(new object[] { IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer })
-                : (Application)Activator.CreateInstance(type);
-        }
+        /// <summary>The app's [Application] class, made as Xamarin makes it (with a JNI handle).</summary>
+        Application CreateApplication(XDocument manifest) =>
+            (Application)Activator.CreateInstance(FindType(manifest.Root.Element("application")), IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer);
 
         // ---- what the device shows ----
 

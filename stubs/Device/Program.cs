@@ -1,16 +1,13 @@
 // Stand-in for the Android platform: the device's console, reading commands from stdin or a file.
-using System.Reflection;
 using AndroidStandIn;
 
 var home = System.Environment.GetEnvironmentVariable("HOME") ?? Directory.GetCurrentDirectory();
-string appPath = null;
 string commandsFile = null;
 for (var i = 0; i < args.Length; i++)
 {
     switch (args[i])
     {
         case "--home": home = args[++i]; break;
-        case "--app": appPath = args[++i]; break;
         default: commandsFile = args[i]; break;
     }
 }
@@ -18,8 +15,7 @@ for (var i = 0; i < args.Length; i++)
 Device device;
 try
 {
-    var app = appPath != null ? Assembly.LoadFrom(Path.GetFullPath(appPath)) : Assembly.Load("App.Garvedor.mysql");
-    device = Device.Boot(app, Path.GetFullPath(home));
+    device = Device.Boot(Path.GetFullPath(home));
 }
 catch (Exception e)
 {
