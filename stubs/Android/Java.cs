@@ -17,7 +17,8 @@ namespace Java.Lang
 
         public override int GetHashCode() => boxed != null ? boxed.GetHashCode() : base.GetHashCode();
 
-        static Object Box(object value) => value == null ? null : new Object { boxed = value };
+        /// <summary>A value as a platform object: itself when it is one, else boxed; null stays null.</summary>
+        internal static Object Box(object value) => value as Object ?? (value == null ? null : new Object { boxed = value });
 
         public static implicit operator Object(string value) => Box(value);
         public static implicit operator Object(int value) => Box(value);
@@ -31,11 +32,9 @@ namespace Java.Lang
 
     public sealed class String : Object, ICharSequence
     {
-        readonly string value;
+        public String(string value) { boxed = value; }
 
-        public String(string value) { this.value = value; boxed = value; }
-
-        public override string ToString() => value;
+        public override string ToString() => (string)boxed;
     }
 
     public static class JavaSystem

@@ -191,7 +191,6 @@ namespace Google.Android.Material.FloatingActionButton
         public FloatingActionButton(Context context) : base(context) { }
 
         public void Show() => Visibility = ViewStates.Visible;
-        public void Hide() => Visibility = ViewStates.Gone;
     }
 }
 

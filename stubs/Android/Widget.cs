@@ -324,11 +324,7 @@ namespace Android.Widget
     {
         public abstract T this[int position] { get; }
 
-        public override Java.Lang.Object GetItem(int position)
-        {
-            var item = this[position];
-            return item as Java.Lang.Object ?? (item == null ? null : new Java.Lang.Object { boxed = item });
-        }
+        public override Java.Lang.Object GetItem(int position) => Java.Lang.Object.Box(this[position]);
     }
 
     /// <summary>Rows of text made from a list of objects (their ToString), filtered by prefix for auto-complete.</summary>
@@ -337,8 +333,8 @@ namespace Android.Widget
         readonly Context context;
         readonly int resource;
         int dropDownResource;
-        internal List<object> all;
-        internal List<object> shown;
+        readonly List<object> all;
+        List<object> shown;
 
         public ArrayAdapter(Context context, int textViewResourceId, IList objects)
         {
@@ -354,11 +350,7 @@ namespace Android.Widget
 
         public override int Count => shown.Count;
 
-        public override Java.Lang.Object GetItem(int position)
-        {
-            var item = shown[position];
-            return item as Java.Lang.Object ?? new Java.Lang.Object { boxed = item };
-        }
+        public override Java.Lang.Object GetItem(int position) => Java.Lang.Object.Box(shown[position]);
 
         public override long GetItemId(int position) => position;
 
@@ -379,19 +371,12 @@ namespace Android.Widget
         /// <summary>Keeps the items with a word starting with the text typed, as Android's ArrayAdapter does.</summary>
         internal void ApplyFilter(string prefix)
         {
-            if (string.IsNullOrEmpty(prefix))
+            var p = prefix.ToLowerInvariant();
+            shown = all.Where(o =>
             {
-                shown = all;
-            }
-            else
-            {
-                shown = all.Where(o =>
-                {
-                    var text = o?.ToString()?.ToLowerInvariant() ?? "";
-                    var p = prefix.ToLowerInvariant();
-                    return text.StartsWith(p) || text.Split(' ').Any(w => w.StartsWith(p));
-                }).ToList();
-            }
+                var text = o?.ToString()?.ToLowerInvariant() ?? "";
+                return text.StartsWith(p) || text.Split(' ').Any(w => w.StartsWith(p));
+            }).ToList();
             NotifyDataSetChanged();
         }
     }
@@ -554,22 +539,20 @@ namespace Android.Widget
 
     public class AutoCompleteTextView : EditText
     {
-        IListAdapter adapter;
+        /// <summary>Android's default: the drop-down opens from the second letter typed.</summary>
+        const int Threshold = 2;
+
+        bool choosing;
 
         public AutoCompleteTextView(Context context) : base(context) { }
 
-        internal int Threshold { get; set; } = 2;
         public bool IsPopupShowing { get; private set; }
 
         public event EventHandler<AdapterView.ItemClickEventArgs> ItemClick;
 
-        public IListAdapter Adapter
-        {
-            get => adapter;
-            set => adapter = value;
-        }
+        public IListAdapter Adapter { get; set; }
 
-        public void ShowDropDown() => IsPopupShowing = adapter != null;
+        public void ShowDropDown() => IsPopupShowing = Adapter != null;
 
         public void DismissDropDown() => IsPopupShowing = false;
 
@@ -577,11 +560,11 @@ namespace Android.Widget
         internal override void OnTextSet(string value)
         {
             base.OnTextSet(value);
-            if (!IsFocused || adapter == null || choosing) return;
+            if (!IsFocused || Adapter == null || choosing) return;
             if (value.Length >= Threshold)
             {
-                (adapter as ArrayAdapter)?.ApplyFilter(value);
-                IsPopupShowing = adapter.Count > 0;
+                (Adapter as ArrayAdapter)?.ApplyFilter(value);
+                IsPopupShowing = Adapter.Count > 0;
             }
             else
             {
@@ -589,18 +572,16 @@ namespace Android.Widget
             }
         }
 
-        bool choosing;
-
         /// <summary>Picks a row of the drop-down: its text goes into the field, then ItemClick is raised.</summary>
         internal void PerformCompletion(int position)
         {
-            if (adapter == null || position < 0 || position >= adapter.Count) throw new ArgumentOutOfRangeException(nameof(position), $"row {position} of {adapter?.Count ?? 0}");
-            var row = adapter.GetView(position, null, null);
+            if (Adapter == null || position < 0 || position >= Adapter.Count) throw new ArgumentOutOfRangeException(nameof(position), $"row {position} of {Adapter?.Count ?? 0}");
+            var row = Adapter.GetView(position, null, null);
             choosing = true;
-            try { Text = adapter.GetItem(position)?.ToString() ?? ViewTree.TextOf(row); }
+            try { Text = Adapter.GetItem(position)?.ToString() ?? ViewTree.TextOf(row); }
             finally { choosing = false; }
             IsPopupShowing = false;
-            ItemClick?.Invoke(this, new AdapterView.ItemClickEventArgs(null, row, position, adapter.GetItemId(position)));
+            ItemClick?.Invoke(this, new AdapterView.ItemClickEventArgs(null, row, position, Adapter.GetItemId(position)));
         }
     }
 
