@@ -174,13 +174,10 @@ namespace AndroidX.AppCompat.Widget
             Host.PopupMenu = null;
         }
 
-        internal bool PerformItemClick(IMenuItem item)
+        internal void PerformItemClick(IMenuItem item)
         {
             Dismiss();
-            if (MenuItemClick == null) return false;
-            var args = new MenuItemClickEventArgs(true, item);
-            MenuItemClick(this, args);
-            return args.Handled;
+            MenuItemClick?.Invoke(this, new MenuItemClickEventArgs(true, item));
         }
 
         public class MenuItemClickEventArgs : EventArgs

@@ -48,13 +48,12 @@ namespace Android.App
     public class Activity : ContextWrapper
     {
         internal bool finishing;
-        internal bool destroyed;
         internal Activity caller;
         internal int requestCode = -1;
         internal Result resultCode = Result.Canceled;
         internal Intent resultData;
+        /// <summary>The options menu shown, or null when the activity shows none.</summary>
         internal Menu optionsMenu;
-        internal bool optionsMenuShown;
         bool backTracking;
         Window window;
 
@@ -66,7 +65,7 @@ namespace Android.App
         public virtual MenuInflater MenuInflater => new MenuInflater(this);
         public FragmentManager FragmentManager { get; } = new FragmentManager();
         public View CurrentFocus => Window.CurrentFocus;
-        public bool IsDestroyed => destroyed;
+        public bool IsDestroyed { get; private set; }
         internal virtual string Title { get; set; }
 
         internal void Attach(Intent intent, Activity from, int code)
@@ -106,7 +105,7 @@ namespace Android.App
             OnPause();
             OnStop();
             OnDestroy();
-            destroyed = true;
+            IsDestroyed = true;
         }
 
         internal void DeliverResult(int code, Result result, Intent data) => OnActivityResult(code, result, data);
@@ -114,9 +113,7 @@ namespace Android.App
         internal void BuildOptionsMenu()
         {
             var menu = new Menu();
-            optionsMenuShown = OnCreateOptionsMenu(menu);
-            optionsMenu = menu;
-            if (optionsMenuShown) optionsMenuShown = OnPrepareOptionsMenu(menu);
+            optionsMenu = OnCreateOptionsMenu(menu) && OnPrepareOptionsMenu(menu) ? menu : null;
         }
 
         /// <summary>Back key as the system delivers it: key down, then OnBackPressed when the key was tracked.</summary>

@@ -24,17 +24,10 @@ namespace Google.Android.Material.Navigation
         public void SetNavigationItemSelectedListener(IOnNavigationItemSelectedListener listener) => this.listener = listener;
 
         /// <summary>A tap on a drawer item: the listener and the event hear it.</summary>
-        internal bool PerformItemSelected(IMenuItem item)
+        internal void PerformItemSelected(IMenuItem item)
         {
-            var handled = false;
-            if (listener != null) handled |= listener.OnNavigationItemSelected(item);
-            if (NavigationItemSelected != null)
-            {
-                var args = new NavigationItemSelectedEventArgs(true, item);
-                NavigationItemSelected(this, args);
-                handled |= args.Handled;
-            }
-            return handled;
+            listener?.OnNavigationItemSelected(item);
+            NavigationItemSelected?.Invoke(this, new NavigationItemSelectedEventArgs(true, item));
         }
 
         public interface IOnNavigationItemSelectedListener

@@ -74,7 +74,6 @@ namespace Android.Views
 
     public class View : Java.Lang.Object
     {
-        ViewStates visibility;
         string idName;
 
         public View(Context context) { Context = context; }
@@ -98,11 +97,7 @@ namespace Android.Views
             set => idName = value;
         }
 
-        public ViewStates Visibility
-        {
-            get => visibility;
-            set => visibility = value;
-        }
+        public ViewStates Visibility { get; set; }
 
         public event EventHandler Click;
         public event EventHandler<LongClickEventArgs> LongClick;
@@ -113,13 +108,11 @@ namespace Android.Views
         /// <summary>The click listener the platform sets (a dialog's buttons): the app's Click handler replaces it, as SetOnClickListener does.</summary>
         internal Action PlatformClick { get; set; }
 
-        internal bool PerformClick()
+        internal void PerformClick()
         {
-            var any = Click != null || PlatformClick != null;
             OnClickDefault();
             if (Click != null) Click.Invoke(this, EventArgs.Empty);
             else PlatformClick?.Invoke();
-            return any;
         }
 
         /// <summary>What the view itself does on a click before its listeners run (toggles, selection).</summary>
@@ -139,13 +132,7 @@ namespace Android.Views
             return handled;
         }
 
-        internal bool PerformLongClick()
-        {
-            if (LongClick == null) return false;
-            var args = new LongClickEventArgs(true);
-            LongClick(this, args);
-            return args.Handled;
-        }
+        internal void PerformLongClick() => LongClick?.Invoke(this, new LongClickEventArgs(true));
 
         internal void RaiseFocusChange(bool hasFocus) => FocusChange?.Invoke(this, new FocusChangeEventArgs(hasFocus));
 
@@ -168,9 +155,7 @@ namespace Android.Views
 
         public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
 
-        public View FindViewById(int id) => id == 0 ? null : FindViewTraversal(id);
-
-        internal virtual View FindViewTraversal(int id) => Id == id ? this : null;
+        public View FindViewById(int id) => id == 0 ? null : Widget.ViewTree.All(this).FirstOrDefault(v => v.Id == id);
 
         internal virtual IEnumerable<View> Children => Enumerable.Empty<View>();
 
@@ -263,17 +248,6 @@ namespace Android.Views
             children.Clear();
         }
 
-        internal override View FindViewTraversal(int id)
-        {
-            if (Id == id) return this;
-            foreach (var child in children)
-            {
-                var found = child.FindViewTraversal(id);
-                if (found != null) return found;
-            }
-            return null;
-        }
-
         public class LayoutParams : Java.Lang.Object
         {
             public const int MatchParent = -1;
@@ -320,9 +294,9 @@ namespace Android.Views
             content.AddView(view);
         }
 
-        internal T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
+        internal T FindViewById<T>(int id) where T : View => decor.FindViewById<T>(id);
 
-        internal View FindViewById(int id) => id == 0 ? null : decor.FindViewTraversal(id);
+        internal View FindViewById(int id) => decor.FindViewById(id);
 
         internal bool Contains(View view)
         {

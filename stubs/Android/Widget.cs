@@ -423,14 +423,12 @@ namespace Android.Widget
         /// <summary>The row view of a position, as the adapter renders it.</summary>
         internal View RenderRow(int position) => adapter.GetView(position, null, this);
 
-        internal bool PerformItemClick(int position)
+        internal void PerformItemClick(int position)
         {
-            if (adapter == null || position < 0 || position >= adapter.Count) throw new ArgumentOutOfRangeException(nameof(position), $"row {position} of {Count}");
+            if (position < 0 || position >= Count) throw new ArgumentOutOfRangeException(nameof(position), $"row {position} of {Count}");
             var row = RenderRow(position);
             OnItemClickDefault(position);
-            if (ItemClick == null) return false;
-            ItemClick(this, new ItemClickEventArgs(this, row, position, adapter.GetItemId(position)));
-            return true;
+            ItemClick?.Invoke(this, new ItemClickEventArgs(this, row, position, adapter.GetItemId(position)));
         }
 
         internal virtual void OnItemClickDefault(int position) { }

@@ -246,7 +246,7 @@ namespace AndroidStandIn
             }
             else
             {
-                var found = activity.optionsMenuShown ? activity.optionsMenu?.FindByName(id) : null;
+                var found = activity.optionsMenu?.FindByName(id);
                 if (found == null) throw new DeviceException($"no item '{id}' in the options menu");
                 if (!found.IsVisible || !found.IsEnabled) throw new DeviceException($"'{id}' is not available");
                 item = found;

@@ -57,10 +57,10 @@ namespace AndroidStandIn
         static void WriteMenu(StringBuilder sb, Activity activity)
         {
             var homeAsUp = (activity as AndroidX.AppCompat.App.AppCompatActivity)?.SupportActionBar?.HomeAsUp == true;
-            if (!homeAsUp && (!activity.optionsMenuShown || activity.optionsMenu == null || activity.optionsMenu.Items.Count == 0)) return;
+            if (!homeAsUp && (activity.optionsMenu == null || activity.optionsMenu.Items.Count == 0)) return;
             sb.AppendLine("  menu:");
             if (homeAsUp) sb.AppendLine("    home (up)");
-            if (activity.optionsMenuShown && activity.optionsMenu != null) WriteItems(sb, activity.optionsMenu, "    ");
+            if (activity.optionsMenu != null) WriteItems(sb, activity.optionsMenu, "    ");
         }
 
         static void WriteItems(StringBuilder sb, Android.Views.Menu menu, string indent)
