@@ -73,12 +73,12 @@ namespace Android.Graphics
         }
     }
 
-    /// <summary>A bitmap of ARGB pixels; Compress writes a real PNG (JPEG is asked for: PNG is written too).</summary>
+    /// <summary>A bitmap of ARGB pixels; Compress writes a real PNG.</summary>
     public sealed class Bitmap : Java.Lang.Object
     {
         internal readonly int[] Pixels;
 
-        Bitmap(int width, int height, int[] pixels)
+        internal Bitmap(int width, int height, int[] pixels)
         {
             Width = width;
             Height = height;
@@ -91,7 +91,7 @@ namespace Android.Graphics
 
         public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height, null);
 
-        internal static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter)
+        internal static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight)
         {
             var pixels = new int[dstWidth * dstHeight];
             for (var y = 0; y < dstHeight; y++)
@@ -104,10 +104,6 @@ namespace Android.Graphics
             return new Bitmap(dstWidth, dstHeight, pixels);
         }
 
-        internal static Bitmap FromPixels(int width, int height, int[] pixels) => new Bitmap(width, height, pixels);
-
-        internal int GetPixel(int x, int y) => Pixels[y * Width + x];
-
         internal void SetPixel(int x, int y, int color) => Pixels[y * Width + x] = color;
 
         internal void EraseColor(int color) => Array.Fill(Pixels, color);
@@ -118,7 +114,10 @@ namespace Android.Graphics
             return true;
         }
 
-        public void CopyPixelsToBuffer(Java.Nio.ByteBuffer dst)
+        public void CopyPixelsToBuffer(Java.Nio.ByteBuffer dst) => dst.Put(Rgba());
+
+        /// <summary>The pixels as bytes, red, green, blue and alpha each.</summary>
+        internal byte[] Rgba()
         {
             var bytes = new byte[ByteCount];
             for (var i = 0; i < Pixels.Length; i++)
@@ -129,7 +128,7 @@ namespace Android.Graphics
                 bytes[i * 4 + 2] = (byte)p;
                 bytes[i * 4 + 3] = (byte)(p >> 24);
             }
-            dst.Put(bytes);
+            return bytes;
         }
 
         public sealed class CompressFormat : Java.Lang.Object
@@ -155,14 +154,12 @@ namespace Android.Graphics
 
         /// <summary>PNG files are read; anything else gives null, as Android does for what it can't decode.</summary>
         public static Bitmap DecodeFile(string pathName, Options opts) =>
-            File.Exists(pathName) ? DecodeByteArray(File.ReadAllBytes(pathName), 0, (int)new FileInfo(pathName).Length, opts) : null;
+            File.Exists(pathName) ? Decode(File.ReadAllBytes(pathName), opts) : null;
 
-        public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => DecodeByteArray(data, offset, length, null);
+        public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => Decode(data[offset..(offset + length)], null);
 
-        internal static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options opts)
+        static Bitmap Decode(byte[] bytes, Options opts)
         {
-            var bytes = new byte[length];
-            Array.Copy(data, offset, bytes, 0, length);
             var bitmap = Png.Read(bytes, opts?.InJustDecodeBounds == true, out var width, out var height);
             if (opts != null)
             {
@@ -171,7 +168,7 @@ namespace Android.Graphics
                 if (opts.InJustDecodeBounds) return null;
                 if (bitmap != null && opts.InSampleSize > 1)
                 {
-                    bitmap = Bitmap.CreateScaledBitmap(bitmap, Math.Max(1, width / opts.InSampleSize), Math.Max(1, height / opts.InSampleSize), false);
+                    bitmap = Bitmap.CreateScaledBitmap(bitmap, Math.Max(1, width / opts.InSampleSize), Math.Max(1, height / opts.InSampleSize));
                 }
             }
             return bitmap;
@@ -188,22 +185,6 @@ namespace Android.Graphics
         public int Height => bitmap.Height;
 
         internal void DrawColor(Color color) => bitmap.EraseColor(color.ToArgb());
-
-        internal void DrawBitmap(Bitmap source, float left, float top, Paint paint)
-        {
-            for (var y = 0; y < source.Height; y++)
-            {
-                for (var x = 0; x < source.Width; x++)
-                {
-                    var tx = (int)left + x;
-                    var ty = (int)top + y;
-                    if (tx >= 0 && ty >= 0 && tx < bitmap.Width && ty < bitmap.Height && (source.GetPixel(x, y) >> 24) != 0)
-                    {
-                        bitmap.SetPixel(tx, ty, source.GetPixel(x, y));
-                    }
-                }
-            }
-        }
 
         /// <summary>A straight line of the paint's colour and width.</summary>
         internal void DrawLine(float startX, float startY, float stopX, float stopY, Paint paint)
@@ -239,33 +220,24 @@ namespace Android.Graphics.Drawables
         internal int ResourceId { get; }
         internal ColorFilter ColorFilter { get; private set; }
 
-        public virtual int IntrinsicWidth => 48;
-        public virtual int IntrinsicHeight => 48;
+        public int IntrinsicWidth => 48;
+        public int IntrinsicHeight => 48;
 
         public void SetBounds(int left, int top, int right, int bottom) { }
 
         public void SetColorFilter(ColorFilter colorFilter) => ColorFilter = colorFilter;
 
         /// <summary>A placeholder drawable paints its filter colour (or nothing).</summary>
-        public virtual void Draw(Canvas canvas)
+        public void Draw(Canvas canvas)
         {
             if (ColorFilter is PorterDuffColorFilter filter) canvas.DrawColor(filter.Color);
         }
     }
 
+    /// <summary>Nothing on the device makes one (its drawables are resources); the app looks for it.</summary>
     public class BitmapDrawable : Drawable
     {
-        internal BitmapDrawable(Bitmap bitmap) { Bitmap = bitmap; }
-
         public Bitmap Bitmap { get; }
-
-        public override int IntrinsicWidth => Bitmap?.Width ?? 0;
-        public override int IntrinsicHeight => Bitmap?.Height ?? 0;
-
-        public override void Draw(Canvas canvas)
-        {
-            if (Bitmap != null) canvas.DrawBitmap(Bitmap, 0, 0, null);
-        }
     }
 }
 
@@ -316,18 +288,13 @@ namespace AndroidStandIn
             var raw = new MemoryStream();
             using (var z = new ZLibStream(raw, CompressionLevel.Optimal, leaveOpen: true))
             {
-                var row = new byte[1 + bitmap.Width * 4];
+                // Each row: filter type 0 (none), then the row's RGBA bytes.
+                var rgba = bitmap.Rgba();
+                var stride = bitmap.Width * 4;
                 for (var y = 0; y < bitmap.Height; y++)
                 {
-                    for (var x = 0; x < bitmap.Width; x++)
-                    {
-                        var p = bitmap.Pixels[y * bitmap.Width + x];
-                        row[1 + x * 4] = (byte)(p >> 16);
-                        row[2 + x * 4] = (byte)(p >> 8);
-                        row[3 + x * 4] = (byte)p;
-                        row[4 + x * 4] = (byte)(p >> 24);
-                    }
-                    z.Write(row);
+                    z.WriteByte(0);
+                    z.Write(rgba, y * stride, stride);
                 }
             }
             Chunk(stream, "IDAT", raw.ToArray());
@@ -393,7 +360,7 @@ namespace AndroidStandIn
                 }
                 (previous, current) = (current, previous);
             }
-            return Android.Graphics.Bitmap.FromPixels(width, height, pixels);
+            return new Android.Graphics.Bitmap(width, height, pixels);
         }
 
         static int Paeth(int a, int b, int c)

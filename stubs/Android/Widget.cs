@@ -190,7 +190,7 @@ namespace Android.Widget
 
         public void SetImageDrawable(Graphics.Drawables.Drawable drawable)
         {
-            Bitmap = (drawable as Graphics.Drawables.BitmapDrawable)?.Bitmap;
+            Bitmap = null;
             ImageResource = drawable?.ResourceId ?? 0;
         }
 
