@@ -43,7 +43,7 @@ namespace AndroidStandIn
         internal static readonly List<Android.Locations.ILocationListener> LocationListeners = new();
         internal static Android.Locations.Location LastLocation;
         internal static View Focused;
-        internal static object PopupMenu;
+        internal static AndroidX.AppCompat.Widget.PopupMenu PopupMenu;
         internal static bool Exited;
         static readonly object recordsGate = new object();
 
@@ -159,8 +159,7 @@ namespace AndroidStandIn
             Loop.Post(() =>
             {
                 var wasTop = Activities.LastOrDefault() == activity;
-                Activities.Remove(activity);
-                activity.Destroy();
+                Destroy(activity);
                 var caller = activity.caller;
                 if (caller != null && activity.requestCode >= 0 && Activities.Contains(caller))
                 {

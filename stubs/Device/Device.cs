@@ -230,29 +230,25 @@ namespace AndroidStandIn
         /// <summary>Picks an item of the pop-up menu on screen, or of the options menu ("home" is the up button).</summary>
         public void Menu(string id) => Do(() =>
         {
-            if (Host.PopupMenu is AndroidX.AppCompat.Widget.PopupMenu popup)
+            if (Host.PopupMenu is { } popup)
             {
-                var popupItem = popup.MenuImpl.FindByName(id) ?? throw new DeviceException($"no item '{id}' in the pop-up menu");
-                if (!popupItem.IsVisible || !popupItem.IsEnabled) throw new DeviceException($"'{id}' is not available");
-                popup.PerformItemClick(popupItem);
+                popup.PerformItemClick(Available(popup.MenuImpl, id, "the pop-up menu"));
                 return;
             }
             var activity = CurrentActivity ?? throw new DeviceException("no screen");
             if (CurrentDialog != null) throw new DeviceException("a dialog is open");
-            IMenuItem item;
-            if (id == "home" || id == "android:home")
-            {
-                item = new Android.Views.MenuItem { ItemId = Android.Resource.Id.Home, IdName = "android:home" };
-            }
-            else
-            {
-                var found = activity.optionsMenu?.FindByName(id);
-                if (found == null) throw new DeviceException($"no item '{id}' in the options menu");
-                if (!found.IsVisible || !found.IsEnabled) throw new DeviceException($"'{id}' is not available");
-                item = found;
-            }
-            activity.OnOptionsItemSelected(item);
+            activity.OnOptionsItemSelected(id == "home" || id == "android:home"
+                ? new Android.Views.MenuItem { ItemId = Android.Resource.Id.Home, IdName = "android:home" }
+                : Available(activity.optionsMenu, id, "the options menu"));
         });
+
+        /// <summary>An item a person can pick: in the menu (shown), visible and enabled.</summary>
+        static Android.Views.MenuItem Available(Android.Views.Menu menu, string id, string where)
+        {
+            var item = menu?.FindByName(id) ?? throw new DeviceException($"no item '{id}' in {where}");
+            if (!item.IsVisible || !item.IsEnabled) throw new DeviceException($"'{id}' is not available");
+            return item;
+        }
 
         /// <summary>Opens the drawer and picks its item.</summary>
         public void Nav(string id) => Do(() =>
@@ -260,8 +256,7 @@ namespace AndroidStandIn
             var activity = CurrentActivity ?? throw new DeviceException("no screen");
             var navigation = ViewTree.All(activity.Window.DecorView).OfType<Google.Android.Material.Navigation.NavigationView>().FirstOrDefault()
                 ?? throw new DeviceException("this screen has no drawer");
-            var item = navigation.MenuImpl.FindByName(id) ?? throw new DeviceException($"no item '{id}' in the drawer");
-            if (!item.IsVisible || !item.IsEnabled) throw new DeviceException($"'{id}' is not available");
+            var item = Available(navigation.MenuImpl, id, "the drawer");
             (navigation.Parent as AndroidX.DrawerLayout.Widget.DrawerLayout)?.SetOpen(true);
             navigation.PerformItemSelected(item);
         });
@@ -278,7 +273,7 @@ namespace AndroidStandIn
 
         public void Back() => Do(() =>
         {
-            if (Host.PopupMenu is AndroidX.AppCompat.Widget.PopupMenu popup)
+            if (Host.PopupMenu is { } popup)
             {
                 popup.Dismiss();
                 return;

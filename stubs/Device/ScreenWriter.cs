@@ -41,7 +41,7 @@ namespace AndroidStandIn
                     WriteMenu(sb, activity);
                     WriteTree(sb, activity.Window.DecorView, 1);
                 }
-                if (Host.PopupMenu is AndroidX.AppCompat.Widget.PopupMenu popup)
+                if (Host.PopupMenu is { } popup)
                 {
                     sb.AppendLine("== pop-up menu");
                     WriteItems(sb, popup.MenuImpl, "  ");
