@@ -39,12 +39,7 @@ namespace Android.Content
 
         public PM.Permission CheckSelfPermission(string permission) => PM.Permission.Granted;
 
-        public virtual Java.IO.File GetExternalFilesDir(string type)
-        {
-            var path = Path.Combine(Host.AppDataDir, "files", type ?? "");
-            Directory.CreateDirectory(path);
-            return new Java.IO.File(path);
-        }
+        public virtual Java.IO.File GetExternalFilesDir(string type) => Host.Folder(Host.AppDataDir, "files", type ?? "");
 
         public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
         {
@@ -142,15 +137,17 @@ namespace Android.Content
         internal ActivityFlags Flags { get; set; }
         public Bundle Extras { get; private set; }
 
-        Bundle EnsureExtras() => Extras ??= new Bundle();
+        public Intent PutExtra(string name, string value) => PutExtraValue(name, value);
+        public Intent PutExtra(string name, string[] value) => PutExtraValue(name, value);
+        public Intent PutExtra(string name, int value) => PutExtraValue(name, value);
+        public Intent PutExtra(string name, IParcelable value) => PutExtraValue(name, value);
 
-        public Intent PutExtra(string name, string value) { EnsureExtras().Put(name, value); return this; }
-        public Intent PutExtra(string name, string[] value) { EnsureExtras().Put(name, value); return this; }
-        public Intent PutExtra(string name, int value) { EnsureExtras().Put(name, value); return this; }
-        public Intent PutExtra(string name, IParcelable value) { EnsureExtras().Put(name, value); return this; }
-
-        /// <summary>An extra of any kind (the device's start command puts longs and booleans).</summary>
-        internal Intent PutExtraValue(string name, object value) { EnsureExtras().Put(name, value); return this; }
+        /// <summary>An extra of any kind (also the device's longs and booleans, a chooser's intent).</summary>
+        internal Intent PutExtraValue(string name, object value)
+        {
+            (Extras ??= new Bundle()).Put(name, value);
+            return this;
+        }
 
         public string GetStringExtra(string name) => Extras?.GetString(name);
 
@@ -163,13 +160,8 @@ namespace Android.Content
         public Intent SetPackage(string packageName) { Package = packageName; return this; }
         public Intent AddCategory(string category) { categories.Add(category); return this; }
 
-        public static Intent CreateChooser(Intent target, string title)
-        {
-            var chooser = new Intent(ActionChooser);
-            chooser.EnsureExtras().Put(ExtraIntent, target);
-            chooser.PutExtra(ExtraTitle, title);
-            return chooser;
-        }
+        public static Intent CreateChooser(Intent target, string title) =>
+            new Intent(ActionChooser).PutExtraValue(ExtraIntent, target).PutExtra(ExtraTitle, title);
 
         /// <summary>One line: action, data, type, package, categories and extras.</summary>
         internal string Describe()

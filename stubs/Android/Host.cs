@@ -56,6 +56,14 @@ namespace AndroidStandIn
 
         internal static string ExternalStorage => Path.Combine(DataDir, "sdcard");
 
+        /// <summary>A folder of the device's storage, made when it is not there yet.</summary>
+        internal static Java.IO.File Folder(params string[] path)
+        {
+            var folder = Path.Combine(path);
+            Directory.CreateDirectory(folder);
+            return new Java.IO.File(folder);
+        }
+
         /// <summary>Clears every static piece of state so that a new boot starts clean.</summary>
         internal static void Reset(Assembly app, string home, string packageName)
         {

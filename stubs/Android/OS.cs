@@ -17,11 +17,11 @@ namespace Android.OS
 
         internal void Put(string key, object value) => values[key] = value;
 
-        public string GetString(string key) => values.TryGetValue(key, out var v) ? v as string : null;
+        public string GetString(string key) => Raw(key) as string;
 
         internal ICollection<string> KeySet() => values.Keys;
 
-        internal object Raw(string key) => values.TryGetValue(key, out var v) ? v : null;
+        internal object Raw(string key) => values.GetValueOrDefault(key);
     }
 
     public sealed class Looper : Java.Lang.Object
@@ -63,12 +63,7 @@ namespace Android.OS
 
         public static bool IsExternalStorageManager => true;
 
-        public static Java.IO.File GetExternalStoragePublicDirectory(string type)
-        {
-            var path = Path.Combine(Host.ExternalStorage, type ?? "");
-            Directory.CreateDirectory(path);
-            return new Java.IO.File(path);
-        }
+        public static Java.IO.File GetExternalStoragePublicDirectory(string type) => Host.Folder(Host.ExternalStorage, type ?? "");
     }
 
     public static class StrictMode

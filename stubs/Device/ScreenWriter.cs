@@ -82,7 +82,7 @@ namespace AndroidStandIn
             var id = view.IdName;
             var text = view.ShownText;
             // The window's content frame (android:content) is no part of what the app shows.
-            var shows = view.Id != Android.Resource.Id.Content && (id != null || text != null || view is EditText || view is AdapterView || view is AutoCompleteTextView { IsPopupShowing: true });
+            var shows = view.Id != Android.Resource.Id.Content && (id != null || text != null || view is EditText || view is AdapterView);
             if (shows)
             {
                 sb.Append(' ', depth * 2).Append(id ?? "-").Append(' ').Append(view.GetType().Name);
@@ -95,13 +95,10 @@ namespace AndroidStandIn
             switch (view)
             {
                 case AdapterView list when view is not AbsSpinner:
-                    WriteRows(sb, list, depth);
+                    WriteRows(sb, list.Adapter, list, depth);
                     break;
-                case AutoCompleteTextView auto when auto.IsPopupShowing && auto.Adapter != null:
-                    for (var i = 0; i < auto.Adapter.Count; i++)
-                    {
-                        sb.Append(' ', depth * 2).Append(i).Append(": ").AppendLine(ViewTree.TextOf(auto.Adapter.GetView(i, null, null)));
-                    }
+                case AutoCompleteTextView auto when auto.IsPopupShowing:
+                    WriteRows(sb, auto.Adapter, null, depth);
                     break;
                 case Google.Android.Material.Navigation.NavigationView navigation:
                     // A closed drawer shows its items on one line; an open one lists them with the header.
@@ -124,15 +121,11 @@ namespace AndroidStandIn
         }
 
         /// <summary>Each row as the adapter renders it: the texts of its shown views.</summary>
-        static void WriteRows(StringBuilder sb, AdapterView list, int depth)
+        static void WriteRows(StringBuilder sb, IAdapter adapter, ViewGroup parent, int depth)
         {
-            var adapter = list.Adapter;
-            if (adapter == null) return;
-            var count = adapter.Count;
-            for (var i = 0; i < count; i++)
+            for (var i = 0; i < (adapter?.Count ?? 0); i++)
             {
-                var row = adapter.GetView(i, null, list);
-                sb.Append(' ', depth * 2).Append(i).Append(": ").AppendLine(ViewTree.TextOf(row));
+                sb.Append(' ', depth * 2).Append(i).Append(": ").AppendLine(ViewTree.TextOf(adapter.GetView(i, null, parent)));
             }
         }
     }
