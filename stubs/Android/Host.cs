@@ -85,7 +85,6 @@ namespace AndroidStandIn
             ResourceTable.Reset();
             Inflater.Reset();
             Android.Content.SharedPreferences.Reset();
-            Plugin.Settings.CrossSettings.Reset();
         }
 
         internal static void Record(string kind, string text, Intent intent = null)

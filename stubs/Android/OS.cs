@@ -113,7 +113,6 @@ namespace Android.Net
 
         public override string ToString() => text;
 
-
         public sealed class Builder : Java.Lang.Object
         {
             string text;
@@ -142,7 +141,7 @@ namespace Android.Util
         public int HeightPixels { get; set; } = 1920;
     }
 
-    /// <summary>Log lines are recorded (and shown when the device echoes).</summary>
+    /// <summary>Log lines are recorded.</summary>
     public static class Log
     {
         static int Write(string level, string tag, string msg)
@@ -167,8 +166,6 @@ namespace Android.Runtime
     public sealed class GeneratedEnumAttribute : Attribute
     {
     }
-
-
 }
 
 namespace Android.Provider

@@ -22,11 +22,7 @@ namespace Plugin.Settings
     /// <summary>The app's settings, kept in the device's preferences file (they survive a restart).</summary>
     public static class CrossSettings
     {
-        static Abstractions.ISettings current;
-
-        public static Abstractions.ISettings Current => current ??= new FileSettings();
-
-        internal static void Reset() => current = null;
+        public static Abstractions.ISettings Current { get; } = new FileSettings();
 
         sealed class FileSettings : Abstractions.ISettings
         {
@@ -85,7 +81,7 @@ namespace Xamarin.Controls
     /// <summary>A signature pad: blank until the device draws on it (sign command), its image is the strokes on white.</summary>
     public class SignaturePadView : Android.Widget.RelativeLayout
     {
-        internal readonly List<PointF[]> Strokes = new List<PointF[]>();
+        internal readonly List<(float X, float Y)[]> Strokes = new List<(float X, float Y)[]>();
 
         public SignaturePadView(Context context) : base(context) { }
 
@@ -93,7 +89,7 @@ namespace Xamarin.Controls
 
         public void Clear() => Strokes.Clear();
 
-        internal void AddStroke(PointF[] points) => Strokes.Add(points);
+        internal void AddStroke((float X, float Y)[] points) => Strokes.Add(points);
 
         /// <summary>The signature on a white bitmap the size of what was drawn (cropped, or the whole pad).</summary>
         public Bitmap GetImage(bool shouldCrop = true, bool keepAspectRatio = true)
@@ -127,21 +123,6 @@ namespace Xamarin.Controls
             yield return Strokes.Count == 0 ? "blank" : $"signed ({Strokes.Count} strokes)";
             foreach (var s in base.ShownState()) yield return s;
         }
-    }
-}
-
-namespace Android.Graphics
-{
-    internal struct PointF
-    {
-        internal PointF(float x, float y)
-        {
-            X = x;
-            Y = y;
-        }
-
-        internal float X { get; }
-        internal float Y { get; }
     }
 }
 

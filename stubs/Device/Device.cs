@@ -322,7 +322,7 @@ namespace AndroidStandIn
         {
             if (View(id) is not Xamarin.Controls.SignaturePadView pad) throw new DeviceException($"'{id}' is no signature pad");
             var stroke = points.Length > 1 ? points : new (float X, float Y)[] { (20f, 150f), (80f, 60f), (140f, 200f), (200f, 80f), (260f, 180f), (320f, 100f) };
-            pad.AddStroke(stroke.Select(p => new Android.Graphics.PointF(p.X, p.Y)).ToArray());
+            pad.AddStroke(stroke);
         });
 
         /// <summary>Closes every screen: the app ends.</summary>
