@@ -26,25 +26,13 @@ namespace AndroidX.AppCompat.App
 {
     public class AppCompatActivity : Activity
     {
-        ActionBar actionBar;
-
-        public ActionBar SupportActionBar => actionBar;
+        public ActionBar SupportActionBar { get; private set; }
 
         /// <summary>The toolbar becomes the action bar: it shows the title and the options menu.</summary>
         public void SetSupportActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar)
         {
-            actionBar = toolbar == null ? null : new ActionBar(toolbar);
+            SupportActionBar = toolbar == null ? null : new ActionBar(toolbar);
             if (toolbar != null && string.IsNullOrEmpty(toolbar.Title)) toolbar.Title = Title;
-        }
-
-        internal override string Title
-        {
-            get => base.Title;
-            set
-            {
-                base.Title = value;
-                if (actionBar != null) actionBar.Title = value;
-            }
         }
     }
 
@@ -56,11 +44,7 @@ namespace AndroidX.AppCompat.App
 
         internal bool HomeAsUp { get; private set; }
 
-        internal string Title
-        {
-            get => toolbar.Title;
-            set => toolbar.Title = value;
-        }
+        internal string Title => toolbar.Title;
 
         public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) => HomeAsUp = showHomeAsUp;
         public void SetDisplayShowHomeEnabled(bool showHome) { }
@@ -237,7 +221,7 @@ namespace AndroidX.DrawerLayout.Widget
 
         public DrawerLayout(Context context) : base(context) { }
 
-        internal bool Open { get; set; }
+        internal bool Open { get; private set; }
 
         public void AddDrawerListener(IDrawerListener listener) => listeners.Add(listener);
 
@@ -276,11 +260,7 @@ namespace AndroidX.DrawerLayout.Widget
 
 namespace AndroidX.Lifecycle
 {
-    public class ViewModel : Java.Lang.Object
-    {
-    }
-
-    public class AndroidViewModel : ViewModel
+    public class AndroidViewModel : Java.Lang.Object
     {
         public AndroidViewModel(Android.App.Application application) { }
     }

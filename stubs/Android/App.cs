@@ -66,7 +66,7 @@ namespace Android.App
         public FragmentManager FragmentManager { get; } = new FragmentManager();
         public View CurrentFocus => Window.CurrentFocus;
         public bool IsDestroyed { get; private set; }
-        internal virtual string Title { get; set; }
+        internal string Title { get; private set; }
 
         internal void Attach(Intent intent, Activity from, int code)
         {
