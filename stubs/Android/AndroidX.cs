@@ -1,8 +1,6 @@
 // Stand-in for the Android platform: the AndroidX libraries (AppCompat, Core, DrawerLayout, Lifecycle, Preference).
 using Android.App;
 using Android.Content;
-using Android.OS;
-using Android.Util;
 using Android.Views;
 using Android.Widget;
 using AndroidStandIn;

@@ -1,6 +1,5 @@
 // Stand-in for the Android platform: Android.Content (contexts, intents, broadcasts, preferences, packages, resources).
 using System.Text;
-using Android.App;
 using Android.Graphics.Drawables;
 using Android.OS;
 using AndroidStandIn;
@@ -272,7 +271,6 @@ namespace Android.Content
                 changes.Add(v => { if (value == null) v.Remove(key); else v[key] = value; });
                 return this;
             }
-
 
             public ISharedPreferencesEditor Remove(string key)
             {

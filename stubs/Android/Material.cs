@@ -1,6 +1,5 @@
 // Stand-in for the Android platform: Google Material components (navigation drawer, snackbar, tabs, chips, buttons).
 using Android.Content;
-using Android.Util;
 using Android.Views;
 using Android.Widget;
 using AndroidStandIn;
@@ -94,7 +93,6 @@ namespace Google.Android.Material.Tabs
             AddView(strip);
         }
 
-
         public int SelectedTabPosition { get; private set; } = -1;
 
         public event EventHandler<TabSelectedEventArgs> TabSelected;
@@ -102,14 +100,13 @@ namespace Google.Android.Material.Tabs
 
         public Tab NewTab() => new Tab(this);
 
-        public void AddTab(Tab tab) => AddTab(tab, tabs.Count == 0);
-
-        internal void AddTab(Tab tab, bool setSelected)
+        /// <summary>Adds the tab at the end; the first one added is selected.</summary>
+        public void AddTab(Tab tab)
         {
             tab.Position = tabs.Count;
             tabs.Add(tab);
             strip.AddView(tab.View);
-            if (setSelected) SelectTab(tab);
+            if (tabs.Count == 1) SelectTab(tab);
         }
 
         public Tab GetTabAt(int index) => index >= 0 && index < tabs.Count ? tabs[index] : null;
@@ -203,7 +200,6 @@ namespace Google.Android.Material.Chip
             if (Checkable) base.Toggle();
         }
     }
-
 
     public class ChipGroup : ViewGroup
     {

@@ -2,8 +2,6 @@
 using Android.Content;
 using Android.Graphics;
 using Android.OS;
-using Android.Util;
-using Android.Views;
 using AndroidStandIn;
 
 namespace Plugin.Settings.Abstractions

@@ -2,7 +2,6 @@
 using System.Reflection;
 using System.Text;
 using System.Xml.Linq;
-using AndroidStandIn;
 
 namespace Android
 {

@@ -2,7 +2,6 @@
 using Android.Content;
 using Android.Graphics;
 using Android.OS;
-using Android.Util;
 using AndroidStandIn;
 
 namespace Android.Views
@@ -376,7 +375,6 @@ namespace Android.Views
             }
             return null;
         }
-
     }
 
     internal sealed class MenuItem : Java.Lang.Object, IMenuItem

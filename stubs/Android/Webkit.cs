@@ -1,7 +1,6 @@
 // Stand-in for the Android platform: Android.Webkit (a web view that records the pages it is asked to load).
 using Android.Content;
 using Android.Graphics;
-using Android.Util;
 using AndroidStandIn;
 
 namespace Android.Webkit

@@ -469,7 +469,6 @@ namespace Android.Widget
             public int Position { get; }
             public long Id { get; }
         }
-
     }
 
     public abstract class AdapterView<T> : AdapterView where T : class, IAdapter
