@@ -123,6 +123,11 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
         var biennio2Combustibile =
             new BiennioEsercizio(Parser.ParseNullableInt32(((TextView) this.fieldConsumoCombustibileBiennio2AnnoInizio).Text), Parser.ParseNullableInt32(((TextView) this.fieldConsumoCombustibileBiennio2AnnoFine).Text));
 
+        var biennio1Elettricita =
+            new BiennioEsercizio(Parser.ParseNullableInt32(((TextView) this.fieldConsumoElettricitaBiennio1AnnoInizio).Text), Parser.ParseNullableInt32(((TextView) this.fieldConsumoElettricitaBiennio1AnnoFine).Text));
+        var biennio2Elettricita =
+            new BiennioEsercizio(Parser.ParseNullableInt32(((TextView) this.fieldConsumoElettricitaBiennio2AnnoInizio).Text), Parser.ParseNullableInt32(((TextView) this.fieldConsumoElettricitaBiennio2AnnoFine).Text));
+
         // The reading, final and consumption values are stored as raw text, with no parsing or
         // check that final minus initial equals consumption.
         viewData.AcquaEsercizio1 = biennio1Esercizio.ToString();
@@ -157,13 +162,11 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
         viewData.Combustibile2 = SpinnerKvpAdapterHelper.GetSelected(this.fieldConsumoCombustibileBiennio2Combustibile).Key;
         viewData.CombUM2 = SpinnerKvpAdapterHelper.GetSelected(this.fieldConsumoCombustibileBiennio2UnitaDiMisura).Key;
 
-        // The electricity periods take their period text from the fuel period objects built above,
-        // not from fields of their own.
-        viewData.ElettricoEsercizio1 = new BiennioEsercizio(Parser.ParseNullableInt32(((TextView) this.fieldConsumoElettricitaBiennio1AnnoInizio).Text), Parser.ParseNullableInt32(((TextView) this.fieldConsumoElettricitaBiennio1AnnoFine).Text)).ToString();
+        viewData.ElettricoEsercizio1 = biennio1Elettricita.ToString();
         viewData.ElettricoIniziale1 = ((TextView) this.fieldConsumoElettricitaBiennio1LetturaIniziale).Text;
         viewData.ElettricoFinale1 = ((TextView) this.fieldConsumoElettricitaBiennio1LetturaFinale).Text;
         viewData.ElettricoConsumo1 = ((TextView) this.fieldConsumoElettricitaBiennio1Consumo).Text;
-        viewData.ElettricoEsercizio2 = new BiennioEsercizio(Parser.ParseNullableInt32(((TextView) this.fieldConsumoElettricitaBiennio2AnnoInizio).Text), Parser.ParseNullableInt32(((TextView) this.fieldConsumoElettricitaBiennio2AnnoFine).Text)).ToString();
+        viewData.ElettricoEsercizio2 = biennio2Elettricita.ToString();
         viewData.ElettricoIniziale2 = ((TextView) this.fieldConsumoElettricitaBiennio2LetturaIniziale).Text;
         viewData.ElettricoFinale2 = ((TextView) this.fieldConsumoElettricitaBiennio2LetturaFinale).Text;
         viewData.ElettricoConsumo2 = ((TextView) this.fieldConsumoElettricitaBiennio2Consumo).Text;
