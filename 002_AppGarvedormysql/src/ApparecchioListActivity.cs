@@ -30,6 +30,7 @@ using App.Garvedor.mysql.Helpers;
 using LanguageExt.Common;
 using System.Threading;
 using App.Garvedor.mysql.Dialogs.Select;
+using static App.Garvedor.mysql.Helpers.ReportHelper;
 
 namespace App.Garvedor.mysql
 {

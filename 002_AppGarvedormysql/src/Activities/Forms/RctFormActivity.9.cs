@@ -15,6 +15,7 @@ using AlveRen.Parsing;
 using AlveRen.GarveDor.Domain.Helpers;
 using AlveRen.GarveDor.Domain.Aggregates.Macchine;
 using AlveRen.GarveDor.Domain;
+using static App.Garvedor.mysql.Helpers.ReportHelper;
 
 namespace App.Garvedor.mysql.Activities.Forms;
 
