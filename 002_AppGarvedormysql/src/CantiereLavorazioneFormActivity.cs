@@ -139,7 +139,7 @@ namespace App.Garvedor.mysql
             });
 
             // Unsaved edits are written first and the sync runs only if the save reports success,
-            // so the office never receives a day that differs from what is stored on the device.
+            // so the office never receives a job that differs from what is stored on the device.
             if (this.HasPendingChanges())
             {
                 var alsoSincronizza = new Action<bool>((bool result) =>
