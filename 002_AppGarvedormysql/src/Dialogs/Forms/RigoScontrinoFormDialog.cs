@@ -51,7 +51,6 @@ namespace App.Garvedor.mysql.Dialogs.Forms
         private ScontriniDettagli data;
         private ScontriniDettagli dataOriginal;
         private ScontriniDettagli initData;
-        private ScontriniDettagli persistedEntity;
         
         private Database db;
         private LeggiScontriniConfigurazioni configurazioniDao;
