@@ -366,7 +366,7 @@ namespace App.Garvedor.mysql
                 {
                     // The bollino deadline is the exception: with no value it becomes an empty
                     // string, not NULL. Its text comes from MacchinaHelper.FormatDataBollino, not
-                    // from yyyy-MM-dd.
+                    // from FormatDate like the other deadlines.
                     updates.Add("ScadenzaBollino", request.DataScadenzaBollino.HasValue ? @"'" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(MacchinaHelper.FormatDataBollino(request.DataScadenzaBollino)) + @"'" : "''");
                 }
 
