@@ -4,6 +4,8 @@ using App.Garvedor.mysql;
 using App.Garvedor.mysql.Activities.Forms;
 using App.Garvedor.mysql.Dialogs;
 using App.Tests.Fixtures;
+using LanguageExt.Common;
+using System.Reflection;
 using UglyToad.PdfPig;
 
 namespace App.Tests
@@ -213,6 +215,21 @@ namespace App.Tests
             Assert.IsType<EmailMessageFormActivity>(device.CurrentActivity);
             Assert.Contains("l.bianchi@example.com", device.Screen());
             Assert.Contains("Allegati (1)", device.Screen());
+        }
+
+        [Fact]
+        public void The_boxes_ticked_on_the_form_are_ticked_in_the_report_data_set()
+        {
+            using var device = Device.Boot(fixture.Home);
+            FillAndSignRct1(device);
+
+            // The data set the form's report prints from (the maintenance box is in no print model's layout).
+            RapportoControlloReportDataSet dataSet = null;
+            typeof(RctFormActivity).GetMethod("GetReportDataSet", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(device.CurrentActivity, [Boiler().Id, (Action<Result<RapportoControlloReportDataSet>>)(r => r.IfSucc(d => dataSet = d))]);
+            device.Pick("rctTabContainerTabLayout", 0); // the app finishes the data set's thread meanwhile
+
+            Assert.Equal((true, true, true), (dataSet.RapportoDiManutenzione, dataSet.TiraggioNaturale, dataSet.UsoGeneratoreRiscaldamento));
         }
 
         [Fact]

@@ -76,9 +76,10 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
             catch {
             }
             
-            // Flags stored as text map to true only on the exact string "1". Numeric and date
-            // fields that do not parse fall back to 0 or null, so a malformed field prints as
-            // blank or zero instead of stopping the report.
+            // Flags stored as text map to true only on the exact text the form and the download
+            // store for a ticked box: "True", "-1" for the water treatment boxes, "1" for the
+            // fitness to run. Numeric and date fields that do not parse fall back to 0 or null,
+            // so a malformed field prints as blank or zero instead of stopping the report.
             RapportoControlloReportDataSet dataSet = new RapportoControlloReportDataSet
             {
                 Id = Parser.ParseInt32(record.idRapporto, 0),
@@ -94,16 +95,16 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
                 Prescrizioni = record.prescrizioni,
 
                 IdoneitaFunzionamentoImpianto = record.funzionamento == "1",
-                RapportoDiManutenzione = record.Manutenzione == "1",
-                RapportoDiAnalisiCombustione = record.Analisi_Comb == "1",
-                RapportoDiDisattivazione = record.Int_FuoriGar == "1",
+                RapportoDiManutenzione = record.Manutenzione == "True",
+                RapportoDiAnalisiCombustione = record.Analisi_Comb == "True",
+                RapportoDiDisattivazione = record.Int_FuoriGar == "True",
                 NumeroModuloTermico = Parser.ParseInt32(record.ModuloTermico, 0),
                 ClimaNumeroCircuito = Parser.ParseInt32(record.ClimaNumeroCircuito, 0),
 
-                PossibiliInterventiCheck1 = record.Check1 == "1",
-                PossibiliInterventiCheck2 = record.Check2 == "1",
-                PossibiliInterventiCheck3 = record.Check3 == "1",
-                PossibiliInterventiCheck4 = record.Check4 == "1",
+                PossibiliInterventiCheck1 = record.Check1 == "True",
+                PossibiliInterventiCheck2 = record.Check2 == "True",
+                PossibiliInterventiCheck3 = record.Check3 == "True",
+                PossibiliInterventiCheck4 = record.Check4 == "True",
 
                 TemperaturaFumi = ParseHelper.ParseNullableDoubleOrDefault(record.temp_fumi, null),
                 TemperaturaAmbiente = ParseHelper.ParseNullableDoubleOrDefault(record.Temp_Amb, null),
@@ -193,13 +194,13 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
 
                 DurezzaAcqua = ParseHelper.ParseNullableDoubleOrDefault(record.DurezzaAcqua, null),
                 TrattamentoAcquaRiscaldamentoPresente = Parser.ParseInt32(record.TrattamentoDurezzainRiscaldamento, 0),
-                TrattamentoAcquaRiscaldamentoFiltrazione = record.TrattamentoDurezzainRiscaldamentoFiltraz == "1",
-                TrattamentoAcquaRiscaldamentoAddolcimento = record.TrattamentoDurezzainRiscaldamentoAddolc == "1",
-                TrattamentoAcquaRiscaldamentoCondizionamentoChimico = record.TrattamentoDurezzainRiscaldamentoCondiz == "1",
+                TrattamentoAcquaRiscaldamentoFiltrazione = record.TrattamentoDurezzainRiscaldamentoFiltraz == "-1",
+                TrattamentoAcquaRiscaldamentoAddolcimento = record.TrattamentoDurezzainRiscaldamentoAddolc == "-1",
+                TrattamentoAcquaRiscaldamentoCondizionamentoChimico = record.TrattamentoDurezzainRiscaldamentoCondiz == "-1",
                 TrattamentoAcquaAcsPresente = Parser.ParseInt32(record.TrattamentodurezzaACS, 0),
-                TrattamentoAcquaAcsFiltrazione = record.TrattamentodurezzaACSFiltr == "1",
-                TrattamentoAcquaAcsAddolcimento = record.TrattamentodurezzaACSAddolc == "1",
-                TrattamentoAcquaAcsCondizionamentoChimico = record.TrattamentodurezzaACSCondiz == "1",
+                TrattamentoAcquaAcsFiltrazione = record.TrattamentodurezzaACSFiltr == "-1",
+                TrattamentoAcquaAcsAddolcimento = record.TrattamentodurezzaACSAddolc == "-1",
+                TrattamentoAcquaAcsCondizionamentoChimico = record.TrattamentodurezzaACSCondiz == "-1",
 
                 TermoregolazioneCaloreTipoDistribuzione = Parser.ParseInt32(record.TermoregolazioneDistribuzione, 0),
                 TermoregolazioneCaloreUnitaImmobiliariContabilizzate = Parser.ParseInt32(record.TermoregolazioneUnitaContabilizzate, 0),
@@ -221,16 +222,16 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
                 ProdottoTrattamentoAcquaBiennio1NomeProdotto = record.AcquaEsercizioProdotto1,
                 ProdottoTrattamentoAcquaBiennio1UnitaDiMisura = record.AcquaUM1,
                 ProdottoTrattamentoAcquaBiennio1Consumo = ParseHelper.ParseNullableDoubleOrDefault(record.AcquaConsumata1, null),
-                ProdottoTrattamentoAcquaBiennio1CircuitoImpiantoTermico = record.AcquaCIT1 == "1",
-                ProdottoTrattamentoAcquaBiennio1CircuitoAcs = record.AcquaAcs1 == "1",
-                ProdottoTrattamentoAcquaBiennio1CircuitiAusiliari = record.AcquaAa1 == "1",
+                ProdottoTrattamentoAcquaBiennio1CircuitoImpiantoTermico = record.AcquaCIT1 == "True",
+                ProdottoTrattamentoAcquaBiennio1CircuitoAcs = record.AcquaAcs1 == "True",
+                ProdottoTrattamentoAcquaBiennio1CircuitiAusiliari = record.AcquaAa1 == "True",
                 ProdottoTrattamentoAcquaBiennio2Esercizio = new BiennioEsercizio(record.AcquaEsercizioProdotto2),
                 ProdottoTrattamentoAcquaBiennio2NomeProdotto = record.AcquaEsercizioProdotto2,
                 ProdottoTrattamentoAcquaBiennio2UnitaDiMisura = record.AcquaUM2,
                 ProdottoTrattamentoAcquaBiennio2Consumo = ParseHelper.ParseNullableDoubleOrDefault(record.AcquaConsumata2, null),
-                ProdottoTrattamentoAcquaBiennio2CircuitoImpiantoTermico = record.AcquaCIT2 == "1",
-                ProdottoTrattamentoAcquaBiennio2CircuitoAcs = record.AcquaAcs2 == "1",
-                ProdottoTrattamentoAcquaBiennio2CircuitiAusiliari = record.AcquaAa2 == "1",
+                ProdottoTrattamentoAcquaBiennio2CircuitoImpiantoTermico = record.AcquaCIT2 == "True",
+                ProdottoTrattamentoAcquaBiennio2CircuitoAcs = record.AcquaAcs2 == "True",
+                ProdottoTrattamentoAcquaBiennio2CircuitiAusiliari = record.AcquaAa2 == "True",
 
                 CombustibileBiennio1Esercizio = new BiennioEsercizio(record.CombEsercizio1),
                 CombustibileBiennio1Combustibile = record.Combustibile1,
@@ -260,8 +261,8 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
                 MarcaNome = record.Marca,
                 Modello = record.Modello,
                 DataInstallazione = ParseHelper.ParseNullableDateOrDefault(record.DataInstApp, null),
-                TiraggioNaturale = record.tiraggioNat == "1",
-                TiraggioForzato = record.tiraggioFor == "1",
+                TiraggioNaturale = record.tiraggioNat == "True",
+                TiraggioForzato = record.tiraggioFor == "True",
                 PotenzaTermicaNominale = ParseHelper.ParseNullableDoubleOrDefault(record.PotTermUtile, null),
                 PotenzaTermicaFocolareNominale = ParseHelper.ParseNullableDoubleOrDefault(record.PotTerm, null),
                 GruppoTermicoTipo = new ValueDisplay<int>
@@ -297,10 +298,10 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
                 ResponsabileIndirizzoComuneId = Parser.ParseInt32(record.ResponsabileComune, 0),
                 ResponsabileIndirizzoComuneNome = record.ResponsabileComuneDescrizione,
 
-                UsoGeneratoreAltro = record.Altro == "1",
-                UsoGeneratoreProduzioneAcs = record.PrdAcquaCalda == "1",
-                UsoGeneratoreRaffrescamento = record.Destinazione == "1",
-                UsoGeneratoreRiscaldamento = record.ClimatizzazioneInvernale == "1",
+                UsoGeneratoreAltro = record.Altro == "True",
+                UsoGeneratoreProduzioneAcs = record.PrdAcquaCalda == "True",
+                UsoGeneratoreRaffrescamento = record.Destinazione == "True",
+                UsoGeneratoreRiscaldamento = record.ClimatizzazioneInvernale == "True",
                 UsoGeneratoreAltroDescrizione = record.Desc_Dest,
 
                 FirmaTecnico = firmaTecnico,
