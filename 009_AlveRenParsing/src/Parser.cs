@@ -221,16 +221,9 @@ public static class Parser {
     }
     
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static DateTime? ParseNullableDateTime(string s, [NotNullWhen(true)] string? format, IFormatProvider provider, DateTimeStyles styles, DateTime? defalutValue = default) {
+    public static DateTime? ParseNullableDateTime(this string s, [NotNullWhen(true)] string? format, IFormatProvider? provider = null, DateTimeStyles styles = DateTimeStyles.None, DateTime? defalutValue = default) {
         // A null format always fails, so this returns the fallback, which is null by default.
         return DateTime.TryParseExact(s, format, provider, styles, out var ret) ? ret : defalutValue;
-    }
-    /// <summary>
-    /// Exact format with no styles; a null provider means the current culture.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static DateTime? ParseNullableDateTime(this string s, [NotNullWhen(true)] string? format, IFormatProvider? provider = null) {
-        return DateTime.TryParseExact(s, format, provider, DateTimeStyles.None, out var ret) ? ret : null;
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static DateTime? ParseNullableDateTime(ReadOnlySpan<char> s, [NotNullWhen(true)] string? format, IFormatProvider provider, DateTimeStyles styles, DateTime? defalutValue = default) {

@@ -57,33 +57,5 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
 
             return true;
         }
-
-        /// <summary>
-        /// Checks a partita IVA: eleven digits, the last being the check digit of the first ten
-        /// (digits in even places doubled, less 9 when over 9).
-        /// </summary>
-        internal static bool IsPartitaIva([NotNullWhen(true)] string? value)
-        {
-            if (value == null || value.Length != 11)
-                return false;
-
-            var sum = 0;
-            for (int index = 0; index < 11; index++)
-            {
-                if (value[index] < '0' || value[index] > '9')
-                    return false;
-
-                var digit = value[index] - '0';
-                if (index == 10)
-                    return (10 - sum % 10) % 10 == digit;
-
-                if (index % 2 == 1)
-                    digit = digit * 2 > 9 ? digit * 2 - 9 : digit * 2;
-
-                sum += digit;
-            }
-
-            return false;
-        }
     }
 }
