@@ -38,8 +38,6 @@ public class ServicesTests
 
     public static TheoryData<string, string, bool> Codici => new()
     {
-        { "PartitaIva", "00743110157", true },
-        { "PartitaIva", "00743110158", false },
         { "CodiceFiscale", "RSSMRA85T10A562S", true },
         { "CodiceFiscale", "RSSMRA85T10A562T", false },
         { "CodiceFiscale", "00743110157", true },
@@ -59,7 +57,6 @@ public class ServicesTests
         var rule = validator.RuleFor(x => x.Valore);
         _ = regola switch
         {
-            "PartitaIva" => rule.PartitaIva(),
             "CodiceFiscale" => rule.CodiceFiscale(),
             "CodiceLotteriaScontrini" => rule.CodiceLotteriaScontrini(),
             "StringAsciiPrintable" => rule.StringAsciiPrintable(),

@@ -31,10 +31,29 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
             if (value == null)
                 return false;
 
-            if (Assertions.IsPartitaIva(value))
+            if (IsPartitaIva(value))
                 return true;
 
             return Regex.IsMatch(value, RegExPattern) && value[15] == CheckCharacter(value);
+        }
+
+        /// <summary>
+        /// A company's code: eleven digits, the last being the check digit of the first ten
+        /// (digits in even places doubled, less 9 when over 9).
+        /// </summary>
+        private static bool IsPartitaIva(string value)
+        {
+            if (value.Length != 11 || !value.All(char.IsAsciiDigit))
+                return false;
+
+            var sum = 0;
+            for (int index = 0; index < 10; index++)
+            {
+                var digit = value[index] - '0';
+                sum += index % 2 == 0 ? digit : digit * 2 > 9 ? digit * 2 - 9 : digit * 2;
+            }
+
+            return (10 - sum % 10) % 10 == value[10] - '0';
         }
 
         /// <summary>
