@@ -24,7 +24,7 @@ namespace AlveRen.GarveDor.Domain.Aggregates.EmailAccounts
     public string Recapiti { get; set; }
 
     /// <summary>
-    /// The Display resource key keeps the same spelling as the property name.
+    /// The Display resource key is spelt partita_iva, unlike the property name.
     /// </summary>
     [Display(Name = "field_name_partita_iva", ResourceType = typeof(StringResources))]
     public string ParrtitaIva { get; set; }
