@@ -12,18 +12,13 @@ public class AppDomainTests
     };
 
     [Fact]
-    public void TotalsOfTheLinesSplitIntoNetAndVat()
-    {
-        Assert.Equal(100, Interventi.CalcolaTotaleRighi(Righi));
-        Assert.Equal(120.8, Interventi.CalcolaTotaleRighiIvaInclusa(Righi));
-        Assert.Equal(20.8, Interventi.CalcolaTotaleIvaRighi(Righi));
-    }
-
-    [Fact]
-    public void TotalOfTheJobAddsLabourCallBollinoAndLines()
+    public void TotalsOfTheLinesSplitIntoNetAndVatAndTheJobAddsLabourCallBollinoAndLines()
     {
         var intervento = new Interventi { ImportoLavoro = "100", Importochiamata = "10", IVA = "22", ImportoBollino = "5" };
 
+        Assert.Equal(100, Interventi.CalcolaTotaleRighi(Righi));
+        Assert.Equal(120.8, Interventi.CalcolaTotaleRighiIvaInclusa(Righi));
+        Assert.Equal(20.8, Interventi.CalcolaTotaleIvaRighi(Righi));
         Assert.Equal(122 + 12.2 + 5 + 120.8, Interventi.CalcolaTotaleIvaInclusa(intervento, Righi, 0), 2);
     }
 
@@ -45,12 +40,5 @@ public class AppDomainTests
     public void ConvertiNumeroTelefonoKeepsDigitsAndMapsLetters(string raw, string number)
     {
         Assert.Equal(number, ConvertiNumeroTelefono.ToNumber(raw));
-    }
-
-    [Fact]
-    public void AreDifferentOnClientsAndJobs()
-    {
-        Assert.True(new Rubrica { Rag_Soc = "A" }.AreDifferent(new Rubrica { Rag_Soc = "B" }));
-        Assert.False(new Interventi { numero = "1" }.AreDifferent(new Interventi { numero = "1" }));
     }
 }

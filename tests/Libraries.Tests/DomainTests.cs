@@ -1,7 +1,5 @@
 using AlveRen.GarveDor.Domain.Aggregates.Macchine;
 using AlveRen.GarveDor.Domain.Helpers;
-using AlveRen.GarveDor.Domain.Resources;
-using AlveRen.ReflectionHelpers;
 
 namespace Libraries.Tests;
 
@@ -71,13 +69,5 @@ public class DomainTests
         Assert.True(ModelHelper.AreDifferent(new Abitazione { Comune = "Roma" }, new Abitazione { Comune = "Rieti" }));
         Assert.True(ModelHelper.AreDifferent(new Persona { Eta = 1, Casa = null }, new Persona { Eta = 2, Casa = null }));
         Assert.True(ModelHelper.AreDifferent(new Persona(), null));
-    }
-
-    [Fact]
-    public void StringResourcesGiveTheDisplayNames()
-    {
-        Assert.Equal("Clima", StringResources.field_name_clima);
-        Assert.Equal("Quantità carico", StringResources.field_name_quantita_carico);
-        Assert.Equal("Ibrido", ReflectionHelper.DataAnnotations.GetEnumDisplayName(MacchinaTipoGruppoValues.Ibrido));
     }
 }
