@@ -95,7 +95,8 @@ public class CompanyDatabase
             "SELECT Id, IdDitta, Email, Smpt, Porta, Password, Tipo, Ditta, Via, Recapiti, PIva, TestoMessaggio FROM mittente " +
             "WHERE IdDitta = @IdDitta ORDER BY Id", ("@IdDitta", dittaId));
 
-    private static List<Dictionary<string, object>> Rows(string connectionString, string sql, params (string Name, object Value)[] parameters)
+    /// <summary>The rows of a query, values by column name (in any case); each value goes in as a parameter.</summary>
+    public static List<Dictionary<string, object>> Rows(string connectionString, string sql, params (string Name, object Value)[] parameters)
     {
         using var connection = new MySqlConnection(connectionString);
         connection.Open();

@@ -8,11 +8,7 @@ namespace App.Tests
     [Collection(ActivatedCollection.Name)]
     public class ActivatedDataTests
     {
-        public ActivatedDataTests(ActivatedFixture fixture)
-        {
-            fixture.Reset();
-            ActivatedFixture.SeedJobs();
-        }
+        public ActivatedDataTests(ActivatedFixture fixture) => fixture.ResetAndSeed();
 
         [Fact]
         public void LeggiUtente_reads_the_technician_and_his_permissions_from_collabor()

@@ -13,9 +13,7 @@ namespace App.Tests
 
         public AgendaTests(ActivatedFixture fixture)
         {
-            this.fixture = fixture;
-            fixture.Reset();
-            ActivatedFixture.SeedJobs();
+            this.fixture = fixture.ResetAndSeed();
             // Today's appointment with address and phones as the office writes them, one yesterday, one
             // tomorrow, and one today of another technician.
             ActivatedFixture.Rows("UPDATE agenda SET indirizzo = '20121 MILANO (MI) - VIA VERDI, 5', telefono = '02 7654321 - 333 1234567' WHERE IDagenda = 1");

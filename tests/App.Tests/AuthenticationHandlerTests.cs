@@ -53,12 +53,7 @@ namespace App.Tests
     {
         readonly ActivatedFixture fixture;
 
-        public AuthenticationHandlerTests(ActivatedFixture fixture)
-        {
-            this.fixture = fixture;
-            fixture.Reset();
-            ActivatedFixture.SeedJobs();
-        }
+        public AuthenticationHandlerTests(ActivatedFixture fixture) => this.fixture = fixture.ResetAndSeed();
 
         [Fact]
         public void The_log_in_finds_the_company_expired_until_its_service_runs_and_the_log_out_ends_the_session()

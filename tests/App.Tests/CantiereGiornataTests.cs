@@ -4,7 +4,6 @@ using App.Garvedor.Domain;
 using App.Garvedor.mysql;
 using App.Garvedor.mysql.Resources.DataHelper;
 using App.Tests.Fixtures;
-using SQLite;
 
 namespace App.Tests
 {
@@ -20,9 +19,7 @@ namespace App.Tests
 
         public CantiereGiornataTests(ActivatedFixture fixture)
         {
-            this.fixture = fixture;
-            fixture.Reset();
-            ActivatedFixture.SeedJobs();
+            this.fixture = fixture.ResetAndSeed();
             ActivatedFixture.Rows("UPDATE cantierigiornate SET IdGiornata = @Giornata; UPDATE cantierigiornatechecklist SET IdGiornata = @Giornata", new { Giornata });
         }
 
@@ -134,11 +131,8 @@ namespace App.Tests
             device.Type("CantiereNotaDettaglio_Quantita_Field", "3,5");
             device.Tap("buttonRight");
 
-            using (var local = new SQLiteConnection(fixture.LocalDatabase))
-            {
-                var goods = local.Table<GiornateCantiereMateriali>().Single();
-                Assert.Equal((Giornata.ToString(), "3", "TB22", "NR", "3,50"), (goods.IdGiornata, goods.IDArticolo, goods.Articolo, goods.UnitaDiMisura, goods.Quantita));
-            }
+            var goods = Assert.Single(fixture.Local<GiornateCantiereMateriali>());
+            Assert.Equal((Giornata.ToString(), "3", "TB22", "NR", "3,50"), (goods.IdGiornata, goods.IDArticolo, goods.Articolo, goods.UnitaDiMisura, goods.Quantita));
             device.Back();
             device.Pick("list", 0);
             device.Menu("menu_item_cantiere_giornata_merce_ordine_manuale");

@@ -12,9 +12,7 @@ namespace App.Tests
 
         public CantiereLavorazioneTests(ActivatedFixture fixture)
         {
-            this.fixture = fixture;
-            fixture.Reset();
-            ActivatedFixture.SeedJobs();
+            this.fixture = fixture.ResetAndSeed();
             // A site job the office booked on today's appointment.
             ActivatedFixture.Insert("codlav", new
             {

@@ -13,9 +13,7 @@ namespace App.Tests
 
         public CustomersTests(ActivatedFixture fixture)
         {
-            this.fixture = fixture;
-            fixture.Reset();
-            ActivatedFixture.SeedJobs();
+            this.fixture = fixture.ResetAndSeed();
             ActivatedFixture.Insert("clienti", new { IdCliente = 2, rag_soc = "VERDI ANNA", IdComune = 1, INDIRIZZO = "CORSO COMO", numero = "8" });
             ActivatedFixture.Insert("agenda", new
             {

@@ -18,9 +18,7 @@ namespace App.Tests
 
         public EmailMessageFormTests(ActivatedFixture fixture)
         {
-            this.fixture = fixture;
-            fixture.Reset();
-            ActivatedFixture.SeedJobs();
+            this.fixture = fixture.ResetAndSeed();
             // The queue database's user, as the no-reply connection names it.
             ActivatedFixture.Rows("CREATE USER IF NOT EXISTS '<DB_USER>'@'%' IDENTIFIED BY '<DB_PASSWORD>'; GRANT INSERT ON sendmailclientidbase.* TO '<DB_USER>'@'%'");
         }

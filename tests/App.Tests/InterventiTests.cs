@@ -5,7 +5,6 @@ using App.Garvedor.mysql;
 using App.Garvedor.mysql.Activities.Forms;
 using App.Garvedor.mysql.Resources.DataHelper;
 using App.Tests.Fixtures;
-using SQLite;
 using FormatHelper = AlveRen.GarveDor.Domain.Helpers.FormatHelper;
 
 namespace App.Tests
@@ -19,12 +18,7 @@ namespace App.Tests
     {
         readonly ActivatedFixture fixture;
 
-        public InterventiTests(ActivatedFixture fixture)
-        {
-            this.fixture = fixture;
-            fixture.Reset();
-            ActivatedFixture.SeedJobs();
-        }
+        public InterventiTests(ActivatedFixture fixture) => this.fixture = fixture.ResetAndSeed();
 
         /// <summary>Boots behind the licence check and opens the intervention of today's appointment.</summary>
         internal static Device OpenIntervento(ActivatedFixture fixture)
@@ -41,12 +35,6 @@ namespace App.Tests
         {
             while (device.CurrentActivity is not MainActivity) device.Back();
             device.Nav("nav_giornateIntervento");
-        }
-
-        internal static List<T> Local<T>(ActivatedFixture fixture) where T : new()
-        {
-            using var db = new SQLiteConnection(fixture.LocalDatabase);
-            return db.Table<T>().ToList();
         }
 
         /// <summary>
@@ -106,7 +94,7 @@ namespace App.Tests
             device.Back();
             device.Tap("button_intervento");
 
-            var intervento = Assert.Single(Local<Interventi>(fixture));
+            var intervento = Assert.Single(fixture.Local<Interventi>());
             Assert.Equal((ActivatedFixture.AppointmentId.ToString(), ActivatedFixture.CustomerId.ToString()), (intervento.IDAGENDA, intervento.IDcliente));
             Assert.Equal(intervento.Id.ToString(), device.CurrentActivity.Intent.GetStringExtra("id"));
         }
@@ -139,10 +127,10 @@ namespace App.Tests
             device.Button(1);
             FillAndSign(device);
 
-            var intervento = Assert.Single(Local<Interventi>(fixture));
-            var riga = Assert.Single(Local<InterventiDettagli>(fixture));
-            var tecnico = Assert.Single(Local<InterventiDipendenti>(fixture));
-            var firme = Assert.Single(Local<Firme>(fixture));
+            var intervento = Assert.Single(fixture.Local<Interventi>());
+            var riga = Assert.Single(fixture.Local<InterventiDettagli>());
+            var tecnico = Assert.Single(fixture.Local<InterventiDipendenti>());
+            var firme = Assert.Single(fixture.Local<Firme>());
             Assert.Equal(("10/03/2026", "08:30", "10:15"), (intervento.data, intervento.oreI1, intervento.oreI2));
             Assert.Equal(("GU1", "4,00", "2,50", "22,00"), (riga.ricambio, riga.quantita, riga.Importo, riga.IVA));
             Assert.Equal(("ROSSI MARIO", "08:30", "10:45", "02:15"), (tecnico.Tecnico, tecnico.daOra, tecnico.aOra, tecnico.oreLavorative));
@@ -211,7 +199,7 @@ namespace App.Tests
             Assert.True(((byte[])firme["FirmaCliente"]).Length > 0 && ((byte[])firme["FirmaTecnico"]).Length > 0);
             var cassa = ActivatedFixture.Rows("SELECT * FROM cassatecnico").Single();
             Assert.Equal((id, "INCASSO CONTANTI", 170.80m), (cassa["IdLavoro"], cassa["Tipo"], cassa["Entrate"]));
-            var locale = Assert.Single(Local<Interventi>(fixture));
+            var locale = Assert.Single(fixture.Local<Interventi>());
             Assert.Equal((id.ToString(), "1"), (locale.IdLavoro, locale.Sincronizzato));
         }
 
@@ -226,7 +214,7 @@ namespace App.Tests
 
             Assert.IsType<ScontrinoFormActivity>(device.CurrentActivity);
             Assert.StartsWith("BIANCHI LUCA", device.View<TextView>("scontrino_cliente_input").Text);
-            var scontrino = Assert.Single(Local<Scontrini>(fixture));
+            var scontrino = Assert.Single(fixture.Local<Scontrini>());
             // Collected by POS: the receipt's payment code 2
             Assert.Equal((ActivatedFixture.CustomerId, 2), (scontrino.IdCliente, scontrino.TipoPagamento));
         }

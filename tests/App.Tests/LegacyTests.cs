@@ -2,7 +2,6 @@ using AndroidStandIn;
 using App.Garvedor.Domain;
 using App.Garvedor.mysql.Resources.DataHelper;
 using App.Tests.Fixtures;
-using SQLite;
 
 namespace App.Tests
 {
@@ -15,9 +14,7 @@ namespace App.Tests
 
         public LegacyTests(ActivatedFixture fixture)
         {
-            this.fixture = fixture;
-            fixture.Reset();
-            ActivatedFixture.SeedJobs();
+            this.fixture = fixture.ResetAndSeed();
             site.WritePortalUser(fixture);
         }
 
@@ -92,10 +89,7 @@ namespace App.Tests
         {
             new Database().InsertApparecchio(Appliance(2, "CLIMA"));
             if (!activeToday)
-            {
-                using var local = new SQLiteConnection(fixture.LocalDatabase, true);
-                local.Execute("UPDATE Utente SET Riattiva = 1012000 WHERE Id = 1");
-            }
+                fixture.ExecuteLocal("UPDATE Utente SET Riattiva = 1012000 WHERE Id = 1");
             using var device = Device.Boot(fixture.Home, launch: false);
 
             device.Start("Apparecchio", "id=2");

@@ -12,9 +12,7 @@ namespace App.Tests
 
         public MessagesTests(ActivatedFixture fixture)
         {
-            this.fixture = fixture;
-            fixture.Reset();
-            ActivatedFixture.SeedJobs();
+            this.fixture = fixture.ResetAndSeed();
             site.WritePortalUser(fixture);
         }
 

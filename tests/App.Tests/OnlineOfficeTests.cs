@@ -1,6 +1,5 @@
 using AndroidStandIn;
 using App.Tests.Fixtures;
-using SQLite;
 
 namespace App.Tests
 {
@@ -18,9 +17,7 @@ namespace App.Tests
 
         public OnlineOfficeTests(ActivatedFixture fixture)
         {
-            this.fixture = fixture;
-            fixture.Reset();
-            ActivatedFixture.SeedJobs();
+            this.fixture = fixture.ResetAndSeed();
             site.WritePortalUser(fixture);
             var today = DateTime.Today;
             ActivatedFixture.Insert("fornitoregas", new { IDfornitoregas = 4, nome = "GAS CITTA SPA", via = "VIA GAS 1", citta = "1" });
@@ -158,8 +155,7 @@ namespace App.Tests
 
             foreach (var (days, fatture, screen) in new[] { (30, "True", "PagMainWeb"), (0, "False", "PagMainWeb"), (30, "False", "pagWebFatturazione") })
             {
-                using (var local = new SQLiteConnection(fixture.LocalDatabase, true))
-                    local.Execute("UPDATE Utente SET ScadAttivazione = ?, Fatture = ? WHERE Id = 1", days, fatture);
+                fixture.ExecuteLocal("UPDATE Utente SET ScadAttivazione = ?, Fatture = ? WHERE Id = 1", days, fatture);
                 device.Nav("nav_fatturazione");
                 Assert.Equal(screen, device.CurrentActivity.GetType().Name);
             }

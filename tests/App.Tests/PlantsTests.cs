@@ -18,12 +18,7 @@ namespace App.Tests
         readonly ActivatedFixture fixture;
         static readonly string Today = DateTime.Today.ToString("dd/MM/yyyy");
 
-        public PlantsTests(ActivatedFixture fixture)
-        {
-            this.fixture = fixture;
-            fixture.Reset();
-            ActivatedFixture.SeedJobs();
-        }
+        public PlantsTests(ActivatedFixture fixture) => this.fixture = fixture.ResetAndSeed();
 
         /// <summary>A machine of the appointment besides the seeded boiler (maintenance type and thermal group as in macchine).</summary>
         static void SeedMachine(int id, string tipoManutenzione, int gruppoTermico = 0)

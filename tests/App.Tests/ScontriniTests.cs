@@ -18,9 +18,7 @@ namespace App.Tests
 
         public ScontriniTests(ActivatedFixture fixture)
         {
-            this.fixture = fixture;
-            fixture.Reset();
-            ActivatedFixture.SeedJobs();
+            this.fixture = fixture.ResetAndSeed();
             // The receipt settings name each department's VAT code by its id, as the receipt screens read them.
             ActivatedFixture.Rows("UPDATE scontriniconfigurazioni SET Reparto1 = '1', Reparto2 = '1'");
         }
@@ -70,8 +68,8 @@ namespace App.Tests
             device.Pick("scontrino_form_tablayout", 0);
             Assert.Equal(("36,60", "30,00", "6,60"), (device.View<TextView>("scontrino_totale_input").Text,
                 device.View<TextView>("scontrino_totaleimponibile_input").Text, device.View<TextView>("scontrino_totaleiva_input").Text));
-            var scontrino = Assert.Single(InterventiTests.Local<Scontrini>(fixture));
-            var riga = Assert.Single(InterventiTests.Local<ScontriniDettagli>(fixture));
+            var scontrino = Assert.Single(fixture.Local<Scontrini>());
+            var riga = Assert.Single(fixture.Local<ScontriniDettagli>());
             Assert.Equal((ActivatedFixture.CustomerId, scontrino.IdOffline, 36.60, 2), (scontrino.IdCliente, riga.IdScontrinoOffline, riga.Prezzo, riga.IdReparto));
         }
 
@@ -90,8 +88,8 @@ namespace App.Tests
             device.Menu("menu_action_scontrino_save");
             Assert.Contains("0: Valore non valido", device.Screen());
 
-            Assert.Single(InterventiTests.Local<ScontriniDettagli>(fixture));
-            Assert.Equal("", Assert.Single(InterventiTests.Local<Scontrini>(fixture)).CodiceFiscale);
+            Assert.Single(fixture.Local<ScontriniDettagli>());
+            Assert.Equal("", Assert.Single(fixture.Local<Scontrini>()).CodiceFiscale);
         }
 
         [Fact]
@@ -112,7 +110,7 @@ namespace App.Tests
             device.Tap("all_list_view", 0, "item_ButtonMenu");
             device.Menu("menuItem_AggiornaStatoStampa");
 
-            var scontrino = Assert.Single(InterventiTests.Local<Scontrini>(fixture));
+            var scontrino = Assert.Single(fixture.Local<Scontrini>());
             Assert.Equal((1, "DOCUMENTO N. 0012-0003", "13-12-2026 12:05"), ((int)scontrino.Stampato, scontrino.Documento, scontrino.DataOra));
             Assert.Contains("Stampato", device.Screen());
         }
@@ -150,7 +148,7 @@ namespace App.Tests
             device.Tap("modal_report_params_select_button_pdf_a4");
             var mail = Assert.IsType<EmailMessageFormActivity>(device.CurrentActivity).ViewModel.FormData;
             Assert.Equal(("l.bianchi@example.com", 1), (Assert.Single(mail.Recipients), mail.AttachmentPaths.Count));
-            Assert.Equal(id, Assert.Single(InterventiTests.Local<Scontrini>(fixture)).Id);
+            Assert.Equal(id, Assert.Single(fixture.Local<Scontrini>()).Id);
         }
     }
 }

@@ -4,7 +4,6 @@ using App.Garvedor.mysql;
 using App.Garvedor.mysql.AppSettings;
 using App.Garvedor.mysql.Resources.DataHelper;
 using App.Tests.Fixtures;
-using SQLite;
 
 namespace App.Tests
 {
@@ -14,12 +13,7 @@ namespace App.Tests
     {
         readonly ActivatedFixture fixture;
 
-        public SetupTests(ActivatedFixture fixture)
-        {
-            this.fixture = fixture;
-            fixture.Reset();
-            ActivatedFixture.SeedJobs();
-        }
+        public SetupTests(ActivatedFixture fixture) => this.fixture = fixture.ResetAndSeed();
 
         [Fact]
         public void Job1_an_empty_company_number_is_saved_as_0_and_shown_again_as_1()
@@ -50,8 +44,7 @@ namespace App.Tests
             Assert.True(new ConfiguraMobile().Riattiva());
 
             var yesterday = int.Parse(DateTime.Today.AddDays(-1).ToString("ddMMyyyy"));
-            using (var local = new SQLiteConnection(fixture.LocalDatabase))
-                local.Execute("UPDATE Utente SET Riattiva = ? WHERE Id = 1", yesterday);
+            fixture.ExecuteLocal("UPDATE Utente SET Riattiva = ? WHERE Id = 1", yesterday);
 
             using var device = Device.Boot(fixture.Home);
 

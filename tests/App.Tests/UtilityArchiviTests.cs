@@ -8,11 +8,7 @@ namespace App.Tests
     [Collection(ActivatedCollection.Name)]
     public class UtilityArchiviTests
     {
-        public UtilityArchiviTests(ActivatedFixture fixture)
-        {
-            fixture.Reset();
-            ActivatedFixture.SeedJobs();
-        }
+        public UtilityArchiviTests(ActivatedFixture fixture) => fixture.ResetAndSeed();
 
         [Fact]
         public void Rows_come_keyed_as_selected_with_values_as_the_device_shows_them()

@@ -1,7 +1,6 @@
 using System.Net;
 using System.Net.Sockets;
 using App.Garvedor.mysql.AppSettings;
-using SQLite;
 
 namespace App.Tests.Fixtures;
 
@@ -45,11 +44,8 @@ public sealed class LoopbackSite : IDisposable
     /// host here, and the technician's Modifiche and Blocca flags as UtilitySincronizza.AttivazioneUtente copies
     /// them from collabor (both false there).
     /// </summary>
-    public void WritePortalUser(ActivatedFixture fixture)
-    {
-        using var local = new SQLiteConnection(fixture.LocalDatabase, true);
-        local.Execute("UPDATE Utente SET Dominio = ?, Abilitato = 'False', Blocca = 'False' WHERE Id = 1", Host);
-    }
+    public void WritePortalUser(ActivatedFixture fixture) =>
+        fixture.ExecuteLocal("UPDATE Utente SET Dominio = ?, Abilitato = 'False', Blocca = 'False' WHERE Id = 1", Host);
 
     /// <summary>On a booted device: the sync's online check fetches this site (until Dispose).</summary>
     public void ServeInternetCheck()
