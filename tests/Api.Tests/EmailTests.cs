@@ -12,10 +12,8 @@ namespace Api.Tests;
 [Collection(ApiServerCollection.Name)]
 public class EmailTests(ApiServerFixture server)
 {
-    [Theory]
-    [InlineData(false)]
-    [InlineData(true)]
-    public void SentMessageLandsInTheQueue(bool noReply)
+    [Fact]
+    public void SentMessageLandsInTheQueue()
     {
         var emailOut = new ApiServiceContext(server.BaseUrl, ApiServerFixture.Login()).EmailOutService;
         var subject = "Rapporto " + Guid.NewGuid();
@@ -29,11 +27,9 @@ public class EmailTests(ApiServerFixture server)
             Attachments = { new EmailAttachment("rapporto.pdf", Encoding.ASCII.GetBytes("%PDF-1.4"), "application/pdf") },
         };
 
-        var request = new SendEmailRequest(ApiServerFixture.DittaId, message);
-        var sent = noReply ? emailOut.SendEmailNoReply(request) : emailOut.SendEmail(request);
-
-        Assert.True(sent.IsSuccess);
-        var row = Assert.Single(ApiServerFixture.Rows($"SELECT * FROM `{ApiServerFixture.QueueDb}`.sendmail WHERE Oggetto = '{subject}'"));
+        // SendEmail takes the app's path (tests/App.Tests); the no-reply call only the client's.
+        Assert.True(emailOut.SendEmailNoReply(new SendEmailRequest(ApiServerFixture.DittaId, message)).IsSuccess);
+        var row = Assert.Single(ApiServerFixture.Rows($"SELECT * FROM `{ApiServerFixture.QueueDb}`.sendmail WHERE Oggetto = @Oggetto", ("@Oggetto", subject)));
         Assert.Equal("TERMOSERVICE SRL", row["ditta"]);
         Assert.Equal("ufficio@example.com", row["Mittente"]);
         Assert.Equal("l.bianchi@example.com, m.bianchi@example.com", row["Destinatari"]);
