@@ -21,13 +21,18 @@ namespace App.Tests
             var home = Directory.CreateTempSubdirectory("garvedor-fresh-").FullName;
             try
             {
+                // Never activated: the start opens the connection screen over the home; the licence server refuses.
                 using var device = Device.Boot(home);
+                Assert.IsType<ConfigurazioniFormActivity>(device.CurrentActivity);
+                device.Type("edtUtenteMysql", "tecnico");
                 device.Type("edtIdDitta", "");
                 device.Tap("saveFab");
 
                 Assert.Contains("Errore connessione!", device.Snackbars);
-                Assert.Equal(0, new Database().GetUtenteById(1).IdDitta);
+                var utente = new Database().GetUtenteById(1);
+                Assert.Equal(("tecnico", 0), (utente.User, utente.IdDitta));
                 device.Back();
+                Assert.IsType<MainActivity>(device.CurrentActivity);
                 device.Nav("nav_impostazioni");
                 Assert.Equal("1", device.View<EditText>("edtIdDitta").Text);
             }
@@ -38,10 +43,26 @@ namespace App.Tests
         }
 
         [Fact]
+        public void Job1_saved_on_an_activated_device_the_stored_activation_stays_and_the_technician_is_read_from_collabor()
+        {
+            using var device = Device.Boot(fixture.Home);
+            device.Nav("nav_impostazioni");
+
+            device.Tap("saveFab");
+
+            Assert.Contains("Test connessione OK!", device.Snackbars);
+            var utente = new Database().GetUtenteById(1);
+            Assert.Equal(ActivatedFixture.ConnectionString, utente.Connessione);
+            Assert.Equal((ActivatedFixture.Technician, "False", "False", "True", "2"),
+                (utente.Tecnico, utente.Agenda, utente.Blocca, utente.Abilitato, utente.Colore));
+        }
+
+        [Fact]
         public void Job2_todays_activation_needs_no_server_and_another_days_is_refused_and_stops_the_download()
         {
-            // The licence server refuses everything: true can only come from today's stamp.
+            // The licence server refuses everything: true can only come from today's stamp, a forced activation fails.
             Assert.True(new ConfiguraMobile().Riattiva());
+            Assert.False(new ConfiguraMobile().Riattiva(true));
 
             var yesterday = int.Parse(DateTime.Today.AddDays(-1).ToString("ddMMyyyy"));
             fixture.ExecuteLocal("UPDATE Utente SET Riattiva = ? WHERE Id = 1", yesterday);
@@ -58,6 +79,7 @@ namespace App.Tests
         {
             using var device = Device.Boot(fixture.Home);
             Assert.Equal("IVA 22%", Assert.Single(new Database().Selecttbiva()).DescrizioneIva);
+            Assert.Equal("TERMOSERVICE SRL", new LeggiDitte().GetById(ActivatedFixture.CompanyId).Nome_Ditta);
             device.Nav("nav_appuntamenti1");
             Assert.Single(new LeggiAgenda().GetList());
 

@@ -4,7 +4,7 @@ using Newtonsoft.Json.Linq;
 
 namespace App.Tests
 {
-    /// <summary>The app's gateway to the company database, on the connection a good activation stores.</summary>
+    /// <summary>The app's gateway to the company database, on the connection a good activation stores, and nothing without it.</summary>
     [Collection(ActivatedCollection.Name)]
     public class UtilityArchiviTests
     {
@@ -41,6 +41,17 @@ namespace App.Tests
             Assert.Equal("True", riga["Evidenzia"]);
             Assert.Equal("25,5", riga["CostoAzienda"]);
             Assert.Empty(ua.leggiRigaServer("SELECT notetecnico FROM agenda WHERE IDagenda = 0"));
+        }
+
+        [Fact]
+        public void Without_the_connection_of_an_activation_nothing_reaches_the_database()
+        {
+            new ConfiguraMobile().UpdateConnessione("", 0, 0, 1);
+            var ua = new UtilityArchivi();
+
+            Assert.Empty(ua.leggiRigheServer("SELECT NOM_COG FROM collabor"));
+            Assert.False(ua.operazioneSuServer("UPDATE collabor SET Colore = 3"));
+            Assert.Equal(2, ActivatedFixture.Rows("SELECT Colore FROM collabor").Single()["Colore"]);
         }
     }
 }
