@@ -97,34 +97,15 @@ namespace iText.Kernel.Geom
 namespace iText.Kernel.Pdf
 {
     /// <summary>The output stream a document is saved to; closing it closes the stream it wraps.</summary>
-    public class PdfWriter : Stream
+    public class PdfWriter : IDisposable
     {
-        private readonly Stream os;
+        internal readonly Stream Os;
 
-        public PdfWriter(Stream os) => this.os = os;
+        public PdfWriter(Stream os) => Os = os;
 
-        public override bool CanRead => false;
-        public override bool CanSeek => os.CanSeek;
-        public override bool CanWrite => true;
-        public override long Length => os.Length;
+        public void Close() => Os.Close();
 
-        public override long Position
-        {
-            get => os.Position;
-            set => os.Position = value;
-        }
-
-        public override void Flush() => os.Flush();
-        public override int Read(byte[] buffer, int offset, int count) => throw new NotSupportedException();
-        public override long Seek(long offset, SeekOrigin origin) => os.Seek(offset, origin);
-        public override void SetLength(long value) => os.SetLength(value);
-        public override void Write(byte[] buffer, int offset, int count) => os.Write(buffer, offset, count);
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing) os.Dispose();
-            base.Dispose(disposing);
-        }
+        public void Dispose() => Close();
     }
 
     public class PdfReader : IDisposable
@@ -184,7 +165,7 @@ namespace iText.Kernel.Pdf
             if (closed) return;
             closed = true;
             if (writer == null) return;
-            Pdf.Save(writer, false);
+            Pdf.Save(writer.Os, false);
             writer.Close();
         }
 
