@@ -25,9 +25,6 @@ namespace iText.Kernel.Events
 {
     public class Event
     {
-        protected readonly string type;
-
-        protected Event(string type) => this.type = type;
     }
 
     public interface IEventHandler
@@ -42,7 +39,7 @@ namespace iText.Kernel.Events
         private readonly PdfDocument document;
         private readonly PdfPage page;
 
-        internal PdfDocumentEvent(string type, PdfDocument document, PdfPage page) : base(type)
+        internal PdfDocumentEvent(PdfDocument document, PdfPage page)
         {
             this.document = document;
             this.page = page;
@@ -155,7 +152,7 @@ namespace iText.Kernel.Pdf
             raw.Height = XUnit.FromPoint(size.GetHeight());
             var page = new PdfPage(raw);
             if (handlers.TryGetValue(PdfDocumentEvent.START_PAGE, out var list))
-                foreach (var handler in list) handler.HandleEvent(new PdfDocumentEvent(PdfDocumentEvent.START_PAGE, this, page));
+                foreach (var handler in list) handler.HandleEvent(new PdfDocumentEvent(this, page));
             return page;
         }
 
