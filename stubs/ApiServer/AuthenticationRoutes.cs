@@ -38,7 +38,7 @@ public static class AuthenticationRoutes
         var userId = Convert.ToInt32(user["IdCollaboratoe"]);
         var dittaId = Convert.ToInt32(company["IDditta"]);
         var technician = Convert.ToInt32(user["TipoTecnico"] ?? 0) > 0;
-        var token = sessions.Issue(userId, dittaId);
+        var token = sessions.Issue(dittaId);
         // The client logs out with no body and no bearer: the session cookie its HTTP client keeps tells which one.
         response.Cookies.Append(Sessions.SessionCookie, token.Token, new CookieOptions { HttpOnly = true });
         return Results.Ok(new LoginResponse

@@ -9,7 +9,7 @@ public class Sessions
 {
     public static readonly TimeSpan TokenLifetime = TimeSpan.FromHours(8);
 
-    public record Session(int UserId, int DittaId, DateTime ExpireDateTime);
+    public record Session(int DittaId, DateTime ExpireDateTime);
 
     private readonly ConcurrentDictionary<string, Session> sessions = new();
     private readonly ConcurrentDictionary<int, DateTime> serviceEndDates = new();
@@ -26,11 +26,11 @@ public class Sessions
     /// </summary>
     public void SetServiceEndDate(int dittaId, DateTime serviceEndDate) => serviceEndDates[dittaId] = serviceEndDate;
 
-    public AuthenticationToken Issue(int userId, int dittaId)
+    public AuthenticationToken Issue(int dittaId)
     {
         var issued = DateTime.UtcNow;
         var token = new AuthenticationToken(Convert.ToBase64String(RandomNumberGenerator.GetBytes(32)), issued, issued + TokenLifetime);
-        sessions[token.Token] = new Session(userId, dittaId, token.ExpireDateTime);
+        sessions[token.Token] = new Session(dittaId, token.ExpireDateTime);
         return token;
     }
 
