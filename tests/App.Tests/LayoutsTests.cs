@@ -16,7 +16,6 @@ namespace App.Tests
         /// <summary>One device for the class: layouts need the app's resources, not its data.</summary>
         public sealed class BootedDevice : IDisposable
         {
-            readonly string previousHome = Environment.GetEnvironmentVariable("HOME");
             readonly string home = Directory.CreateTempSubdirectory("garvedor-layouts-").FullName;
             readonly Device device;
 
@@ -25,7 +24,6 @@ namespace App.Tests
             public void Dispose()
             {
                 device.Dispose();
-                Environment.SetEnvironmentVariable("HOME", previousHome);
                 Directory.Delete(home, true);
             }
         }
