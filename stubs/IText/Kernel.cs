@@ -25,9 +25,6 @@ namespace iText.Kernel.Events
 {
     public class Event
     {
-        protected readonly string type;
-
-        protected Event(string type) => this.type = type;
     }
 
     public interface IEventHandler
@@ -42,7 +39,7 @@ namespace iText.Kernel.Events
         private readonly PdfDocument document;
         private readonly PdfPage page;
 
-        internal PdfDocumentEvent(string type, PdfDocument document, PdfPage page) : base(type)
+        internal PdfDocumentEvent(PdfDocument document, PdfPage page)
         {
             this.document = document;
             this.page = page;
@@ -97,34 +94,15 @@ namespace iText.Kernel.Geom
 namespace iText.Kernel.Pdf
 {
     /// <summary>The output stream a document is saved to; closing it closes the stream it wraps.</summary>
-    public class PdfWriter : Stream
+    public class PdfWriter : IDisposable
     {
-        private readonly Stream os;
+        internal readonly Stream Os;
 
-        public PdfWriter(Stream os) => this.os = os;
+        public PdfWriter(Stream os) => Os = os;
 
-        public override bool CanRead => false;
-        public override bool CanSeek => os.CanSeek;
-        public override bool CanWrite => true;
-        public override long Length => os.Length;
+        public void Close() => Os.Close();
 
-        public override long Position
-        {
-            get => os.Position;
-            set => os.Position = value;
-        }
-
-        public override void Flush() => os.Flush();
-        public override int Read(byte[] buffer, int offset, int count) => throw new NotSupportedException();
-        public override long Seek(long offset, SeekOrigin origin) => os.Seek(offset, origin);
-        public override void SetLength(long value) => os.SetLength(value);
-        public override void Write(byte[] buffer, int offset, int count) => os.Write(buffer, offset, count);
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing) os.Dispose();
-            base.Dispose(disposing);
-        }
+        public void Dispose() => Close();
     }
 
     public class PdfReader : IDisposable
@@ -174,7 +152,7 @@ namespace iText.Kernel.Pdf
             raw.Height = XUnit.FromPoint(size.GetHeight());
             var page = new PdfPage(raw);
             if (handlers.TryGetValue(PdfDocumentEvent.START_PAGE, out var list))
-                foreach (var handler in list) handler.HandleEvent(new PdfDocumentEvent(PdfDocumentEvent.START_PAGE, this, page));
+                foreach (var handler in list) handler.HandleEvent(new PdfDocumentEvent(this, page));
             return page;
         }
 
@@ -184,7 +162,7 @@ namespace iText.Kernel.Pdf
             if (closed) return;
             closed = true;
             if (writer == null) return;
-            Pdf.Save(writer, false);
+            Pdf.Save(writer.Os, false);
             writer.Close();
         }
 
