@@ -192,10 +192,9 @@ namespace Android.Gms.Maps
 
         public void MoveCamera(CameraUpdate update) { }
 
+        /// <summary>The device has no command that taps the map: MapClick is never raised.</summary>
         public class MapClickEventArgs : EventArgs
         {
-            public MapClickEventArgs(Model.LatLng point) { Point = point; }
-            public Model.LatLng Point { get; }
         }
     }
 }

@@ -202,12 +202,9 @@ namespace Android.Views
             public bool HasFocus { get; }
         }
 
+        /// <summary>The device types text whole, with no key events: KeyPress is never raised.</summary>
         public class KeyEventArgs : EventArgs
         {
-            public KeyEventArgs(bool handled, Keycode keyCode, KeyEvent e) { Handled = handled; KeyCode = keyCode; Event = e; }
-            public bool Handled { get; set; }
-            public Keycode KeyCode { get; }
-            public KeyEvent Event { get; }
         }
     }
 
