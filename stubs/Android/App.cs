@@ -77,34 +77,17 @@ namespace Android.App
             Title = Attribute.GetCustomAttribute(GetType(), typeof(ActivityAttribute)) is ActivityAttribute a ? ResourceTable.Text(a.Label) : GetType().Name;
         }
 
+        /// <summary>Made and shown (the app overrides no lifecycle step but OnCreate).</summary>
         internal void Create()
         {
             OnCreate(null);
             if (finishing) return;
-            OnStart();
-            OnResume();
             BuildOptionsMenu();
-        }
-
-        internal void Pause()
-        {
-            OnPause();
-            OnStop();
-        }
-
-        internal void Resume()
-        {
-            OnRestart();
-            OnStart();
-            OnResume();
         }
 
         internal void Destroy()
         {
             Host.Dialogs.RemoveAll(d => d.Owner == this);
-            OnPause();
-            OnStop();
-            OnDestroy();
             IsDestroyed = true;
         }
 
@@ -129,12 +112,6 @@ namespace Android.App
         }
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
-        protected virtual void OnStart() { }
-        protected virtual void OnRestart() { }
-        protected virtual void OnResume() { }
-        protected virtual void OnPause() { }
-        protected virtual void OnStop() { }
-        protected virtual void OnDestroy() { }
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
 
         public virtual bool OnCreateOptionsMenu(IMenu menu) => true;

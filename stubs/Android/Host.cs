@@ -140,11 +140,9 @@ namespace AndroidStandIn
                 }
             }
 
-            var previous = CurrentActivity;
             var activity = (Activity)Activator.CreateInstance(intent.ComponentType, nonPublic: true);
             activity.Attach(intent, caller, requestCode);
             Activities.Add(activity);
-            previous?.Pause();
             activity.Create();
         }
 
@@ -165,16 +163,11 @@ namespace AndroidStandIn
             activity.finishing = true;
             Loop.Post(() =>
             {
-                var wasTop = Activities.LastOrDefault() == activity;
                 Destroy(activity);
                 var caller = activity.caller;
                 if (caller != null && activity.requestCode >= 0 && Activities.Contains(caller))
                 {
                     caller.DeliverResult(activity.requestCode, activity.resultCode, activity.resultData);
-                }
-                if (wasTop)
-                {
-                    CurrentActivity?.Resume();
                 }
             });
         }
