@@ -64,18 +64,18 @@ namespace AndroidStandIn
             _ => Android.Resource.Id.Button3,
         };
 
+        /// <summary>The title and message views (once made) show the current texts; an empty one is hidden.</summary>
         internal void Refresh()
         {
-            if (titleView != null)
-            {
-                titleView.Text = Title ?? "";
-                titleView.Visibility = string.IsNullOrEmpty(Title) ? ViewStates.Gone : ViewStates.Visible;
-            }
-            if (messageView != null)
-            {
-                messageView.Text = Message ?? "";
-                messageView.Visibility = string.IsNullOrEmpty(Message) ? ViewStates.Gone : ViewStates.Visible;
-            }
+            Show(titleView, Title);
+            Show(messageView, Message);
+        }
+
+        static void Show(TextView view, string text)
+        {
+            if (view == null) return;
+            view.Text = text ?? "";
+            view.Visibility = string.IsNullOrEmpty(text) ? ViewStates.Gone : ViewStates.Visible;
         }
 
         internal void Install(Dialog dialog)

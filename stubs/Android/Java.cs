@@ -42,32 +42,35 @@ namespace Java.Lang
         /// <summary>Ends the app: the device closes every screen.</summary>
         public static void Exit(int status) => AndroidStandIn.Host.ExitApp();
     }
+
+    public class IllegalStateException : System.InvalidOperationException
+    {
+        public IllegalStateException(string message) : base(message) { }
+    }
 }
 
 namespace Java.IO
 {
     public class File : Java.Lang.Object
     {
-        readonly string path;
+        public File(string path) { Path = path; }
+        public File(File parent, string child) : this(System.IO.Path.Combine(parent.Path, child)) { }
 
-        public File(string path) { this.path = path; }
-        public File(File parent, string child) : this(System.IO.Path.Combine(parent.path, child)) { }
+        public string Path { get; }
+        public string AbsolutePath => System.IO.Path.GetFullPath(Path);
 
-        public string Path => path;
-        public string AbsolutePath => System.IO.Path.GetFullPath(path);
-
-        public bool Exists() => System.IO.File.Exists(path) || Directory.Exists(path);
+        public bool Exists() => System.IO.File.Exists(Path) || Directory.Exists(Path);
 
         public bool Mkdirs()
         {
-            if (Directory.Exists(path)) return false;
-            Directory.CreateDirectory(path);
+            if (Directory.Exists(Path)) return false;
+            Directory.CreateDirectory(Path);
             return true;
         }
 
         public bool SetReadable(bool readable) => true;
 
-        public override string ToString() => path;
+        public override string ToString() => Path;
     }
 }
 
@@ -104,13 +107,5 @@ namespace Java.Interop
     [AttributeUsage(AttributeTargets.Method)]
     public sealed class ExportAttribute : Attribute
     {
-    }
-}
-
-namespace Java.Lang
-{
-    public class IllegalStateException : System.InvalidOperationException
-    {
-        public IllegalStateException(string message) : base(message) { }
     }
 }
