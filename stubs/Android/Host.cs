@@ -49,6 +49,13 @@ namespace AndroidStandIn
 
         internal static Activity CurrentActivity => Activities.LastOrDefault(a => !a.finishing);
 
+        /// <summary>The dialogs shown over the current activity, the top one last.</summary>
+        internal static IEnumerable<Dialog> ShownDialogs()
+        {
+            var activity = CurrentActivity;
+            return Dialogs.Where(d => d.Owner == activity || d.Owner == null);
+        }
+
         /// <summary>Folder of the device's own storage (external storage, app files, preferences), below HOME.</summary>
         internal static string DataDir => Path.Combine(Home, "android");
 
@@ -197,6 +204,29 @@ namespace AndroidStandIn
             Loop.Post(() => caller.DeliverResult(requestCode, result, null));
         }
 
+        /// <summary>The layout pass after the UI's work: spinners on screen tell their listeners of a new selection; true when one did.</summary>
+        internal static bool Layout()
+        {
+            var any = false;
+            foreach (var root in Windows())
+            {
+                foreach (var spinner in Android.Widget.ViewTree.All(root).OfType<Android.Widget.AbsSpinner>().ToList())
+                {
+                    any |= spinner.Layout();
+                }
+            }
+            return any;
+        }
+
+        static IEnumerable<View> Windows()
+        {
+            if (CurrentActivity != null) yield return CurrentActivity.Window.DecorView;
+            foreach (var dialog in ShownDialogs().ToList())
+            {
+                yield return dialog.Window.DecorView;
+            }
+        }
+
         // ---- broadcasts ----
 
         internal static void SendBroadcast(Context context, Intent intent)
@@ -310,7 +340,7 @@ namespace AndroidStandIn
         /// Runs posted work until nothing is queued, no async handler is pending and no thread that
         /// the UI started is still alive (or the timeout has passed); returns false on a timeout.
         /// </summary>
-        internal bool Settle(TimeSpan timeout, Func<bool> afterIdle = null)
+        internal bool Settle(TimeSpan timeout)
         {
             var previous = Current;
             SetSynchronizationContext(this);
@@ -335,7 +365,7 @@ namespace AndroidStandIn
                     if (!Busy())
                     {
                         // Idle: the layout pass may still have listeners to tell (spinner selections).
-                        if (afterIdle != null && afterIdle()) continue;
+                        if (Host.Layout()) continue;
                         return true;
                     }
                     if (DateTime.UtcNow > until)

@@ -110,14 +110,7 @@ namespace AndroidStandIn
         public Activity CurrentActivity => Host.CurrentActivity;
 
         /// <summary>The dialog shown on top of the current activity, if any.</summary>
-        public Dialog CurrentDialog => ShownDialogs().LastOrDefault();
-
-        /// <summary>The dialogs shown over the current activity, the top one last.</summary>
-        IEnumerable<Dialog> ShownDialogs()
-        {
-            var activity = CurrentActivity;
-            return Host.Dialogs.Where(d => d.Owner == activity || d.Owner == null);
-        }
+        public Dialog CurrentDialog => Host.ShownDialogs().LastOrDefault();
 
         /// <summary>Everything recorded since boot: toasts, snackbars, log lines, outside intents, SMS, shares, pages.</summary>
         public IReadOnlyList<Record> Records => Host.RecordsSnapshot();
@@ -412,32 +405,9 @@ namespace AndroidStandIn
 
         void Settle()
         {
-            if (!Host.Loop.Settle(SettleTimeout, LayoutPass))
+            if (!Host.Loop.Settle(SettleTimeout))
             {
                 throw new DeviceException($"the app was still busy after {SettleTimeout.TotalSeconds:0} s");
-            }
-        }
-
-        /// <summary>After the work, the screen is laid out: spinners tell their listeners about new selections.</summary>
-        bool LayoutPass()
-        {
-            var any = false;
-            foreach (var root in Windows())
-            {
-                foreach (var spinner in ViewTree.All(root).OfType<AbsSpinner>().ToList())
-                {
-                    any |= spinner.Layout();
-                }
-            }
-            return any;
-        }
-
-        IEnumerable<View> Windows()
-        {
-            if (CurrentActivity != null) yield return CurrentActivity.Window.DecorView;
-            foreach (var dialog in ShownDialogs().ToList())
-            {
-                yield return dialog.Window.DecorView;
             }
         }
 
