@@ -57,8 +57,6 @@ namespace Android.App
         bool backTracking;
         Window window;
 
-        public Activity() { }
-
         public Intent Intent { get; set; }
         public Window Window => window ??= new Window(this);
         public virtual LayoutInflater LayoutInflater => LayoutInflater.From(this);

@@ -30,11 +30,9 @@ namespace Java.Lang
     {
     }
 
-    public sealed class String : Object, ICharSequence
+    /// <summary>The app names it in a web file chooser's signature only: nothing makes one.</summary>
+    public sealed class String : Object
     {
-        public String(string value) { boxed = value; }
-
-        public override string ToString() => (string)boxed;
     }
 
     public static class JavaSystem

@@ -179,8 +179,6 @@ namespace Google.Android.Material.FloatingActionButton
     public class FloatingActionButton : ImageButton
     {
         public FloatingActionButton(Context context) : base(context) { }
-
-        public void Show() => Visibility = ViewStates.Visible;
     }
 }
 
