@@ -32,7 +32,6 @@ namespace Android.OS
     /// <summary>Posts work to the UI loop; the device runs it (delays elapse at once) before its next command.</summary>
     public class Handler : Java.Lang.Object
     {
-        public Handler() { }
         public Handler(Looper looper) { }
 
         public bool PostDelayed(Action action, long delayMillis)

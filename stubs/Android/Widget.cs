@@ -62,8 +62,6 @@ namespace Android.Widget
 
         public void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom) { }
 
-        public int Length() => text.Length;
-
         internal override string ShownText => text.Length > 0 ? text : null;
 
         public enum BufferType
@@ -332,7 +330,6 @@ namespace Android.Widget
     {
         readonly Context context;
         readonly int resource;
-        int dropDownResource;
         readonly List<object> all;
         List<object> shown;
 
@@ -340,7 +337,6 @@ namespace Android.Widget
         {
             this.context = context;
             resource = textViewResourceId;
-            dropDownResource = textViewResourceId;
             all = objects.Cast<object>().ToList();
             shown = all;
         }
@@ -354,15 +350,12 @@ namespace Android.Widget
 
         public override long GetItemId(int position) => position;
 
-        public void SetDropDownViewResource(int resource) => dropDownResource = resource;
+        /// <summary>The device shows no drop-down list (a spinner shows its selected row), so the drop-down layout is not kept.</summary>
+        public void SetDropDownViewResource(int resource) { }
 
-        public override View GetView(int position, View convertView, ViewGroup parent) => Row(resource, position, convertView, parent);
-
-        public override View GetDropDownView(int position, View convertView, ViewGroup parent) => Row(dropDownResource, position, convertView, parent);
-
-        View Row(int layout, int position, View convertView, ViewGroup parent)
+        public override View GetView(int position, View convertView, ViewGroup parent)
         {
-            var view = convertView ?? LayoutInflater.From(context).Inflate(layout, parent, false);
+            var view = convertView ?? LayoutInflater.From(context).Inflate(resource, parent, false);
             var text = view as TextView ?? view.FindViewById<TextView>(Android.Resource.Id.Text1);
             text.Text = shown[position]?.ToString() ?? "";
             return view;
@@ -383,7 +376,6 @@ namespace Android.Widget
 
     public class ArrayAdapter<T> : ArrayAdapter
     {
-        public ArrayAdapter(Context context, int textViewResourceId, T[] objects) : base(context, textViewResourceId, (IList)objects) { }
         public ArrayAdapter(Context context, int textViewResourceId, IList<T> objects) : base(context, textViewResourceId, (IList)objects.ToList()) { }
     }
 
