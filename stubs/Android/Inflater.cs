@@ -14,13 +14,12 @@ namespace AndroidStandIn
 
     internal static class Inflater
     {
-        const string ToolsNamespace = "http://schemas.android.com/tools";
         static Dictionary<string, Type> types;
 
         internal static void Reset() => types = null;
 
-        static string Attr(XElement e, string name) =>
-            e.Attributes().FirstOrDefault(a => a.Name.LocalName == name && a.Name.NamespaceName != ToolsNamespace)?.Value;
+        /// <summary>An attribute by its local name, whatever its namespace (android:, app:).</summary>
+        static string Attr(XElement e, string name) => e.Attributes().FirstOrDefault(a => a.Name.LocalName == name)?.Value;
 
         internal static View Inflate(Context context, int resource, ViewGroup root, bool attachToRoot)
         {
