@@ -33,7 +33,7 @@ namespace App.Tests
         static Dictionary<string, object> Agenda(int id) => ActivatedFixture.Rows("SELECT * FROM agenda WHERE IDagenda = @id", new { id })[0];
 
         [Fact]
-        public void Job8_the_agenda_lists_the_technicians_appointments_of_today_yesterday_and_tomorrow()
+        public void the_agenda_lists_the_technicians_appointments_of_today_yesterday_and_tomorrow()
         {
             using var device = Device.Boot(fixture.Home);
 
@@ -52,7 +52,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void Job9_arrival_writes_time_and_position_to_the_office_and_asks_before_overwriting()
+        public void arrival_writes_time_and_position_to_the_office_and_asks_before_overwriting()
         {
             using var device = Device.Boot(fixture.Home);
             device.Gps(45.4642, 9.19);
@@ -72,7 +72,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void Job10_the_details_call_text_whatsapp_and_navigate_to_the_customer()
+        public void the_details_call_text_whatsapp_and_navigate_to_the_customer()
         {
             using var device = Device.Boot(fixture.Home);
             device.Nav("nav_appuntamenti1");
@@ -94,7 +94,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void Job11_the_technicians_note_reaches_the_office_and_highlights_the_appointment()
+        public void the_technicians_note_reaches_the_office_and_highlights_the_appointment()
         {
             using var device = Device.Boot(fixture.Home);
             device.Nav("nav_appuntamenti1");
@@ -112,7 +112,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void Job12_a_new_appointment_needs_a_customer_and_its_insert_is_rejected_by_mariadb_as_written()
+        public void a_new_appointment_needs_a_customer_and_its_insert_is_rejected_by_mariadb_as_written()
         {
             using var device = Device.Boot(fixture.Home);
             device.Nav("nav_appuntamenti1");

@@ -34,7 +34,7 @@ namespace App.Tests
         static Dictionary<string, object> Cliente(int id) => ActivatedFixture.Rows("SELECT * FROM clienti WHERE idcliente = @id", new { id })[0];
 
         [Fact]
-        public void Job32_the_address_book_lists_the_downloaded_customers_and_searches_name_and_address()
+        public void the_address_book_lists_the_downloaded_customers_and_searches_name_and_address()
         {
             using var device = BootWithAddressBook();
             device.Nav("nav_inizio_Ap");
@@ -51,7 +51,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void Job33_the_customer_card_calls_texts_whatsapps_mails_and_navigates()
+        public void the_customer_card_calls_texts_whatsapps_mails_and_navigates()
         {
             using var device = BootWithAddressBook();
             device.Start("ClienteAppuntamentoDetailsActivity", "id=1");
@@ -75,7 +75,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void Job34_an_edited_customer_reaches_the_office_and_shows_as_modified_and_synced()
+        public void an_edited_customer_reaches_the_office_and_shows_as_modified_and_synced()
         {
             using var device = BootWithAddressBook();
             device.Start("ClienteAppuntamentoDetailsActivity", "id=1");
@@ -97,7 +97,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void Job35_the_legacy_card_shows_the_customer_and_its_edit_reaches_the_office()
+        public void the_legacy_card_shows_the_customer_and_its_edit_reaches_the_office()
         {
             using var site = new LoopbackSite();
             using var device = BootWithAddressBook();

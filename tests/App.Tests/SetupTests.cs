@@ -16,7 +16,7 @@ namespace App.Tests
         public SetupTests(ActivatedFixture fixture) => this.fixture = fixture.ResetAndSeed();
 
         [Fact]
-        public void Job1_an_empty_company_number_is_saved_as_0_and_shown_again_as_1()
+        public void an_empty_company_number_is_saved_as_0_and_shown_again_as_1()
         {
             var home = Directory.CreateTempSubdirectory("garvedor-fresh-").FullName;
             try
@@ -43,7 +43,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void Job1_saved_on_an_activated_device_the_stored_activation_stays_and_the_technician_is_read_from_collabor()
+        public void saved_on_an_activated_device_the_stored_activation_stays_and_the_technician_is_read_from_collabor()
         {
             using var device = Device.Boot(fixture.Home);
             device.Nav("nav_impostazioni");
@@ -58,7 +58,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void Job2_todays_activation_needs_no_server_and_another_days_is_refused_and_stops_the_download()
+        public void todays_activation_needs_no_server_and_another_days_is_refused_and_stops_the_download()
         {
             // The licence server refuses everything: true can only come from today's stamp, a forced activation fails.
             Assert.True(new ConfiguraMobile().Riattiva());
@@ -75,7 +75,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void Job4_the_start_downloads_the_reference_tables_and_going_home_keeps_local_work()
+        public void the_start_downloads_the_reference_tables_and_going_home_keeps_local_work()
         {
             using var device = Device.Boot(fixture.Home);
             Assert.Equal("IVA 22%", Assert.Single(new Database().Selecttbiva()).DescrizioneIva);
@@ -93,7 +93,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void Job5_sync_pushes_an_offline_customer_change_and_downloads_vat_and_notices()
+        public void sync_pushes_an_offline_customer_change_and_downloads_vat_and_notices()
         {
             ActivatedFixture.Insert("agendablocco", new
             {
@@ -131,7 +131,7 @@ namespace App.Tests
         [InlineData("nav_giornateIntervento", typeof(InterventoListActivity), "")]
         [InlineData("nav_appuntamenti1", typeof(AppuntamentoListActivity), "BIANCHI LUCA")]
         [InlineData("nav_impostazioni", typeof(ConfigurazioniFormActivity), ActivatedFixture.Username)]
-        public void Job6_each_drawer_item_opens_its_screen_with_its_data(string item, Type screen, string data)
+        public void each_drawer_item_opens_its_screen_with_its_data(string item, Type screen, string data)
         {
             using var device = Device.Boot(fixture.Home);
             // The agenda's download brings its customers into the address book.
@@ -174,7 +174,7 @@ namespace App.Tests
         [InlineData("pagWebAnaFornitori", "nav_home")]
         [InlineData("pagWebCliente", "playmusic")]
         [InlineData("pagWebFatturazione", "opzioni_quit")]
-        public void Job6_a_screens_home_item_opens_the_home_screen(string screen, string item, params string[] extras)
+        public void a_screens_home_item_opens_the_home_screen(string screen, string item, params string[] extras)
         {
             // The legacy and online-office screens read the portal host and the technician's flags too.
             using var site = new LoopbackSite();

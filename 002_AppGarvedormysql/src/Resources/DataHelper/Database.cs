@@ -1336,7 +1336,7 @@ namespace App.Garvedor.mysql.Resources.DataHelper
             {
                 using (var conn = new SQLiteConnection(Path.Combine(folder, "Utenti.db"), true))
                 {
-                    // Clears the modifica flag so the client no longer appears in
+                    // Clears the Modificato flag so the client no longer appears in
                     // SelectClienteModifica.
                     conn.Query<Rubrica>("Update Rubrica set Modificato=0 where Id=?",Id);
                     return true;
