@@ -41,7 +41,7 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
         /// A company's code: eleven digits, the last being the check digit of the first ten
         /// (digits in even places doubled, less 9 when over 9).
         /// </summary>
-        private static bool IsPartitaIva(string value)
+        internal static bool IsPartitaIva(string value)
         {
             if (value.Length != 11 || !value.All(char.IsAsciiDigit))
                 return false;

@@ -23,7 +23,7 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
         /// <returns>true - если проверка успешно пройдена, false - если проверка не пройдена</returns>
         public override bool IsValid(FluentValidation.ValidationContext<T> context, string value)
         {
-            return true;
+            return value != null && CodiceFiscaleValidator<T>.IsPartitaIva(value);
         }
     }
 }
