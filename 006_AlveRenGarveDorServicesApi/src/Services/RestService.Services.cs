@@ -4,6 +4,7 @@ using System.Text.Json;
 using CommunityToolkit.Diagnostics;
 using AlveRen.GarveDor.Services.Contracts;
 using AlveRen.GarveDor.Services.Dtos.Aggregates.Users;
+using AlveRen.GarveDor.Services.Validators.Services.Authentication;
 using LanguageExt;
 using LanguageExt.Common;
 
@@ -27,6 +28,15 @@ namespace AlveRen.GarveDor.Services.Api.Services
         {
             try
             {
+                if (ClientValidationEnabled)
+                {
+                    var validationResult = new LoginRequestValidator().Validate(this.LoginRequest);
+                    if (!validationResult.IsValid)
+                    {
+                        return new Result<LoginResponse>(new FluentValidation.ValidationException(validationResult.Errors));
+                    }
+                }
+
                 var uri = new Uri(string.Format("{0}/{1}", this.BaseUri.ToString().TrimEnd('/'), Routing.Endpoints.Authentication.LogIn));
                 HttpResponseMessage httpResponse  = this.HttpClient.PostAsync(uri, this.GetRequestContentJson(this.LoginRequest)).Result;
                 
