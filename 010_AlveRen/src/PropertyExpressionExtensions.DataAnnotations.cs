@@ -66,12 +66,8 @@ namespace AlveRen
                         throw new ArgumentNullException(nameof(expression));
                     }
 
-                    // Only the outermost property is named here, so o => o.A.B gives the display
-                    // name of B looked up on T itself.
-                    var propertyName = GetPropertyName(expression);
-                    var displayAttribute = GetPropertyCustomAttribute<T, DisplayAttribute>(propertyName);
-
-                    return GetDisplayNameOrName(displayAttribute as DisplayAttribute, propertyName);
+                    // The innermost property, on the type that declares it: o => o.A.B names B.
+                    return GetPropertyDisplayName(GetPropertyInfoByExpression(expression));
                 }
 
                 /// <summary>

@@ -89,9 +89,10 @@ namespace AlveRen
                         );
                 }
 
-                // Only an exact type match is written; a derived type or a boxed value of another
-                // type is ignored without error. A null value throws here.
-                if (!info.PropertyType.Equals(value.GetType()))
+                // Only an exact type match (for a nullable property, its underlying type) is written;
+                // a derived type or a boxed value of another type is ignored without error. A null
+                // value throws here.
+                if (!(Nullable.GetUnderlyingType(info.PropertyType) ?? info.PropertyType).Equals(value.GetType()))
                 {
                     return;
                 }
