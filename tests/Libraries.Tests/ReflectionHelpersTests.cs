@@ -18,19 +18,25 @@ public class Persona
     public Abitazione Casa { get; set; } = new Abitazione();
 
     public int Eta { get; set; }
+
+    public int? Piano { get; set; }
 }
 
 public class ReflectionHelpersTests
 {
     [Fact]
-    public void PropertyPathsAndDisplayPathsFollowTheExpression()
+    public void PropertyPathsValuesAndDisplayNamesFollowTheExpression()
     {
         var persona = new Persona { Nome = "Anna", Casa = new Abitazione { Comune = "Roma" } };
 
         Assert.Equal("Casa.Comune", ReflectionHelper.GetPropertyPathByExpression<Persona, string>(x => x.Casa.Comune));
         Assert.Equal("Roma", ReflectionHelper.GetPropertyValueByPath(persona, "Casa.Comune"));
+        ReflectionHelper.SetPropertyValue(persona, "Piano", 3);
+        ReflectionHelper.SetPropertyValue(persona, "Piano", "4");
+        Assert.Equal(3, persona.Piano);
         Assert.Equal("Residenza > Località", ReflectionHelper.DataAnnotations.GetPropertyDisplayPath<Persona>(x => x.Casa.Comune));
         Assert.Equal("Eta", ReflectionHelper.DataAnnotations.GetPropertyDisplayName<Persona>(x => x.Eta));
+        Assert.Equal("Località", ReflectionHelper.DataAnnotations.GetPropertyDisplayName<Persona>(x => x.Casa.Comune));
     }
 
     [Fact]

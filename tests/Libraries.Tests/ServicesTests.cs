@@ -1,9 +1,9 @@
 using AlveRen.Domain.SeedWork.DataQuerying.Sorting;
 using AlveRen.GarveDor.Domain.Aggregates.Users;
+using AlveRen.GarveDor.Services.Api.Services;
 using AlveRen.GarveDor.Services.Dtos.Aggregates.Users;
 using AlveRen.GarveDor.Services.Dtos.Helpers;
 using AlveRen.GarveDor.Services.Validators.PropertyValidators;
-using AlveRen.GarveDor.Services.Validators.Services.Authentication;
 using AlveRen.Services.DataAccess.Contracts.Requests;
 using AlveRen.Services.DataAccess.Requests;
 using AlveRen.Services.DataAccess.Validators.Requests;
@@ -38,6 +38,9 @@ public class ServicesTests
 
     public static TheoryData<string, string, bool> Codici => new()
     {
+        { "PartitaIva", "00743110157", true },
+        { "PartitaIva", "00743110158", false },
+        { "PartitaIva", "ABC", false },
         { "CodiceFiscale", "RSSMRA85T10A562S", true },
         { "CodiceFiscale", "RSSMRA85T10A562T", false },
         { "CodiceFiscale", "00743110157", true },
@@ -57,6 +60,7 @@ public class ServicesTests
         var rule = validator.RuleFor(x => x.Valore);
         _ = regola switch
         {
+            "PartitaIva" => rule.PartitaIva(),
             "CodiceFiscale" => rule.CodiceFiscale(),
             "CodiceLotteriaScontrini" => rule.CodiceLotteriaScontrini(),
             "StringAsciiPrintable" => rule.StringAsciiPrintable(),
@@ -67,11 +71,13 @@ public class ServicesTests
     }
 
     [Fact]
-    public void LoginRequestValidatorNamesEachMissingField()
+    public void LogInNamesEachMissingFieldBeforeSendingTheRequest()
     {
-        var result = new LoginRequestValidator().Validate(new LoginRequest { Email = "a@b.it", Password = "" });
+        // Nothing listens on port 9: a request sent would fail with a network error instead.
+        var login = new AuthenticationService("http://127.0.0.1:9/api/v1", new LoginRequest { Email = "a@b.it", Password = "" }).LogIn();
 
-        Assert.Equal(new[] { "'Password' è obbligatorio", "'DeviceId' è obbligatorio" }, result.Errors.Select(x => x.ErrorMessage));
+        var failure = Assert.IsType<ValidationException>(login.Match(_ => null, error => error));
+        Assert.Equal(new[] { "'Password' è obbligatorio", "'DeviceId' è obbligatorio" }, failure.Errors.Select(x => x.ErrorMessage));
     }
 
     private class Richiesta : IGetOffsetBasedSubsetRequest<Persona>
