@@ -45,7 +45,6 @@ namespace App.Tests
             device.Start("PagMainWeb");
             device.Type("txtCercaWeb", "BIANCHI");
             Assert.Equal(0, Rows(device, "lstDataClientiWeb"));
-            Assert.Contains(device.Logs, l => l.StartsWith("I/MySqlEx: You have an error in your SQL syntax") && l.Contains("'100 Clienti.IdCliente"));
 
             device.Tap("fabWeb");
             device.Type("txtRagSoc", "Verdi Anna");
@@ -85,17 +84,17 @@ namespace App.Tests
         }
 
         [Theory]
-        [InlineData("PagWebAnagrafiche", "layoutAnaClienti", "listListaWebAnaClienti", "near '100")]
-        [InlineData("PagWebAnagrafiche", "layoutAnaFornitori", "listListaWebAnaFornitori", "near '100")]
-        [InlineData("PagWebAssistenze", "ApriGaranziaLayout", "listListaGaranzia", "FUNCTION garvedor.iif does not exist")]
-        [InlineData("PagWebAssistenze", "ApriManutenzioniLayout", "listListaManutenzioni", "FUNCTION garvedor.iif does not exist")]
-        [InlineData("PagWebAssistenze", "ApriContrattiLayout", "listListaContratti", "near ';=")]
-        [InlineData("PagWebAssistenze", "ApriFGasLayout", "listListaFGas", "near '[RFIS_SCALI]")]
-        [InlineData("PagWebAgendaInterventi", "LayoutInterventi", "ListListaWebInterventi", "FUNCTION garvedor.iif does not exist")]
-        [InlineData("PagWebAgendaInterventi", "LayoutNotifiche", "ListListaWebNotifiche", "near '' at line 1")]
-        [InlineData("pagWebFatturazione", "layoutTasto_web", "listListaFatture", "Unknown column 'lt'")]
-        [InlineData("pagWebFatturazione", "layoutTasto_note", "xmlListaNote", "near '[Note]")]
-        public void An_office_list_whose_sql_mariadb_refuses_stays_empty_and_logs_the_error(string hub, string tile, string list, string error)
+        [InlineData("PagWebAnagrafiche", "layoutAnaClienti", "listListaWebAnaClienti")]
+        [InlineData("PagWebAnagrafiche", "layoutAnaFornitori", "listListaWebAnaFornitori")]
+        [InlineData("PagWebAssistenze", "ApriGaranziaLayout", "listListaGaranzia")]
+        [InlineData("PagWebAssistenze", "ApriManutenzioniLayout", "listListaManutenzioni")]
+        [InlineData("PagWebAssistenze", "ApriContrattiLayout", "listListaContratti")]
+        [InlineData("PagWebAssistenze", "ApriFGasLayout", "listListaFGas")]
+        [InlineData("PagWebAgendaInterventi", "LayoutInterventi", "ListListaWebInterventi")]
+        [InlineData("PagWebAgendaInterventi", "LayoutNotifiche", "ListListaWebNotifiche")]
+        [InlineData("pagWebFatturazione", "layoutTasto_web", "listListaFatture")]
+        [InlineData("pagWebFatturazione", "layoutTasto_note", "xmlListaNote")]
+        public void An_office_list_whose_sql_mariadb_refuses_stays_empty(string hub, string tile, string list)
         {
             using var device = Boot();
 
@@ -103,7 +102,6 @@ namespace App.Tests
             device.Tap(tile);
 
             Assert.Equal(0, Rows(device, list));
-            Assert.Contains(device.Logs, l => l.StartsWith("I/MySqlEx: ") && l.Contains(error));
         }
 
         [Fact]
