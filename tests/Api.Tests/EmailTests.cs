@@ -15,6 +15,7 @@ public class EmailTests(ApiServerFixture server)
     [Fact]
     public void SentMessageLandsInTheQueue()
     {
+        server.SetServiceEndDate();
         var emailOut = new ApiServiceContext(server.BaseUrl, ApiServerFixture.Login()).EmailOutService;
         var subject = "Rapporto " + Guid.NewGuid();
         var message = new EmailMessage
@@ -42,6 +43,7 @@ public class EmailTests(ApiServerFixture server)
     [Fact]
     public void AccountListIsFilteredSortedAndPaged()
     {
+        server.SetServiceEndDate();
         var accounts = new ApiServiceContext(server.BaseUrl, ApiServerFixture.Login()).EmailAccountListItemService;
 
         var page = accounts.GetPageBasedSubsetResult(new GetPageBasedSubsetRequest<EmailAccountListItem>(
@@ -59,6 +61,7 @@ public class EmailTests(ApiServerFixture server)
     [Fact]
     public void AccountIsReadByKeyOnlyInItsCompany()
     {
+        server.SetServiceEndDate();
         var accounts = new ApiServiceContext(server.BaseUrl, ApiServerFixture.Login()).EmailAccountService;
 
         var account = accounts.GetByPrimaryKey(new GetByPrimaryKeyRequest<EmailAccount>(new object[] { 1 })).Match(value => value, error => throw error);
@@ -73,6 +76,7 @@ public class EmailTests(ApiServerFixture server)
     [Fact]
     public void FieldOptionsListTheValuesInUse()
     {
+        server.SetServiceEndDate();
         var context = new ApiServiceContext(server.BaseUrl, ApiServerFixture.Login());
 
         var encryptions = context.EmailAccountService.GetFieldValueDisplayOptions(new GetFieldRequest<EmailAccount>("TipoCrittografia"))

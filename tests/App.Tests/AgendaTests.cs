@@ -16,7 +16,8 @@ namespace App.Tests
             this.fixture = fixture.ResetAndSeed();
             // Today's appointment with address and phones as the office writes them, one yesterday, one
             // tomorrow, and one today of another technician.
-            ActivatedFixture.Rows("UPDATE agenda SET indirizzo = '20121 MILANO (MI) - VIA VERDI, 5', telefono = '02 7654321 - 333 1234567' WHERE IDagenda = 1");
+            ActivatedFixture.Rows("UPDATE agenda SET indirizzo = @indirizzo, telefono = @telefono WHERE IDagenda = @AppointmentId",
+                new { indirizzo = "20121 MILANO (MI) - VIA VERDI, 5", telefono = "02 7654321 - 333 1234567", ActivatedFixture.AppointmentId });
             Appointment(2, -1, "VERDI ANNA", ActivatedFixture.Technician);
             Appointment(3, 1, "NERI PAOLO", ActivatedFixture.Technician);
             Appointment(4, 0, "GIALLI ELSA", "ALTRO TECNICO");

@@ -76,7 +76,7 @@ namespace App.Tests
             device.Check("toggleChiuso");
             device.Tap("btnSalvaRtc1");
 
-            var row = Assert.Single(ActivatedFixture.Rows("SELECT * FROM xmlrapporti WHERE IdMacchine = 1"));
+            var row = Assert.Single(ActivatedFixture.Rows("SELECT * FROM xmlrapporti WHERE IdMacchine = @MachineId", new { ActivatedFixture.MachineId }));
             Assert.Equal((120.5, 9.1, DateTime.Today.ToString("dd/MM/yyyy"), ActivatedFixture.Technician),
                 (row["temp_fumi"], row["Co2"], row["DataInterv"], row["Tecnico"]));
             Assert.Empty(new Database().SelectTableRTC1());
@@ -89,7 +89,7 @@ namespace App.Tests
         {
             new Database().InsertApparecchio(Appliance(2, "CLIMA"));
             if (!activeToday)
-                fixture.ExecuteLocal("UPDATE Utente SET Riattiva = 1012000 WHERE Id = 1");
+                fixture.ExecuteLocal("UPDATE Utente SET Riattiva = ? WHERE Id = ?", 1012000, 1);
             using var device = Device.Boot(fixture.Home, launch: false);
 
             device.Start("Apparecchio", "id=2");
@@ -101,7 +101,7 @@ namespace App.Tests
             device.Menu("m_aggiorna");
 
             Assert.Contains(toast, device.Toasts);
-            Assert.Equal(sent, ActivatedFixture.Rows("SELECT ClimaTCondensa FROM xmlrapporti WHERE IdMacchine = 2").Count);
+            Assert.Equal(sent, ActivatedFixture.Rows("SELECT ClimaTCondensa FROM xmlrapporti WHERE IdMacchine = @id", new { id = 2 }).Count);
         }
 
         static Apparecchi Appliance(int id, string tipo) => new()

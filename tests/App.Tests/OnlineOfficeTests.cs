@@ -153,7 +153,7 @@ namespace App.Tests
 
             foreach (var (days, fatture, screen) in new[] { (30, "True", "PagMainWeb"), (0, "False", "PagMainWeb"), (30, "False", "pagWebFatturazione") })
             {
-                fixture.ExecuteLocal("UPDATE Utente SET ScadAttivazione = ?, Fatture = ? WHERE Id = 1", days, fatture);
+                fixture.ExecuteLocal("UPDATE Utente SET ScadAttivazione = ?, Fatture = ? WHERE Id = ?", days, fatture, 1);
                 device.Nav("nav_fatturazione");
                 Assert.Equal(screen, device.CurrentActivity.GetType().Name);
             }

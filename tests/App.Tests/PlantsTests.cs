@@ -235,11 +235,11 @@ namespace App.Tests
 
             Sync(device);
             Assert.Contains("Sincronizzazione eseguita", device.Snackbars);
-            var macchina = ActivatedFixture.Rows("SELECT TipoAnagrafica, ResponsabileCodFis, PotTermCentraleUtile FROM macchine WHERE IdMacchine = 1").Single();
+            var macchina = ActivatedFixture.Rows("SELECT TipoAnagrafica, ResponsabileCodFis, PotTermCentraleUtile FROM macchine WHERE IdMacchine = @MachineId", new { ActivatedFixture.MachineId }).Single();
             Assert.Equal((1, "BNCLCU70A01F205X", 24.5), (Convert.ToInt32(macchina["TipoAnagrafica"]), (string)macchina["ResponsabileCodFis"], (double)macchina["PotTermCentraleUtile"]));
-            var rapporto = ActivatedFixture.Rows("SELECT DalleOre, TrattamentoDurezzaAcs, TermoregolazioneDistribuzione FROM t_rappcontr WHERE idRapporto = 1").Single();
+            var rapporto = ActivatedFixture.Rows("SELECT DalleOre, TrattamentoDurezzaAcs, TermoregolazioneDistribuzione FROM t_rappcontr WHERE idRapporto = @idRapporto", new { idRapporto = 1 }).Single();
             Assert.Equal(("09:00", 1, 2), ((string)rapporto["DalleOre"], Convert.ToInt32(rapporto["TrattamentoDurezzaAcs"]), Convert.ToInt32(rapporto["TermoregolazioneDistribuzione"])));
-            Assert.Single(ActivatedFixture.Rows("SELECT id FROM tb_firme WHERE IdRapporto = 1 AND FirmaCliente IS NOT NULL AND FirmaTecnico IS NOT NULL"));
+            Assert.Single(ActivatedFixture.Rows("SELECT id FROM tb_firme WHERE IdRapporto = @idRapporto AND FirmaCliente IS NOT NULL AND FirmaTecnico IS NOT NULL", new { idRapporto = 1 }));
 
             // Synced again with nothing changed on the server: no question asked.
             Sync(device);
@@ -247,14 +247,14 @@ namespace App.Tests
             Assert.Equal(2, device.Snackbars.Count(s => s == "Sincronizzazione eseguita"));
 
             // The office changes the plant meanwhile: the sync asks first; cancelled, the server keeps its value.
-            ActivatedFixture.Rows("UPDATE macchine SET Modello = 'LUNA 28' WHERE IdMacchine = 1");
+            ActivatedFixture.Rows("UPDATE macchine SET Modello = @Modello WHERE IdMacchine = @MachineId", new { Modello = "LUNA 28", ActivatedFixture.MachineId });
             Sync(device);
             Assert.Contains("I parametri definitivi dell’impianto sono cambiati. Sincronizzare comunque?", device.Screen());
             device.Button(2);
-            Assert.Equal("LUNA 28", ActivatedFixture.Rows("SELECT Modello FROM macchine WHERE IdMacchine = 1").Single()["Modello"]);
+            Assert.Equal("LUNA 28", ActivatedFixture.Rows("SELECT Modello FROM macchine WHERE IdMacchine = @MachineId", new { ActivatedFixture.MachineId }).Single()["Modello"]);
             Sync(device);
             device.Button(1);
-            Assert.Equal("LUNA 24", ActivatedFixture.Rows("SELECT Modello FROM macchine WHERE IdMacchine = 1").Single()["Modello"]);
+            Assert.Equal("LUNA 24", ActivatedFixture.Rows("SELECT Modello FROM macchine WHERE IdMacchine = @MachineId", new { ActivatedFixture.MachineId }).Single()["Modello"]);
         }
 
         [Fact]

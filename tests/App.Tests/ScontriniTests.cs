@@ -20,7 +20,7 @@ namespace App.Tests
         {
             this.fixture = fixture.ResetAndSeed();
             // The receipt settings name each department's VAT code by its id, as the receipt screens read them.
-            ActivatedFixture.Rows("UPDATE scontriniconfigurazioni SET Reparto1 = '1', Reparto2 = '1'");
+            ActivatedFixture.Rows("UPDATE scontriniconfigurazioni SET Reparto1 = @IdIva, Reparto2 = @IdIva", new { IdIva = "1" });
         }
 
         /// <summary>Boots, opens the receipt list and starts a new receipt for today's customer with the call-fee line (a preset as the download leaves it).</summary>
@@ -106,7 +106,8 @@ namespace App.Tests
             Assert.Equal((server["Id"], "DIRITTO DI CHIAMATA", 36.60m), (riga["IdScontrino"], riga["Descrizione"], riga["Prezzo"]));
 
             // The office's printer agent prints it.
-            ActivatedFixture.Rows("UPDATE scontrini SET Stampato = 1, Documento = 'DOCUMENTO N. 0012-0003', DataOra = '13-12-2026 12:05'");
+            ActivatedFixture.Rows("UPDATE scontrini SET Stampato = @Stampato, Documento = @Documento, DataOra = @DataOra",
+                new { Stampato = 1, Documento = "DOCUMENTO N. 0012-0003", DataOra = "13-12-2026 12:05" });
             device.Tap("all_list_view", 0, "item_ButtonMenu");
             device.Menu("menuItem_AggiornaStatoStampa");
 
@@ -128,7 +129,8 @@ namespace App.Tests
             Assert.Contains("non", device.View<TextView>("android:message").Text);
             device.Button(1);
 
-            ActivatedFixture.Rows("UPDATE scontrini SET Stampato = 1, Documento = 'DOCUMENTO N. 0012-0003', DataOra = '13-12-2026 12:05'");
+            ActivatedFixture.Rows("UPDATE scontrini SET Stampato = @Stampato, Documento = @Documento, DataOra = @DataOra",
+                new { Stampato = 1, Documento = "DOCUMENTO N. 0012-0003", DataOra = "13-12-2026 12:05" });
             device.Tap("all_list_view", 0, "item_ButtonMenu");
             device.Menu("menuItem_AggiornaStatoStampa");
             device.Tap("all_list_view", 0, "item_ButtonMenu");

@@ -65,7 +65,7 @@ namespace App.Tests
             Assert.False(new ConfiguraMobile().Riattiva(true));
 
             var yesterday = int.Parse(DateTime.Today.AddDays(-1).ToString("ddMMyyyy"));
-            fixture.ExecuteLocal("UPDATE Utente SET Riattiva = ? WHERE Id = 1", yesterday);
+            fixture.ExecuteLocal("UPDATE Utente SET Riattiva = ? WHERE Id = ?", yesterday, 1);
 
             using var device = Device.Boot(fixture.Home);
 
@@ -122,7 +122,7 @@ namespace App.Tests
             Assert.Single(new Database().Selecttbiva());
         }
 
-        static object CellulareInMariaDb() => ActivatedFixture.Rows("SELECT cellulare FROM clienti WHERE idcliente = 1")[0]["cellulare"];
+        static object CellulareInMariaDb() => ActivatedFixture.Rows("SELECT cellulare FROM clienti WHERE idcliente = @CustomerId", new { ActivatedFixture.CustomerId })[0]["cellulare"];
 
         [Theory]
         [InlineData("nav_anagrafica_apparecchio", typeof(ApparecchioListActivity), "LUNA 24")]

@@ -14,7 +14,7 @@ namespace App.Tests
         public void Rows_come_keyed_as_selected_with_values_as_the_device_shows_them()
         {
             var rows = new UtilityArchivi().leggiRigheServer(
-                "SELECT nominativo AS Cliente, data, ora, latArrivo, Parcheggio FROM agenda WHERE IDagenda = 1");
+                "SELECT nominativo AS Cliente, data, ora, latArrivo, Parcheggio FROM agenda");
 
             var row = Assert.IsType<JObject>(Assert.Single(rows));
             Assert.Equal("BIANCHI LUCA", row["Cliente"].ToString());
@@ -27,20 +27,23 @@ namespace App.Tests
         public void An_insert_gives_the_new_id_and_an_update_reports_whether_it_found_the_row()
         {
             var ua = new UtilityArchivi();
+            ActivatedFixture.Rows("UPDATE collabor SET CostoAzienda = @CostoAzienda", new { CostoAzienda = 25.5 });
 
-            Assert.True(ua.operazioneSuServer("INSERT INTO agenda (nominativo, tecnico) VALUES ('VERDI ANNA', 'ROSSI MARIO')"));
+            // The gateway takes SQL text alone: its statements here copy the seeded rows' values rather than write any.
+            Assert.True(ua.operazioneSuServer("INSERT INTO agenda (nominativo, tecnico, annota) SELECT nominativo, tecnico, annota FROM agenda"));
             var id = int.Parse(ua.pubId);
             Assert.True(id > ActivatedFixture.AppointmentId);
 
-            Assert.True(ua.eseguiUpdateServer($"UPDATE agenda SET notetecnico = 'caldaia ok', Evidenzia = 1 WHERE IDagenda = {id}"));
-            Assert.False(ua.eseguiUpdateServer("UPDATE agenda SET notetecnico = 'x' WHERE IDagenda = 0"));
-            Assert.True(ua.operazioneSuServer($"UPDATE collabor SET CostoAzienda = 25.5 WHERE IdCollaboratoe = {ActivatedFixture.TechnicianId}"));
+            const string annota = "UPDATE agenda SET notetecnico = annota WHERE notetecnico IS NULL";
+            Assert.True(ua.eseguiUpdateServer(annota));
+            Assert.False(ua.eseguiUpdateServer(annota));
 
-            var riga = ua.leggiRigaServer($"SELECT agenda.notetecnico, agenda.Evidenzia, collabor.CostoAzienda FROM agenda, collabor WHERE IDagenda = {id}");
-            Assert.Equal("caldaia ok", riga["notetecnico"]);
-            Assert.Equal("True", riga["Evidenzia"]);
+            var riga = ua.leggiRigaServer("SELECT agenda.IDagenda, agenda.notetecnico, collabor.Modifiche, collabor.CostoAzienda FROM agenda, collabor ORDER BY IDagenda DESC");
+            Assert.Equal(id.ToString(), riga["IDagenda"]);
+            Assert.Equal("DA EFFETTUARE", riga["notetecnico"]);
+            Assert.Equal("True", riga["Modifiche"]);
             Assert.Equal("25,5", riga["CostoAzienda"]);
-            Assert.Empty(ua.leggiRigaServer("SELECT notetecnico FROM agenda WHERE IDagenda = 0"));
+            Assert.Empty(ua.leggiRigaServer("SELECT notetecnico FROM agenda WHERE notetecnico IS NULL"));
         }
 
         [Fact]
@@ -50,8 +53,8 @@ namespace App.Tests
             var ua = new UtilityArchivi();
 
             Assert.Empty(ua.leggiRigheServer("SELECT NOM_COG FROM collabor"));
-            Assert.False(ua.operazioneSuServer("UPDATE collabor SET Colore = 3"));
-            Assert.Equal(2, ActivatedFixture.Rows("SELECT Colore FROM collabor").Single()["Colore"]);
+            Assert.False(ua.operazioneSuServer("DELETE FROM collabor"));
+            Assert.Single(ActivatedFixture.Rows("SELECT NOM_COG FROM collabor"));
         }
     }
 }

@@ -45,7 +45,7 @@ public sealed class LoopbackSite : IDisposable
     /// them from collabor (both false there).
     /// </summary>
     public void WritePortalUser(ActivatedFixture fixture) =>
-        fixture.ExecuteLocal("UPDATE Utente SET Dominio = ?, Abilitato = 'False', Blocca = 'False' WHERE Id = 1", Host);
+        fixture.ExecuteLocal("UPDATE Utente SET Dominio = ?, Abilitato = ?, Blocca = ? WHERE Id = ?", Host, "False", "False", 1);
 
     /// <summary>On a booted device: the sync's online check fetches this site (until Dispose).</summary>
     public void ServeInternetCheck()
