@@ -10,9 +10,9 @@ namespace App.Garvedor.mysql
 {
     /// <summary>
     /// Home screen and launcher: the drawer screen every home/close item returns to. On creation
-    /// it makes the local tables; without a valid activation it opens the connection screen,
-    /// otherwise, when started by the launcher, it refreshes the local store from the company
-    /// database.
+    /// it makes the local tables; without a valid activation it opens the connection screen in
+    /// its place, otherwise, when started by the launcher on a local store with no reference data
+    /// yet, it fills the local store from the company database.
     /// </summary>
     [Activity(Label = "GarveDor", MainLauncher = true, Theme = "@style/AppTheme.NoActionBar")]
     public class MainActivity : MainDrawerActivity
@@ -30,13 +30,14 @@ namespace App.Garvedor.mysql
             if (!new ConfiguraMobile().Riattiva())
             {
                 StartActivity(new Intent(this, typeof(ConfigurazioniFormActivity)));
+                Finish();
                 return;
             }
 
-            // At the start only (the launcher's intent): local tables emptied and the reference
-            // tables (company, VAT, payments, brands...) downloaded again. Home and the drawer's
-            // "Inizio" bring this screen back without it, keeping local work not yet synced.
-            if (Intent?.Action != Intent.ActionMain)
+            // At the first start only (the launcher's intent, no company downloaded yet): local
+            // tables emptied and the reference tables (company, VAT, payments, brands...)
+            // downloaded. Later starts, home and the drawer's "Inizio" keep local work not yet synced.
+            if (Intent?.Action != Intent.ActionMain || new LeggiDitte().GetList()?.Count > 0)
                 return;
 
             ActivityHelper.LockUiAndRunTask(

@@ -1,5 +1,6 @@
 using AndroidStandIn;
 using Android.Widget;
+using App.Garvedor.Domain;
 using App.Garvedor.mysql;
 using App.Garvedor.mysql.AppSettings;
 using App.Garvedor.mysql.Resources.DataHelper;
@@ -21,20 +22,20 @@ namespace App.Tests
             var home = Directory.CreateTempSubdirectory("garvedor-fresh-").FullName;
             try
             {
-                // Never activated: the start opens the connection screen over the home; the licence server refuses.
-                using var device = Device.Boot(home);
-                Assert.IsType<ConfigurazioniFormActivity>(device.CurrentActivity);
-                device.Type("edtUtenteMysql", "tecnico");
-                device.Type("edtIdDitta", "");
-                device.Tap("saveFab");
+                // Never activated: the start opens the connection screen in its place; the licence server refuses.
+                using (var device = Device.Boot(home))
+                {
+                    Assert.IsType<ConfigurazioniFormActivity>(device.CurrentActivity);
+                    device.Type("edtUtenteMysql", "tecnico");
+                    device.Type("edtIdDitta", "");
+                    device.Tap("saveFab");
 
-                Assert.Contains("Errore connessione!", device.Snackbars);
-                var utente = new Database().GetUtenteById(1);
-                Assert.Equal(("tecnico", 0), (utente.User, utente.IdDitta));
-                device.Back();
-                Assert.IsType<MainActivity>(device.CurrentActivity);
-                device.Nav("nav_impostazioni");
-                Assert.Equal("1", device.View<EditText>("edtIdDitta").Text);
+                    Assert.Contains("Errore connessione!", device.Snackbars);
+                    var utente = new Database().GetUtenteById(1);
+                    Assert.Equal(("tecnico", 0), (utente.User, utente.IdDitta));
+                }
+                using var again = Device.Boot(home);
+                Assert.Equal("1", again.View<EditText>("edtIdDitta").Text);
             }
             finally
             {
@@ -58,7 +59,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void todays_activation_needs_no_server_and_another_days_is_refused_and_stops_the_download()
+        public void todays_activation_needs_no_server_and_another_days_is_refused_and_leaves_only_the_connection_screen()
         {
             // The licence server refuses everything: true can only come from today's stamp, a forced activation fails.
             Assert.True(new ConfiguraMobile().Riattiva());
@@ -72,16 +73,25 @@ namespace App.Tests
             Assert.IsType<ConfigurazioniFormActivity>(device.CurrentActivity);
             Assert.Empty(new Database().Selecttbiva());
             Assert.Equal(yesterday, new Database().GetUtenteById(1).Riattiva);
+            // Nothing of the app behind it: back leaves the app.
+            device.Back();
+            Assert.True(device.Closed);
         }
 
         [Fact]
-        public void the_start_downloads_the_reference_tables_and_going_home_keeps_local_work()
+        public void the_first_start_downloads_the_reference_tables_and_a_new_start_or_going_home_keeps_local_work()
         {
+            using (var first = InterventiTests.OpenIntervento(fixture))
+            {
+                Assert.Equal("IVA 22%", Assert.Single(new Database().Selecttbiva()).DescrizioneIva);
+                Assert.Equal("TERMOSERVICE SRL", new LeggiDitte().GetById(ActivatedFixture.CompanyId).Nome_Ditta);
+                first.Type("fieldIntervento_NumeroProtocollo", "36");
+                first.Tap("fabSalva");
+            }
             using var device = Device.Boot(fixture.Home);
-            Assert.Equal("IVA 22%", Assert.Single(new Database().Selecttbiva()).DescrizioneIva);
-            Assert.Equal("TERMOSERVICE SRL", new LeggiDitte().GetById(ActivatedFixture.CompanyId).Nome_Ditta);
-            device.Nav("nav_appuntamenti1");
-            Assert.Single(new LeggiAgenda().GetList());
+            Assert.Equal("36", Assert.Single(fixture.Local<Interventi>()).NrRicevuta);
+            device.Nav("nav_giornateIntervento");
+            Assert.Contains("BIANCHI LUCA", device.Screen());
 
             device.Nav("nav_inizio1");
 
