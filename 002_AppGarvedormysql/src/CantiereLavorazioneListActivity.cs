@@ -285,9 +285,8 @@ namespace App.Garvedor.mysql
                 // The client is looked up by the same id as the work order and only the first
                 // match is used. When nothing is found, an empty Rubrica is used.
                 iCliente = db.Selectcliente(id).FirstOrDefault() ?? new Rubrica();
-                // The company data is always a new, empty DittaReportDataSet. Nothing is read for
-                // it here.
-                iDitta = new DittaReportDataSet();
+                // The technician's company; an empty one when it is not in the local store.
+                iDitta = new LeggiDitte().GetReportDataSet(GarveDorApplication.Instance.ApplicationState.DittaId) ?? new DittaReportDataSet();
                 iFirme = firmeDao.GetByIdInterventoOffline(id) ?? new Firme();
                 iLavorazioni = dettaglioDao.GetListByIdLavoroOffline(id) ?? new List<InterventiDettagli>();
                 iCostiDipendenti = costoDipendeteDao.GetListByIdLavoroOffline(id) ?? new List<InterventiDipendenti>();

@@ -6,6 +6,7 @@ using Android.Content;
 using App.Garvedor.mysql.AppSettings;
 using App.Garvedor.mysql.Helpers;
 using App.Garvedor.mysql;
+using App.Garvedor.mysql.Resources.DataHelper;
 using AlveRen.GarveDor.Services.Api;
 using AlveRen.GarveDor.Services.Dtos.Aggregates.Users;
 using Android.Provider;
@@ -30,6 +31,8 @@ namespace App.Garvedor.mysql
         public override void OnCreate()
         {
             Instance = this;
+            // The technician's company, as the activation left it in the local Utente row.
+            applicationState.DittaId = new Database().GetUtenteById(1)?.IdDitta ?? 1;
 
             var loginRequest = AuthenticationHelper.GetLoginDataFromSharedPreferences(Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(this)!);
 

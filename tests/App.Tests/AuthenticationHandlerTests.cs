@@ -26,8 +26,8 @@ namespace App.Tests
         }
 
         /// <summary>As the company's contract would set it: its service runs until next month.</summary>
-        public static void SetServiceEndDate(WebApplication server) =>
-            server.Services.GetRequiredService<Sessions>().SetServiceEndDate(ActivatedFixture.CompanyId, DateTime.Today.AddMonths(1));
+        public static void SetServiceEndDate(WebApplication server, int ditta = ActivatedFixture.CompanyId) =>
+            server.Services.GetRequiredService<Sessions>().SetServiceEndDate(ditta, DateTime.Today.AddMonths(1));
 
         /// <summary>Sets WebApiBaseUrl, and what <paramref name="settings"/> sets, on a first boot: the app reads them when it starts again.</summary>
         public static Device Boot(ActivatedFixture fixture, WebApplication server, Action settings = null)

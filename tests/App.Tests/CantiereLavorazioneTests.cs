@@ -1,6 +1,7 @@
 using AndroidStandIn;
 using App.Garvedor.mysql;
 using App.Tests.Fixtures;
+using UglyToad.PdfPig;
 
 namespace App.Tests
 {
@@ -22,8 +23,11 @@ namespace App.Tests
         }
 
         [Fact]
-        public void A_site_job_gets_its_technician_synced_and_its_report_opened()
+        public void A_site_job_gets_its_technician_synced_and_its_report_opened_with_the_technicians_company()
         {
+            // The technician's company is 3, not the first.
+            ActivatedFixture.Rows("UPDATE dati_ditta SET IDditta = @ditta", new { ditta = 3 });
+            fixture.ExecuteLocal("UPDATE Utente SET IdDitta = ? WHERE Id = 1", 3);
             using var device = Device.Boot(fixture.Home);
             // The appointments' download brings the jobs booked on them.
             device.Nav("nav_appuntamenti1");
@@ -48,7 +52,8 @@ namespace App.Tests
             device.Tap("modal_report_params_select_button_pdf");
             var opened = device.Intents.Last();
             Assert.Equal("android.intent.action.VIEW", opened.Action);
-            Assert.True(new FileInfo(new Uri(opened.Data.ToString()).LocalPath).Length > 0);
+            using var pdf = PdfDocument.Open(new Uri(opened.Data.ToString()).LocalPath);
+            Assert.Contains("TERMOSERVICE", pdf.GetPage(1).Text);
         }
     }
 }

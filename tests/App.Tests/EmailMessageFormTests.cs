@@ -26,8 +26,11 @@ namespace App.Tests
         [Fact]
         public void The_report_mail_refuses_a_bad_address_then_is_queued_through_the_API_and_without_reply_with_its_PDF()
         {
+            // The technician's company is 3, not the first: the queue rows name it.
+            ActivatedFixture.Rows("UPDATE dati_ditta SET IDditta = @ditta; UPDATE mittente SET IdDitta = @ditta", new { ditta = 3 });
+            fixture.ExecuteLocal("UPDATE Utente SET IdDitta = ? WHERE Id = 1", 3);
             using var server = ApiReplacement.Start();
-            ApiReplacement.SetServiceEndDate(server);
+            ApiReplacement.SetServiceEndDate(server, 3);
             using var device = ApiReplacement.Boot(fixture, server, () =>
             {
                 AuthenticationHelper.StoreCredentialsToSharedPreferences(
