@@ -26,7 +26,7 @@ namespace App.Garvedor.mysql
     /// and OnCreate does not rerun on rotation.
     /// </summary>
     [Activity(Label = "Apparecchio", Theme = "@style/AppTheme.NoActionBar", ConfigurationChanges = Android.Content.PM.ConfigChanges.Orientation | Android.Content.PM.ConfigChanges.KeyboardHidden | Android.Content.PM.ConfigChanges.ScreenSize, WindowSoftInputMode = Android.Views.SoftInput.StateHidden)]
-    public class Apparecchio : MainDrawerActivity
+    public class Apparecchio : MainDrawerActivity, IOnMapReadyCallback
     {
         List<Apparecchi> lstSourceCliente = new List<Apparecchi>();
 
@@ -142,6 +142,10 @@ namespace App.Garvedor.mysql
 
             Button btnTRC = FindViewById<Button>(Resource.Id.btntrc);
             btnTRC.Click += Btntrc_Click;
+
+            _GetDirectionsActionImageView = FindViewById<ImageView>(Resource.Id.getDirectionsActionImageView);
+            MapFragment mapFragment = (MapFragment)FragmentManager.FindFragmentById(Resource.Id.map);
+            mapFragment.GetMapAsync(this);
         }
 
         private void Btntrc_Click(object sender, EventArgs e)

@@ -8795,6 +8795,8 @@ namespace App.Garvedor.mysql {
 			public const int xml_list_res = 2131366184;
 			
 			public const int FormRctBiomassaApparecchioFieldset4GeneratoreDiCaloreLabel_ = 2131366185;
+			
+			public const int map = 2131366186;
 		}
 	}
 }

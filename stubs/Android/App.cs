@@ -329,6 +329,10 @@ namespace Android.App
 
     public class FragmentManager : Java.Lang.Object
     {
+        /// <summary>The fragments of the activity's layout, by their id.</summary>
+        internal readonly Dictionary<int, Fragment> Fragments = new Dictionary<int, Fragment>();
+
+        public Fragment FindFragmentById(int id) => Fragments.GetValueOrDefault(id);
     }
 
     /// <summary>A fragment that shows a dialog made by OnCreateDialog.</summary>

@@ -72,6 +72,7 @@ namespace AndroidStandIn
         static View CreateView(Context context, XElement element)
         {
             var tag = element.Name.LocalName;
+            if (tag == "fragment") return CreateFragment(context, element);
             var type = ResolveType(tag) ?? throw new InflateException($"Error inflating class {tag}");
             View view;
             var withAttrs = type.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(Context), typeof(Android.Util.IAttributeSet) }, null);
@@ -88,6 +89,24 @@ namespace AndroidStandIn
                 throw new InflateException($"Error inflating class {tag}: {e.InnerException.Message}", e.InnerException);
             }
             Apply(context, element, view);
+            return view;
+        }
+
+        /// <summary>A layout's fragment (Play Services' map is the only one): made from its class and known to the
+        /// activity's fragment manager by its id; a frame holds its place among the views.</summary>
+        static View CreateFragment(Context context, XElement element)
+        {
+            const string gms = "com.google.android.gms.";
+            var name = Attr(element, "name") ?? "";
+            var type = name.StartsWith(gms) ? typeof(View).Assembly.GetType("Android.Gms." + name.Substring(gms.Length), false, true) : null;
+            var fragment = (Android.App.Fragment)Activator.CreateInstance(type ?? throw new InflateException($"Error inflating fragment {name}"));
+            var view = new FrameLayout(context);
+            Apply(context, element, view);
+            if (context is Android.App.Activity activity)
+            {
+                fragment.Activity = activity;
+                activity.FragmentManager.Fragments[view.Id] = fragment;
+            }
             return view;
         }
 

@@ -45,12 +45,14 @@ namespace Android.Locations
         public double Longitude { get; set; }
     }
 
-    /// <summary>The device has no geocoding service: like an Android without one, it finds no address.</summary>
+    /// <summary>The device has no geocoding service: it places every address at the device's position (the gps
+    /// command), and finds none before the first.</summary>
     public class Geocoder : Java.Lang.Object
     {
         public Geocoder(Content.Context context) { }
 
         public Task<IList<Address>> GetFromLocationNameAsync(string locationName, int maxResults) =>
-            Task.FromResult<IList<Address>>(new List<Address>());
+            Task.FromResult<IList<Address>>(Host.LastLocation == null ? new List<Address>()
+                : new List<Address> { new Address { Latitude = Host.LastLocation.Latitude, Longitude = Host.LastLocation.Longitude } });
     }
 }

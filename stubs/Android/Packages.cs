@@ -177,6 +177,17 @@ namespace Android.Gms.Maps
         public bool MyLocationButtonEnabled { get; set; } = true;
     }
 
+    public interface IOnMapReadyCallback
+    {
+        void OnMapReady(GoogleMap googleMap);
+    }
+
+    /// <summary>A layout's map fragment: its map is ready once the screen is made (the callback runs when the UI is idle).</summary>
+    public class MapFragment : global::Android.App.Fragment
+    {
+        public void GetMapAsync(IOnMapReadyCallback callback) => Host.Loop.Post(() => callback.OnMapReady(new GoogleMap()));
+    }
+
     /// <summary>A map without tiles: the markers it is given are recorded.</summary>
     public class GoogleMap : Java.Lang.Object
     {

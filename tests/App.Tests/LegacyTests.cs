@@ -68,8 +68,10 @@ namespace App.Tests
         {
             new Database().InsertApparecchio(Appliance(ActivatedFixture.MachineId, "TERMICO"));
             using var device = Device.Boot(fixture.Home, launch: false);
+            device.Gps(45.4642, 9.19);
 
             device.Start("Apparecchio", "id=1");
+            Assert.Contains("-- map: marker 45,4642 9,19", device.Screen());
             device.Tap("btntrc");
             device.Type("etTempFumi", "120,5");
             device.Type("etCO2", "9,1");
