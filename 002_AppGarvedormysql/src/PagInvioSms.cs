@@ -93,13 +93,13 @@ namespace App.Garvedor.mysql
                     messagePhone = "+39" + messagePhone;
                 }
 
-                if (string.IsNullOrEmpty(message))
+                if (string.IsNullOrEmpty(_fieldMessaggio.Text))
                 {
                     AlertDialogHelper.PopupMessage(this, Resource.String.sms_field_message_empty);
                     return;
                 }
 
-                if (string.IsNullOrEmpty(messagePhone))
+                if (string.IsNullOrEmpty(destinatario.telefono.Trim()))
                 {
                     AlertDialogHelper.PopupMessage(this, Resource.String.sms_field_phone_empty);
                     return;

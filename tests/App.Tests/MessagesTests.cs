@@ -31,6 +31,7 @@ namespace App.Tests
             ActivatedFixture.Insert("listasms", new { ID = 7, Data = DateTime.Today, NomeLista = "PROMO", TestoListaLungo = "Controllo caldaia" });
             ActivatedFixture.Insert("listasmsdettagli", new { ID = 71, IDLista = 7, nomecliente = "BIANCHI LUCA", telefono = "333 1234567", Messaggiocliente = "Sig. Bianchi", CheckInvio = true, CheckInviatoSms = false, CheckInviatoWhatsApp = false });
             ActivatedFixture.Insert("listasmsdettagli", new { ID = 72, IDLista = 7, nomecliente = "VERDI ANNA", telefono = "333 7654321", Messaggiocliente = "", CheckInvio = true, CheckInviatoSms = false, CheckInviatoWhatsApp = false });
+            ActivatedFixture.Insert("listasmsdettagli", new { ID = 73, IDLista = 7, nomecliente = "NERI PIA", telefono = "", Messaggiocliente = "Sig.ra Neri", CheckInvio = true, CheckInviatoSms = false, CheckInviatoWhatsApp = false });
             using var device = Boot();
 
             device.Start("PagListeSMS");
@@ -38,11 +39,19 @@ namespace App.Tests
             Assert.Equal("Controllo caldaia", device.View<Android.Widget.EditText>("description").Text);
             device.Tap("lst_sms_destinatari_in", 0, "btninoltramessaggiopredefinito");
             device.Tap("lst_sms_destinatari_in", 0, "btninoltraWhatsApppredefinito");
+            // WhatsApp checks the number and the text entered, as SMS does.
+            device.Tap("lst_sms_destinatari_in", 0, "btninoltraWhatsApppredefinito");
+            Assert.Contains("Inserire il numero di telefono.", device.Screen());
+            device.Button(1);
+            device.Type("description", "");
+            device.Tap("lst_sms_destinatari_in", 0, "btninoltraWhatsApppredefinito");
+            Assert.Contains("Inserire il testo del messaggio.", device.Screen());
+            device.Button(1);
             device.Start("PagListeSMS");
 
             Assert.Contains(device.Records, r => r.Kind == "sms" && r.Text == "333 1234567: Controllo caldaia Sig. Bianchi");
             Assert.Contains(device.Records, r => r.Kind == "intent" && r.Text.Contains("api.whatsapp.com/send?phone=%2B39333%207654321&text=Controllo%20caldaia"));
-            Assert.Equal(["71 True False", "72 False True"],
+            Assert.Equal(["71 True False", "72 False True", "73 False False"],
                 ActivatedFixture.Rows("SELECT ID, CheckInviatoSms, CheckInviatoWhatsApp FROM listasmsdettagli ORDER BY ID")
                     .Select(r => $"{r["ID"]} {r["CheckInviatoSms"]} {r["CheckInviatoWhatsApp"]}"));
         }
