@@ -198,10 +198,10 @@ namespace App.Garvedor.mysql
                     firmeDAL fd = new firmeDAL();
                     fd.id = f.IdDatabase;
                     fd.IdGiornata = f.IdGiornata;
-                    // FromBase64String throws on a null or malformed string, which makes the whole
+                    // FromBase64String throws on a malformed string, which makes the whole
                     // method return false.
-                    fd.FirmaCliente = Convert.FromBase64String(f.FirmaCliente);
-                    fd.FirmaTecnico = Convert.FromBase64String(f.FirmaTecnico);
+                    fd.FirmaCliente = (!string.IsNullOrEmpty(f.FirmaCliente)) ? Convert.FromBase64String(f.FirmaCliente) : null;
+                    fd.FirmaTecnico = (!string.IsNullOrEmpty(f.FirmaTecnico)) ? Convert.FromBase64String(f.FirmaTecnico) : null;
                     if (fd.id > 0)
                     {
                         fd.Insert(ref fd);
@@ -233,8 +233,8 @@ namespace App.Garvedor.mysql
                     firmeDAL fd = new firmeDAL();
                     fd.id = f.IdDatabase;
                     fd.IdGiornata = f.IdGiornata;
-                    fd.FirmaCliente = Convert.FromBase64String(f.FirmaCliente);
-                    fd.FirmaTecnico = Convert.FromBase64String(f.FirmaTecnico);
+                    fd.FirmaCliente = (!string.IsNullOrEmpty(f.FirmaCliente)) ? Convert.FromBase64String(f.FirmaCliente) : null;
+                    fd.FirmaTecnico = (!string.IsNullOrEmpty(f.FirmaTecnico)) ? Convert.FromBase64String(f.FirmaTecnico) : null;
                     if (fd.id == 0)
                     {
                         fd.Insert(ref fd);

@@ -85,14 +85,17 @@ namespace App.Tests
             device.Type("modal_time_range_select_field_start_time", "08:00");
             device.Type("modal_time_range_select_field_end_time", "12:30");
             device.Tap("buttonCenter");
-            device.Pick("tablayout_cantiere_giornata", 3);
             foreach (var button in new[] { "btnFirmaClientecantierigiornateform", "btnFirmacantierigiornateform" })
             {
+                device.Pick("tablayout_cantiere_giornata", 3);
                 device.Tap(button);
                 device.Sign("signaturePadView");
                 device.Tap("buttonCenter");
+                // A sync with the customer's signature only keeps it too.
+                device.Pick("tablayout_cantiere_giornata", 0);
+                device.Tap("fab_cantiere_giornata_sincronizza");
+                Assert.NotEmpty((byte[])ActivatedFixture.Rows("SELECT FirmaCliente FROM tb_firme").Single()["FirmaCliente"]);
             }
-            device.Pick("tablayout_cantiere_giornata", 0);
             device.Type("input_cantiere_giornata_lavorazioni_extra", "Caldaia montata");
             device.Pick("input_cantiere_giornata_stato", 1);
             device.Gps(45.47, 9.2);
