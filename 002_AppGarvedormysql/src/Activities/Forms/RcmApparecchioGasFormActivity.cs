@@ -2,6 +2,7 @@ namespace App.Garvedor.mysql.Activities.Forms
 {
     using System;
     using System.Collections.Generic;
+    using System.IO;
     using System.Linq;
 
     using Android.App;
@@ -22,10 +23,14 @@ namespace App.Garvedor.mysql.Activities.Forms
 
     using global::Android.Content.PM;
     using Dialogs;
+    using Dialogs.Select;
+    using ExtensionMethods;
     using Helpers;
 
     using AlveRen.Domain.SeedWork.Enumerations;
+    using AlveRen.Domain.SeedWork.ValueOptions;
     using AlveRen.GarveDor.Domain.Aggregates.Macchine;
+    using AlveRen.GarveDor.Domain.Aggregates.RapportiControllo;
     using AlveRen.GarveDor.Domain.Helpers;
     using AlveRen.Parsing;
 
@@ -215,7 +220,7 @@ namespace App.Garvedor.mysql.Activities.Forms
             }
 
             // Seleziono il tab
-            TabLayoutHelper.EnsureSelected(TabLayout, TabPanelResourceIds, Resource.Id.form_rcm_apparecchio_impianto_layout);
+            TabLayoutHelper.EnsureSelected(TabLayout, TabPanelResourceIds, Resource.Id.form_rcm_apparecchio_firme_layout);
 
             // Inserimento della firma
             SignatureDialog d = new SignatureDialog(this, Resource.String.signature_dialog_title_firma_cliente);
@@ -252,7 +257,7 @@ namespace App.Garvedor.mysql.Activities.Forms
             }
 
             // Seleziono il tab
-            TabLayoutHelper.EnsureSelected(TabLayout, TabPanelResourceIds, Resource.Id.form_rcm_apparecchio_impianto_layout);
+            TabLayoutHelper.EnsureSelected(TabLayout, TabPanelResourceIds, Resource.Id.form_rcm_apparecchio_firme_layout);
 
             // Inserimento della firma
             SignatureDialog d = new SignatureDialog(this, Resource.String.signature_dialog_title_firma_tecnico);
@@ -284,7 +289,7 @@ namespace App.Garvedor.mysql.Activities.Forms
         {
             if (!IsTransient())
             {
-
+                dao.SetModificatoNonSincronizzato(data.Id);
             }
         }
 
@@ -306,9 +311,34 @@ namespace App.Garvedor.mysql.Activities.Forms
         }
 
 
-        public void ActionSave(Action<bool> onCompleted = null)
+        /// <summary>
+        /// Saves as the RCT forms do: the fields go into the report, which is marked modified and
+        /// not synchronized, then inserted or updated in the local table.
+        /// </summary>
+        public override void ActionSave(Action<bool> onCompleted = null)
         {
-  
+            KeyboardHelper.HideKeyboard(Window);
+
+            BindViewToData();
+
+            data.Sincronizzato = "0";
+            data.Modificato = "1";
+
+            var result = IsTransient() ? dao.Insert(data) : dao.Update(data);
+
+            if (result != 0)
+            {
+                dataOriginal = data.Clone();
+                SnackbarHelper.ShowSuccess(RootView, Resource.String.snackbar_record_was_saved);
+            }
+            else
+            {
+                SnackbarHelper.ShowError(RootView, Resource.String.snackbar_record_was_saved_error);
+            }
+
+            BindDataToView();
+
+            onCompleted?.Invoke(result != 0);
         }
 
         public virtual void ActionSaveReport(Action<bool, string> onCompleted = null)
@@ -334,6 +364,13 @@ namespace App.Garvedor.mysql.Activities.Forms
 
                 GenerateAndSaveReport(modello, format, pageSize, reportCallback);
             };
+
+            var modelloStampaOptions = ValueDisplayOptionsHelper.EnumerationClassToDictionary<RcmApparecchioGasModelloStampaValues, string>()
+                .ToDictionary(x => x.Key.ToString(), x => x.Value);
+
+            var reportParamsSelectDialog = new ReportParamsSelectDialog(this, modelloStampaOptions, RcmApparecchioGasModelloStampaValues.RcmApparecchioGas.Value);
+            reportParamsSelectDialog.Selected += (s, a) => callback(a.ModelloStampa.Key, a.Format, a.PageSize);
+            reportParamsSelectDialog.Show();
         }
 
         public void ActionSaveReportAndShare()
@@ -364,7 +401,18 @@ namespace App.Garvedor.mysql.Activities.Forms
         {
             Action<bool, string> callback = (saveResult, filePath) =>
             {
- 
+                if (saveResult)
+                {
+                    // The customer's address is prefilled only when it is a valid one.
+                    Rubrica cliente = new LeggiCliente().GetById(Parser.ParseInt32(data.IdCliente, 0));
+                    string email = cliente != null ? cliente.Email : "";
+
+                    ActivityHelper.ActionSendEmail(this,
+                        ValidationHelper.IsEmailAddress(email) ? new[] { email } : Array.Empty<string>(),
+                        GetString(ReportEmailSubjectResourceId),
+                        GetString(ReportEmailBodyResourceId),
+                        new[] { filePath });
+                }
             };
 
             this.ActionSaveReport(callback);
@@ -399,10 +447,27 @@ namespace App.Garvedor.mysql.Activities.Forms
 
         protected virtual void BindDataToViewTabDocumentazione()
         {
+            RadioGroupHelper.SetCheckedRadioButton(fieldB1_1, Parser.ParseInt32(data.B1_1, B1_1ValueDefault), B1_1ValueToRadioIdMap, B1_1ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB1_2, Parser.ParseInt32(data.B1_2, B1_2ValueDefault), B1_2ValueToRadioIdMap, B1_2ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB1_3, Parser.ParseInt32(data.B1_3, B1_3ValueDefault), B1_3ValueToRadioIdMap, B1_3ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB3_3, Parser.ParseInt32(data.B3_3, B3_3ValueDefault), B3_3ValueToRadioIdMap, B3_3ValueDefault);
         }
 
+        /// <summary>
+        /// The appliance's data, read only.
+        /// </summary>
         protected virtual void BindDataToViewTabApparecchio()
         {
+            fieldApparecchioMarca.Text = data.Marca ?? "";
+            fieldApparecchioModello.Text = data.Modello ?? "";
+            fieldApparecchioMatricola.Text = data.Matricola ?? "";
+            fieldApparecchioNumeroApparecchio.Text = data.NrAppGruppoTermico == "0" ? "" : data.NrAppGruppoTermico ?? "";
+            fieldApparecchioDataInstallazione.Text = data.DataInstApp ?? "";
+            fieldApparecchioInstallatore.Text = data.Installatore ?? "";
+            fieldApparecchioLocaleInstallazione.Text = ValueDisplayOptionsHelper.EnumerationClassToDictionary<LocaleInstallazioneValues, string>()
+                .FirstOrDefault(x => x.Key.ToString() == data.LocaleInstallazione).Value ?? "";
+            fieldApparecchioDataScadenzaAnalisi.Text = data.ScadenzaAnalisi ?? "";
+            fieldApparecchioDataScadenzaManutenzione.Text = data.ScadenzaManutenzione ?? "";
         }
 
         protected virtual void BindDataToViewTabImpianto()
@@ -417,59 +482,167 @@ namespace App.Garvedor.mysql.Activities.Forms
 
         protected virtual void BindDataToViewTabImpiantoDatiGenerali()
         {
+            fieldImpiantoCodiceCatasto.Text = data.CodiceCliente ?? "";
+            fieldImpiantoTarga.Text = data.Targa ?? "";
+            fieldImpiantoPotenzaTermicaMassima.Text = data.PotTermCentraleUtile ?? "";
+            fieldImpiantoDataScadenzaBollino.Text = data.ScadenzaBollino ?? "";
+            fieldImpiantoDataScadenzaContratto.Text = data.ScadenzaContratto ?? "";
         }
 
 
         protected virtual void BindDataToViewTabImpiantoContatore()
         {
+            fieldImpiantoBollettaPod.Text = data.POD ?? "";
+            fieldImpiantoBollettaPdr.Text = data.PDR ?? "";
         }
 
 
         protected virtual void BindDataToViewTabImpiantoIndirizzo()
         {
+            fieldImpiantoComuneId.Text = data.IdComune ?? "";
+            fieldImpiantoComune.Text = data.ComuneInstallazione ?? "";
+            fieldImpiantoCap.Text = data.CapInstallazione ?? "";
+            fieldImpiantoProvincia.Text = data.ProvInstallazione ?? "";
+            fieldImpiantoIndirizzo.Text = data.IndirizzoUbicazione ?? "";
+            fieldImpiantoNumeroCivico.Text = data.NumeroUbicazione ?? "";
+            fieldImpiantoPalazzo.Text = data.Palazzo ?? "";
+            fieldImpiantoScala.Text = data.Scala ?? "";
+            fieldImpiantoPiano.Text = data.Piano ?? "";
+            fieldImpiantoInterno.Text = data.Interno ?? "";
         }
 
 
         protected virtual void BindDataToViewTabImpiantoCoordinate()
         {
+            fieldImpiantoLatitudine.Text = data.lat ?? "";
+            fieldImpiantoLongitudine.Text = data.lon ?? "";
         }
 
 
         protected virtual void BindDataToViewTabImpiantoResponsabile()
         {
+            fieldResponsabileTitoloResponsabilita.Text = MacchinaSelectors.ResponsabileTitoloResponsabilita_Display(Parser.ParseInt32(data.TipoAnagrafica, 0));
+            fieldResponsabileCognome.Text = data.ResponsabileCognome ?? "";
+            fieldResponsabileNome.Text = data.ResponsabileNome ?? "";
+            fieldResponsabileRagioneSociale.Text = data.ResponsabileRagioneSociale ?? "";
+            fieldResponsabileComune.Text = data.ResponsabileComuneDescrizione ?? "";
+            fieldResponsabileIndirizzo.Text = data.ResponsabileVia ?? "";
+            fieldResponsabileNumeroCivico.Text = data.ResponsabileNumero ?? "";
+            fieldResponsabileCodiceFiscale.Text = data.ResponsabileCodFis ?? "";
+            fieldResponsabilePartitaIva.Text = data.ResponsabilePartitaIva ?? "";
+            fieldResponsabileTelefono.Text = data.ResponsabileTelefono ?? "";
         }
 
 
         protected virtual void BindDataToViewTabImpiantoDatiCatastali()
         {
+            fieldImpiantoDatiCatastaliSezione.Text = data.Sezione ?? "";
+            fieldImpiantoDatiCatastaliFoglio.Text = data.Foglio ?? "";
+            fieldImpiantoDatiCatastaliParticella.Text = data.Particella ?? "";
+            fieldImpiantoDatiCatastaliSubalterno.Text = data.Subalterno ?? "";
         }
 
 
+        /// <summary>
+        /// As in the RCT forms: a stored technician missing from the list is added to it, so the
+        /// spinner still shows him.
+        /// </summary>
         protected virtual void BindDataToViewTabRapporto()
         {
+            var tipoOnereDict = ValueDisplayOptionsHelper.EnumToDictionary<TipoOnereValues>().ToDictionary(x => x.Key.ToString(), x => x.Value);
+            var tecniciDict = tecnici
+                .GroupBy(x => x.Tecnico)
+                .Select(x => x.First())
+                .Where(x => !string.IsNullOrEmpty(x.Tecnico))
+                .OrderBy(x => x.Tecnico)
+                .ToDictionary(x => x.Tecnico, x => x.Tecnico);
+            var ditteDict = ditte
+                .OrderBy(x => x.Nome_Ditta)
+                .ToDictionary(x => x.IdDitta, x => x.Nome_Ditta);
+
+            if (!string.IsNullOrEmpty(data.NomeTecnico))
+            {
+                tecniciDict.TryAdd(data.NomeTecnico, data.NomeTecnico);
+            }
+
+            SpinnerKvpAdapterHelper.SetAdapter(fieldTecnico, tecniciDict.ToList(), new KeyValuePair<string, string>("", string.Format(GetString(Resource.String.FormTextOptionUnassigned), GetString(Resource.String.rct_tecnico))), tecniciDict.Keys.ToList().IndexOf(data.NomeTecnico ?? ""));
+            SpinnerKvpAdapterHelper.SetAdapter(fieldDittaManutentrice, ditteDict.ToList(), new KeyValuePair<string, string>("", string.Format(GetString(Resource.String.FormTextOptionUnassigned), GetString(Resource.String.rct_nomecittadino))), ditteDict.Keys.ToList().IndexOf(data.IDditta ?? ""));
+            SpinnerKvpAdapterHelper.SetAdapter(fieldTipoOnere, tipoOnereDict.ToList(), new KeyValuePair<string, string>("", string.Format(GetString(Resource.String.FormTextOptionUnassigned), GetString(Resource.String.rct_TipoInt))), tipoOnereDict.Keys.ToList().IndexOf(data.TipoInt ?? ""));
+
+            fieldNumeroProtocollo.Text = data.Prot ?? "";
+            fieldDataControllo.Text = data.DataInterv ?? "";
+            fieldDataProssimoControllo.Text = data.ScadenzaManutenzione ?? "";
+            fieldOraInizioControllo.Text = data.DalleOre ?? "";
+            fieldOraFineControllo.Text = data.AlleOre ?? "";
+            fieldBollino.Text = data.Bollino ?? "";
         }
 
         protected virtual void BindDataToViewTabControlliLuogoInstallazione()
         {
+            RadioGroupHelper.SetCheckedRadioButton(fieldB2_1, Parser.ParseInt32(data.B2_1, B2_1ValueDefault), B2_1ValueToRadioIdMap, B2_1ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB3_1, Parser.ParseInt32(data.B3_1, B3_1ValueDefault), B3_1ValueToRadioIdMap, B3_1ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB5_6, Parser.ParseInt32(data.B5_6, B5_6ValueDefault), B5_6ValueToRadioIdMap, B5_6ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB6_5, Parser.ParseInt32(data.B6_5, B6_5ValueDefault), B6_5ValueToRadioIdMap, B6_5ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB2_2, Parser.ParseInt32(data.B2_2, B2_2ValueDefault), B2_2ValueToRadioIdMap, B2_2ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB4_2, Parser.ParseInt32(data.B4_2, B4_2ValueDefault), B4_2ValueToRadioIdMap, B4_2ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldScaricoCondenseIdoneo, Parser.ParseInt32(data.Campo2, ScaricoCondenseIdoneoValueDefault), ScaricoCondenseIdoneoValueToRadioIdMap, ScaricoCondenseIdoneoValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB2_4, Parser.ParseInt32(data.B2_4, B2_4ValueDefault), B2_4ValueToRadioIdMap, B2_4ValueDefault);
         }
 
 
         protected virtual void BindDataToViewTabControlliEvacuazioneProdottiCombustione()
         {
+            RadioGroupHelper.SetCheckedRadioButton(fieldB3_4, Parser.ParseInt32(data.B3_4, B3_4ValueDefault), B3_4ValueToRadioIdMap, B3_4ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB3_5, Parser.ParseInt32(data.B3_5, B3_5ValueDefault), B3_5ValueToRadioIdMap, B3_5ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB6_3, Parser.ParseInt32(data.B6_3, B6_3ValueDefault), B6_3ValueToRadioIdMap, B6_3ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB4_1, Parser.ParseInt32(data.B4_1, B4_1ValueDefault), B4_1ValueToRadioIdMap, B4_1ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB6_4, Parser.ParseInt32(data.B6_4, B6_4ValueDefault), B6_4ValueToRadioIdMap, B6_4ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB3_6, Parser.ParseInt32(data.B3_6, B3_6ValueDefault), B3_6ValueToRadioIdMap, B3_6ValueDefault);
         }
 
 
         protected virtual void BindDataToViewTabControlliApparecchio()
         {
+            RadioGroupHelper.SetCheckedRadioButton(fieldB5_3, Parser.ParseInt32(data.B5_3, B5_3ValueDefault), B5_3ValueToRadioIdMap, B5_3ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB5_1, Parser.ParseInt32(data.B5_1, B5_1ValueDefault), B5_1ValueToRadioIdMap, B5_1ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB5_2, Parser.ParseInt32(data.B5_2, B5_2ValueDefault), B5_2ValueToRadioIdMap, B5_2ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB5_7, Parser.ParseInt32(data.B5_7, B5_7ValueDefault), B5_7ValueToRadioIdMap, B5_7ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB5_8, Parser.ParseInt32(data.B5_8, B5_8ValueDefault), B5_8ValueToRadioIdMap, B5_8ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB5_5, Parser.ParseInt32(data.B5_5, B5_5ValueDefault), B5_5ValueToRadioIdMap, B5_5ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB5_12, Parser.ParseInt32(data.B5_12, B5_12ValueDefault), B5_12ValueToRadioIdMap, B5_12ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldVerificheFabricanteEsitoPositivo, Parser.ParseInt32(data.Campo3, VerificheFabricanteEsitoPositivoValueDefault), VerificheFabricanteEsitoPositivoValueToRadioIdMap, VerificheFabricanteEsitoPositivoValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB5_10, Parser.ParseInt32(data.B5_10, B5_10ValueDefault), B5_10ValueToRadioIdMap, B5_10ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB5_9, Parser.ParseInt32(data.B5_9, B5_9ValueDefault), B5_9ValueToRadioIdMap, B5_9ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB5_11, Parser.ParseInt32(data.B5_11, B5_11ValueDefault), B5_11ValueToRadioIdMap, B5_11ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB4_4, Parser.ParseInt32(data.B4_4, B4_4ValueDefault), B4_4ValueToRadioIdMap, B4_4ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB5_13, Parser.ParseInt32(data.B5_13, B5_13ValueDefault), B5_13ValueToRadioIdMap, B5_13ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB4_3, Parser.ParseInt32(data.B4_3, B4_3ValueDefault), B4_3ValueToRadioIdMap, B4_3ValueDefault);
+            RadioGroupHelper.SetCheckedRadioButton(fieldB6_2, Parser.ParseInt32(data.B6_2, B6_2ValueDefault), B6_2ValueToRadioIdMap, B6_2ValueDefault);
         }
 
         protected virtual void BindDataToViewTabConclusioni()
         {
+            fieldPossibiliInterventi1.Checked = data.Check1 == "True";
+            fieldPossibiliInterventi2.Checked = data.Check2 == "True";
+            fieldPossibiliInterventi3.Checked = data.Check3 == "True";
+            fieldPossibiliInterventi4.Checked = data.Check4 == "True";
+
+            fieldLavoriEffettuati.Text = data.Lavori ?? "";
+            fieldOsservazioni.Text = data.osservazioni ?? "";
+            fieldRaccomandazioni.Text = data.raccomandazioni ?? "";
+            fieldPrescrizioni.Text = data.prescrizioni ?? "";
+
+            RadioGroupHelper.SetCheckedRadioButton(fieldIdoneitaFunzionamentoImpianto, data.funzionamento == "1", IdoneitaFunzionamentoImpiantoValueToRadioIdMap, IdoneitaFunzionamentoImpiantoValueDefault);
         }
 
 
         protected virtual void BindDataToViewTabFirme()
         {
+            var firmaClienteBytes = firme.FirmaCliente.IsBase64Encoded() ? Convert.FromBase64String(firme.FirmaCliente) : [];
+            var firmaTecnicoBytes = firme.FirmaTecnico.IsBase64Encoded() ? Convert.FromBase64String(firme.FirmaTecnico) : [];
+
+            fieldFirmaCliente.SetImageBitmap(AndroidGraphicsHelper.BytesToBitmap(firmaClienteBytes));
+            fieldFirmaTecnico.SetImageBitmap(AndroidGraphicsHelper.BytesToBitmap(firmaTecnicoBytes));
         }
 
 
@@ -552,34 +725,209 @@ namespace App.Garvedor.mysql.Activities.Forms
         /// </summary>
         protected void GenerateAndSaveReport(string modelloStampa, string format = "PDF", string pageSize = "A4", Action<bool, string> onCompleted = null)
         {
+            // The report prints the stored report with its company and signatures, as the RCT
+            // forms read them.
+            RapportoControllo record = dao.GetByIdOffline(data.Id) ?? new RapportoControllo();
+            Firme firmeRapporto = firmeDao.GetByIdRapportoOffline(data.Id) ?? new Firme();
+            Rubrica cliente = new LeggiCliente().GetById(Parser.ParseInt32(record.IdCliente, 0)) ?? new Rubrica();
+
+            var dataSet = new RapportoControlloReportDataSet
+            {
+                Id = Parser.ParseInt32(record.idRapporto, 0),
+                Data = ParseHelper.ParseNullableDateOrDefault(record.DataInterv, null),
+                OraInizio = record.DalleOre,
+                OraFine = record.AlleOre,
+                NumeroProtocollo = record.Prot,
+                DataProssimoControllo = ParseHelper.ParseNullableDateOrDefault(record.ScadenzaManutenzione, null),
+                TecnicoCognomeNome = record.NomeTecnico,
+                LavoriEffettuati = record.Lavori,
+                Osservazioni = record.osservazioni,
+                Raccomandazioni = record.raccomandazioni,
+                Prescrizioni = record.prescrizioni,
+                IdoneitaFunzionamentoImpianto = record.funzionamento == "1",
+                PossibiliInterventiCheck1 = record.Check1 == "True",
+                PossibiliInterventiCheck2 = record.Check2 == "True",
+                PossibiliInterventiCheck3 = record.Check3 == "True",
+                PossibiliInterventiCheck4 = record.Check4 == "True",
+                OnereEnteTipo = Parser.ParseInt32(record.TipoInt, 0),
+                OnereEnteBollino = record.Bollino,
+
+                B1_1 = Parser.ParseInt32(record.B1_1, 0),
+                B1_2 = Parser.ParseInt32(record.B1_2, 0),
+                B1_3 = Parser.ParseInt32(record.B1_3, 0),
+                B2_1 = Parser.ParseInt32(record.B2_1, 0),
+                B2_2 = Parser.ParseInt32(record.B2_2, 0),
+                B2_4 = Parser.ParseInt32(record.B2_4, 0),
+                B3_1 = Parser.ParseInt32(record.B3_1, 0),
+                B3_3 = Parser.ParseInt32(record.B3_3, 0),
+                B3_4 = Parser.ParseInt32(record.B3_4, 0),
+                B3_5 = Parser.ParseInt32(record.B3_5, 0),
+                B3_6 = Parser.ParseInt32(record.B3_6, 0),
+                B4_1 = Parser.ParseInt32(record.B4_1, 0),
+                B4_2 = Parser.ParseInt32(record.B4_2, 0),
+                B4_3 = Parser.ParseInt32(record.B4_3, 0),
+                B4_4 = Parser.ParseInt32(record.B4_4, 0),
+                B5_1 = Parser.ParseInt32(record.B5_1, 0),
+                B5_2 = Parser.ParseInt32(record.B5_2, 0),
+                B5_3 = Parser.ParseInt32(record.B5_3, 0),
+                B5_5 = Parser.ParseInt32(record.B5_5, 0),
+                B5_6 = Parser.ParseInt32(record.B5_6, 0),
+                B5_7 = Parser.ParseInt32(record.B5_7, 0),
+                B5_8 = Parser.ParseInt32(record.B5_8, 0),
+                B5_9 = Parser.ParseInt32(record.B5_9, 0),
+                B5_10 = Parser.ParseInt32(record.B5_10, 0),
+                B5_11 = Parser.ParseInt32(record.B5_11, 0),
+                B5_12 = Parser.ParseInt32(record.B5_12, 0),
+                B5_13 = Parser.ParseInt32(record.B5_13, 0),
+                B6_2 = Parser.ParseInt32(record.B6_2, 0),
+                B6_3 = Parser.ParseInt32(record.B6_3, 0),
+                B6_4 = Parser.ParseInt32(record.B6_4, 0),
+                B6_5 = Parser.ParseInt32(record.B6_5, 0),
+                ScaricoCondenseIdoneo = Parser.ParseInt32(record.Campo2, 0),
+                VerificheFabricanteEsitoPositivo = Parser.ParseInt32(record.Campo3, 0),
+
+                Matricola = record.Matricola,
+                MarcaId = Parser.ParseInt32(record.IdMarca, 0),
+                MarcaNome = record.Marca,
+                Modello = record.Modello,
+                DataInstallazione = ParseHelper.ParseNullableDateOrDefault(record.DataInstApp, null),
+                PotenzaTermicaNominale = ParseHelper.ParseNullableDoubleOrDefault(record.PotTermUtile, null),
+                PotenzaTermicaFocolareNominale = ParseHelper.ParseNullableDoubleOrDefault(record.PotTerm, null),
+
+                IndirizzoVia = record.IndirizzoUbicazione,
+                IndirizzoNumeroCivico = record.NumeroUbicazione,
+                IndirizzoPalazzo = record.Palazzo,
+                IndirizzoScala = record.Scala,
+                IndirizzoPiano = record.Piano,
+                IndirizzoInterno = record.Interno,
+                IndirizzoComuneId = Parser.ParseInt32(record.IdComune, 0),
+                IndirizzoComuneNome = record.ComuneInstallazione,
+                IndirizzoComuneCap = record.CapInstallazione,
+                IndirizzoComuneProvincia = record.ProvInstallazione,
+
+                ResponsabileTitoloResponsabilita = new ValueDisplay<int>
+                {
+                    Value = Parser.ParseInt32(record.TipoAnagrafica, 0),
+                    Display = MacchinaSelectors.ResponsabileTitoloResponsabilita_Display(Parser.ParseInt32(record.TipoAnagrafica, 0)),
+                },
+                ResponsabileRagioneSociale = record.ResponsabileRagioneSociale,
+                ResponsabileCognome = record.ResponsabileCognome,
+                ResponsabileNome = record.ResponsabileNome,
+                ResponsabilePartitaIva = record.ResponsabilePartitaIva,
+                ResponsabileCodiceFiscale = record.ResponsabileCodFis,
+                ResponsabileTelefono = record.ResponsabileTelefono,
+                ResponsabileIndirizzoVia = record.ResponsabileVia,
+                ResponsabileIndirizzoNumeroCivico = record.ResponsabileNumero,
+                ResponsabileIndirizzoComuneId = Parser.ParseInt32(record.ResponsabileComune, 0),
+                ResponsabileIndirizzoComuneNome = record.ResponsabileComuneDescrizione,
+
+                FirmaCliente = firmeRapporto.FirmaCliente.IsBase64Encoded() ? Convert.FromBase64String(firmeRapporto.FirmaCliente) : [],
+                FirmaTecnico = firmeRapporto.FirmaTecnico.IsBase64Encoded() ? Convert.FromBase64String(firmeRapporto.FirmaTecnico) : [],
+
+                Ditta = new LeggiDitte().GetReportDataSet(Parser.ParseInt32(record.IDditta, 0)) ?? new DittaReportDataSet(),
+            };
+
+            string filePath = ReportNameHelper.GetFilePathRcmApparecchioGas(record.Prot, cliente.Rag_Soc ?? "", pageSize, format);
+
+            _ = ReportHelper.GetReportRct1(dataSet, modelloStampa, format, pageSize).Match(fileContent =>
+            {
+                ActivityHelper.LockUiAndSaveFile(this, filePath, fileContent, (fileSaveResult, path) => onCompleted?.Invoke(fileSaveResult, path));
+                return 0;
+            },
+            error =>
+            {
+                onCompleted?.Invoke(false, filePath);
+                return 0;
+            });
         }
 
+        /// <summary>
+        /// As the RCT forms read them: a date that does not parse is stored as today's, a time
+        /// that does not parse as empty.
+        /// </summary>
         protected virtual void GetViewDataTabRapporto(ref RapportoControllo viewData)
         {
+            viewData.Prot = fieldNumeroProtocollo.Text;
+            viewData.DataInterv = FormatHelper.FormatDate(ParseHelper.ParseDateOrDefault(fieldDataControllo.Text));
+            viewData.ScadenzaManutenzione = FormatHelper.FormatDate(ParseHelper.ParseDateOrDefault(fieldDataProssimoControllo.Text));
+            viewData.DalleOre = ParseHelper.IsTime(fieldOraInizioControllo.Text) ? FormatHelper.FormatTime(ParseHelper.ParseTimeSpanOrDefault(fieldOraInizioControllo.Text)) : "";
+            viewData.AlleOre = ParseHelper.IsTime(fieldOraFineControllo.Text) ? FormatHelper.FormatTime(ParseHelper.ParseTimeSpanOrDefault(fieldOraFineControllo.Text)) : "";
+            viewData.NomeTecnico = SpinnerKvpAdapterHelper.GetSelected(fieldTecnico).Key;
+            viewData.IDditta = Parser.ParseInt32(SpinnerKvpAdapterHelper.GetSelected(fieldDittaManutentrice).Key, 0).ToString();
+            viewData.TipoInt = Parser.ParseInt32(SpinnerKvpAdapterHelper.GetSelected(fieldTipoOnere).Key, 0).ToString();
+            viewData.Bollino = fieldBollino.Text;
         }
 
         protected virtual void GetViewDataTabDocumentazione(ref RapportoControllo viewData)
         {
+            viewData.B1_1 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB1_1, B1_1ValueToRadioIdMap, B1_1ValueDefault).ToString();
+            viewData.B1_2 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB1_2, B1_2ValueToRadioIdMap, B1_2ValueDefault).ToString();
+            viewData.B1_3 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB1_3, B1_3ValueToRadioIdMap, B1_3ValueDefault).ToString();
+            viewData.B3_3 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB3_3, B3_3ValueToRadioIdMap, B3_3ValueDefault).ToString();
         }
 
 
+        /// <summary>
+        /// The condensate drain is stored in Campo2, as the report data set reads it.
+        /// </summary>
         protected virtual void GetViewDataTabControlliLuogoInstallazione(ref RapportoControllo viewData)
         {
+            viewData.B2_1 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB2_1, B2_1ValueToRadioIdMap, B2_1ValueDefault).ToString();
+            viewData.B3_1 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB3_1, B3_1ValueToRadioIdMap, B3_1ValueDefault).ToString();
+            viewData.B5_6 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB5_6, B5_6ValueToRadioIdMap, B5_6ValueDefault).ToString();
+            viewData.B6_5 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB6_5, B6_5ValueToRadioIdMap, B6_5ValueDefault).ToString();
+            viewData.B2_2 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB2_2, B2_2ValueToRadioIdMap, B2_2ValueDefault).ToString();
+            viewData.B4_2 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB4_2, B4_2ValueToRadioIdMap, B4_2ValueDefault).ToString();
+            viewData.Campo2 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldScaricoCondenseIdoneo, ScaricoCondenseIdoneoValueToRadioIdMap, ScaricoCondenseIdoneoValueDefault).ToString();
+            viewData.B2_4 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB2_4, B2_4ValueToRadioIdMap, B2_4ValueDefault).ToString();
         }
 
 
         protected virtual void GetViewDataTabControlliEvacuazioneProdottiCombustione(ref RapportoControllo viewData)
         {
+            viewData.B3_4 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB3_4, B3_4ValueToRadioIdMap, B3_4ValueDefault).ToString();
+            viewData.B3_5 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB3_5, B3_5ValueToRadioIdMap, B3_5ValueDefault).ToString();
+            viewData.B6_3 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB6_3, B6_3ValueToRadioIdMap, B6_3ValueDefault).ToString();
+            viewData.B4_1 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB4_1, B4_1ValueToRadioIdMap, B4_1ValueDefault).ToString();
+            viewData.B6_4 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB6_4, B6_4ValueToRadioIdMap, B6_4ValueDefault).ToString();
+            viewData.B3_6 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB3_6, B3_6ValueToRadioIdMap, B3_6ValueDefault).ToString();
         }
 
 
+        /// <summary>
+        /// The manufacturer's checks are stored in Campo3, as the report data set reads them.
+        /// </summary>
         protected virtual void GetViewDataTabControlliApparecchio(ref RapportoControllo viewData)
         {
+            viewData.B5_3 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB5_3, B5_3ValueToRadioIdMap, B5_3ValueDefault).ToString();
+            viewData.B5_1 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB5_1, B5_1ValueToRadioIdMap, B5_1ValueDefault).ToString();
+            viewData.B5_2 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB5_2, B5_2ValueToRadioIdMap, B5_2ValueDefault).ToString();
+            viewData.B5_7 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB5_7, B5_7ValueToRadioIdMap, B5_7ValueDefault).ToString();
+            viewData.B5_8 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB5_8, B5_8ValueToRadioIdMap, B5_8ValueDefault).ToString();
+            viewData.B5_5 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB5_5, B5_5ValueToRadioIdMap, B5_5ValueDefault).ToString();
+            viewData.B5_12 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB5_12, B5_12ValueToRadioIdMap, B5_12ValueDefault).ToString();
+            viewData.Campo3 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldVerificheFabricanteEsitoPositivo, VerificheFabricanteEsitoPositivoValueToRadioIdMap, VerificheFabricanteEsitoPositivoValueDefault).ToString();
+            viewData.B5_10 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB5_10, B5_10ValueToRadioIdMap, B5_10ValueDefault).ToString();
+            viewData.B5_9 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB5_9, B5_9ValueToRadioIdMap, B5_9ValueDefault).ToString();
+            viewData.B5_11 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB5_11, B5_11ValueToRadioIdMap, B5_11ValueDefault).ToString();
+            viewData.B4_4 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB4_4, B4_4ValueToRadioIdMap, B4_4ValueDefault).ToString();
+            viewData.B5_13 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB5_13, B5_13ValueToRadioIdMap, B5_13ValueDefault).ToString();
+            viewData.B4_3 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB4_3, B4_3ValueToRadioIdMap, B4_3ValueDefault).ToString();
+            viewData.B6_2 = RadioGroupHelper.GetCheckedRadioButtonValue(fieldB6_2, B6_2ValueToRadioIdMap, B6_2ValueDefault).ToString();
         }
 
 
         protected virtual void GetViewDataTabConclusioni(ref RapportoControllo viewData)
         {
+            viewData.Check1 = fieldPossibiliInterventi1.Checked ? "True" : "False";
+            viewData.Check2 = fieldPossibiliInterventi2.Checked ? "True" : "False";
+            viewData.Check3 = fieldPossibiliInterventi3.Checked ? "True" : "False";
+            viewData.Check4 = fieldPossibiliInterventi4.Checked ? "True" : "False";
+            viewData.Lavori = fieldLavoriEffettuati.Text;
+            viewData.osservazioni = fieldOsservazioni.Text;
+            viewData.raccomandazioni = fieldRaccomandazioni.Text;
+            viewData.prescrizioni = fieldPrescrizioni.Text;
+            viewData.funzionamento = RadioGroupHelper.GetCheckedRadioButtonValue(fieldIdoneitaFunzionamentoImpianto, IdoneitaFunzionamentoImpiantoValueToRadioIdMap, IdoneitaFunzionamentoImpiantoValueDefault) ? "1" : "0";
         }
 
 
@@ -1273,12 +1621,29 @@ namespace App.Garvedor.mysql.Activities.Forms
 
 
         /// <summary>
-        /// The base class loads nothing (it only declares the step), so the current data is shown
-        /// in the view as it is.
+        /// Loads the local report of the machine the form was started with ("idMacchina"), as the
+        /// RCT forms do, then the lists of the spinners and the signatures; a missing machine gives
+        /// a new report.
         /// </summary>
         protected override void LoadViewData()
         {
-            this.BindDataToView();
+            var int32_IdMacchina = 0;
+            Int32.TryParse(this.Intent.GetStringExtra("idMacchina") ?? "", out int32_IdMacchina);
+            this.data = int32_IdMacchina == 0 ? new RapportoControllo() : this.dao.GetByIdMacchina(int32_IdMacchina) ?? new RapportoControllo();
+
+            this.data.DataInterv = ParseHelper.CorreggiFormatoData(this.data.DataInterv);
+            this.data.ScadenzaAnalisi = ParseHelper.CorreggiFormatoData(this.data.ScadenzaAnalisi);
+            this.data.ScadenzaContratto = ParseHelper.CorreggiFormatoData(this.data.ScadenzaContratto);
+            this.data.ScadenzaManutenzione = ParseHelper.CorreggiFormatoData(this.data.ScadenzaManutenzione);
+            this.data.DataInstApp = ParseHelper.CorreggiFormatoData(this.data.DataInstApp);
+            this.data.DalleOre = ParseHelper.CorreggiFormatoOra(this.data.DalleOre);
+            this.data.AlleOre = ParseHelper.CorreggiFormatoOra(this.data.AlleOre);
+            this.data.NomeTecnico = this.data.NomeTecnico != "0" ? this.data.NomeTecnico : "";
+            this.dataOriginal = this.data.Clone();
+
+            this.tecnici = this.tecnicoDao.GetList() ?? new List<Collabor>();
+            this.ditte = this.dittaDao.GetList() ?? new List<Dati_Ditta>();
+            this.firme = this.firmeDao.GetByIdRapporto(Parser.ParseInt32(this.data.idRapporto, 0)) ?? new Firme();
         }
 
         /// <summary>
@@ -1294,21 +1659,73 @@ namespace App.Garvedor.mysql.Activities.Forms
 
             string idMacchinaString = "";
             if (parameters!=null)
-                parameters?.TryGetValue("Id", out idMacchinaString);
+                parameters?.TryGetValue("idMacchina", out idMacchinaString);
             int idMacchina = Parser.ParseInt32(idMacchinaString, 0);
 
             return (id != 0 || idMacchina != 0);
         }
 
+        /// <summary>
+        /// Stores the signature as Base64 PNG on the report's Firme row, as the RCT forms do; a null
+        /// bitmap clears it.
+        /// </summary>
         protected void SetFirmaCliente(Bitmap signatureBitmap, Action<bool> onCompleted = null)
         {
+            string firmaBase64 = "";
 
+            if (signatureBitmap != null)
+            {
+                using (MemoryStream stream = new MemoryStream())
+                {
+                    signatureBitmap.Compress(Bitmap.CompressFormat.Png, 0, stream);
+                    firmaBase64 = System.Convert.ToBase64String(stream.ToArray());
+                }
+            }
+
+            // The existing row is reused, so only this signature is overwritten.
+            var firma = this.firmeDao.GetByIdRapporto(Parser.ParseInt32(this.data.idRapporto, 0)) ?? new Firme();
+
+            firma.IdRapporto = Parser.ParseInt32(this.data.idRapporto, 0);
+            firma.IdRapportoOffline = this.data.Id;
+            firma.FirmaCliente = firmaBase64;
+
+            var rowsChanged = firma.Id == 0 ? this.firmeDao.Insert(firma) : this.firmeDao.Update(firma);
+
+            this.firme = firma;
+
+            this.BindDataToViewTabFirme();
+
+            onCompleted?.Invoke(rowsChanged != 0);
         }
 
 
         protected void SetFirmaTecnico(Bitmap signatureBitmap, Action<bool> onCompleted = null)
         {
+            string firmaBase64 = "";
 
+            if (signatureBitmap != null)
+            {
+                using (MemoryStream stream = new MemoryStream())
+                {
+                    signatureBitmap.Compress(Bitmap.CompressFormat.Png, 0, stream);
+                    firmaBase64 = System.Convert.ToBase64String(stream.ToArray());
+                }
+            }
+
+            // The existing row is reused, so only this signature is overwritten.
+            var firma = this.firmeDao.GetByIdRapporto(Parser.ParseInt32(this.data.idRapporto, 0)) ?? new Firme();
+
+            firma.IdRapporto = Parser.ParseInt32(this.data.idRapporto, 0);
+            firma.IdRapportoOffline = this.data.Id;
+            firma.FirmaTecnico = firmaBase64;
+
+            var rowsChanged = firma.Id == 0 ? this.firmeDao.Insert(firma) : this.firmeDao.Update(firma);
+
+            this.firme = firma;
+
+            this.BindDataToViewTabFirme();
+
+            onCompleted?.Invoke(rowsChanged != 0);
         }
 
 
@@ -1410,6 +1827,7 @@ namespace App.Garvedor.mysql.Activities.Forms
 
         protected override void BindViewToData()
         {
+            GetViewData(ref data);
         }
 
 
@@ -1494,6 +1912,17 @@ namespace App.Garvedor.mysql.Activities.Forms
         /// Snapshot compared against data to detect unsaved changes.
         /// </summary>
         protected RapportoControllo dataOriginal = new RapportoControllo();
+
+        protected Firme firme = new Firme();
+
+        protected List<Collabor> tecnici = new List<Collabor>();
+
+        protected List<Dati_Ditta> ditte = new List<Dati_Ditta>();
+
+        protected LeggiImpianto dao = new LeggiImpianto();
+        protected LeggiFirme firmeDao = new LeggiFirme();
+        protected LeggiCollabor tecnicoDao = new LeggiCollabor();
+        protected LeggiDitte dittaDao = new LeggiDitte();
 
         #endregion Strutture dati
 
