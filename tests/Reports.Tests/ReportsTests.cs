@@ -82,8 +82,7 @@ public class ReportsTests
     [InlineData(4, "rptBiomassa_piemonte")]
     public void Rapporto_di_controllo_prints_company_and_notes(int tipo, string modelloStampa)
     {
-        // The gas appliance strip report has no content of its own yet.
-        foreach (var pageSize in modelloStampa == "RcmApparecchioGas" ? ["A4"] : new[] { "A4", "80mm" })
+        foreach (var pageSize in new[] { "A4", "80mm" })
         {
             var pages = Pages(Rct(tipo)(RctDataSet(), modelloStampa, "PDF", pageSize).IfFail(e => throw e));
 
