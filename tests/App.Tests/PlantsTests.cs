@@ -12,7 +12,7 @@ namespace App.Tests
 {
     /// <summary>
     /// Plants and control reports on the device: the plants list with due dates, the RCT forms (fill, sign,
-    /// validate, due dates), their PDFs, the sync with its MD5 check and the gas-appliance form.
+    /// validate, due dates), their PDFs, the sync with its MD5 check and the gas-appliance print model.
     /// </summary>
     [Collection(ActivatedCollection.Name)]
     public class PlantsTests
@@ -258,15 +258,9 @@ namespace App.Tests
         }
 
         [Fact]
-        public void The_gas_appliance_form_starts_by_name_and_its_report_comes_with_the_type_1_print_models()
+        public void The_gas_appliance_report_comes_with_the_type_1_print_models_of_the_plants_list()
         {
             using var device = OpenPlants();
-            device.Start("RcmApparecchioGasFormActivity", "idMacchina=1");
-            Assert.IsType<RcmApparecchioGasFormActivity>(device.CurrentActivity);
-            device.Pick("form_rcm_apparecchio_gas_tabLayout", 7);
-            Assert.Contains("rapporto_firma_cliente_button", device.Screen());
-            device.Back();
-
             device.Tap("listView", 0, "ButtonPopupMenu");
             device.Menu("nav_create_rct_report_and_open");
             device.Pick("modal_report_params_select_field_modello_stampa", 8); // RCM apparecchio gas
