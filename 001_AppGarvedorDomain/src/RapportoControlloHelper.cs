@@ -138,8 +138,7 @@ namespace App.Garvedor.Domain
 
         /// <summary>
         /// Returns the selectable print templates for the report type, keyed by the template value
-        /// as a string. The biomass report type and unknown types get an empty dictionary, never
-        /// null.
+        /// as a string. Unknown types get an empty dictionary, never null.
         /// </summary>
         public static Dictionary<string, string> GetModelloStampaRctOptions(string tipoRct)
         {
@@ -160,6 +159,10 @@ namespace App.Garvedor.Domain
             {
                 dicModelliStampa = ValueDisplayOptionsHelper.EnumerationClassToDictionary<Rct3ModelloStampaValues, string>();
             }
+            else if (tipoRct == RapportoControlloTipoValues.RctBiomassa.Value)
+            {
+                dicModelliStampa = ValueDisplayOptionsHelper.EnumerationClassToDictionary<RctBiomassaModelloStampaValues, string>();
+            }
 
             Dictionary<string, string> dicModelliStampaStrings = new Dictionary<string, string>();
             foreach (KeyValuePair<object, string> kvp in dicModelliStampa)
@@ -171,8 +174,8 @@ namespace App.Garvedor.Domain
         }
 
         /// <summary>
-        /// Defaults to the Italia template for each report type; the biomass report type and
-        /// unknown types give "", which matches an empty option list.
+        /// Defaults to the Italia template for each report type; unknown types give "", which
+        /// matches an empty option list.
         /// </summary>
         public static string GetModelloStampaRctDefault(string tipoRct)
         {
@@ -189,6 +192,10 @@ namespace App.Garvedor.Domain
             else if (tipoRct == RapportoControlloTipoValues.Rct3.Value)
             {
                 stValue = Rct3ModelloStampaValues.Rct3Italia.Value;
+            }
+            else if (tipoRct == RapportoControlloTipoValues.RctBiomassa.Value)
+            {
+                stValue = RctBiomassaModelloStampaValues.RctBiomassaItalia.Value;
             }
 
             return stValue;

@@ -151,16 +151,18 @@ namespace App.Tests
         }
 
         [Theory]
-        [InlineData("3", 0, typeof(Rct2FormActivity))]
-        [InlineData("4", 0, typeof(Rct3FormActivity))]
-        [InlineData("1", 7, typeof(RctBiomassaFormActivity))]
-        public void Each_kind_of_report_opens_from_the_list_and_saves(string tipoManutenzione, int gruppoTermico, Type form)
+        [InlineData("3", 0, typeof(Rct2FormActivity), 9, "textinputOssERaccom_Osservazioni", "FILTRI PULITI", "FILTRI PULITI")]
+        [InlineData("4", 0, typeof(Rct3FormActivity), 5, "rct_form_tab_misure_0_fld_misure_professionale_rendimento_combustione", "48,5", "48,50kW")]
+        [InlineData("1", 7, typeof(RctBiomassaFormActivity), 6, "textinputOssERaccom_Osservazioni", "CANNA PULITA", "CANNA PULITA")]
+        public void Each_kind_of_report_opens_from_the_list_saves_and_prints_what_was_typed(string tipoManutenzione, int gruppoTermico, Type form, int tab, string field, string typed, string printed)
         {
             SeedMachine(2, tipoManutenzione, gruppoTermico);
             using var device = OpenPlants();
 
             device.Pick("listView", 0);
             Assert.IsType(form, device.CurrentActivity);
+            device.Pick("rctTabContainerTabLayout", tab);
+            device.Type(field, typed);
             device.Tap("menu_fab_submit_button_base");
             device.Tap("menu_fab_save_button");
             if (device.CurrentDialog is ValidationResultDialog) device.Tap("buttonRight");
@@ -168,6 +170,11 @@ namespace App.Tests
             Assert.Contains("Record salvato", device.Snackbars);
             var rct = new LeggiImpianto().GetByIdMacchina(2);
             Assert.Equal(("1", "0"), (rct.Modificato, rct.Sincronizzato));
+
+            // The report dialog offers the kind's print models with its default chosen.
+            device.Menu("action_save_report_open");
+            device.Tap("modal_report_params_select_button_pdf");
+            Assert.Contains(printed, string.Join(" ", PdfText(device.Intents.Last().Data.Path)));
         }
 
         [Fact]

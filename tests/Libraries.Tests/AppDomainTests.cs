@@ -30,7 +30,8 @@ public class AppDomainTests
         Assert.Equal("", RapportoControlloHelper.GetTipoRct(2, 0));
         Assert.Equal(Rct1ModelloStampaValues.Rct1Italia.Value, RapportoControlloHelper.GetModelloStampaRctDefault(RapportoControlloTipoValues.Rct1.Value));
         Assert.Equal("RCT 1 Veneto", RapportoControlloHelper.GetModelloStampaRctOptions(RapportoControlloTipoValues.Rct1.Value)["rptRTC1_veneto"]);
-        Assert.Empty(RapportoControlloHelper.GetModelloStampaRctOptions(RapportoControlloTipoValues.RctBiomassa.Value));
+        Assert.Equal(RctBiomassaModelloStampaValues.RctBiomassaItalia.Value, RapportoControlloHelper.GetModelloStampaRctDefault(RapportoControlloTipoValues.RctBiomassa.Value));
+        Assert.Equal(4, RapportoControlloHelper.GetModelloStampaRctOptions(RapportoControlloTipoValues.RctBiomassa.Value).Count);
     }
 
     [Theory]

@@ -280,7 +280,9 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         }
 
         /// <summary>
-        /// Restituisce la tabella a nove colonne dei valori misurati dello scambiatore
+        /// Restituisce la tabella a sette colonne dei valori misurati dello scambiatore: una riga
+        /// di etichette e sotto la riga dei valori, nei campi del rapporto in cui li salva il
+        /// modulo RCT 3.
         /// </summary>
         /// <param name="rct"></param>
         /// <param name="width"></param>
@@ -289,11 +291,67 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         {
             Table tblMain;
 
-            // Nine columns of equal width, e.g. 565 / 9 ≈ 62.8 points each on A4.
-            float column = width / 9f;
+            // Seven columns of equal width, e.g. 565 / 7 ≈ 80.7 points each on A4.
+            float column = width / 7f;
 
-            tblMain = new Table(new float[] { column, column, column, column, column, column, column, column, column });
+            tblMain = new Table(new float[] { column, column, column, column, column, column, column });
             tblMain.SetMargin(0).SetPadding(0).SetBorder(Border.NO_BORDER).SetBorder(new SolidBorder(.5f));
+
+            var valori = new (string Etichetta, double? Valore, string Simbolo)[]
+            {
+                ("Temp. esterna", rct.TemperaturaFumi, StringResources.simbolo_gradi_celsius),
+                ("Temp. mandata primario", rct.TemperaturaAmbiente, StringResources.simbolo_gradi_celsius),
+                ("Temp. ritorno primario", rct.O2, StringResources.simbolo_gradi_celsius),
+                ("Temp. mandata secondario", rct.COFumiSecchiSenzaAria, StringResources.simbolo_gradi_celsius),
+                ("Temp. ritorno secondario", rct.RendimentoCombustione, StringResources.simbolo_gradi_celsius),
+                ("Portata fluido primario", rct.CO2, "m³/h"),
+                ("Potenza termica", rct.RendimentoCombustioneMinimoDiLegge, StringResources.simbolo_kilowatt),
+            };
+
+            foreach (var valore in valori)
+            {
+                tblMain.AddCell(new Cell()
+                    .Add(new Paragraph(valore.Etichetta))
+                    .SetTextAlignment(TextAlignment.CENTER)
+                    .SetPadding(1)
+                    .SetFontSize(6)
+                    .SetMinHeight(10)
+                    .SetBorder(Border.NO_BORDER)
+                    .SetBorderRight(new SolidBorder(0.5f)));
+            }
+
+            // As in the thermal block, each value is a two-cell sub-table: the number right-aligned
+            // against a 20-unit unit cell; a null reading prints as an empty string.
+            foreach (var valore in valori)
+            {
+                Table tblValore = new Table(new float[] { column - 20f, 20f })
+                    .SetMargin(0f)
+                    .SetPadding(0f)
+                    .SetBorder(Border.NO_BORDER);
+
+                tblValore.AddCell(new Cell()
+                    .Add(new Paragraph(valore.Valore != null ? string.Format(FormatUtility.DoubleFormatInfoDefault, "{0:N}", valore.Valore) : ""))
+                    .SetTextAlignment(TextAlignment.RIGHT)
+                    .SetPadding(1)
+                    .SetBold()
+                    .SetFontSize(7)
+                    .SetMinHeight(11)
+                    .SetBorder(Border.NO_BORDER));
+
+                tblValore.AddCell(new Cell()
+                    .Add(new Paragraph(valore.Simbolo))
+                    .SetTextAlignment(TextAlignment.LEFT)
+                    .SetPadding(1)
+                    .SetFontSize(7)
+                    .SetMinHeight(11)
+                    .SetBorder(Border.NO_BORDER));
+
+                tblMain.AddCell(new Cell()
+                    .Add(tblValore)
+                    .SetPadding(0)
+                    .SetBorder(Border.NO_BORDER)
+                    .SetBorderRight(new SolidBorder(0.5f)));
+            }
 
             return tblMain;
         }
