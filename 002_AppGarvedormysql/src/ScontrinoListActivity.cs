@@ -296,11 +296,12 @@ namespace App.Garvedor.mysql
         
         /// <summary>
         /// Missing rows are replaced by empty objects. The data set is therefore always built and
-        /// passed on as a success, even for an unknown id.
+        /// passed on as a success, even for an unknown id. The receipt form builds its report
+        /// from it too.
         /// </summary>
-        protected void GetReportDataSet(int id, Action<Result<ScontrinoReportDataSet>> onCompleted = null)
+        internal static void GetReportDataSet(int id, Action<Result<ScontrinoReportDataSet>> onCompleted = null)
         {
-            var item = dao.GetByIdOffline(id) ?? new Scontrini();
+            var item = new LeggiScontrini().GetByIdOffline(id) ?? new Scontrini();
             var righi = new LeggiScontriniDettagli().GetListByIdScontrinoOffline(id) ?? new List<ScontriniDettagli>();
             // Report settings are always read from the record with id 1.
             var configurazioni = new LeggiScontriniConfigurazioni().GetById(1) ?? new ScontriniConfigurazioni();

@@ -150,5 +150,40 @@ namespace App.Tests
             Assert.Equal(("l.bianchi@example.com", 1), (Assert.Single(mail.Recipients), mail.AttachmentPaths.Count));
             Assert.Equal(id, Assert.Single(fixture.Local<Scontrini>()).Id);
         }
+        [Fact]
+        public void The_receipt_form_saves_its_printed_receipts_PDF_with_the_lines_and_VAT_to_open_share_and_mail()
+        {
+            using var device = NewReceiptWithLine();
+            device.Menu("menu_action_scontrino_save_and_archive_open");
+            Assert.Contains("non", device.View<TextView>("android:message").Text);
+            device.Button(1);
+            SendToPrint(device);
+            ActivatedFixture.Rows("UPDATE scontrini SET Stampato = @Stampato, Documento = @Documento, DataOra = @DataOra",
+                new { Stampato = 1, Documento = "DOCUMENTO N. 0012-0004", DataOra = "13-12-2026 12:05" });
+            device.Tap("all_list_view", 0, "item_ButtonMenu");
+            device.Menu("menuItem_AggiornaStatoStampa");
+            device.Start("ScontrinoFormActivity", "id=" + Assert.Single(fixture.Local<Scontrini>()).IdOffline);
+
+            device.Menu("menu_action_scontrino_save_and_archive_open");
+            device.Tap("modal_report_params_select_button_pdf_a4");
+            var strip = Assert.Single(device.Intents, i => i.Action == "android.intent.action.VIEW").Data.Path;
+            Assert.Contains("/GarveDor/Reports/Scontrini/SCONTRINO_13-12-2026_12-05_0012-0004_", strip);
+            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(strip))
+            {
+                var text = string.Join(" ", pdf.GetPage(1).GetWords().Select(w => w.Text));
+                Assert.Contains("DIRITTO DI CHIAMATA 22% 36,60", text);
+                // The 36,60 include the VAT at 22 %: 6,60.
+                Assert.Contains("DI CUI IVA 6,60", text);
+            }
+            device.Menu("menu_action_scontrino_save_and_archive_share");
+            device.Tap("modal_report_params_select_button_pdf");
+            var a4 = Assert.Single(device.Records, r => r.Kind == "share").Text.Split(": ").Last();
+            Assert.Contains("MediaBox[0 0 595", File.ReadAllText(a4));
+            device.Menu("menu_action_scontrino_save_and_archive_send_by_email");
+            device.Tap("modal_report_params_select_button_pdf");
+            var mail = Assert.IsType<EmailMessageFormActivity>(device.CurrentActivity).ViewModel.FormData;
+            Assert.Equal("l.bianchi@example.com", Assert.Single(mail.Recipients));
+            Assert.True(File.Exists(Assert.Single(mail.AttachmentPaths)));
+        }
     }
 }

@@ -495,10 +495,59 @@ namespace App.Garvedor.mysql.Activities.Forms
                 negativeStringId: Resource.String.confirm_action_button_cancel);
         }
 
+        /// <summary>
+        /// Makes the report of the receipt shown as the receipt list does: only once printed, with
+        /// the format and page size chosen in the dialog, saved where the list saves it.
+        /// </summary>
         public virtual void ActionSaveReport(Action<bool, string> onCompleted = null)
         {
             FabMenuHide();
             KeyboardHelper.HideKeyboard(Window);
+
+            if (data.Stampato != 1)
+            {
+                AlertDialogHelper.PopupMessage(this, Resource.String.scontrino_list_action_save_report_popup_non_stampato_message, Resource.String.text_message_warning, Resource.Drawable.ic_set_status_warning_orange);
+                onCompleted?.Invoke(false, null);
+                return;
+            }
+
+            // When storage cannot be written, the method stops here without calling onCompleted.
+            if (!ActivityHelper.CanWriteExternalStorage(this))
+            {
+                return;
+            }
+
+            var dialog = new ReportParamsSelectDialog(this, null, null);
+            dialog.Selected += (s, a) =>
+            {
+                var filePath = ReportNameHelper.GetFilePathScontrino(Parser.ParseNullableDateTime(data.DataOra), data.Documento, data.CodiceFiscale, a.Format);
+                ScontrinoListActivity.GetReportDataSet(data.IdOffline, dataSetResult => dataSetResult.IfSucc(dataSet =>
+                    ActivityHelper.LockUiAndRunFunction(this, ReportHelper.GetReportScontrino, dataSet, a.Format, a.PageSize, Resource.String.text_message_attendi, Resource.String.text_caption_button_annulla, (LanguageExt.Common.Result<byte[]> fileContentResult) =>
+                        fileContentResult.Match(
+                            fileContent =>
+                            {
+                                ActivityHelper.LockUiAndSaveFile(this, filePath, fileContent, (result, path) =>
+                                {
+                                    if (result)
+                                    {
+                                        SnackbarHelper.ShowSuccess(RootView, string.Format(GetString(Resource.String.scontrino_report_salva_report_successo_message), path));
+                                    }
+                                    else
+                                    {
+                                        SnackbarHelper.ShowError(RootView, GetString(Resource.String.scontrino_report_salva_report_fallito_message));
+                                    }
+                                    onCompleted?.Invoke(result, path);
+                                });
+                                return 0;
+                            },
+                            error =>
+                            {
+                                SnackbarHelper.ShowError(RootView, GetString(Resource.String.scontrino_report_generate_report_fallito_message));
+                                onCompleted?.Invoke(false, filePath);
+                                return 0;
+                            }))));
+            };
+            dialog.Show();
         }
 
         public void ActionSaveReportAndShare()
