@@ -20,6 +20,7 @@ using System.Linq;
 using App.Garvedor.mysql.Resources.DataHelper;
 using Java.Lang;
 using AlveRen.GarveDor.Domain.Helpers;
+using AlveRen.Parsing;
 
 namespace App.Garvedor.mysql
 {
@@ -302,6 +303,15 @@ namespace App.Garvedor.mysql
 
         public void ActionSaveReportAndSendByEmail(int id)
         {
+            Action<bool, string> onSave = (saveResult, filePath) =>
+            {
+                if (saveResult)
+                {
+                    // The day holds no customer e-mail, so the message opens with no recipient.
+                    ActivityHelper.ActionSendEmail(this, Array.Empty<string>(), this.GetString(Resource.String.report_email_intervento_subject), this.GetString(Resource.String.report_email_intervento_body), new[] { filePath });
+                }
+            };
+            this.ActionSaveReport(id, onSave);
         }
         public void ActionSaveReportAndShare(int id)
         {
@@ -449,11 +459,70 @@ namespace App.Garvedor.mysql
             // => Generate Report
             this.LockUiAndGenerateReport(id, format, pageSize, onGenerateCompleted);
         }
+        /// <summary>
+        /// The day prints through the intervention report, as the site lavorazioni do: its data set
+        /// is read and the report built on a new thread, with the progress dialog and the
+        /// completion posted back to the UI thread.
+        /// </summary>
         protected void LockUiAndGenerateReport(int id, string format = "PDF", string pageSize = "A4", Action<byte[]> onCompleted = null)
         {
-            // No report of a work day exists among the report classes: nothing is generated and
-            // the empty content is handed back, so the caller tells the user the file was not made.
-            onCompleted?.Invoke(System.Array.Empty<byte>());
+            var thread = new System.Threading.Thread(() =>
+            {
+                AndroidX.AppCompat.App.AlertDialog dialog = null;
+                RunOnUiThread(() =>
+                {
+                    dialog = ProgressDialogHelper.Create(this, Resource.String.report_message_getting_dataset, Resource.String.reader_title_loading,
+                        (s, a) => { ProgressDialogHelper.Dismiss(dialog); });
+                    dialog?.Show();
+                });
+
+                var fileContent = ReportHelper.GetReportIntervento(GetReportDataSet(id), format, pageSize);
+
+                RunOnUiThread(() =>
+                {
+                    ProgressDialogHelper.Dismiss(dialog);
+                    onCompleted?.Invoke(fileContent);
+                });
+            });
+            thread.Start();
+        }
+
+        /// <summary>
+        /// The intervention report's data set made from the day: customer and site, date, arrival
+        /// and end times, the tasks done (all or in part) with the extra work, the technicians'
+        /// hours, the goods used and the signatures. Sources that cannot be read stay empty.
+        /// </summary>
+        protected Domain.Reports.InterventoReportDataSet GetReportDataSet(int id)
+        {
+            var giornata = dao.GetByIdOffline(id) ?? new GiornateCantiere();
+            var idGiornata = Parser.ParseInt32(giornata.IdGiornata);
+            var lavorazioni = (new LeggiGiornateCantiereLavorazione().GetListByIdGiornata(idGiornata) ?? new List<GiornateCantiereLavorazione>())
+                .Where(x => x.CheckLavorazione == "1" || x.CheckLavorazione == "2")
+                .Select(x => x.CheckLavorazione == "1" ? x.Descrizione + " (in parte)" : x.Descrizione);
+            var materiali = new LeggiGiornateCantiereMateriali().GetListByIdGiornata(giornata.IdGiornata) ?? new List<GiornateCantiereMateriali>();
+            var tecnici = new LeggiGiornateCantiereCostiDipendenti().GetListByIdGiornata(idGiornata) ?? new List<GiornataCostiDipendenti>();
+
+            return new Domain.Reports.InterventoReportDataSet()
+            {
+                Intervento = new Interventi
+                {
+                    NrRicevuta = giornata.IdGiornata,
+                    data = giornata.StartDate.CorreggiFormatoData(),
+                    oreI1 = giornata.OraArrivo,
+                    oreI2 = giornata.OraFine,
+                    Tecnico = giornata.Tecnico,
+                    AnagraficaCliente = giornata.Nominativo,
+                    AnagraficaIndirizzo = giornata.indirizzo,
+                    anagraficaTelefono = giornata.telefono,
+                    TipoIntervento = giornata.Cantiere,
+                    deslav = string.Join("\n", lavorazioni.Append(giornata.AnnotazioneRientro).Where(x => !string.IsNullOrEmpty(x))),
+                },
+                Ditta = new LeggiDitte().GetReportDataSet(utente.IdDitta) ?? new DittaReportDataSet(),
+                Cliente = new Rubrica { Rag_Soc = giornata.Nominativo },
+                Firme = new LeggiFirme().GetByIdGiornataOffline(giornata.Id) ?? new Firme(),
+                Righi = materiali.Select(x => new InterventiDettagli { ricambio = x.Articolo, DESLAV = x.descrizionearticolo, UM = x.UnitaDiMisura, quantita = x.Quantita }).ToList(),
+                CostiDipendenti = tecnici.Select(x => new InterventiDipendenti { Tecnico = x.Tecnico ?? x.DescrizioneCosto, daOra = x.daOra, aOra = x.aOra }).ToList(),
+            };
         }
 
         protected override void OnCreate(Android.OS.Bundle savedInstanceState)

@@ -140,16 +140,60 @@ namespace App.Tests
         }
 
         [Fact]
-        public void The_workday_report_action_says_no_report_can_be_made()
+        public void The_workday_report_prints_the_day_its_tasks_hours_goods_and_signature_to_open_share_and_mail()
         {
-            using var device = OpenList();
+            using var device = Arrive(OpenList());
+            new Database().InsertDeposito(new Deposito { IdArticolo = "3", Articolo = "TB22", DescrizioneArticolo = "TUBO RAME 22", UM = "NR" });
+            var arrival = ((DateTime)ActivatedFixture.Rows("SELECT OraArrivo FROM cantierigiornate").Single()["OraArrivo"]).ToString("HH:mm");
+            device.Tap("list", 0, "item_ButtonMenu");
+            device.Menu("menuItem_Materiali");
+            device.Tap("addNewFab");
+            device.Tap("CantiereNotaDettaglio_ButtonSearchArticolo");
+            device.Pick("modal_entityselect_list", 0);
+            device.Type("CantiereNotaDettaglio_Quantita_Field", "3,5");
+            device.Tap("buttonRight");
+            device.Back();
+            device.Pick("list", 0);
+            device.Pick("tablayout_cantiere_giornata", 1);
+            device.Tap("listview_cantiere_giornata_lavorazioni", 0, "fieldLavorazioneRadioTotali");
+            device.Pick("tablayout_cantiere_giornata", 2);
+            device.Tap("fab_cantiere_giornata_add_new_tecnico");
+            device.Tap("buttonRight");
+            device.Menu("menu_item_cantiere_giornata_imposta_ore_lavorate");
+            device.Type("modal_time_range_select_field_start_time", "14:05");
+            device.Type("modal_time_range_select_field_end_time", "15:40");
+            device.Tap("buttonCenter");
+            device.Pick("tablayout_cantiere_giornata", 3);
+            device.Tap("btnFirmaClientecantierigiornateform");
+            device.Sign("signaturePadView");
+            device.Tap("buttonCenter");
+            device.Pick("tablayout_cantiere_giornata", 0);
+            device.Type("input_cantiere_giornata_lavorazioni_extra", "Caldaia montata");
+            device.Tap("fab_cantiere_giornata_salva");
+            device.Back();
 
             device.Tap("list", 0, "item_ButtonMenu");
             device.Menu("menuItem_SaveAndOpen");
             device.Tap("modal_report_params_select_button_pdf");
-
-            Assert.Equal("Creazione non riuscita", device.Snackbars.Last());
-            Assert.Empty(device.Intents);
+            var path = Assert.Single(device.Intents, i => i.Action == "android.intent.action.VIEW").Data.Path;
+            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(path))
+            {
+                var text = string.Join(" ", pdf.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text));
+                foreach (var printed in new[] { "BIANCHI LUCA", "CENTRALE TERMICA", "MILANO (MI) VIA VERDI 5", DateTime.Today.ToString("dd/MM/yyyy"), arrival,
+                    "SMONTAGGIO", "Caldaia montata", "ROSSI MARIO 14:05 15:40 01:35", "TB22 TUBO RAME 22 NR 3,50", "TERMOSERVICE SRL" })
+                    Assert.Contains(printed, text);
+                // The customer's signature, besides the check boxes.
+                Assert.Contains(pdf.GetPages().SelectMany(p => p.GetImages()), i => i.WidthInSamples > 100);
+            }
+            device.Tap("list", 0, "item_ButtonMenu");
+            device.Menu("menuItem_SaveAndShare");
+            device.Tap("modal_report_params_select_button_pdf_a4");
+            Assert.Contains("MediaBox[0 0 226", File.ReadAllText(Assert.Single(device.Records, r => r.Kind == "share").Text.Split(": ").Last()));
+            device.Tap("list", 0, "item_ButtonMenu");
+            device.Menu("menuItem_SaveAndSendByEmail");
+            device.Tap("modal_report_params_select_button_pdf");
+            device.Button(1);
+            Assert.Equal(path, Assert.Single(Assert.IsType<App.Garvedor.mysql.Activities.Forms.EmailMessageFormActivity>(device.CurrentActivity).ViewModel.FormData.AttachmentPaths));
         }
     }
 }
