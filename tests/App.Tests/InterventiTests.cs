@@ -149,6 +149,15 @@ namespace App.Tests
             using var device = OpenIntervento(fixture);
             device.Type("fieldIntervento_NumeroProtocollo", "15");
             device.Tap("fabSalva");
+            device.Pick("tabLayout", 2);
+            device.Tap("fabAddNewTecnico");
+            foreach (var (field, time) in new[] { ("fieldOraInizio", "14:05"), ("fieldOraFine", "15:40") })
+            {
+                device.Tap(field);
+                device.Type("timePicker", time);
+                device.Button(1);
+            }
+            device.Tap("buttonRight");
             OpenList(device);
 
             device.Tap("xml_list_res", 0, "btnMenu");
@@ -168,6 +177,8 @@ namespace App.Tests
                 Assert.StartsWith("%PDF-", pdf);
                 Assert.Contains("MediaBox[0 0 " + width, pdf);
             }
+            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(a4))
+                Assert.Contains("ROSSI MARIO 14:05 15:40 01:35", string.Join(" ", pdf.GetPage(1).GetWords().Select(w => w.Text)));
 
             File.Delete(a4);
             device.Tap("xml_list_res", 0, "btnMenu");

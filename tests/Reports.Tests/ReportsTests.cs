@@ -2,6 +2,7 @@ using AlveRen.Domain.SeedWork.ValueOptions;
 using App.Garvedor.Domain;
 using App.Garvedor.Domain.Reports;
 using App.Garvedor.mysql.Helpers;
+using AlveRen.GarveDor.Reports.IText7.Reports.Interventi;
 using UglyToad.PdfPig;
 
 namespace Reports.Tests;
@@ -37,21 +38,29 @@ public class ReportsTests
         var printed = pages.SelectMany(p => p.Split(' ')).Where(w => w.StartsWith("Ricambio")).ToList();
         Assert.Equal(Enumerable.Range(1, righi).Select(i => $"Ricambio{i}"), printed);
         // The A4 report sums the lines; the strip shows no totals.
-        if (pageSize == "A4") Assert.Contains("Netto a pagare 900,00€", string.Join(" ", pages));
+        if (pageSize != "A4") return;
+        Assert.Contains("Netto a pagare 900,00€", string.Join(" ", pages));
+        // Made twice by one report object, the second lays out as the first (the header is not added to the margin again).
+        var report = new InterventoA4Report(dataSet);
+        Assert.Equal(Top(report.GetReport(), "Ricambio1"), Top(report.GetReport(), "Ricambio1"));
     }
 
     [Theory]
     [InlineData("A4")]
     [InlineData("80mm")]
-    public void Scontrino_prints_its_lines(string pageSize)
+    public void Scontrino_prints_its_lines_and_the_VAT_they_include(string pageSize)
     {
         var dataSet = new ScontrinoReportDataSet
         {
             NumeroDocumento = "0042-0007",
             DataOraCreazione = new DateTime(2024, 3, 12, 10, 30, 0),
             MetodoPagamento = new ValueDisplay<int>(1, "Contanti"),
-            Righi = [new ScontriniDettagli { Descrizione = "Manutenzione caldaia", Quantita = 1, Prezzo = 80, IdReparto = 1 }],
-            Configurazioni = new ScontrinoConfigurazioniReportDataSet { Reparto1CodiceIva = new tbIva { Iva = "22" } },
+            Righi =
+            [
+                new ScontriniDettagli { Descrizione = "Manutenzione caldaia", Quantita = 1, Prezzo = 118.34, IdReparto = 1 },
+                new ScontriniDettagli { Descrizione = "Pellet", Quantita = 1, Prezzo = 66, IdReparto = 2 },
+            ],
+            Configurazioni = new ScontrinoConfigurazioniReportDataSet { Reparto1CodiceIva = new tbIva { Iva = "22" }, Reparto2CodiceIva = new tbIva { Iva = "10" } },
         };
 
         var pages = Pages(ReportHelper.GetReportScontrino(dataSet, "PDF", pageSize).IfFail(e => throw e));
@@ -59,6 +68,8 @@ public class ReportsTests
         Assert.Single(pages);
         Assert.Contains("Manutenzione caldaia", pages[0]);
         Assert.Contains("0042-0007", pages[0]);
+        // The prices include VAT: 118,34 at 22 % holds 21,34, 66,00 at 10 % holds 6,00.
+        Assert.Contains("DI CUI IVA 27,34", pages[0]);
     }
 
     [Theory]
@@ -131,6 +142,12 @@ public class ReportsTests
             return;
         }
         for (var i = 0; i < pages.Count; i++) Assert.Contains($"{i + 1} di {pages.Count}", pages[i]);
+    }
+
+    private static double Top(byte[] pdf, string word)
+    {
+        using var document = PdfDocument.Open(pdf);
+        return document.GetPage(1).GetWords().First(w => w.Text == word).BoundingBox.Top;
     }
 
     private static List<string> Pages(byte[] pdf)

@@ -281,9 +281,10 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
                     .SetFontSize(8)
                     .SetHeight(12));
 
-                // Worked hours come back as a decimal number of hours and are turned into a
-                // TimeSpan for display, so 1.5 becomes 1 hour 30 minutes.
-                var totalOreLavorate = FormatHelper.FormatTime(TimeSpan.FromHours(Interventi.CalcolaOreLavorate(costoDipendente)), null, "");
+                // Worked hours come back as a decimal number of hours, unrounded so no minute is
+                // lost, and are turned into a TimeSpan for display, so 1.5 becomes 1 hour 30
+                // minutes.
+                var totalOreLavorate = FormatHelper.FormatTime(TimeSpan.FromHours(Interventi.CalcolaOreLavorate(costoDipendente, false)), null, "");
 
                 result.AddCell(new Cell()
                     .Add(new Paragraph(totalOreLavorate))

@@ -47,8 +47,8 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Interventi {
 		}
 
 		/// <summary>
-		/// EffectiveMargins.Top grows by the header height inside GetReport, so this value shrinks
-		/// once the report has been built.
+		/// EffectiveMargins.Top is set to the top margin plus the header height inside GetReport,
+		/// so this value shrinks once the report has been built.
 		/// </summary>
 		public float ContentAvailableHeight {
 			get {
@@ -155,7 +155,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Interventi {
 					var headerHeight = RenderHelper.GetRendereredHeight(testHeaderTable, new DocumentRenderer(document), PageSize);
 					// Moves the body down by the header height so body content never overlaps the
 					// header drawn in the top margin.
-					EffectiveMargins.Top += headerHeight;
+					EffectiveMargins.Top = PageMargins.Top + headerHeight;
 
 					// Margins are applied before the page count and the content layout, since both
 					// depend on them.

@@ -182,10 +182,11 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Scontrini
                     //importo
                     importo = Math.Round(rigo.Quantita * rigo.Prezzo, 2, MidpointRounding.AwayFromZero);
                     totalInpho += importo;
-                    // This is the VAT share of the line: the amount times the rate over 100, kept
-                    // to 4 decimals before summing. For example, 10,00 at 22 adds 2,2, which
-                    // prints as 2,20. The total is only rounded to 2 digits when formatted.
-                    imponibile += Math.Round((importo / 100) * aliquotaInt, 4, MidpointRounding.AwayFromZero);
+                    // This is the VAT share of the line, whose amount includes VAT: the amount
+                    // times the rate over 100 plus the rate, kept to 4 decimals before summing.
+                    // For example, 12,20 at 22 adds 2,2, which prints as 2,20. The total is only
+                    // rounded to 2 digits when formatted.
+                    imponibile += Math.Round(importo * aliquotaInt / (100 + aliquotaInt), 4, MidpointRounding.AwayFromZero);
                     dettagli.AddCell(new Cell().SetBorder(Border.NO_BORDER)
                         .SetTextAlignment(TextAlignment.RIGHT).SetBold().SetFontSize(8).Add(
                             new Paragraph(string.Format(DoubleFormatInfoDefault, "{0:N}", importo))));
