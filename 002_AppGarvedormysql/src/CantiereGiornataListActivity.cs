@@ -461,30 +461,12 @@ namespace App.Garvedor.mysql
         }
         /// <summary>
         /// The day prints through the intervention report, as the site lavorazioni do: its data set
-        /// is read and the report built on a new thread, with the progress dialog and the
-        /// completion posted back to the UI thread.
+        /// is read and the report built behind the progress dialog, off the UI thread.
         /// </summary>
         protected void LockUiAndGenerateReport(int id, string format = "PDF", string pageSize = "A4", Action<byte[]> onCompleted = null)
         {
-            var thread = new System.Threading.Thread(() =>
-            {
-                AndroidX.AppCompat.App.AlertDialog dialog = null;
-                RunOnUiThread(() =>
-                {
-                    dialog = ProgressDialogHelper.Create(this, Resource.String.report_message_getting_dataset, Resource.String.reader_title_loading,
-                        (s, a) => { ProgressDialogHelper.Dismiss(dialog); });
-                    dialog?.Show();
-                });
-
-                var fileContent = ReportHelper.GetReportIntervento(GetReportDataSet(id), format, pageSize);
-
-                RunOnUiThread(() =>
-                {
-                    ProgressDialogHelper.Dismiss(dialog);
-                    onCompleted?.Invoke(fileContent);
-                });
-            });
-            thread.Start();
+            ActivityHelper.LockUiAndRunFunction(this, () => ReportHelper.GetReportIntervento(GetReportDataSet(id), format, pageSize),
+                Resource.String.report_message_getting_dataset, Resource.String.reader_title_loading, onCompleted);
         }
 
         /// <summary>
