@@ -73,6 +73,7 @@ namespace App.Tests
                 Assert.Matches("RCM_GAS_RCM-7_BIANCHI_LUCA_(A4|80MM)_.*PDF$", path);
                 var text = PdfWords(path);
                 Assert.Contains("RCM-7", text);
+                Assert.Contains("LUNA 24", text);
                 Assert.Contains("08:30", text);
                 Assert.Contains("TERMOCOPPIA SOSTITUITA", text);
                 Assert.Contains("NESSUNA PERDITA", text);

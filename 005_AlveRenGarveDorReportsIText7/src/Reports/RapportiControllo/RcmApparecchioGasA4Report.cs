@@ -232,6 +232,8 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
 							.SetPadding(0f)
 							.SetBorder(Border.NO_BORDER);
 
+			table.AddCell(new Cell().Add(GetDatiApparecchioTermicoBlock(macchina, width)).SetPadding(0).SetBorder(Border.NO_BORDER));
+
 			return table;
 		}
 
