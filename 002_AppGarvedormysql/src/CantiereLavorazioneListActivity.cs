@@ -120,6 +120,13 @@ namespace App.Garvedor.mysql
 
         public void ActionSaveReportAndSendByEmail(int id)
         {
+            Action<bool, string> onSaveComplete = (saveResult, filePath) =>
+            {
+                if (saveResult)
+                    ActivityHelper.ActionSendEmail(this, Array.Empty<string>(), GetString(Resource.String.report_email_intervento_subject), GetString(Resource.String.report_email_intervento_body), new[] { filePath });
+            };
+
+            ActionSaveReport(id, onSaveComplete);
         }
 
         /// <summary>

@@ -54,6 +54,11 @@ namespace App.Tests
             Assert.Equal("android.intent.action.VIEW", opened.Action);
             using var pdf = PdfDocument.Open(new Uri(opened.Data.ToString()).LocalPath);
             Assert.Contains("TERMOSERVICE", pdf.GetPage(1).Text);
+            device.Tap("lstDataInterventi", 0, "item_ButtonMenu");
+            device.Menu("menuItem_SaveAndSendByEmail");
+            device.Tap("modal_report_params_select_button_pdf");
+            device.Button(1);
+            Assert.Equal(new Uri(opened.Data.ToString()).LocalPath, Assert.Single(Assert.IsType<App.Garvedor.mysql.Activities.Forms.EmailMessageFormActivity>(device.CurrentActivity).ViewModel.FormData.AttachmentPaths));
         }
     }
 }
