@@ -186,7 +186,7 @@ namespace App.Garvedor.mysql
                     if (e["IdGiornata"] != null)
                         Giornata.IdGiornata = e["IdGiornata"].ToString();
                     if (e["Giorno"] != null)
-                        Giornata.Giorno = e["Giorno"].ToString();
+                        Giornata.Giorno = UtilityArchivi.ValoreItaliano(e["Giorno"].ToString());
                     if (e["DescrizioneCosto"] != null)
                         Giornata.DescrizioneCosto = e["DescrizioneCosto"].ToString();
                     if (e["Tecnico"] != null)
@@ -200,7 +200,7 @@ namespace App.Garvedor.mysql
                     if (e["TotoreLavorative"] != null)
                         Giornata.TotoreLavorative = e["TotoreLavorative"].ToString();
                     if (e["ImportoCostoOra"] != null)
-                        Giornata.ImportoCostoOra = e["ImportoCostoOra"].ToString();
+                        Giornata.ImportoCostoOra = UtilityArchivi.ValoreItaliano(e["ImportoCostoOra"].ToString());
                     Insert(Giornata);
                 }
 

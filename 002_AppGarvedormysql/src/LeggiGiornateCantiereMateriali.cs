@@ -246,7 +246,7 @@ namespace App.Garvedor.mysql
                if (item["IDDettaglionote"] != null) giornataCantiereMateriale.IDDettaglionote = item["IDDettaglionote"].ToString();
                if (item["IDArticolo"] != null) giornataCantiereMateriale.IDArticolo = item["IDArticolo"].ToString();
                if (item["descrizionearticolo"] != null) giornataCantiereMateriale.descrizionearticolo = item["descrizionearticolo"].ToString();
-               if (item["Quantita"] != null) giornataCantiereMateriale.Quantita = item["Quantita"].ToString();
+               if (item["Quantita"] != null) giornataCantiereMateriale.Quantita = UtilityArchivi.ValoreItaliano(item["Quantita"].ToString());
                if (item["Articolo"] != null) giornataCantiereMateriale.Articolo = item["Articolo"].ToString();
 
                // A note row without a detail gives a null or empty key, so GetById returns null

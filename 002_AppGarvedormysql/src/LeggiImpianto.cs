@@ -663,7 +663,7 @@ namespace App.Garvedor.mysql
             // text follows FormatHelper's number format. The client download at the matching line
             // stores the raw text instead.
             if (macchina["PotTermCentraleUtile"] != null)
-                rapport.PotTermCentraleUtile = FormatHelper.FormatDouble(Parser.ParseNullableDouble(macchina["PotTermCentraleUtile"].ToString()));
+                rapport.PotTermCentraleUtile = FormatHelper.FormatDouble(Parser.ParseNullableDouble(UtilityArchivi.ValoreItaliano(macchina["PotTermCentraleUtile"].ToString())));
 
             if (macchina["NrAppGruppoTermico"] != null)
                 rapport.NrAppGruppoTermico = macchina["NrAppGruppoTermico"].ToString();
@@ -762,13 +762,13 @@ namespace App.Garvedor.mysql
                 rapport.Ripartenza = macchina["Ripartenza"].ToString();
 
             if (macchina["lat"] != null)
-                rapport.lat = macchina["lat"].ToString();
+                rapport.lat = UtilityArchivi.ValoreItaliano(macchina["lat"].ToString());
 
             if (macchina["lon"] != null)
-                rapport.lon = macchina["lon"].ToString();
+                rapport.lon = UtilityArchivi.ValoreItaliano(macchina["lon"].ToString());
 
             if (macchina["RendimentoMinimoDiLegge"] != null)
-                rapport.RendimentoMinimodiLegge = macchina["RendimentoMinimoDiLegge"].ToString();
+                rapport.RendimentoMinimodiLegge = UtilityArchivi.ValoreItaliano(macchina["RendimentoMinimoDiLegge"].ToString());
 
             if (macchina["idRapporto"] != null)
                 rapport.idRapporto = macchina["idRapporto"].ToString();
@@ -843,16 +843,16 @@ namespace App.Garvedor.mysql
             rapport.B7 = macchina["B7"].ToString();
 
             if (macchina["temp_fumi"] != null)
-                rapport.temp_fumi = macchina["temp_fumi"].ToString();
+                rapport.temp_fumi = UtilityArchivi.ValoreItaliano(macchina["temp_fumi"].ToString());
 
             if (macchina["Temp_Amb"] != null)
-                rapport.Temp_Amb = macchina["Temp_Amb"].ToString();
+                rapport.Temp_Amb = UtilityArchivi.ValoreItaliano(macchina["Temp_Amb"].ToString());
 
             if (macchina["O2"] != null)
-                rapport.O2 = macchina["O2"].ToString();
+                rapport.O2 = UtilityArchivi.ValoreItaliano(macchina["O2"].ToString());
 
             if (macchina["Co2"] != null)
-                rapport.Co2 = macchina["Co2"].ToString();
+                rapport.Co2 = UtilityArchivi.ValoreItaliano(macchina["Co2"].ToString());
 
             if (macchina["Bacharach"] != null)
                 rapport.Bacharach = macchina["Bacharach"].ToString();
@@ -861,10 +861,10 @@ namespace App.Garvedor.mysql
                 rapport.CO = macchina["CO"].ToString();
 
             if (macchina["RenConPotNom"] != null)
-                rapport.RenConPotNom = macchina["RenConPotNom"].ToString();
+                rapport.RenConPotNom = UtilityArchivi.ValoreItaliano(macchina["RenConPotNom"].ToString());
 
             if (macchina["Perd_cal_sens"] != null)
-                rapport.Perd_cal_sens = macchina["Perd_cal_sens"].ToString();
+                rapport.Perd_cal_sens = UtilityArchivi.ValoreItaliano(macchina["Perd_cal_sens"].ToString());
 
             if (macchina["Temp_Mandata"] != null)
                 rapport.Temp_Mandata = macchina["Temp_Mandata"].ToString();
@@ -936,28 +936,28 @@ namespace App.Garvedor.mysql
                 rapport.ProvaEseguita = macchina["ProvaEseguita"].ToString();
 
             if (macchina["ClimaSurriscaldamento"] != null)
-                rapport.ClimaSurriscaldamento = macchina["ClimaSurriscaldamento"].ToString();
+                rapport.ClimaSurriscaldamento = UtilityArchivi.ValoreItaliano(macchina["ClimaSurriscaldamento"].ToString());
 
             if (macchina["ClimaSottoraffreddamento"] != null)
-                rapport.ClimaSottoraffreddamento = macchina["ClimaSottoraffreddamento"].ToString();
+                rapport.ClimaSottoraffreddamento = UtilityArchivi.ValoreItaliano(macchina["ClimaSottoraffreddamento"].ToString());
 
             if (macchina["ClimaTCondensa"] != null)
-                rapport.ClimaTCondensa = macchina["ClimaTCondensa"].ToString();
+                rapport.ClimaTCondensa = UtilityArchivi.ValoreItaliano(macchina["ClimaTCondensa"].ToString());
 
             if (macchina["ClimaTEvaporazione"] != null)
-                rapport.ClimaTEvaporazione = macchina["ClimaTEvaporazione"].ToString();
+                rapport.ClimaTEvaporazione = UtilityArchivi.ValoreItaliano(macchina["ClimaTEvaporazione"].ToString());
 
             if (macchina["ClimaTIngLatoEst"] != null)
-                rapport.ClimaTIngLatoEst = macchina["ClimaTIngLatoEst"].ToString();
+                rapport.ClimaTIngLatoEst = UtilityArchivi.ValoreItaliano(macchina["ClimaTIngLatoEst"].ToString());
 
             if (macchina["ClimaTUscLatoEst"] != null)
-                rapport.ClimaTUscLatoEst = macchina["ClimaTUscLatoEst"].ToString();
+                rapport.ClimaTUscLatoEst = UtilityArchivi.ValoreItaliano(macchina["ClimaTUscLatoEst"].ToString());
 
             if (macchina["ClimaTIngLatoUtente"] != null)
-                rapport.ClimaTIngLatoUtente = macchina["ClimaTIngLatoUtente"].ToString();
+                rapport.ClimaTIngLatoUtente = UtilityArchivi.ValoreItaliano(macchina["ClimaTIngLatoUtente"].ToString());
 
             if (macchina["ClimaTUscLatoUtente"] != null)
-                rapport.ClimaTUscLatoUtente = macchina["ClimaTUscLatoUtente"].ToString();
+                rapport.ClimaTUscLatoUtente = UtilityArchivi.ValoreItaliano(macchina["ClimaTUscLatoUtente"].ToString());
 
             if (macchina["ClimaNumeroCircuito"] != null)
                 rapport.ClimaNumeroCircuito = macchina["ClimaNumeroCircuito"].ToString();
@@ -1005,7 +1005,7 @@ namespace App.Garvedor.mysql
                 rapport.CoFumiSecchi = macchina["CoFumiSecchi"].ToString();
 
             if (macchina["PortataCombustibile"] != null)
-                rapport.PortataCombustibile = macchina["PortataCombustibile"].ToString();
+                rapport.PortataCombustibile = UtilityArchivi.ValoreItaliano(macchina["PortataCombustibile"].ToString());
 
             if (macchina["AcquaEsercizio1"] != null)
                 rapport.AcquaEsercizio1 = macchina["AcquaEsercizio1"].ToString();
@@ -1149,25 +1149,25 @@ namespace App.Garvedor.mysql
                 rapport.VerificaBacharach = macchina["VerificaBacharach"].ToString();
 
             if (macchina["PotenzaAssorbita"] != null)
-                rapport.PotenzaAssorbita = macchina["PotenzaAssorbita"].ToString();
+                rapport.PotenzaAssorbita = UtilityArchivi.ValoreItaliano(macchina["PotenzaAssorbita"].ToString());
 
             if (macchina["TUFluido"] != null)
-                rapport.TUFluido = macchina["TUFluido"].ToString();
+                rapport.TUFluido = UtilityArchivi.ValoreItaliano(macchina["TUFluido"].ToString());
 
             if (macchina["TBUAria"] != null)
-                rapport.TBUAria = macchina["TBUAria"].ToString();
+                rapport.TBUAria = UtilityArchivi.ValoreItaliano(macchina["TBUAria"].ToString());
 
             if (macchina["TILEsterno"] != null)
-                rapport.TILEsterno = macchina["TILEsterno"].ToString();
+                rapport.TILEsterno = UtilityArchivi.ValoreItaliano(macchina["TILEsterno"].ToString());
 
             if (macchina["TULEsterno"] != null)
-                rapport.TULEsterno = macchina["TULEsterno"].ToString();
+                rapport.TULEsterno = UtilityArchivi.ValoreItaliano(macchina["TULEsterno"].ToString());
 
             if (macchina["TILMacchina"] != null)
-                rapport.TILMacchina = macchina["TILMacchina"].ToString();
+                rapport.TILMacchina = UtilityArchivi.ValoreItaliano(macchina["TILMacchina"].ToString());
 
             if (macchina["TULMacchina"] != null)
-                rapport.TULMacchina = macchina["TULMacchina"].ToString();
+                rapport.TULMacchina = UtilityArchivi.ValoreItaliano(macchina["TULMacchina"].ToString());
 
             if (macchina["IDGUID"] != null)
                 rapport.IDGUID = macchina["IDGUID"].ToString();

@@ -346,13 +346,13 @@ namespace App.Garvedor.mysql
 
                     if (r["quantita"] != null)
                     {
-                        _app.quantita = r["quantita"].ToString();
+                        _app.quantita = UtilityArchivi.ValoreItaliano(r["quantita"].ToString());
                     }
 
 
                     if (r["data"] != null)
                     {
-                        _app.data = r["data"].ToString(); ;
+                        _app.data = UtilityArchivi.ValoreItaliano(r["data"].ToString()); ;
                     }
 
 
@@ -373,17 +373,17 @@ namespace App.Garvedor.mysql
 
                     if (r["Importo"] != null)
                     {
-                        _app.Importo = r["Importo"].ToString();
+                        _app.Importo = UtilityArchivi.ValoreItaliano(r["Importo"].ToString());
                     }
 
                     if (r["IVA"] != null)
                     {
-                        _app.IVA = r["IVA"].ToString();
+                        _app.IVA = UtilityArchivi.ValoreItaliano(r["IVA"].ToString());
                     }
 
                     if (r["Sconto"] != null)
                     {
-                        _app.Sconto = r["Sconto"].ToString();
+                        _app.Sconto = UtilityArchivi.ValoreItaliano(r["Sconto"].ToString());
                     }
 
                     if (r["UM"] != null)
@@ -398,7 +398,7 @@ namespace App.Garvedor.mysql
 
                     if (r["TotaleAcquistoNetto"] != null)
                     {
-                        _app.TotaleAcquistoNetto = r["TotaleAcquistoNetto"].ToString();
+                        _app.TotaleAcquistoNetto = UtilityArchivi.ValoreItaliano(r["TotaleAcquistoNetto"].ToString());
                     }
                     // Setting the local order id before insert lets GetListByIdLavoroOffline find
                     // these lines later.

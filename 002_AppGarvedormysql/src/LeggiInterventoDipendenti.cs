@@ -244,7 +244,7 @@ namespace App.Garvedor.mysql
                     }
                     if (r["Giorno"] != null)
                     {
-                        _app.Giorno = r["Giorno"].ToString();
+                        _app.Giorno = UtilityArchivi.ValoreItaliano(r["Giorno"].ToString());
                     }
                     if (r["oreLavorative"] != null)
                     {
@@ -252,11 +252,11 @@ namespace App.Garvedor.mysql
                     }
                     if (r["ImportoCostoOra"] != null)
                     {
-                        _app.ImportoCostoOra = r["ImportoCostoOra"].ToString();
+                        _app.ImportoCostoOra = UtilityArchivi.ValoreItaliano(r["ImportoCostoOra"].ToString());
                     }
                     if (r["ImportoCostoGiorno"] != null)
                     {
-                        _app.ImportoCostoGiorno = r["ImportoCostoGiorno"].ToString();
+                        _app.ImportoCostoGiorno = UtilityArchivi.ValoreItaliano(r["ImportoCostoGiorno"].ToString());
                     }
                     if (r["orestraordinario"] != null)
                     {
@@ -264,11 +264,11 @@ namespace App.Garvedor.mysql
                     }
                     if (r["costoOraStraordinario"] != null)
                     {
-                        _app.costoOraStraordinario = r["costoOraStraordinario"].ToString();
+                        _app.costoOraStraordinario = UtilityArchivi.ValoreItaliano(r["costoOraStraordinario"].ToString());
                     }
                     if (r["PAGHE"] != null)
                     {
-                        _app.PAGHE = r["PAGHE"].ToString();
+                        _app.PAGHE = UtilityArchivi.ValoreItaliano(r["PAGHE"].ToString());
                     }
                     if (r["daOra"] != null)
                     {

@@ -475,7 +475,7 @@ namespace App.Garvedor.mysql
                     }
                     if (rigaJson["Iva"] != null)
                     {
-                        rtbIva.Iva = rigaJson["Iva"].ToString();
+                        rtbIva.Iva = UtilityArchivi.ValoreItaliano(rigaJson["Iva"].ToString());
                     }
                     if (rigaJson["Natura"] != null)
                     {
@@ -597,7 +597,7 @@ namespace App.Garvedor.mysql
                     }
                     if (rigaJson["CostoAzienda"] != null)
                     {
-                        rCollabor.CostoAzienda = rigaJson["CostoAzienda"].ToString();
+                        rCollabor.CostoAzienda = UtilityArchivi.ValoreItaliano(rigaJson["CostoAzienda"].ToString());
                     }
                     InsertAppCollabor(rCollabor);
                 }

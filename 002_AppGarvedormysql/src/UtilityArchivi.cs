@@ -36,9 +36,11 @@ namespace App.Garvedor.mysql
         /// The rows of a SELECT, one JObject per row keyed by the column name or alias as written
         /// in the query; of two columns with one name the first is kept (as a DataTable keeps it,
         /// e.g. a formatted "date_format(OraArrivo, '%H:%i') AS OraArrivo" over a later raw
-        /// OraArrivo). Values are text as the Italian device shows them: dates dd/MM/yyyy (with
-        /// HH:mm:ss for DATETIME), numbers with a decimal comma, booleans True/False, BLOBs as
-        /// Base64; NULL stays a null value. An empty list when the query fails.
+        /// OraArrivo). Values are text in MySQL's own form, whatever the device's language:
+        /// DATE yyyy-MM-dd, DATETIME yyyy-MM-dd HH:mm:ss, TIME HH:mm:ss, numbers with a decimal
+        /// point (see ValoreItaliano for readers that keep the Italian form), booleans True/False,
+        /// BLOBs as Base64; NULL stays a JSON null, whose text is "" and which (string) casts to
+        /// null. An empty list when the query fails.
         /// </summary>
         public ArrayList leggiRigheServer(string sql)
         {
@@ -187,11 +189,11 @@ namespace App.Garvedor.mysql
                 case DBNull:
                     return null;
                 case DateTime data:
-                    return data.ToString(tipo == "DATE" ? "dd/MM/yyyy" : "dd/MM/yyyy HH:mm:ss", Italiano);
+                    return data.ToString(tipo == "DATE" ? MySqlFormat.Date : MySqlFormat.DateTime, CultureInfo.InvariantCulture);
                 case byte[] bytes:
                     return Convert.ToBase64String(bytes);
                 default:
-                    return Convert.ToString(valore, Italiano);
+                    return Convert.ToString(valore, CultureInfo.InvariantCulture);
             }
         }
 
@@ -256,6 +258,20 @@ namespace App.Garvedor.mysql
         {
             string[] parti = data.Trim().Split(' ')[0].Split('/');
             return parti[2] + "-" + parti[1] + "-" + parti[0];
+        }
+
+        /// <summary>
+        /// A raw DATE, DATETIME or number of leggiRigheServer as the Italian device shows it, for
+        /// the local tables and screens that keep that form: "2024-03-15" gives "15/03/2024",
+        /// "2024-03-15 10:30:00" gives "15/03/2024 10:30:00", "12.50" gives "12,50"; any other text
+        /// is returned as it is.
+        /// </summary>
+        public static string ValoreItaliano(string valore)
+        {
+            if (DateTime.TryParseExact(valore, new[] { MySqlFormat.Date, MySqlFormat.DateTime }, CultureInfo.InvariantCulture, DateTimeStyles.None, out var data))
+                return data.ToString(valore.Length == MySqlFormat.Date.Length ? "dd/MM/yyyy" : "dd/MM/yyyy HH:mm:ss", Italiano);
+
+            return decimal.TryParse(valore, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out var numero) ? numero.ToString(Italiano) : valore;
         }
 
         /// <summary>

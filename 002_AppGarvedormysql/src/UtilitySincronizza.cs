@@ -946,7 +946,7 @@ ORDER BY macchine.scadenzamanutenzione";
                 foreach (Newtonsoft.Json.Linq.JObject item in arrlist)
                 {
                     res.ID = Convert.ToInt32( item["ID"].ToString());
-                    res.Data = item["Data"].ToString();
+                    res.Data = UtilityArchivi.ValoreItaliano(item["Data"].ToString());
                     res.TestoListaBreve = item["TestoListaBreve"].ToString();
                     res.TestoListaLungo = item["TestoListaLungo"].ToString();
                     res.NomeLista  = item["NomeLista"].ToString();
@@ -1363,7 +1363,7 @@ ORDER BY macchine.scadenzamanutenzione";
                     }
                     if (element["Iva"] != null)
                     {
-                        item.Iva = element["Iva"].ToString();
+                        item.Iva = UtilityArchivi.ValoreItaliano(element["Iva"].ToString());
                     }
                     db.InserttbIva(item);
                 }
@@ -1388,13 +1388,13 @@ ORDER BY macchine.scadenzamanutenzione";
 
 
                             if (element["IdIvaBollini"] != null) { item1.IdIvaBollini = element["IdIvaBollini"].ToString(); }
-                            if (element["IvaBollini"] != null) { item1.IvaBollini = element["IvaBollini"].ToString(); }
+                            if (element["IvaBollini"] != null) { item1.IvaBollini = UtilityArchivi.ValoreItaliano(element["IvaBollini"].ToString()); }
                             if (element["IdIvaIntervento"] != null) { item1.IdIvaIntervento = element["IdIvaIntervento"].ToString(); }
-                            if (element["ImportoBollino1"] != null) { item1.ImportoBollino1 = element["ImportoBollino1"].ToString(); }
-                            if (element["ImportoBollino2"] != null) { item1.ImportoBollino2 = element["ImportoBollino2"].ToString(); }
-                            if (element["IvaIntervento"] != null) { item1.IvaIntervento = element["IvaIntervento"].ToString(); }
+                            if (element["ImportoBollino1"] != null) { item1.ImportoBollino1 = UtilityArchivi.ValoreItaliano(element["ImportoBollino1"].ToString()); }
+                            if (element["ImportoBollino2"] != null) { item1.ImportoBollino2 = UtilityArchivi.ValoreItaliano(element["ImportoBollino2"].ToString()); }
+                            if (element["IvaIntervento"] != null) { item1.IvaIntervento = UtilityArchivi.ValoreItaliano(element["IvaIntervento"].ToString()); }
                             if (element["IdIvaRicambi"] != null) { item1.IdIvaRicambi = element["IdIvaRicambi"].ToString(); }
-                            if (element["IvaRicambi"] != null) { item1.IvaRicambi = element["IvaRicambi"].ToString(); }
+                            if (element["IvaRicambi"] != null) { item1.IvaRicambi = UtilityArchivi.ValoreItaliano(element["IvaRicambi"].ToString()); }
 
                             db.InsertTbIvaMobile(item1);
                         }
@@ -1470,10 +1470,10 @@ ORDER BY macchine.scadenzamanutenzione";
                     if (item["IDDEPOSITO"] != null) { res.IdDeposito = item["IDDEPOSITO"]?.ToString() ?? string.Empty; }
                     if (item["articolo"] != null) { res.Articolo = item["articolo"]?.ToString() ?? string.Empty; }
                     if (item["descrizionearticolo"] != null) { res.DescrizioneArticolo = item["descrizionearticolo"]?.ToString() ?? string.Empty; }
-                    if (item["prezzovendita"] != null) { res.PrezzoVendita = item["prezzovendita"]?.ToString() ?? string.Empty; }
+                    if (item["prezzovendita"] != null) { res.PrezzoVendita = UtilityArchivi.ValoreItaliano(item["prezzovendita"]?.ToString()) ?? string.Empty; }
                     if (item["COD_IVA"] != null) { res.Iva = item["COD_IVA"]?.ToString() ?? string.Empty; }
-                    if (item["Iva"] != null) { res.IdIva = item["Iva"]?.ToString() ?? string.Empty; }
-                    if (item["qt"] != null) { res.Qt = item["qt"]?.ToString() ?? string.Empty; }
+                    if (item["Iva"] != null) { res.IdIva = UtilityArchivi.ValoreItaliano(item["Iva"]?.ToString()) ?? string.Empty; }
+                    if (item["qt"] != null) { res.Qt = UtilityArchivi.ValoreItaliano(item["qt"]?.ToString()) ?? string.Empty; }
                     if (item["UM"] != null) { res.UM = item["UM"]?.ToString() ?? string.Empty; }
 
                     db.InsertDeposito(res);
@@ -1522,9 +1522,9 @@ ORDER BY macchine.scadenzamanutenzione";
                     if (item["IdMagazzino"] != null) { res.IdMagazzino = item["IdMagazzino"]?.ToString() ?? string.Empty; }
                     if (item["articolo"] != null) { res.Articolo = item["articolo"]?.ToString() ?? string.Empty; }
                     if (item["descrizionearticolo"] != null) { res.DescrizioneArticolo = item["descrizionearticolo"]?.ToString() ?? string.Empty; }
-                    if (item["prezzovendita"] != null) { res.PrezzoVendita = item["prezzovendita"]?.ToString() ?? string.Empty; }
+                    if (item["prezzovendita"] != null) { res.PrezzoVendita = UtilityArchivi.ValoreItaliano(item["prezzovendita"]?.ToString()) ?? string.Empty; }
                     if (item["COD_IVA"] != null) { res.Iva = item["COD_IVA"]?.ToString() ?? string.Empty; }
-                    if (item["Iva"] != null) { res.IdIva = item["Iva"]?.ToString() ?? string.Empty; }
+                    if (item["Iva"] != null) { res.IdIva = UtilityArchivi.ValoreItaliano(item["Iva"]?.ToString()) ?? string.Empty; }
 
                     storage.Insert(res);
                 }
@@ -1565,9 +1565,9 @@ ORDER BY macchine.scadenzamanutenzione";
                             res.IdDeposito = "1";
                             if (item["articolo"] != null) { res.Articolo = item["articolo"].ToString(); }
                             if (item["descrizionearticolo"] != null) { res.DescrizioneArticolo = item["descrizionearticolo"].ToString(); }
-                            if (item["prezzovendita"] != null) { res.PrezzoVendita = item["prezzovendita"].ToString(); }
+                            if (item["prezzovendita"] != null) { res.PrezzoVendita = UtilityArchivi.ValoreItaliano(item["prezzovendita"].ToString()); }
                             if (item["COD_IVA"] != null) { res.Iva = item["COD_IVA"].ToString(); }
-                            if (item["IVA"] != null) { res.IdIva = item["IVA"].ToString(); }
+                            if (item["IVA"] != null) { res.IdIva = UtilityArchivi.ValoreItaliano(item["IVA"].ToString()); }
                             res.Qt = "0";
                             db.InsertDeposito(res);
                         }

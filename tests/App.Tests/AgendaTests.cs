@@ -67,6 +67,11 @@ namespace App.Tests
             Assert.Equal(9.19m, (decimal)row["lonArrivo"]);
             Assert.Contains("Salvataggio eseguito", device.Snackbars);
             Assert.Equal("1", new LeggiAgenda().GetById("1").Sincronizzato);
+            // Downloaded again into an emptied device (as after the next start), the row shows the arrival; a second
+            // arrival asks.
+            fixture.ExecuteLocal("DELETE FROM Appuntamenti");
+            device.Nav("nav_appuntamenti1");
+            Assert.Contains(((DateTime)row["DataArrivo"]).ToString("dd/MM/yyyy HH:mm"), device.Screen());
             device.Tap("listView", 0, "ButtonPopupMenu");
             Assert.Contains("Sovrascrivere?", device.Screen());
         }

@@ -11,16 +11,16 @@ namespace App.Tests
         public UtilityArchiviTests(ActivatedFixture fixture) => fixture.ResetAndSeed();
 
         [Fact]
-        public void Rows_come_keyed_as_selected_with_values_as_the_device_shows_them()
+        public void Rows_come_keyed_as_selected_with_dates_and_numbers_as_mysql_writes_them()
         {
             var rows = new UtilityArchivi().leggiRigheServer(
                 "SELECT nominativo AS Cliente, data, ora, latArrivo, Parcheggio FROM agenda WHERE IDagenda = 1");
 
             var row = Assert.IsType<JObject>(Assert.Single(rows));
             Assert.Equal("BIANCHI LUCA", row["Cliente"].ToString());
-            Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy"), row["data"].ToString());
-            Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy") + " 09:00:00", row["ora"].ToString());
-            Assert.Equal(JTokenType.Null, row["latArrivo"].Type);
+            Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), row["data"].ToString());
+            Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd") + " 09:00:00", row["ora"].ToString());
+            Assert.Null((string)row["latArrivo"]);
         }
 
         [Fact]
@@ -39,7 +39,7 @@ namespace App.Tests
             var riga = ua.leggiRigaServer($"SELECT agenda.notetecnico, agenda.Evidenzia, collabor.CostoAzienda FROM agenda, collabor WHERE IDagenda = {id}");
             Assert.Equal("caldaia ok", riga["notetecnico"]);
             Assert.Equal("True", riga["Evidenzia"]);
-            Assert.Equal("25,5", riga["CostoAzienda"]);
+            Assert.Equal("25.5", riga["CostoAzienda"]);
             Assert.Empty(ua.leggiRigaServer("SELECT notetecnico FROM agenda WHERE IDagenda = 0"));
         }
 
