@@ -78,10 +78,9 @@ namespace App.Garvedor.mysql
             var longitude = (decimal?)location?.Longitude;
             var dateTime = DateTime.Now;
 
-            dao.SetDatiArrivo(id, dateTime, latitude, longitude);
-
             Action<bool> onCompleted = (result) =>
             {
+                dao.SetDatiArrivo(id, dateTime, latitude, longitude);
 
                 if (result)
                 {

@@ -68,12 +68,15 @@ namespace App.Tests
             Assert.Contains("Salvataggio eseguito", device.Snackbars);
             Assert.Equal("1", new LeggiAgenda().GetById("1").Sincronizzato);
             // Downloaded again into an emptied device (as after the next start), the row shows the arrival; a second
-            // arrival asks.
+            // arrival asks, and "No" leaves it on the device too.
             fixture.ExecuteLocal("DELETE FROM Appuntamenti");
             device.Nav("nav_appuntamenti1");
             Assert.Contains(((DateTime)row["DataArrivo"]).ToString("dd/MM/yyyy HH:mm"), device.Screen());
+            device.Gps(45.5, 9.3);
             device.Tap("listView", 0, "ButtonPopupMenu");
             Assert.Contains("Sovrascrivere?", device.Screen());
+            device.Button(2);
+            Assert.Equal("45.4642000000", new LeggiAgenda().GetById("1").latArrivo);
         }
 
         [Fact]
