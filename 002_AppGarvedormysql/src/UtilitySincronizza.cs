@@ -895,6 +895,29 @@ ORDER BY macchine.scadenzamanutenzione";
                 {
 
                        lstSource = db.ControllaAppuntamento(item["IDagenda"].ToString());
+                       if (lstSource.Count == 0)
+                       {
+                           res.IDagenda = item["IDagenda"].ToString();
+                           res.data = item["Data"].ToString();
+                           res.ora = item["Ora"].ToString();
+                           res.FineOra = item["fineOra"].ToString();
+                           res.nominativo = item["nominativo"].ToString();
+                           res.indirizzo = item["indirizzo"].ToString();
+                           res.telefono = item["telefono"].ToString();
+                           res.Annotazione = item["Annotazione"].ToString();
+                           res.causale = item["causale"].ToString();
+                           res.annota = item["annota"].ToString();
+                           res.tecnico = item["tecnico"].ToString();
+                           res.idmacchina = item["idmacchina"].ToString();
+                           res.idcliente = item["idcliente"].ToString();
+                           res.zona = item["zona"].ToString();
+                           res.citofono = item["Citofono"].ToString();
+                           res.CodiceImpianto = item["CodiceCliente"].ToString();
+                           res.TargaImpianto = item["Targa"].ToString();
+                           res.Apparecchio = item["Apparecchio"].ToString();
+                           res.Tipo = item["Tipo"].ToString();
+                           db.InsertAppAppuntamento(res);
+                       }
 
                 }
             }

@@ -120,6 +120,8 @@ namespace App.Tests
             Assert.Equal("0", new Database().Selectcliente(1)[0].Modificato);
             Assert.Equal("BOLLINO IN SCADENZA", Assert.Single(new Database().SelectTableAvvisi()).Causale);
             Assert.Single(new Database().Selecttbiva());
+            // Today's appointments are stored again, not just emptied.
+            Assert.Equal("BIANCHI LUCA", Assert.Single(new LeggiAgenda().GetList()).nominativo);
         }
 
         static object CellulareInMariaDb() => ActivatedFixture.Rows("SELECT cellulare FROM clienti WHERE idcliente = 1")[0]["cellulare"];
