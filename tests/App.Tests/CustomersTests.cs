@@ -77,6 +77,7 @@ namespace App.Tests
         [Fact]
         public void an_edited_customer_reaches_the_office_and_shows_as_modified_and_synced()
         {
+            ActivatedFixture.Rows("UPDATE clienti SET Km = @km WHERE idcliente = @id", new { km = 12, id = 1 });
             using var device = BootWithAddressBook();
             device.Start("ClienteAppuntamentoDetailsActivity", "id=1");
             device.Tap("ActivityClienteAppuntamentoDetailsModificaButton");
@@ -84,14 +85,12 @@ namespace App.Tests
             device.Type("ActivityClienteCellulareImmettiFormField", "347 7654321");
             device.Type("ActivityClientePianoformField", "3");
             device.Check("ActivityClienteFormIndirizzoZtlYesRadioButton");
-            device.Tap("fabSave");
+            device.Menu("itemSaveAndClose");
 
             Assert.Contains("Cliente salvato", device.Snackbars);
             var row = Cliente(1);
-            Assert.Equal("347 7654321", row["cellulare"]);
-            Assert.Equal("3", row["piano"]);
-            Assert.Equal(true, row["ZTL"]);
-            device.Back();
+            Assert.Equal(("347 7654321", "3", true, 12), (row["cellulare"], row["piano"], row["ZTL"], row["Km"]));
+            // Saved and closed, the card is back on screen.
             Assert.Contains("ActivityClienteAppuntamentoDetailsSincronizzatoField", device.Screen());
             Assert.Equal("347 7654321", new Database().Selectcliente(1)[0].Cellulare);
         }

@@ -142,6 +142,7 @@ namespace App.Garvedor.mysql.Activities.Forms
             // Anything other than "true", in any case, including null, is sent as false.
             cliente.ZTL = (string.Compare(data.ZTL, "true", true) == 0) ? true : false;
             cliente.Parcheggio = (string.Compare(data.Parcheggio, "true", true) == 0) ? true : false;
+            cliente.Km = AlveRen.Parsing.Parser.ParseInt32(data.Km, 0);
             // A false result still saves locally below, with the record marked as not
             // synchronized.
             var rsp = cliente.UpdClienti(ref cliente);
@@ -175,6 +176,20 @@ namespace App.Garvedor.mysql.Activities.Forms
 
             // Update view data
             BindDataToView();
+            onCompleted?.Invoke(rsp);
+        }
+
+        /// <summary>
+        /// "Salva e chiudi" closes the form once the customer reached the server (the base only saves).
+        /// </summary>
+        public override bool OnOptionsItemSelected(IMenuItem item)
+        {
+            if (item?.ItemId == Resource.Id.itemSaveAndClose)
+            {
+                ActionSaveAndClose();
+                return true;
+            }
+            return base.OnOptionsItemSelected(item);
         }
         #endregion
 
