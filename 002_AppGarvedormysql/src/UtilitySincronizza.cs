@@ -42,6 +42,7 @@ namespace App.Garvedor.mysql
                     check = SincronizzaTbIva(false);
                     check = SincronizzaInterventi(false);
                     check = SincronizzaRicambi();
+                    check = SincronizzaVociPredefiniteScontrino();
                     check = SincronizzaFumi(false);
                     check = sincronizzaRecapiti(false);
                     check = SincronizzaAgenda(false);
@@ -1547,7 +1548,7 @@ ORDER BY macchine.scadenzamanutenzione";
                     if (item["descrizionearticolo"] != null) { res.DescrizioneArticolo = item["descrizionearticolo"]?.ToString() ?? string.Empty; }
                     if (item["prezzovendita"] != null) { res.PrezzoVendita = UtilityArchivi.ValoreItaliano(item["prezzovendita"]?.ToString()) ?? string.Empty; }
                     if (item["COD_IVA"] != null) { res.Iva = item["COD_IVA"]?.ToString() ?? string.Empty; }
-                    if (item["Iva"] != null) { res.IdIva = UtilityArchivi.ValoreItaliano(item["Iva"]?.ToString()) ?? string.Empty; }
+                    if (item["IVA"] != null) { res.IdIva = UtilityArchivi.ValoreItaliano(item["IVA"]?.ToString()) ?? string.Empty; }
 
                     storage.Insert(res);
                 }

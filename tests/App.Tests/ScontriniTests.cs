@@ -23,14 +23,15 @@ namespace App.Tests
             ActivatedFixture.Rows("UPDATE scontriniconfigurazioni SET Reparto1 = '1', Reparto2 = '1'");
         }
 
-        /// <summary>Boots, opens the receipt list and starts a new receipt for today's customer with the call-fee line (a preset as the download leaves it).</summary>
+        /// <summary>Boots, downloads the presets with the drawer's sync, opens the receipt list and starts a new receipt for today's customer with the call-fee preset.</summary>
         Device NewReceiptWithLine()
         {
+            // The call-fee preset (store 99) names its VAT code by id, as the receipt settings do.
+            ActivatedFixture.Rows("UPDATE articoli SET Iva = @idIva WHERE IDarticolo = @id", new { idIva = 1, id = 1 });
+            using var site = new LoopbackSite();
             var device = Device.Boot(fixture.Home);
-            new LeggiVocePredefinitaScontrino().Insert(new VocePredefinitaScontrino
-            {
-                IdArticolo = "1", IdMagazzino = "99", Articolo = "DC", DescrizioneArticolo = "DIRITTO DI CHIAMATA", PrezzoVendita = "30,00", Iva = "22", IdIva = "1",
-            });
+            site.ServeInternetCheck();
+            device.Nav("nav_syncro");
             // Today's appointments bring their customers onto the device.
             device.Nav("nav_appuntamenti1");
             device.Start("ScontrinoListActivity");
