@@ -836,10 +836,7 @@ ORDER BY macchine.scadenzamanutenzione";
                                 {
                                     res.IDMacchina = item["Idmacchina"].ToString();
                                 }
-                                if (item["Idcliente"] != null)
-                                {
-                                    res.IDcliente = item["Idcliente"].ToString();
-                                }
+                                res.IDcliente = (string)item["Idcliente"];
                                 if (item["blocco"] != null)
                                 {
                                     res.Blocco = item["blocco"].ToString();

@@ -80,6 +80,13 @@ namespace App.Tests
             device.Tap("btnaggiornacontatore");
             Assert.Equal("Salvataggio non avvenuto!", device.View<Android.Widget.TextView>("message").Text);
             Assert.Empty(ActivatedFixture.Rows("SELECT * FROM appmessaggi"));
+
+            // A colleague's notice (no customer) comes from him, and the reply goes to him.
+            ActivatedFixture.Insert("agendablocco", new { Idagenda = 6, annota = "NOTIFICHE", Annotazione = "VERDI PAOLO SCRIVE: Passo alle 15", blocco = false, Tecnico = ActivatedFixture.Technician });
+            device.Start("PagAvvisi");
+            device.Pick("lstDataAvvisi", 0);
+            device.Tap("btnRispondi");
+            Assert.Equal("VERDI PAOLO ", device.View<Android.Widget.TextView>("lblTecMSG").Text);
         }
     }
 }
