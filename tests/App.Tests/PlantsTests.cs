@@ -139,7 +139,6 @@ namespace App.Tests
             // Saved and reopened, the form shows the answers saved (radio buttons included).
             device.Menu("itemSaveAndClose");
             device.Tap("buttonRight");
-            device.Menu("menu_default_close");
             device.Back();
             device.Nav("nav_anagrafica_apparecchio");
             Assert.Contains(DateTime.Today.AddYears(2).ToString("dd/MM/yyyy"), device.Screen());

@@ -178,19 +178,6 @@ namespace App.Garvedor.mysql.Activities.Forms
             BindDataToView();
             onCompleted?.Invoke(rsp);
         }
-
-        /// <summary>
-        /// "Salva e chiudi" closes the form once the customer reached the server (the base only saves).
-        /// </summary>
-        public override bool OnOptionsItemSelected(IMenuItem item)
-        {
-            if (item?.ItemId == Resource.Id.itemSaveAndClose)
-            {
-                ActionSaveAndClose();
-                return true;
-            }
-            return base.OnOptionsItemSelected(item);
-        }
         #endregion
 
         protected override void InitializeView()

@@ -183,10 +183,8 @@ namespace App.Garvedor.mysql.Activities.Forms
                 case Resource.Id.itemDelete:
                     ActionDelete();
                     return true;
-                // The save-and-close menu item only saves here; it does not call
-                // ActionSaveAndClose, so the form stays open.
                 case Resource.Id.itemSaveAndClose:
-                    ActionSave();
+                    ActionSaveAndClose();
                     return true;
             }
             return base.OnOptionsItemSelected(item);
