@@ -89,7 +89,7 @@ namespace AlveRen
                         return null;
                     }
 
-                    return GetPropertyCustomAttribute<T, StringLengthAttribute>(GetPropertyName(expression)) as StringLengthAttribute;
+                    return GetPropertyCustomAttribute<StringLengthAttribute>(GetPropertyInfoByExpression(expression)) as StringLengthAttribute;
                 }
 
                 public static int GetStringMinimumLengthByDelegateExpression<T>(Expression<Func<T, object>> property)

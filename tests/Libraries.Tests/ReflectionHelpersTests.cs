@@ -6,6 +6,7 @@ namespace Libraries.Tests;
 public class Abitazione
 {
     [Display(Name = "Località")]
+    [StringLength(40)]
     public string Comune { get; set; }
 }
 
@@ -37,6 +38,7 @@ public class ReflectionHelpersTests
         Assert.Equal("Residenza > Località", ReflectionHelper.DataAnnotations.GetPropertyDisplayPath<Persona>(x => x.Casa.Comune));
         Assert.Equal("Eta", ReflectionHelper.DataAnnotations.GetPropertyDisplayName<Persona>(x => x.Eta));
         Assert.Equal("Località", ReflectionHelper.DataAnnotations.GetPropertyDisplayName<Persona>(x => x.Casa.Comune));
+        Assert.Equal(40, ReflectionHelper.DataAnnotations.GetStringMaximumLengthByDelegateExpression<Persona>(x => x.Casa.Comune));
     }
 
     [Fact]
