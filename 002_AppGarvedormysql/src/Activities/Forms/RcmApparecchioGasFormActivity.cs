@@ -731,101 +731,10 @@ namespace App.Garvedor.mysql.Activities.Forms
             Firme firmeRapporto = firmeDao.GetByIdRapportoOffline(data.Id) ?? new Firme();
             Rubrica cliente = new LeggiCliente().GetById(Parser.ParseInt32(record.IdCliente, 0)) ?? new Rubrica();
 
-            var dataSet = new RapportoControlloReportDataSet
-            {
-                Id = Parser.ParseInt32(record.idRapporto, 0),
-                Data = ParseHelper.ParseNullableDateOrDefault(record.DataInterv, null),
-                OraInizio = record.DalleOre,
-                OraFine = record.AlleOre,
-                NumeroProtocollo = record.Prot,
-                DataProssimoControllo = ParseHelper.ParseNullableDateOrDefault(record.ScadenzaManutenzione, null),
-                TecnicoCognomeNome = record.NomeTecnico,
-                LavoriEffettuati = record.Lavori,
-                Osservazioni = record.osservazioni,
-                Raccomandazioni = record.raccomandazioni,
-                Prescrizioni = record.prescrizioni,
-                IdoneitaFunzionamentoImpianto = record.funzionamento == "1",
-                PossibiliInterventiCheck1 = record.Check1 == "True",
-                PossibiliInterventiCheck2 = record.Check2 == "True",
-                PossibiliInterventiCheck3 = record.Check3 == "True",
-                PossibiliInterventiCheck4 = record.Check4 == "True",
-                OnereEnteTipo = Parser.ParseInt32(record.TipoInt, 0),
-                OnereEnteBollino = record.Bollino,
-
-                B1_1 = Parser.ParseInt32(record.B1_1, 0),
-                B1_2 = Parser.ParseInt32(record.B1_2, 0),
-                B1_3 = Parser.ParseInt32(record.B1_3, 0),
-                B2_1 = Parser.ParseInt32(record.B2_1, 0),
-                B2_2 = Parser.ParseInt32(record.B2_2, 0),
-                B2_4 = Parser.ParseInt32(record.B2_4, 0),
-                B3_1 = Parser.ParseInt32(record.B3_1, 0),
-                B3_3 = Parser.ParseInt32(record.B3_3, 0),
-                B3_4 = Parser.ParseInt32(record.B3_4, 0),
-                B3_5 = Parser.ParseInt32(record.B3_5, 0),
-                B3_6 = Parser.ParseInt32(record.B3_6, 0),
-                B4_1 = Parser.ParseInt32(record.B4_1, 0),
-                B4_2 = Parser.ParseInt32(record.B4_2, 0),
-                B4_3 = Parser.ParseInt32(record.B4_3, 0),
-                B4_4 = Parser.ParseInt32(record.B4_4, 0),
-                B5_1 = Parser.ParseInt32(record.B5_1, 0),
-                B5_2 = Parser.ParseInt32(record.B5_2, 0),
-                B5_3 = Parser.ParseInt32(record.B5_3, 0),
-                B5_5 = Parser.ParseInt32(record.B5_5, 0),
-                B5_6 = Parser.ParseInt32(record.B5_6, 0),
-                B5_7 = Parser.ParseInt32(record.B5_7, 0),
-                B5_8 = Parser.ParseInt32(record.B5_8, 0),
-                B5_9 = Parser.ParseInt32(record.B5_9, 0),
-                B5_10 = Parser.ParseInt32(record.B5_10, 0),
-                B5_11 = Parser.ParseInt32(record.B5_11, 0),
-                B5_12 = Parser.ParseInt32(record.B5_12, 0),
-                B5_13 = Parser.ParseInt32(record.B5_13, 0),
-                B6_2 = Parser.ParseInt32(record.B6_2, 0),
-                B6_3 = Parser.ParseInt32(record.B6_3, 0),
-                B6_4 = Parser.ParseInt32(record.B6_4, 0),
-                B6_5 = Parser.ParseInt32(record.B6_5, 0),
-                ScaricoCondenseIdoneo = Parser.ParseInt32(record.Campo2, 0),
-                VerificheFabricanteEsitoPositivo = Parser.ParseInt32(record.Campo3, 0),
-
-                Matricola = record.Matricola,
-                MarcaId = Parser.ParseInt32(record.IdMarca, 0),
-                MarcaNome = record.Marca,
-                Modello = record.Modello,
-                DataInstallazione = ParseHelper.ParseNullableDateOrDefault(record.DataInstApp, null),
-                PotenzaTermicaNominale = ParseHelper.ParseNullableDoubleOrDefault(record.PotTermUtile, null),
-                PotenzaTermicaFocolareNominale = ParseHelper.ParseNullableDoubleOrDefault(record.PotTerm, null),
-
-                IndirizzoVia = record.IndirizzoUbicazione,
-                IndirizzoNumeroCivico = record.NumeroUbicazione,
-                IndirizzoPalazzo = record.Palazzo,
-                IndirizzoScala = record.Scala,
-                IndirizzoPiano = record.Piano,
-                IndirizzoInterno = record.Interno,
-                IndirizzoComuneId = Parser.ParseInt32(record.IdComune, 0),
-                IndirizzoComuneNome = record.ComuneInstallazione,
-                IndirizzoComuneCap = record.CapInstallazione,
-                IndirizzoComuneProvincia = record.ProvInstallazione,
-
-                ResponsabileTitoloResponsabilita = new ValueDisplay<int>
-                {
-                    Value = Parser.ParseInt32(record.TipoAnagrafica, 0),
-                    Display = MacchinaSelectors.ResponsabileTitoloResponsabilita_Display(Parser.ParseInt32(record.TipoAnagrafica, 0)),
-                },
-                ResponsabileRagioneSociale = record.ResponsabileRagioneSociale,
-                ResponsabileCognome = record.ResponsabileCognome,
-                ResponsabileNome = record.ResponsabileNome,
-                ResponsabilePartitaIva = record.ResponsabilePartitaIva,
-                ResponsabileCodiceFiscale = record.ResponsabileCodFis,
-                ResponsabileTelefono = record.ResponsabileTelefono,
-                ResponsabileIndirizzoVia = record.ResponsabileVia,
-                ResponsabileIndirizzoNumeroCivico = record.ResponsabileNumero,
-                ResponsabileIndirizzoComuneId = Parser.ParseInt32(record.ResponsabileComune, 0),
-                ResponsabileIndirizzoComuneNome = record.ResponsabileComuneDescrizione,
-
-                FirmaCliente = firmeRapporto.FirmaCliente.IsBase64Encoded() ? Convert.FromBase64String(firmeRapporto.FirmaCliente) : [],
-                FirmaTecnico = firmeRapporto.FirmaTecnico.IsBase64Encoded() ? Convert.FromBase64String(firmeRapporto.FirmaTecnico) : [],
-
-                Ditta = new LeggiDitte().GetReportDataSet(Parser.ParseInt32(record.IDditta, 0)) ?? new DittaReportDataSet(),
-            };
+            var dataSet = RctFormActivity.GetReportDataSet(record,
+                new LeggiDitte().GetReportDataSet(Parser.ParseInt32(record.IDditta, 0)) ?? new DittaReportDataSet(),
+                firmeRapporto.FirmaCliente.IsBase64Encoded() ? Convert.FromBase64String(firmeRapporto.FirmaCliente) : [],
+                firmeRapporto.FirmaTecnico.IsBase64Encoded() ? Convert.FromBase64String(firmeRapporto.FirmaTecnico) : []);
 
             string filePath = ReportNameHelper.GetFilePathRcmApparecchioGas(record.Prot, cliente.Rag_Soc ?? "", pageSize, format);
 
@@ -1671,35 +1580,15 @@ namespace App.Garvedor.mysql.Activities.Forms
         /// </summary>
         protected void SetFirmaCliente(Bitmap signatureBitmap, Action<bool> onCompleted = null)
         {
-            string firmaBase64 = "";
-
-            if (signatureBitmap != null)
-            {
-                using (MemoryStream stream = new MemoryStream())
-                {
-                    signatureBitmap.Compress(Bitmap.CompressFormat.Png, 0, stream);
-                    firmaBase64 = System.Convert.ToBase64String(stream.ToArray());
-                }
-            }
-
-            // The existing row is reused, so only this signature is overwritten.
-            var firma = this.firmeDao.GetByIdRapporto(Parser.ParseInt32(this.data.idRapporto, 0)) ?? new Firme();
-
-            firma.IdRapporto = Parser.ParseInt32(this.data.idRapporto, 0);
-            firma.IdRapportoOffline = this.data.Id;
-            firma.FirmaCliente = firmaBase64;
-
-            var rowsChanged = firma.Id == 0 ? this.firmeDao.Insert(firma) : this.firmeDao.Update(firma);
-
-            this.firme = firma;
-
-            this.BindDataToViewTabFirme();
-
-            onCompleted?.Invoke(rowsChanged != 0);
+            SetFirma(signatureBitmap, (firma, firmaBase64) => firma.FirmaCliente = firmaBase64, onCompleted);
         }
 
-
         protected void SetFirmaTecnico(Bitmap signatureBitmap, Action<bool> onCompleted = null)
+        {
+            SetFirma(signatureBitmap, (firma, firmaBase64) => firma.FirmaTecnico = firmaBase64, onCompleted);
+        }
+
+        private void SetFirma(Bitmap signatureBitmap, Action<Firme, string> setFirma, Action<bool> onCompleted)
         {
             string firmaBase64 = "";
 
@@ -1717,7 +1606,7 @@ namespace App.Garvedor.mysql.Activities.Forms
 
             firma.IdRapporto = Parser.ParseInt32(this.data.idRapporto, 0);
             firma.IdRapportoOffline = this.data.Id;
-            firma.FirmaTecnico = firmaBase64;
+            setFirma(firma, firmaBase64);
 
             var rowsChanged = firma.Id == 0 ? this.firmeDao.Insert(firma) : this.firmeDao.Update(firma);
 
