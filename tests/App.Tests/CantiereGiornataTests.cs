@@ -41,6 +41,20 @@ namespace App.Tests
             return device;
         }
 
+        /// <summary>In the open day: the first task done in full, a technician added, the day's hours set.</summary>
+        static void FillTaskAndHours(Device device, string start, string end)
+        {
+            device.Pick("tablayout_cantiere_giornata", 1);
+            device.Tap("listview_cantiere_giornata_lavorazioni", 0, "fieldLavorazioneRadioTotali");
+            device.Pick("tablayout_cantiere_giornata", 2);
+            device.Tap("fab_cantiere_giornata_add_new_tecnico");
+            device.Tap("buttonRight");
+            device.Menu("menu_item_cantiere_giornata_imposta_ore_lavorate");
+            device.Type("modal_time_range_select_field_start_time", start);
+            device.Type("modal_time_range_select_field_end_time", end);
+            device.Tap("buttonCenter");
+        }
+
         [Fact]
         public void Todays_workday_opens_only_after_the_arrival_which_the_office_gets_with_its_position()
         {
@@ -70,15 +84,7 @@ namespace App.Tests
             using var device = Arrive(OpenList());
             device.Pick("list", 0);
 
-            device.Pick("tablayout_cantiere_giornata", 1);
-            device.Tap("listview_cantiere_giornata_lavorazioni", 0, "fieldLavorazioneRadioTotali");
-            device.Pick("tablayout_cantiere_giornata", 2);
-            device.Tap("fab_cantiere_giornata_add_new_tecnico");
-            device.Tap("buttonRight");
-            device.Menu("menu_item_cantiere_giornata_imposta_ore_lavorate");
-            device.Type("modal_time_range_select_field_start_time", "12:30");
-            device.Type("modal_time_range_select_field_end_time", "08:00");
-            device.Tap("buttonCenter");
+            FillTaskAndHours(device, "12:30", "08:00");
             Assert.Contains("Intervallo orario non valido", device.Screen());
             device.Button(1);
             device.Menu("menu_item_cantiere_giornata_imposta_ore_lavorate");
@@ -157,15 +163,7 @@ namespace App.Tests
             device.Tap("buttonRight");
             device.Back();
             device.Pick("list", 0);
-            device.Pick("tablayout_cantiere_giornata", 1);
-            device.Tap("listview_cantiere_giornata_lavorazioni", 0, "fieldLavorazioneRadioTotali");
-            device.Pick("tablayout_cantiere_giornata", 2);
-            device.Tap("fab_cantiere_giornata_add_new_tecnico");
-            device.Tap("buttonRight");
-            device.Menu("menu_item_cantiere_giornata_imposta_ore_lavorate");
-            device.Type("modal_time_range_select_field_start_time", "14:05");
-            device.Type("modal_time_range_select_field_end_time", "15:40");
-            device.Tap("buttonCenter");
+            FillTaskAndHours(device, "14:05", "15:40");
             device.Pick("tablayout_cantiere_giornata", 3);
             device.Tap("btnFirmaClientecantierigiornateform");
             device.Sign("signaturePadView");
