@@ -499,7 +499,7 @@ namespace App.Garvedor.mysql
                     TipoIntervento = giornata.Cantiere,
                     deslav = string.Join("\n", lavorazioni.Append(giornata.AnnotazioneRientro).Where(x => !string.IsNullOrEmpty(x))),
                 },
-                Ditta = new LeggiDitte().GetReportDataSet(utente.IdDitta) ?? new DittaReportDataSet(),
+                Ditta = new LeggiDitte().GetReportDataSet(GarveDorApplication.Instance.ApplicationState.DittaId) ?? new DittaReportDataSet(),
                 Cliente = new Rubrica { Rag_Soc = giornata.Nominativo },
                 Firme = new LeggiFirme().GetByIdGiornataOffline(giornata.Id) ?? new Firme(),
                 Righi = materiali.Select(x => new InterventiDettagli { ricambio = x.Articolo, DESLAV = x.descrizionearticolo, UM = x.UnitaDiMisura, quantita = x.Quantita }).ToList(),
