@@ -190,11 +190,13 @@ namespace App.Tests
             device.Menu("menuItem_SaveAndShare");
             device.Tap("modal_report_params_select_button_pdf_a4");
             Assert.Contains("MediaBox[0 0 226", File.ReadAllText(Assert.Single(device.Records, r => r.Kind == "share").Text.Split(": ").Last()));
+            File.Delete(path); // a file of the same second would ask before overwriting
             device.Tap("list", 0, "item_ButtonMenu");
             device.Menu("menuItem_SaveAndSendByEmail");
             device.Tap("modal_report_params_select_button_pdf");
-            device.Button(1);
-            Assert.Equal(path, Assert.Single(Assert.IsType<App.Garvedor.mysql.Activities.Forms.EmailMessageFormActivity>(device.CurrentActivity).ViewModel.FormData.AttachmentPaths));
+            var attached = Assert.Single(Assert.IsType<App.Garvedor.mysql.Activities.Forms.EmailMessageFormActivity>(device.CurrentActivity).ViewModel.FormData.AttachmentPaths);
+            Assert.True(File.Exists(attached));
+            Assert.Equal(Path.GetDirectoryName(path), Path.GetDirectoryName(attached));
         }
     }
 }

@@ -52,13 +52,16 @@ namespace App.Tests
             device.Tap("modal_report_params_select_button_pdf");
             var opened = device.Intents.Last();
             Assert.Equal("android.intent.action.VIEW", opened.Action);
-            using var pdf = PdfDocument.Open(new Uri(opened.Data.ToString()).LocalPath);
-            Assert.Contains("TERMOSERVICE", pdf.GetPage(1).Text);
+            var path = new Uri(opened.Data.ToString()).LocalPath;
+            using (var pdf = PdfDocument.Open(path))
+                Assert.Contains("TERMOSERVICE", pdf.GetPage(1).Text);
+            File.Delete(path); // a file of the same second would ask before overwriting
             device.Tap("lstDataInterventi", 0, "item_ButtonMenu");
             device.Menu("menuItem_SaveAndSendByEmail");
             device.Tap("modal_report_params_select_button_pdf");
-            device.Button(1);
-            Assert.Equal(new Uri(opened.Data.ToString()).LocalPath, Assert.Single(Assert.IsType<App.Garvedor.mysql.Activities.Forms.EmailMessageFormActivity>(device.CurrentActivity).ViewModel.FormData.AttachmentPaths));
+            var attached = Assert.Single(Assert.IsType<App.Garvedor.mysql.Activities.Forms.EmailMessageFormActivity>(device.CurrentActivity).ViewModel.FormData.AttachmentPaths);
+            Assert.True(File.Exists(attached));
+            Assert.Equal(Path.GetDirectoryName(path), Path.GetDirectoryName(attached));
         }
     }
 }
