@@ -580,10 +580,10 @@ namespace App.Garvedor.mysql
             var scontrino = new Domain.Scontrini();
             scontrino.IdCliente = data.IDcliente.ParseInt32();
             scontrino.IdLavoro = data.IdLavoro.ParseInt32();
-            // This maps the collection type to the receipt's payment code: credit card→2, cash→1,
-            // cheque→3. Anything else, including "nothing", becomes 1. These codes differ from the
-            // InterventoTipoIncassoValues numbering.
-            scontrino.TipoPagamento = tipoIncassoId == InterventoTipoIncassoValues.Pos ? 2 : tipoIncassoId == InterventoTipoIncassoValues.Contanti ? 1 : tipoIncassoId == InterventoTipoIncassoValues.Assegno ? 3 : 1;
+            // This maps the collection type to the receipt's payment code (ScontrinoMetodoPagamentoValues):
+            // POS→3, cash→1, cheque→2. Anything else, including "nothing", becomes 1. These codes differ
+            // from the InterventoTipoIncassoValues numbering.
+            scontrino.TipoPagamento = tipoIncassoId == InterventoTipoIncassoValues.Pos ? 3 : tipoIncassoId == InterventoTipoIncassoValues.Contanti ? 1 : tipoIncassoId == InterventoTipoIncassoValues.Assegno ? 2 : 1;
             var id = new LeggiScontrini().Insert(scontrino);
             if (id == 0)
             {

@@ -836,7 +836,10 @@ ORDER BY macchine.scadenzamanutenzione";
                                 {
                                     res.IDMacchina = item["Idmacchina"].ToString();
                                 }
-                                res.IDcliente = (string)item["Idcliente"];
+                                if (item["Idcliente"] != null)
+                                {
+                                    res.IDcliente = (string)item["Idcliente"];
+                                }
                                 if (item["blocco"] != null)
                                 {
                                     res.Blocco = item["blocco"].ToString();
@@ -1220,54 +1223,54 @@ ORDER BY macchine.scadenzamanutenzione";
                             if (item.ClimaSurriscaldamento != "")
                             {
                                 campi = campi + "ClimaSurriscaldamento,";
-                                valori = valori + " " + item.ClimaSurriscaldamento + ", ";
+                                valori = valori + " " + item.ClimaSurriscaldamento.ToString().Replace(",", ".") + ", ";
                             }
                             if (item.ClimaSottoraffreddamento != "")
                             {
                                 campi = campi + " ClimaSottoraffreddamento, ";
-                                valori = valori + " " + item.ClimaSottoraffreddamento + ", ";
+                                valori = valori + " " + item.ClimaSottoraffreddamento.ToString().Replace(",", ".") + ", ";
                             }
                             if (item.ClimaTCondensa != "")
                             {
                                 campi = campi + " ClimaTCondensa, ";
-                                valori = valori + " " + item.ClimaTCondensa + ", ";
+                                valori = valori + " " + item.ClimaTCondensa.ToString().Replace(",", ".") + ", ";
                             }
 
                             if (item.ClimaTEvaporazione != "")
                             {
                                 campi = campi + " ClimaTEvaporazione, ";
-                                valori = valori + " " + item.ClimaTEvaporazione + ", ";
+                                valori = valori + " " + item.ClimaTEvaporazione.ToString().Replace(",", ".") + ", ";
                             }
 
                             if (item.ClimaTIngLatoEst != "")
                             {
                                 campi = campi + " ClimaTIngLatoEst, ";
-                                valori = valori + " " + item.ClimaTIngLatoEst + ", ";
+                                valori = valori + " " + item.ClimaTIngLatoEst.ToString().Replace(",", ".") + ", ";
                             }
                             if (item.ClimaTUscLatoEst != "")
                             {
                                 campi = campi + " ClimaTUscLatoEst, ";
-                                valori = valori + " " + item.ClimaTUscLatoEst + ", ";
+                                valori = valori + " " + item.ClimaTUscLatoEst.ToString().Replace(",", ".") + ", ";
                             }
                             if (item.ClimaTIngLatoUtente != "")
                             {
                                 campi = campi + " ClimaTIngLatoUtente, ";
-                                valori = valori + " " + item.ClimaTIngLatoUtente + ", ";
+                                valori = valori + " " + item.ClimaTIngLatoUtente.ToString().Replace(",", ".") + ", ";
                             }
                             if (item.ClimaTUscLatoUtente != "")
                             {
                                 campi = campi + " ClimaTUscLatoUtente, ";
-                                valori = valori + " " + item.ClimaTUscLatoUtente + ", ";
+                                valori = valori + " " + item.ClimaTUscLatoUtente.ToString().Replace(",", ".") + ", ";
                             }
                             if (item.ClimaNumeroCircuito != "")
                             {
                                 campi = campi + " ClimaNumeroCircuito, ";
-                                valori = valori + " " + item.ClimaNumeroCircuito + ", ";
+                                valori = valori + " " + item.ClimaNumeroCircuito.ToString().Replace(",", ".") + ", ";
                             }
                             if (item.PotenzaAssorbita != "")
                             {
                                 campi = campi + " PotenzaAssorbita, ";
-                                valori = valori + " " + item.PotenzaAssorbita + ", ";
+                                valori = valori + " " + item.PotenzaAssorbita.ToString().Replace(",", ".") + ", ";
                             }
 
                             sql = "INSERT INTO XmlRapporti (IdMacchine, " + campi + " DataInterv, DalleOre, alleOre,   Osservazioni, Raccomandazioni, Prescrizioni, Bollino, Tecnico) VALUES( " + item.idApparecchio + ", " + valori + "'" + EscapeSql(item.DataInterv) + "', '" + EscapeSql(item.DalleOre) + "', '" + EscapeSql(item.AlleOre) + "',  '" + EscapeSql(item.osservazioni) + "',  '" + EscapeSql(item.raccomandazioni) + "','" + EscapeSql(item.prescrizioni) + "', '" + EscapeSql(item.Bollino) + "',  '" + EscapeSql(item.Tecnico) + "')";

@@ -27,7 +27,7 @@ namespace App.Tests
         {
             // The technician's company is 3, not the first.
             ActivatedFixture.Rows("UPDATE dati_ditta SET IDditta = @ditta", new { ditta = 3 });
-            fixture.ExecuteLocal("UPDATE Utente SET IdDitta = ? WHERE Id = 1", 3);
+            fixture.ExecuteLocal("UPDATE Utente SET IdDitta = ? WHERE Id = ?", 3, 1);
             using var device = Device.Boot(fixture.Home);
             // The appointments' download brings the jobs booked on them.
             device.Nav("nav_appuntamenti1");

@@ -28,7 +28,7 @@ namespace App.Tests
         {
             // The technician's company is 3, not the first: the queue rows name it.
             ActivatedFixture.Rows("UPDATE dati_ditta SET IDditta = @ditta; UPDATE mittente SET IdDitta = @ditta", new { ditta = 3 });
-            fixture.ExecuteLocal("UPDATE Utente SET IdDitta = ? WHERE Id = 1", 3);
+            fixture.ExecuteLocal("UPDATE Utente SET IdDitta = ? WHERE Id = ?", 3, 1);
             using var server = ApiReplacement.Start();
             ApiReplacement.SetServiceEndDate(server, 3);
             using var device = ApiReplacement.Boot(fixture, server, () =>

@@ -214,20 +214,23 @@ namespace App.Tests
             Assert.Equal((id.ToString(), "1"), (locale.IdLavoro, locale.Sincronizzato));
         }
 
-        [Fact]
-        public void The_intervention_becomes_a_receipt_for_its_customer_paid_as_collected()
+        [Theory]
+        [InlineData(2, 3, "Pagamento elettronico")]
+        [InlineData(3, 2, "Assegni")]
+        [InlineData(1, 1, "Contanti")]
+        public void The_intervention_becomes_a_receipt_for_its_customer_paid_as_collected(int tipoIncasso, int tipoPagamento, string metodo)
         {
             using var device = OpenIntervento(fixture);
-            device.Pick("fieldIntervento_TipoIncasso", 2);
+            device.Pick("fieldIntervento_TipoIncasso", tipoIncasso);
             device.Tap("fabSalva");
 
             device.Menu("action_generate_receipt");
 
             Assert.IsType<ScontrinoFormActivity>(device.CurrentActivity);
             Assert.StartsWith("BIANCHI LUCA", device.View<TextView>("scontrino_cliente_input").Text);
+            Assert.Contains($"scontrino_tipopagamento_input Spinner \"{metodo}\"", device.Screen());
             var scontrino = Assert.Single(fixture.Local<Scontrini>());
-            // Collected by POS: the receipt's payment code 2
-            Assert.Equal((ActivatedFixture.CustomerId, 2), (scontrino.IdCliente, scontrino.TipoPagamento));
+            Assert.Equal((ActivatedFixture.CustomerId, tipoPagamento), (scontrino.IdCliente, scontrino.TipoPagamento));
         }
     }
 }

@@ -96,14 +96,14 @@ namespace App.Tests
 
             device.Start("Apparecchio", "id=2");
             device.Tap("btntrc");
-            device.Type("eTCondensa", "45");
+            device.Type("eTCondensa", "45,5");
             device.Check("id_toggleButton");
             device.Tap("btnsalvartc");
             device.Start("PagListaRTC");
             device.Menu("m_aggiorna");
 
             Assert.Contains(toast, device.Toasts);
-            Assert.Equal(sent, ActivatedFixture.Rows("SELECT ClimaTCondensa FROM xmlrapporti WHERE IdMacchine = @id", new { id = 2 }).Count);
+            Assert.Equal(Enumerable.Repeat(45.5, sent), ActivatedFixture.Rows("SELECT ClimaTCondensa FROM xmlrapporti WHERE IdMacchine = @id", new { id = 2 }).Select(r => (double)r["ClimaTCondensa"]));
         }
 
         static Apparecchi Appliance(int id, string tipo) => new()

@@ -36,14 +36,17 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         public byte[] GetReport()
         {
             var report = Array.Empty<byte>();
-            using (var ms = new MemoryStream())
+            // Any failure while writing leaves the empty array as the result, and the caller gets
+            // no exception.
+            try
             {
+                using var ms = new MemoryStream();
                 float pageHeight = PdfDocumentHelper.GetPageHeightByContent(GetReportContent(), ContentAvailableWidth);
                 var pageSize = new PageSize(PageWidth, pageHeight + PageMargins.Top + PageMargins.Bottom + PageExtraHeight);
-
                 var writer = new PdfWriter(ms);
                 var pdf = new PdfDocument(writer);
-                var document = new Document(pdf, pageSize);
+                // Immediate flush is off, so layout stays in memory until Close.
+                var document = new Document(pdf, pageSize, false);
                 document.SetMargins(PageMargins.Top, PageMargins.Right, PageMargins.Bottom, PageMargins.Left);
                 document.Add(GetReportContent());
                 document.Close();
@@ -51,6 +54,9 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 writer.Close();
                 report = ms.ToArray();
                 ms.Close();
+            }
+            catch (Exception)
+            {
             }
             return report;
         }
