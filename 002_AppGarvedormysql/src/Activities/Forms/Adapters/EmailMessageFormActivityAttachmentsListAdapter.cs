@@ -62,7 +62,7 @@ namespace App.Garvedor.mysql.Activities.Forms.Adapters
 
 			var textViewStringValue = result.FindViewById<TextView>(Resource.Id.textViewStringValue);
 
-			textViewStringValue.Text = Path.GetFileName(item ?? "");
+			textViewStringValue.Text = System.IO.Path.GetFileName(item ?? "");
 
 			return result;
 		}
