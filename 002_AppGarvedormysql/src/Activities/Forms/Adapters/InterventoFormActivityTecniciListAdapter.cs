@@ -81,7 +81,7 @@ namespace App.Garvedor.mysql.Activities.Forms.Adapters
 				? ViewStates.Visible
 				: ViewStates.Gone;
 
-			textViewTecnico.Text = item.DescrizioneCosto ?? "";
+			textViewTecnico.Text = item.Tecnico ?? "";
 			textViewGiorno.Text = item.Giorno ?? "";
 			textViewDaOra.Text = item.daOra ?? "";
 			textViewAOra.Text = item.aOra ?? "";
