@@ -278,6 +278,7 @@ namespace App.Garvedor.mysql.Activities.Forms
             // An id that matches nothing gives a new record with Id 0, which IsTransient treats as
             // a new customer.
             data = db.Selectcliente(clienteId).FirstOrDefault() ?? new Rubrica();
+            dataOriginal = data.Clone();
         }
 
         protected override void BindDataToViewValidationSummaries()
