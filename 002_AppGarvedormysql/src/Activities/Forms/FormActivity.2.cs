@@ -114,7 +114,7 @@ namespace App.Garvedor.mysql.Activities.Forms
                 var dialog = new ValidationResultDialog(this, Resource.String.msg_form_validation_results, vr);
                 // A positive button is only added when there are no errors. The user can then read
                 // the errors and close the dialog but can never submit past them.
-                if (vr.Errors.Count == 0)
+                if ((vr.Errors?.Count ?? 0) == 0)
                 {
                     dialog.SetDialogButton(Dialog.ButtonPositive, GetString(Resource.String.lbl_action_yes), (s, a) =>
                     {
