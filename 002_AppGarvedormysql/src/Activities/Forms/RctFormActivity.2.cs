@@ -186,6 +186,7 @@ namespace App.Garvedor.mysql.Activities.Forms
             if (IsTransient())
             {
                 onCompleted?.Invoke(false);
+                return;
             }
 
             // Unsaved edits are saved first, and the sync runs only after a successful save. If
