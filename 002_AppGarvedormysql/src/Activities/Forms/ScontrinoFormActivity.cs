@@ -396,7 +396,9 @@ namespace App.Garvedor.mysql.Activities.Forms
 
             // A receipt not yet stored is saved before a row is added, so the row has a stored
             // parent to refer to.
-            if (IsTransient()) ActionSave();
+            var saved = !IsTransient();
+            if (!saved) ActionSave(saveResult => saved = saveResult);
+            if (!saved) return;
 
             // An empty or unparsable MaxImporto gives 0, and 0 or below disables the limit check.
             var maxImporto = Parser.ParseInt32(configurazioni.MaxImporto, 0);
@@ -658,6 +660,7 @@ namespace App.Garvedor.mysql.Activities.Forms
             // Sync is keyed by IdOffline. Print activation runs only after the sync succeeded and
             // the data was reloaded.
             bool result = dataAccessLayer.Sincronizza(data.IdOffline);
+            bool result2 = false;
 
             if (result)
             {
@@ -665,7 +668,7 @@ namespace App.Garvedor.mysql.Activities.Forms
                 SnackbarHelper.ShowSuccess(RootView, Resource.String.action_sincronizza_success_message);
 
                 // This uses data.Id as it stands after the reload above.
-                bool result2 = new ScontriniDAL().SetStampaAttiva(data.Id, true);
+                result2 = new ScontriniDAL().SetStampaAttiva(data.Id, true);
                 if (result2)
                 {
                     SnackbarHelper.ShowSuccess(RootView, Resource.String.action_attivastampa_success_message);
@@ -686,7 +689,7 @@ namespace App.Garvedor.mysql.Activities.Forms
                 SnackbarHelper.ShowError(RootView, Resource.String.action_sincronizza_error_message);
             }
 
-            onCompleted?.Invoke(true);
+            onCompleted?.Invoke(result && result2);
         }
         #region Methods
 
