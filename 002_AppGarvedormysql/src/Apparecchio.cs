@@ -350,13 +350,12 @@ namespace App.Garvedor.mysql
         }
 
         /// <summary>
-        /// The number is read from the textsms view, not from the responsible person's phone field
-        /// this screen fills in.
+        /// The number is read from the responsible person's phone field this screen fills in.
         /// </summary>
         private void Btnfisso_Click(object sender, EventArgs e)
         {
             // Chiamata ad un fisso
-            TextView txtsms = FindViewById<TextView>(Resource.Id.textsms);
+            TextView txtsms = FindViewById<TextView>(Resource.Id.ResponsabileTelefono);
             String translatedNumber = String.Empty;
             translatedNumber = ConvertiNumeroTelefono.ToNumber(txtsms.Text);
             AndroidX.AppCompat.App.AlertDialog.Builder callDialog = new AndroidX.AppCompat.App.AlertDialog.Builder(this);
