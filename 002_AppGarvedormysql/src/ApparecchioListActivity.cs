@@ -312,7 +312,17 @@ namespace App.Garvedor.mysql
                     firmaCliente = AlveRen.GarveDor.Domain.Helpers.Base64Helper.IsBase64Encoded(firme.FirmaCliente ?? "") ? Convert.FromBase64String(firme.FirmaCliente) : [];
                     firmaTecnico = AlveRen.GarveDor.Domain.Helpers.Base64Helper.IsBase64Encoded(firme.FirmaTecnico) ? Convert.FromBase64String(firme.FirmaTecnico) : [];
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    RunOnUiThread(() =>
+                    {
+                        // Hide progress dialog
+                        ProgressDialogHelper.Dismiss(dialog);
+                        // Report the read error to the callback
+                        onCompleted?.Invoke(new Result<RapportoControlloReportDataSet>(ex));
+                    });
+                    return;
+                }
                 // Map the report dataset values                
                 var dataSet = new RapportoControlloReportDataSet()
                 {
@@ -517,7 +527,7 @@ namespace App.Garvedor.mysql
                     Ditta = dittaReportDataSet
                 };
 
-                // This method only ever reports success. A missing or unreadable visit produces a
+                // A read that throws is reported as an error above. A missing visit produces a
                 // dataset built from an empty RapportoControllo, with every parsed field at its
                 // fallback of 0, null or false.
                 RunOnUiThread(() =>
