@@ -15,10 +15,10 @@ namespace App.Garvedor.mysql
         public int DittaId { get => this.dittaId != 0 ? this.dittaId : 1; set => this.dittaId = value == 0 ? 1 : value; }
 
         /// <summary>
-        /// A new empty dictionary on every read, so anything added to it is lost.
+        /// The same dictionary on every read, so anything added to it is kept.
         /// </summary>
-        public Dictionary<string, string> DittaOptions
-            => new Dictionary<string, string>();
+        public Dictionary<string, string> DittaOptions { get; }
+            = new Dictionary<string, string>();
 
         public Dictionary<string, string> TecnicoOptions
         {
