@@ -29,6 +29,9 @@ namespace App.Garvedor.mysql
 
             lstUtente = db.SelectUtente(1);
 
+            if (lstUtente == null || lstUtente.Count == 0)
+                return;
+
             string User = lstUtente[0].User;
             string Password = lstUtente[0].Password;
             string Dominio = lstUtente[0].Dominio;
