@@ -345,6 +345,7 @@ namespace App.Garvedor.mysql
 			if (IsTransient())
 			{
 				onCompleted?.Invoke(false);
+				return;
 			}
 
 			Action doSincronizza = () =>
@@ -511,7 +512,7 @@ namespace App.Garvedor.mysql
 			}, delegate (object s, DialogClickEventArgs a)
 			{
 
-			}, Resource.String.cancel, Resource.String.ok);
+			}, Resource.String.ok, Resource.String.cancel);
 		}
 
 		public virtual void ActionEditCostoDipendente(int id)
@@ -618,7 +619,7 @@ namespace App.Garvedor.mysql
 			}, delegate (object s, DialogClickEventArgs a)
 			{
 
-			}, Resource.String.cancel, Resource.String.ok);
+			}, Resource.String.ok, Resource.String.cancel);
 		}
 
 		public void ActionDeleteFirmaTecnico(Action<bool> onCompleted = null)
@@ -644,7 +645,7 @@ namespace App.Garvedor.mysql
 			}, delegate (object s, DialogClickEventArgs a)
 			{
 
-			}, Resource.String.cancel, Resource.String.ok);
+			}, Resource.String.ok, Resource.String.cancel);
 		}
 
 		/// <summary>
