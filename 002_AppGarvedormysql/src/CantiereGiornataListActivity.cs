@@ -246,21 +246,21 @@ namespace App.Garvedor.mysql
             }
         }
         /// <summary>
-        /// The local save comes first so the arrival survives a failed upload; onCompleted always
-        /// receives true, whatever the online call returns.
+        /// The local save comes first so the arrival survives a failed upload; onCompleted
+        /// receives the result of the online call.
         /// </summary>
         protected void SetDatiArrivo(int id, DateTime? oraArrivo, decimal? latitude, decimal? longitude, Action<bool> onCompleted = null)
         {
             // DB Locale
             dao.SetDatiArrivo(id, oraArrivo, latitude, longitude);
 
-            SetDatiArrivoOline(id, oraArrivo, latitude, longitude);
+            var onlineResult = SetDatiArrivoOline(id, oraArrivo, latitude, longitude);
 
             // Set ora dipendenti not locked e con orari (da_ora, a_ora) uguali a null o differenti
             SetOraArrivoDipendenti(id, oraArrivo);
 
             // => Action
-            onCompleted?.Invoke(true);
+            onCompleted?.Invoke(onlineResult);
         }
         /// <summary>
         /// Gives each staff row a start and end equal to the arrival time, but only when both are
@@ -437,9 +437,9 @@ namespace App.Garvedor.mysql
                             },
                             (object s, DialogClickEventArgs a) =>
                             {
-                                // Declining the overwrite still reports success with the existing
-                                // file, so open or share continues with that file.
-                                onCompleted?.Invoke(true, filePath);
+                                // Declining the overwrite reports that nothing was saved, so open
+                                // or share does not continue with the existing file.
+                                onCompleted?.Invoke(false, filePath);
                             },
                             Resource.String.dialog_ok,
                             Resource.String.dialog_cancel
