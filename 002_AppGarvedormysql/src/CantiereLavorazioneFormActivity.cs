@@ -113,6 +113,7 @@ namespace App.Garvedor.mysql
             if (this.IsTransient())
             {
                 onCompleted?.Invoke(false);
+                return;
             }
 
             // The sync reads the job from local storage by its offline Id, so it must run only
@@ -403,9 +404,9 @@ namespace App.Garvedor.mysql
             this.fieldData = FindViewById<TextView>(Resource.Id.fieldDataIntervento);
             this.fieldStato = FindViewById<TextView>(Resource.Id.fieldStato);
 
-            // The date field is disabled and has no keyboard input, so its value is set only
+            // The date field has no keyboard input, so its value is set only
             // through the picker attached to Touch.
-            this.fieldData.Enabled = false;
+            this.fieldData.Enabled = true;
             this.fieldData.InputType = InputTypes.Null;
             this.fieldData.Touch += this.DatePickerOnTouch;
 
