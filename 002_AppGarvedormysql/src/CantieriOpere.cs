@@ -131,8 +131,8 @@ namespace App.Garvedor.mysql
 				foreach (JObject riga in righe)
 				{
 
-					// The existing-row check is by job site, not by IDAvanzamento, so every row of
-					// the same site updates the first local match.
+					// The local rows of the job site are read here and matched below by
+					// IDAvanzamento, so each progress row keeps its own local row.
 					lstcantieriopera = ControllaCantiereOpere(riga["idcantiere"].ToString());
 					var idcantiere1 = riga["idcantiere"].ToString();
 					// Rows with job site "0" are skipped.
@@ -142,14 +142,14 @@ namespace App.Garvedor.mysql
                         {
 							giornate.IDAvanzamento = riga["IDAvanzamento"].ToString();
                         }
-						if (riga["IDcantiere"] != null)
+						if (riga["idcantiere"] != null)
 						{
-							giornate.IDcantiere = riga["IDcantiere"].ToString();
+							giornate.IDcantiere = riga["idcantiere"].ToString();
 						}
 
-						if (riga["dataInizio"] != null)
+						if (riga["datainizio"] != null)
 						{
-							giornate.dataInizio = riga["dataInizio"].ToString();
+							giornate.dataInizio = riga["datainizio"].ToString();
 						}
 						if (riga["DataFine"] != null)
 						{
@@ -193,7 +193,12 @@ namespace App.Garvedor.mysql
 							giornate.extra = riga["extra"].ToString();
 						}
 						
-						if (lstcantieriopera.Count  == 0)
+						if (lstcantieriopera == null)
+						{
+							continue;
+						}
+						var esistente = lstcantieriopera.Find(c => c.IDAvanzamento == giornate.IDAvanzamento);
+						if (esistente == null)
 						{
 							
 							InsertCantiereOpere(giornate);
@@ -202,7 +207,7 @@ namespace App.Garvedor.mysql
 						{
 							// Copying the local primary key makes Update overwrite that row
 							// instead of inserting a duplicate.
-							int id = lstcantieriopera[0].Id;
+							int id = esistente.Id;
 							
 							giornate.Id = id;
 							UpdateGiornataopera(giornate);
