@@ -143,10 +143,10 @@ namespace App.Garvedor.mysql
                 SqlCmd = SqlCmd + "IdTecnico ";
                 SqlCmd = SqlCmd + ") VALUES (" ;
                 SqlCmd = SqlCmd + tVal;
-                SqlCmd = SqlCmd + ins.Entrate.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
-                SqlCmd = SqlCmd + ins.Uscite.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
-                SqlCmd = SqlCmd + ins.EntratePos.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
-                SqlCmd = SqlCmd + ins.EntrateAssegno.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
+                SqlCmd = SqlCmd + ins.Entrate.GetValueOrDefault().ToString(MySqlFormat.DoubleFormatInfo) + ",";
+                SqlCmd = SqlCmd + ins.Uscite.GetValueOrDefault().ToString(MySqlFormat.DoubleFormatInfo) + ",";
+                SqlCmd = SqlCmd + ins.EntratePos.GetValueOrDefault().ToString(MySqlFormat.DoubleFormatInfo) + ",";
+                SqlCmd = SqlCmd + ins.EntrateAssegno.GetValueOrDefault().ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 SqlCmd = SqlCmd + ins.IdLavoro.ToString() + ",";
                 SqlCmd = SqlCmd + ins.IdTecnico.ToString();
                 SqlCmd = SqlCmd + ")";
