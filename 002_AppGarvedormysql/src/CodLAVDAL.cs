@@ -1296,9 +1296,9 @@ namespace App.Garvedor.mysql
                     // The .Value reads throw when the receipt amount or the date is missing. On
                     // the insert path the date is always set, because InsCODLAV refuses a null
                     // date. On the update path a null date sends this step to the catch and leaves
-                    // retCassa false. The last argument is always "ins", so SincronizzaCassa never
-                    // looks up an existing cash row from here.
-                    retCassa = SincronizzaCassa(codLav.IdLavoro, codLav.ImportoRicevuta.Value, codLav.data.Value, codLav.numero, codLav.TipoIncasso, codLav.AnagraficaCliente, "ins");
+                    // retCassa false. The last argument is "upd", so SincronizzaCassa updates an
+                    // existing cash row and inserts one only when none is found.
+                    retCassa = SincronizzaCassa(codLav.IdLavoro, codLav.ImportoRicevuta.Value, codLav.data.Value, codLav.numero, codLav.TipoIncasso, codLav.AnagraficaCliente, "upd");
                 }
                 catch (Exception e)
                 {
