@@ -62,8 +62,9 @@ namespace App.Garvedor.mysql
                 SnackbarHelper.ShowSuccess(RootView, Resource.String.information_updated_successfully);
 				AggiornaDatiConnessione();
 				// Reads the user back after reactivation instead of reusing the edited instance,
-				// so Connessione reflects what Riattiva stored, not what the form held.
-				utente = db.GetUtenteById(1);
+				// so Connessione reflects what Riattiva stored; the edited instance is kept only
+				// when no row with Id 1 exists.
+				utente = db.GetUtenteById(1) ?? utente;
 				//Test se connessione è valida
 				if (!string.IsNullOrEmpty(utente.Connessione)) {
 					SnackbarHelper.ShowSuccess(RootView, "Test connessione OK!");
