@@ -209,9 +209,9 @@ namespace App.Garvedor.mysql.Dialogs.Forms
 
             if (onCompleted != null)
             {
-                // The callback always receives true, even when the save failed, so Save-and-close
-                // dismisses in both cases.
-                onCompleted(true);
+                // The callback receives the save result, so Save-and-close dismisses only when the
+                // save succeeded.
+                onCompleted(result);
             }
         }
         protected bool Save(Domain.GiornateCantiereLavorazione entity)
