@@ -227,7 +227,7 @@ namespace App.Garvedor.mysql.Dialogs.Forms
         protected void LoadViewDataDettaglio()
         {
             // An existing line is reloaded from the offline store. A new line keeps only the
-            // workday and quantity from the template, with zero identifiers.
+            // workday, note and quantity from the template, with zero identifiers.
             if (initData.Id != 0)
             {
                 data = dao.GetByIdOffline(initData.Id) ?? new GiornateCantiereMateriali();
@@ -239,6 +239,7 @@ namespace App.Garvedor.mysql.Dialogs.Forms
                     Id = 0,
                     IDDettaglionote = 0.ToString(),
                     IdGiornata = initData.IdGiornata,
+                    IDnota = initData.IDnota,
                     Quantita = initData.Quantita,
                 };
             }
@@ -274,8 +275,8 @@ namespace App.Garvedor.mysql.Dialogs.Forms
                 SnackbarHelper.ShowError(RootView, Resource.String.app_message_save_error);
             }
 
-            // Always passes true, even when the save fails.
-            onCompleted?.Invoke(true);
+            // Reports whether the save succeeded.
+            onCompleted?.Invoke(success);
         }
 
         protected bool Save(GiornateCantiereMateriali entity)
