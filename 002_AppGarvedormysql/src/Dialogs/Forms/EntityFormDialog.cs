@@ -438,10 +438,15 @@ namespace App.Garvedor.mysql.Dialogs.Forms
         protected virtual void ActionSaveAndNew()
         {
 
-            // This callback does not look at the result, so the form is reset for a new entry even
-            // when the save failed.
+            // On failure the form is kept as it is, so the user can correct the input and try
+            // again.
             Action<bool> onCompleted = (result) =>
             {
+                if (!result)
+                {
+                    return;
+                }
+
                 Action actionReinitializeAndLoad = () =>
                 {
                     // Subclass state is reset first, then the view is loaded again, so the new
