@@ -160,23 +160,26 @@ namespace App.Garvedor.mysql.Dialogs.Forms
         {
             // Missing dates go to the helpers as DateTime.MinValue, never null, so each helper
             // must treat MinValue as "no date".
+            // When calculating from the previous due dates, each previous due date is passed in
+            // place of the service date, so the new date follows it by the interval.
+            DateTime DataPartenza(DateTime? dataUltimaScadenza) => viewData.ModalitaCalcoloScadenzePrecedenti ? dataUltimaScadenza ?? default : viewData.DataManutenzione ?? default;
             viewData.Request.DataScadenzaAnalisi = MacchinaHelper.CalcolaNuovaScadenzaAnalisi(
-              viewData.DataManutenzione ?? default, 
+              DataPartenza(viewData.DataScadenzaAnalisi), 
               viewData.DataScadenzaAnalisi ?? default,
               viewData.AnniCadenzaAnalisi);
             // The new sticker due date uses the new emissions-test due date just set in Request,
             // not the old one, so the emissions-test step must run before this call.
             viewData.Request.DataScadenzaBollino = MacchinaHelper.CalcolaNuovaScadenzaBollino(
-              viewData.DataManutenzione ?? default, 
+              DataPartenza(viewData.DataScadenzaBollino), 
               viewData.Request.DataScadenzaAnalisi ?? default,
               viewData.DataScadenzaBollino ?? default,
               viewData.AnniCadenzaBollino);
             viewData.Request.DataScadenzaManutenzione = MacchinaHelper.CalcolaNuovaScadenzaManutenzione(
-              viewData.DataManutenzione ?? default, 
+              DataPartenza(viewData.DataScadenzaManutenzione), 
               viewData.DataScadenzaManutenzione ?? default,
               viewData.AnniCadenzaManutenzione);
             viewData.Request.DataScadenzaContratto = MacchinaHelper.CalcolaNuovaScadenzaContratto(
-              viewData.DataManutenzione ?? default, 
+              DataPartenza(viewData.DataScadenzaContratto), 
               viewData.DataScadenzaContratto ?? default,
               viewData.AnniCadenzaContratto);
         }
