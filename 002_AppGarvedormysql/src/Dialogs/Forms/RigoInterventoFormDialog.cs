@@ -188,7 +188,7 @@ namespace App.Garvedor.mysql.Dialogs.Forms
             // This reverses the discount. With a discounted price of 80 and a 20% discount, the
             // list price is 80 × 100 / 80 = 100. With no discount, the discounted price is the
             // list price.
-            prezzo = sconto != 0 ? (prezzoScontato * 100) / (100 - sconto) : prezzoScontato;
+            prezzo = sconto == 100 ? prezzo : sconto != 0 ? (prezzoScontato * 100) / (100 - sconto) : prezzoScontato;
             
             data.quantita = FormatHelper.FormatDouble(quantita);
             data.IVA = FormatHelper.FormatDouble(iva);
@@ -540,7 +540,7 @@ namespace App.Garvedor.mysql.Dialogs.Forms
                 SnackbarHelper.ShowError(RootView, Resource.String.msg_error_saving_record);
             }
 
-            onCompleted?.Invoke(true);
+            onCompleted?.Invoke(result);
         }
 
         protected Boolean Save(InterventiDettagli entity)
