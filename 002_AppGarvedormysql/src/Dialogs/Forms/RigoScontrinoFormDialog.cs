@@ -564,8 +564,8 @@ namespace App.Garvedor.mysql.Dialogs.Forms
                 IdScontrinoOffline = initData.IdScontrinoOffline,
                 Quantita = initData.Quantita,
                 IdReparto = initData.IdReparto != 0 ? initData.IdReparto : 1,
-                Prezzo = data.Prezzo,
-                Descrizione = data.Descrizione,
+                Prezzo = initData.Prezzo,
+                Descrizione = initData.Descrizione,
             };
         }
         
