@@ -181,8 +181,8 @@ namespace App.Garvedor.mysql
         }
 
         /// <summary>
-        /// Reads signatures by local intervention id. Insert runs only when IdDatabase is already
-        /// above 0, and the local record is then linked to the returned id and Idgiornata.
+        /// Reads signatures by local intervention id. Insert runs only when IdDatabase is still
+        /// 0, and the local record is then linked to the returned id and Idgiornata.
         /// </summary>
         public bool SincronizzaInsFirme(int Idgiornata,int id)
         {
@@ -202,7 +202,7 @@ namespace App.Garvedor.mysql
                     // method return false.
                     fd.FirmaCliente = (!string.IsNullOrEmpty(f.FirmaCliente)) ? Convert.FromBase64String(f.FirmaCliente) : null;
                     fd.FirmaTecnico = (!string.IsNullOrEmpty(f.FirmaTecnico)) ? Convert.FromBase64String(f.FirmaTecnico) : null;
-                    if (fd.id > 0)
+                    if (fd.id == 0)
                     {
                         fd.Insert(ref fd);
                         db.UpdateDettIntFirme(f.Id, fd.id, Idgiornata);
