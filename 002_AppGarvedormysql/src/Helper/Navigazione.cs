@@ -74,8 +74,8 @@ public static class Navigazione
 
         Intent intent = new Intent(Intent.ActionView);
 
-        // Argument order is swapped in the format: {1} is the address and {0} the zoom.
-        intent.SetData(Uri.Parse(String.Format(number_format, "geo:0,0?q={1}&z={0:N}", address, zoom)));
+        // In the format, {0} is the address and {1} the zoom.
+        intent.SetData(Uri.Parse(String.Format(number_format, "geo:0,0?q={0}&z={1:N}", address, zoom)));
 
         return intent;
     }
