@@ -114,9 +114,15 @@ namespace App.Garvedor.mysql.Helpers
                     dialog?.Show();
                 });
 
-                // Exceptions from func are not caught, so a throw here ends the thread, leaves the
-                // dialog open and skips onCompleted.
-                var result = func();
+                // Exceptions from func are caught, so a throw here closes the dialog and skips
+                // onCompleted.
+                TResult result;
+                try { result = func(); }
+                catch (Exception)
+                {
+                    activity.RunOnUiThread(() => ProgressDialogHelper.Dismiss(dialog));
+                    return;
+                }
 
                 activity.RunOnUiThread(() =>
                 {
@@ -152,7 +158,13 @@ namespace App.Garvedor.mysql.Helpers
                     dialog?.Show();
                 });
 
-                var result = func(arg);
+                TResult result;
+                try { result = func(arg); }
+                catch (Exception)
+                {
+                    activity.RunOnUiThread(() => ProgressDialogHelper.Dismiss(dialog));
+                    return;
+                }
 
                 activity.RunOnUiThread(() =>
                 {
@@ -184,7 +196,13 @@ namespace App.Garvedor.mysql.Helpers
                     dialog?.Show();
                 });
 
-                var result = func(arg1, arg2);
+                TResult result;
+                try { result = func(arg1, arg2); }
+                catch (Exception)
+                {
+                    activity.RunOnUiThread(() => ProgressDialogHelper.Dismiss(dialog));
+                    return;
+                }
 
                 activity.RunOnUiThread(() =>
                 {
@@ -216,7 +234,13 @@ namespace App.Garvedor.mysql.Helpers
                     dialog?.Show();
                 });
 
-                var result = func(arg1, arg2, arg3);
+                TResult result;
+                try { result = func(arg1, arg2, arg3); }
+                catch (Exception)
+                {
+                    activity.RunOnUiThread(() => ProgressDialogHelper.Dismiss(dialog));
+                    return;
+                }
 
                 activity.RunOnUiThread(() =>
                 {
@@ -251,7 +275,13 @@ namespace App.Garvedor.mysql.Helpers
                     dialog?.Show();
                 });
 
-                var result = func(arg1, arg2, arg3, arg4);
+                TResult result;
+                try { result = func(arg1, arg2, arg3, arg4); }
+                catch (Exception)
+                {
+                    activity.RunOnUiThread(() => ProgressDialogHelper.Dismiss(dialog));
+                    return;
+                }
 
                 activity.RunOnUiThread(() =>
                 {
@@ -287,7 +317,13 @@ namespace App.Garvedor.mysql.Helpers
                     dialog?.Show();
                 });
 
-                var result = func(arg1, arg2, arg3, arg4, arg5);
+                TResult result;
+                try { result = func(arg1, arg2, arg3, arg4, arg5); }
+                catch (Exception)
+                {
+                    activity.RunOnUiThread(() => ProgressDialogHelper.Dismiss(dialog));
+                    return;
+                }
 
                 activity.RunOnUiThread(() =>
                 {
@@ -322,7 +358,13 @@ namespace App.Garvedor.mysql.Helpers
                     dialog?.Show();
                 });
 
-                var result = func();
+                TResult result;
+                try { result = func(); }
+                catch (Exception)
+                {
+                    activity.RunOnUiThread(() => ProgressDialogHelper.Dismiss(dialog));
+                    return;
+                }
 
                 activity.RunOnUiThread(() =>
                 {
@@ -354,7 +396,13 @@ namespace App.Garvedor.mysql.Helpers
                     dialog?.Show();
                 });
 
-                var result = func(arg);
+                TResult result;
+                try { result = func(arg); }
+                catch (Exception)
+                {
+                    activity.RunOnUiThread(() => ProgressDialogHelper.Dismiss(dialog));
+                    return;
+                }
 
                 activity.RunOnUiThread(() =>
                 {
