@@ -36,7 +36,7 @@ namespace App.Garvedor.mysql.Helpers
             string dlgTitle = null)
         {
             DateTime dt = tv.Text.ParseDateOrDefault(defaultDate ?? default);
-            if (dt == DateTime.MaxValue) dt = DateTime.Today;
+            if (dt == DateTime.MinValue || dt == DateTime.MaxValue) dt = DateTime.Today;
 
             DatePickerDialog dp = new DatePickerDialog(context)
             {
@@ -66,7 +66,7 @@ namespace App.Garvedor.mysql.Helpers
             string format = null)
         {
             DateTime dt = tv.Text.ParseDateOrDefault(defaultDate ?? default);
-            if (dt == DateTime.MaxValue) dt = DateTime.Today;
+            if (dt == DateTime.MinValue || dt == DateTime.MaxValue) dt = DateTime.Today;
 
             DatePickerDialog dp = new DatePickerDialog(context)
             {
