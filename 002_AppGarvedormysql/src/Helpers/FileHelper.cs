@@ -8,7 +8,7 @@ namespace App.Garvedor.mysql.Helpers
 {
 	public static class FileHelper
     {
-		public static bool SaveFile(string filePath, byte[] fileContent, FileMode mode = FileMode.OpenOrCreate, bool createDirectory = true)
+		public static bool SaveFile(string filePath, byte[] fileContent, FileMode mode = FileMode.Create, bool createDirectory = true)
 		{
 			var result = false;
 			try
