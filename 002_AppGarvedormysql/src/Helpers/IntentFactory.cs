@@ -233,7 +233,7 @@ namespace App.Garvedor.mysql.Helpers
             };
             Intent intent = new Intent(Android.Content.Intent.ActionView);
 
-            intent.SetData(Android.Net.Uri.Parse(string.Format(numberFormatInfo, "geo:0,0?q={1}&z={0:N}", address, zoom)));
+            intent.SetData(Android.Net.Uri.Parse(string.Format(numberFormatInfo, "geo:0,0?q={0}&z={1:N}", address, zoom)));
 
             return intent;
         }
