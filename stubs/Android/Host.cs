@@ -249,7 +249,9 @@ namespace AndroidStandIn
                 Latitude = latitude,
                 Longitude = longitude,
             };
-            foreach (var listener in LocationListeners.ToList())
+            var listeners = LocationListeners.ToList();
+            LocationListeners.Clear();
+            foreach (var listener in listeners)
             {
                 listener.OnLocationChanged(LastLocation);
             }

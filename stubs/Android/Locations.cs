@@ -33,7 +33,8 @@ namespace Android.Locations
 
         public bool IsProviderEnabled(string provider) => true;
 
-        public void RequestLocationUpdates(string provider, long minTimeMs, float minDistanceM, ILocationListener listener)
+        /// <summary>The listener hears the next gps command only.</summary>
+        public void RequestSingleUpdate(string provider, ILocationListener listener, Looper looper)
         {
             if (!Host.LocationListeners.Contains(listener)) Host.LocationListeners.Add(listener);
         }

@@ -166,10 +166,10 @@ namespace App.Garvedor.mysql.Helpers
 
             if (this.CanGetLocationByGpsProvider() && this.locationManager != null)
             {
-                // minTime 0 and minDistance 0 ask for every update, keeping the provider active so
-                // later calls find a fresher fix. It must run on a thread with a Looper, or
+                // A single update is requested so the provider refreshes its fix for later calls.
+                // It must run on a thread with a Looper, or
                 // Android throws.
-                this.locationManager.RequestLocationUpdates(LocationManager.GpsProvider, 0, 0, this);
+                this.locationManager.RequestSingleUpdate(LocationManager.GpsProvider, this, null);
                 // Returns the provider's cached fix without waiting. It can be old, or null right
                 // after the first request.
                 result = this.locationManager.GetLastKnownLocation(LocationManager.GpsProvider);
@@ -184,7 +184,7 @@ namespace App.Garvedor.mysql.Helpers
 
             if (this.CanGetLocationByNetworkProvider() && this.locationManager != null)
             {
-                this.locationManager.RequestLocationUpdates(LocationManager.NetworkProvider, 0, 0, this);
+                this.locationManager.RequestSingleUpdate(LocationManager.NetworkProvider, this, null);
                 result = this.locationManager.GetLastKnownLocation(LocationManager.NetworkProvider);
             }
 
@@ -196,7 +196,7 @@ namespace App.Garvedor.mysql.Helpers
         #region ILocationListener
 
         /// <summary>
-        /// Updates are not used here. The object only exists as the listener RequestLocationUpdates
+        /// Updates are not used here. The object only exists as the listener RequestSingleUpdate
         /// requires.
         /// </summary>
         public void OnLocationChanged(Location location)
