@@ -65,9 +65,8 @@ public static class TabLayoutHelper
  public static void EnsureSelected(TabLayout tabLayout, IEnumerable<int> tabLayoutResourceIds, int id)
  {
   var position = GetTabIndexById(tabLayoutResourceIds, id);
-  // Position 0 is never reselected here, so a missing id (-1) and the first tab both leave the
-  // selection alone.
-  if ((position > 0) &&
+  // A missing id (-1) leaves the selection alone.
+  if ((position >= 0) &&
       (tabLayout.SelectedTabPosition != position))
    SelectActiveTabByPosition(tabLayout, position);
  }
