@@ -12,7 +12,7 @@ public static class TextViewHelper
     {
         string tvt = textView.Text!;
 
-        if (string.IsNullOrEmpty(textView.Text))
+        if (string.IsNullOrEmpty(textView.Text) || string.IsNullOrEmpty(textToHighlight))
             return;
 
         if (!caseSensitive)
