@@ -1141,7 +1141,10 @@ namespace App.Garvedor.mysql
                     tmpCampi += "ElettricoConsumo2='" + MySqlHelper.EscapeString(Ins.ElettricoConsumo2) + "',";
                 }
                 tmpCampi += " ScadenzaManutenzione='" + MySqlHelper.EscapeString(Ins.ScadenzaManutenzione.ToString("yyyy-MM-dd")) + "',";
-                tmpCampi += " DataInserimento='" + MySqlHelper.EscapeString(Ins.DataInserimento.ToString("yyyy-MM-dd")) + "',";
+                if (Ins.DataInserimento != DateTime.MinValue)
+                {
+                    tmpCampi += " DataInserimento='" + MySqlHelper.EscapeString(Ins.DataInserimento.ToString("yyyy-MM-dd")) + "',";
+                }
                 if (Ins.Analizzatore != null)
                 {
                     tmpCampi += "Analizzatore='" + MySqlHelper.EscapeString(Ins.Analizzatore) + "',";
