@@ -704,9 +704,9 @@ namespace App.Garvedor.mysql
         protected void FieldCostoOnEditorAction(object sender, TextView.EditorActionEventArgs eventArgs)
         {
 
-            // Only the key-down Enter event of a price field commits the value. Key-up events and
-            // other fields are ignored.
-            if (eventArgs.Event.Action == KeyEventActions.Down && eventArgs.Event.KeyCode == Keycode.Enter)
+            // Only the key-down Enter event, or a soft keyboard action without a key event, of a
+            // price field commits the value. Key-up events and other fields are ignored.
+            if (eventArgs.Event == null || (eventArgs.Event.Action == KeyEventActions.Down && eventArgs.Event.KeyCode == Keycode.Enter))
             {
                 switch (((View)sender).Id)
                 {
