@@ -637,6 +637,10 @@ namespace App.Garvedor.mysql
                     tecnicoIntervento.IDagendaOffline = appuntamento.Id;
                     tecnicoIntervento.Tecnico = appuntamento.tecnico;
 
+                    // The stored team is replaced, not extended, on every download.
+                    var idAgendaServer = Parser.ParseInt32(appuntamento.IDagenda, 0);
+                    if (idAgendaServer != 0) DeleteTecnicoIntervento(idAgendaServer);
+
                     foreach (var tecnico1 in arrtecnici)
                     {
                         // One row is inserted per team member, reusing the same object each time.
