@@ -172,6 +172,24 @@ namespace App.Garvedor.mysql
          }
       }
 
+      private GiornateCantiereMateriali GetByIdNotaSenzaDettaglio(string idNota)
+      {
+         try
+         {
+            if (string.IsNullOrEmpty(idNota)) return null;
+            using (var conn = new SQLiteConnection(Path.Combine(folder, "Utenti.db"), true))
+            {
+               var list = conn.Query<GiornateCantiereMateriali>("Select * from GiornateCantiereMateriali where IDnota=? and (IDDettaglionote is null or IDDettaglionote='')", idNota);
+               return list?.FirstOrDefault();
+            }
+         }
+         catch (SQLiteException ex)
+         {
+            Log.Info("SQLiteEx", ex.Message);
+            return null;
+         }
+      }
+
       public GiornateCantiereMateriali GetByIdOffline(int id)
       {
          try
@@ -249,9 +267,12 @@ namespace App.Garvedor.mysql
                if (item["Quantita"] != null) giornataCantiereMateriale.Quantita = UtilityArchivi.ValoreItaliano(item["Quantita"].ToString());
                if (item["Articolo"] != null) giornataCantiereMateriale.Articolo = item["Articolo"].ToString();
 
-               // A note row without a detail gives a null or empty key, so GetById returns null
-               // and the row is inserted again on each download.
-               var giornataCantiereMaterialeLocale = GetById(item["IDDettaglionote"]?.ToString());
+               // A note row without a detail gives a null or empty key, so it is looked up by
+               // IDnota among the local rows that have no detail key.
+               var idDettaglioServer = item["IDDettaglionote"]?.ToString();
+               var giornataCantiereMaterialeLocale = string.IsNullOrEmpty(idDettaglioServer)
+                  ? GetByIdNotaSenzaDettaglio(item["IDnota"].ToString())
+                  : GetById(idDettaglioServer);
                if (giornataCantiereMaterialeLocale == null || giornataCantiereMaterialeLocale.Id == 0)
                {
                   Insert(giornataCantiereMateriale);
