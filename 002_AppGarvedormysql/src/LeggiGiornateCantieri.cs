@@ -435,7 +435,7 @@ namespace App.Garvedor.mysql
                   {
                      Insert(giornataCantiere);
                   }
-                  else
+                  else if (!(giornataLocale.Modificato == "1" && giornataLocale.Sincronizzato != "1"))
                   {
                      giornataCantiere.Id = giornataLocale.Id;
                      Update(giornataCantiere);
