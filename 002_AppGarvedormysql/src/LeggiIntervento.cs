@@ -506,7 +506,7 @@ namespace App.Garvedor.mysql
                     if (lstintervento.Count == 0) //non sresente nel DB localo
                     {
                         var interventoSospeso = row["InterventoSospeso"];
-                        if (interventoSospeso != null || interventoSospeso.ToString() == "1"
+                        if (interventoSospeso == null || interventoSospeso.ToString() == "" || interventoSospeso.ToString() == "1"
                                     || interventoSospeso.ToString() == "3"
                                     || interventoSospeso.ToString() == "4"
                                     || interventoSospeso.ToString() == "5"
@@ -541,8 +541,8 @@ namespace App.Garvedor.mysql
                                 app.AnomaliaRiscontrata = row["AnomaliaRiscontrata"].ToString();
                             if (row["ImportoLavoro"] != null)
                                 app.ImportoLavoro = UtilityArchivi.ValoreItaliano(row["ImportoLavoro"].ToString());
-                            if (row["fatturata"] != null)
-                                app.fatturata = row["fatturata"].ToString();
+                            if (row["Fatturata"] != null)
+                                app.fatturata = row["Fatturata"].ToString();
                             if (row["SospesoNope"] != null)
                                 app.SospesoNope = row["SospesoNope"].ToString();
                             if (row["AmPm"] != null)
@@ -572,8 +572,8 @@ namespace App.Garvedor.mysql
                                 app.DataRicevuta = UtilityArchivi.ValoreItaliano(row["DataRicevuta"].ToString());
                             if (row["ImportoRicevuta"] != null)
                                 app.ImportoRicevuta = UtilityArchivi.ValoreItaliano(row["ImportoRicevuta"].ToString());
-                            if (row["IVA"] != null)
-                                app.IVA = row["IVA"].ToString();
+                            if (row["Iva"] != null)
+                                app.IVA = row["Iva"].ToString();
                             if (row["oreI4"] != null)
                                 app.oreI4 = UtilityArchivi.ValoreItaliano(row["oreI4"].ToString());
                             if (row["OraChiamata"] != null)
@@ -592,8 +592,8 @@ namespace App.Garvedor.mysql
                                 app.Importokm = UtilityArchivi.ValoreItaliano(row["Importokm"].ToString());
                             if (row["ImportoVarie"] != null)
                                 app.ImportoVarie = UtilityArchivi.ValoreItaliano(row["ImportoVarie"].ToString());
-                            if (row["Importochiamata"] != null)
-                                app.Importochiamata = row["Importochiamata"].ToString();
+                            if (row["ImportoChiamata"] != null)
+                                app.Importochiamata = row["ImportoChiamata"].ToString();
                             if (row["fatturare"] != null)
                                 app.fatturare = row["fatturare"].ToString();
                             if (row["IDContratto"] != null)
@@ -616,8 +616,8 @@ namespace App.Garvedor.mysql
                                 app.Numeroriferimento = row["Numeroriferimento"].ToString();
                             if (row["IdAnnota"] != null)
                                 app.IdAnnota = row["IdAnnota"].ToString();
-                            if (row["IdIvaBollino"] != null)
-                                app.IdIvaBollino = row["IdIvaBollino"].ToString();
+                            if (row["IdivaBollino"] != null)
+                                app.IdIvaBollino = row["IdivaBollino"].ToString();
                             if (row["ImportoBollino"] != null)
                                 app.ImportoBollino = UtilityArchivi.ValoreItaliano(row["ImportoBollino"].ToString());
                             if (row["IdMobile"] != null)
@@ -698,8 +698,8 @@ namespace App.Garvedor.mysql
                                 app.TipoIncasso = row["TipoIncasso"].ToString();
                             if (row["Parcheggio"] != null)
                                 app.Parcheggio = row["Parcheggio"].ToString();
-                            if (row["ZTL"] != null)
-                                app.ZTL = row["ZTL"].ToString();
+                            if (row["Ztl"] != null)
+                                app.ZTL = row["Ztl"].ToString();
                             if (row["Km"] != null)
                                 app.Km = row["Km"].ToString();
                             if (row["Piano"] != null)
@@ -785,7 +785,7 @@ namespace App.Garvedor.mysql
                 if (lstintervento.Count == 0) //non sresente nel DB localo
                 {
                     var interventoSospeso = row["InterventoSospeso"];
-                    if (interventoSospeso != null || interventoSospeso.ToString() == "1"
+                    if (interventoSospeso == null || interventoSospeso.ToString() == "" || interventoSospeso.ToString() == "1"
                                             || interventoSospeso.ToString() == "3"
                                             || interventoSospeso.ToString() == "4"
                                             || interventoSospeso.ToString() == "5"
@@ -794,10 +794,10 @@ namespace App.Garvedor.mysql
                     {
                         if (row["IdLavoro"] != null)
                             app.IdLavoro = row["IdLavoro"].ToString();
-                        if (row["IDcliente"] != null)
-                            app.IDcliente = row["IDcliente"].ToString();
-                        if (row["IDMACCHINA"] != null)
-                            app.IDMACCHINA = row["IDMACCHINA"].ToString();
+                        if (row["idcliente"] != null)
+                            app.IDcliente = row["idcliente"].ToString();
+                        if (row["idmacchina"] != null)
+                            app.IDMACCHINA = row["idmacchina"].ToString();
                         if (row["numero"] != null)
                             app.numero = row["numero"].ToString();
                         if (row["data"] != null)
@@ -818,8 +818,8 @@ namespace App.Garvedor.mysql
                             app.AnomaliaRiscontrata = row["AnomaliaRiscontrata"].ToString();
                         if (row["ImportoLavoro"] != null)
                             app.ImportoLavoro = row["ImportoLavoro"].ToString();
-                        if (row["fatturata"] != null)
-                            app.fatturata = row["fatturata"].ToString();
+                        if (row["Fatturata"] != null)
+                            app.fatturata = row["Fatturata"].ToString();
                         if (row["Tecnico"] != null)
                             app.Tecnico = row["Tecnico"].ToString();
                         if (row["InterventoSospeso"] != null)
@@ -834,18 +834,18 @@ namespace App.Garvedor.mysql
                             app.DataRicevuta = row["DataRicevuta"].ToString();
                         if (row["ImportoRicevuta"] != null)
                             app.ImportoRicevuta = row["ImportoRicevuta"].ToString();
-                        if (row["IVA"] != null)
-                            app.IVA = row["IVA"].ToString();
+                        if (row["Iva"] != null)
+                            app.IVA = row["Iva"].ToString();
                         if (row["ImportoOreManodopera"] != null)
                             app.ImportoOreManodopera = row["ImportoOreManodopera"].ToString();
-                        if (row["Importochiamata"] != null)
-                            app.Importochiamata = row["Importochiamata"].ToString();
+                        if (row["ImportoChiamata"] != null)
+                            app.Importochiamata = row["ImportoChiamata"].ToString();
                         if (row["Pagato"] != null)
                             app.Pagato = row["Pagato"].ToString();
                         if (row["TipoIntervento"] != null)
                             app.TipoIntervento = row["TipoIntervento"].ToString();
-                        if (row["IdIvaBollino"] != null)
-                            app.IdIvaBollino = row["IdIvaBollino"].ToString();
+                        if (row["IdivaBollino"] != null)
+                            app.IdIvaBollino = row["IdivaBollino"].ToString();
                         if (row["ImportoBollino"] != null)
                             app.ImportoBollino = row["ImportoBollino"].ToString();
                         if (row["IdMobile"] != null)
@@ -926,8 +926,8 @@ namespace App.Garvedor.mysql
                             app.TipoIncasso = row["TipoIncasso"].ToString();
                         if (row["Parcheggio"] != null)
                             app.Parcheggio = row["Parcheggio"].ToString();
-                        if (row["ZTL"] != null)
-                            app.ZTL = row["ZTL"].ToString();
+                        if (row["Ztl"] != null)
+                            app.ZTL = row["Ztl"].ToString();
                         if (row["Km"] != null)
                             app.Km = row["Km"].ToString();
                         if (row["Piano"] != null)
