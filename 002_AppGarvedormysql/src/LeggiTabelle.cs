@@ -304,6 +304,7 @@ namespace App.Garvedor.mysql
                 comuni = ControllaComune(rigaJson["IdComune"].ToString());
                 if (comuni.Count == 0)
                 {
+                    record = new Comuni();
                     if (rigaJson["IdComune"] != null)
                     {
                         record.IdComune = rigaJson["IdComune"].ToString();
@@ -324,6 +325,7 @@ namespace App.Garvedor.mysql
                     {
                         record.Durezza = rigaJson["Durezza"].ToString();
                     }
+                    new LeggiComuni().Insert(record);
 
                 }
             }
