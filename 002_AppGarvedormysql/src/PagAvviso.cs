@@ -168,7 +168,7 @@ namespace App.Garvedor.mysql
                     string id = Intent.GetStringExtra("id");
                     int _id = int.Parse(id);
                     lstSourceAvviso = db.SelectAvviso(_id);
-                    if(lstSourceAvviso[0].IDagenda != "0" && int.TryParse(lstSourceAvviso[0].IDagenda, out int idAgenda))
+                    if(lstSourceAvviso.Count > 0 && lstSourceAvviso[0].IDagenda != "0" && int.TryParse(lstSourceAvviso[0].IDagenda, out int idAgenda))
                     {
                         UtilityArchivi ua = new UtilityArchivi();
                         // idAgenda is an int produced by TryParse, so only digits reach this
