@@ -188,7 +188,11 @@ namespace App.Garvedor.mysql
             string message = _fieldMessaggio.Text;
             var destinatari = _lstSourceSMSdettagli;
             string[] permissions = new[] { Android.Manifest.Permission.SendSms };
-            RequestPermissions(permissions, 0);
+            if (ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.SendSms) != Permission.Granted)
+            {
+                RequestPermissions(permissions, 0);
+                return;
+            }
 
             //this is the progress dialog controller
             var alertDialog = new ProgressDialog(this);
@@ -216,7 +220,6 @@ namespace App.Garvedor.mysql
                         var sentIntent = new Intent(IntentActionNamesSmsInviato);
                         sentIntent.PutExtra("Cellulare", destinatario.telefono);
                         sentIntent.PutExtra("IdDestinatario", destinatario.ID.ToString());
-                        SendBroadcast(sentIntent);
 
                         SmsSentReceiver smsSentReceiver = new SmsSentReceiver((ListViewAdapterlistesmsDettagli)_listViewDestinatari.Adapter);
                         RegisterReceiver(smsSentReceiver, new IntentFilter(IntentActionNamesSmsInviato));
@@ -230,7 +233,7 @@ namespace App.Garvedor.mysql
                             var sentIntents = new List<PendingIntent>();
                             for (int i = 0; i < parts.Count; i++)
                             {
-                                sentIntents.Add(PendingIntent.GetBroadcast(this, 0, sentIntent, 0));
+                                sentIntents.Add(PendingIntent.GetBroadcast(this, destinatario.ID, sentIntent, PendingIntentFlags.UpdateCurrent));
                             }
 
                             SmsManager.Default.SendMultipartTextMessage(
@@ -246,7 +249,7 @@ namespace App.Garvedor.mysql
                             destinatario.telefono,
                             null,
                             message_estesa,
-                            PendingIntent.GetBroadcast(this, 0, sentIntent, 0),
+                            PendingIntent.GetBroadcast(this, destinatario.ID, sentIntent, PendingIntentFlags.UpdateCurrent),
                             null);
                         }
 

@@ -347,6 +347,11 @@ namespace Android.App
         }
     }
 
+    public enum PendingIntentFlags
+    {
+        UpdateCurrent = 134217728,
+    }
+
     public sealed class PendingIntent : Java.Lang.Object
     {
         readonly Context context;
@@ -358,7 +363,7 @@ namespace Android.App
             this.intent = intent;
         }
 
-        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, int flags) => new PendingIntent(context, intent);
+        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(context, intent);
 
         internal void Send() => context.SendBroadcast(intent);
     }
