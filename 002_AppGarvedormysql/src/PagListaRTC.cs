@@ -173,27 +173,40 @@ namespace App.Garvedor.mysql
                                 string Agenda = lstSource[0].Agenda.ToString();
                                 if (Agenda == "False")
                                 {  // SE AGENDA FALSE RIMPORTO TUTTO
-                                    Boolean isOnline = isInternetAviable();
-                                    if (isOnline)
+                                    new System.Threading.Thread(() =>
                                     {
-                                        //richiamo la funzione che sincronizza
-
-                                        UtilitySincronizza us = new UtilitySincronizza();
-                                        Boolean sincr = us.SincronizzaFumi(false);
-
-                                        if (sincr)
+                                        Boolean isOnline = isInternetAviable();
+                                        Boolean sincr = false;
+                                        if (isOnline)
                                         {
-                                            Toast.MakeText(this, "Sincronizzazione avvenuta con successo", ToastLength.Short).Show();
-                                        }
-                                        else
-                                        {
-                                            Toast.MakeText(this, "Errore Sincronizzazione", ToastLength.Short).Show();
+                                            //richiamo la funzione che sincronizza
+
+                                            UtilitySincronizza us = new UtilitySincronizza();
+                                            sincr = us.SincronizzaFumi(false);
                                         }
 
-                                    }
+                                        RunOnUiThread(() =>
+                                        {
+                                            if (isOnline)
+                                            {
+                                                if (sincr)
+                                                {
+                                                    Toast.MakeText(this, "Sincronizzazione avvenuta con successo", ToastLength.Short).Show();
+                                                }
+                                                else
+                                                {
+                                                    Toast.MakeText(this, "Errore Sincronizzazione", ToastLength.Short).Show();
+                                                }
+                                            }
+
+                                            this.loadData();
+                                        });
+                                    }).Start();
                                 }
-
-                                this.loadData();
+                                else
+                                {
+                                    this.loadData();
+                                }
                             }
                             else
                             {
