@@ -203,7 +203,7 @@ namespace App.Garvedor.mysql
             if (txtCercaWeb.Text.Length >= 3)
             {
                 var filtro = txtCercaWeb.Text.Replace("'", "''");
-                sql = "SELECT   TOP 100 Clienti.IdCliente, Clienti.rag_soc, T_comuni.Descrizione + ' (' + T_comuni.prov + ')' AS Comune, Clienti.INDIRIZZO + ', ' + Clienti.numero AS via, [Zone].DES_ZONA AS zona, Clienti.cellulare, Clienti.telefono, Clienti.fax, Clienti.PartitaIva, Clienti.COD_FIS AS cf, Clienti.tipoContatto, Clienti.Tipo FROM((Clienti LEFT OUTER JOIN [Zone] ON Clienti.zona = [Zone].COD_ZONA) LEFT OUTER JOIN T_comuni ON Clienti.IdComune = T_comuni.IdComune) WHERE(Clienti.Tipo = 1) AND(Clienti.rag_soc LIKE '%" + filtro + "%') OR (T_comuni.Descrizione + ' (' + T_comuni.prov + ')' LIKE '%" + filtro + "%') OR (Clienti.INDIRIZZO + ', ' + Clienti.numero LIKE '%" + filtro + "%') ORDER BY Clienti.rag_soc";
+                sql = "SELECT   TOP 100 Clienti.IdCliente, Clienti.rag_soc, T_comuni.Descrizione + ' (' + T_comuni.prov + ')' AS Comune, Clienti.INDIRIZZO + ', ' + Clienti.numero AS via, [Zone].DES_ZONA AS zona, Clienti.cellulare, Clienti.telefono, Clienti.fax, Clienti.PartitaIva, Clienti.COD_FIS AS cf, Clienti.tipoContatto, Clienti.Tipo FROM((Clienti LEFT OUTER JOIN [Zone] ON Clienti.zona = [Zone].COD_ZONA) LEFT OUTER JOIN T_comuni ON Clienti.IdComune = T_comuni.IdComune) WHERE(Clienti.Tipo = 1) AND((Clienti.rag_soc LIKE '%" + filtro + "%') OR (T_comuni.Descrizione + ' (' + T_comuni.prov + ')' LIKE '%" + filtro + "%') OR (Clienti.INDIRIZZO + ', ' + Clienti.numero LIKE '%" + filtro + "%')) ORDER BY Clienti.rag_soc";
             }
             else
             {
