@@ -24,6 +24,7 @@ using IMenuItem = Android.Views.IMenuItem;
 using Java.Lang;
 using MySqlConnector;
 using System;
+using System.Globalization;
 using System.IO;
 using Android.Database.Sqlite;
 using AppCompatActivity = AndroidX.AppCompat.App.AppCompatActivity;
@@ -112,14 +113,14 @@ namespace App.Garvedor.mysql
             if (stecnico == "TUTTI")
             {
                 string sql2 = "";
-                sql2 = "SELECT  NOM_COG FROM Collabor WHERE(blocca = false) and  NOM_COG &lt;&gt; '" + ufficio.Replace("'", "''") + "'  order by NOM_COG";
+                sql2 = "SELECT  NOM_COG FROM Collabor WHERE(blocca = false) and  NOM_COG <> '" + ufficio.Replace("'", "''") + "'  order by NOM_COG";
 
                 ArrayList rows = ua.leggiRigheServer(sql2);
                 foreach (Newtonsoft.Json.Linq.JObject row in rows)
                 {
                     string queryInsert = "INSERT INTO Appmessaggi (nominativo, DataOra, testoMessaggio, letto, avviso) VALUES(" +
                            "                                           '" + row["NOM_COG"].ToString().ToUpper().Replace("'", "''") + "'," +
-                           "                                           #" + Adesso.ToString() + "#," +
+                           "                                           #" + Adesso.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#," +
                            "                                           '" + savviso.ToUpper().Replace("'", "''") + "'," +
                            "                                           " + 0.ToString() + "," +
                            "                                           'S'" +
@@ -130,8 +131,8 @@ namespace App.Garvedor.mysql
             else
             {
                 string queryInsert = "INSERT INTO Appmessaggi (nominativo, DataOra, testoMessaggio, letto, avviso) VALUES(" +
-                                     "                                           '" + stecnico.ToUpper().Replace("'", "''") + "'," +
-                                     "                                           #" + Adesso.ToString() + "#," +
+                                     "                                           '" + stecnico.ToUpper() + "'," +
+                                     "                                           #" + Adesso.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#," +
                                      "                                           '" + savviso.ToUpper().Replace("'", "''") + "'," +
                                      "                                           " + 0.ToString() + "," +
                                      "                                           'S'" +
@@ -161,7 +162,7 @@ namespace App.Garvedor.mysql
         {
             lstSource = db.SelectUtente(1);
             string ufficio = lstSource[0].Tecnico.ToString();
-            var sql2 = "SELECT        9999 AS IdCollaboratoe, 'UFFICIO' AS NOM_COG, 0 AS Blocca FROM Collabor UNION SELECT        0 AS IdCollaboratoe, 'TUTTI' AS NOM_COG, 0 AS Blocca FROM Collabor UNION SELECT        IdCollaboratoe, NOM_COG, Blocca FROM            Collabor Collabor_1  where NOM_COG &lt;&gt; '" + ufficio.Replace("'", "''") + "'    order by NOM_COG";
+            var sql2 = "SELECT        9999 AS IdCollaboratoe, 'UFFICIO' AS NOM_COG, 0 AS Blocca FROM Collabor UNION SELECT        0 AS IdCollaboratoe, 'TUTTI' AS NOM_COG, 0 AS Blocca FROM Collabor UNION SELECT        IdCollaboratoe, NOM_COG, Blocca FROM            Collabor Collabor_1  where NOM_COG <> '" + ufficio.Replace("'", "''") + "'    order by NOM_COG";
             ArrayList rows = ua.leggiRigheServer(sql2);
             List<string> elencoTrc = new List<string>();
             if (rows.Count > 0)
