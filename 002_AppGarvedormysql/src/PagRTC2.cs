@@ -116,9 +116,9 @@ public class PagRTC2 : AndroidX.AppCompat.App.AppCompatActivity
             eraccoman.Text = lstSource[0].raccomandazioni;
             eprecr.Text = lstSource[0].prescrizioni;
             ebollino.Text = lstSource[0].Bollino;
-            // For a ToggleButton, Text is only the current label; the checked state is not set
-            // here. On save only Checked is read, so a closed report starts unchecked and is saved
-            // as "NO" unless the user toggles it.
+            // For a ToggleButton, Text is only the current label; the checked state is set from
+            // the stored "SI"/"NO" value, since on save only Checked is read.
+            echiuso.Checked = lstSource[0].Chiuso == "SI";
             echiuso.Text = lstSource[0].Chiuso;
             edataintervento.Text = lstSource[0].DataInterv;
             edalleore.Text = lstSource[0].DalleOre;
