@@ -104,7 +104,7 @@ namespace App.Garvedor.mysql
             int totAvvisi = 0;
 
             //Scadenze
-            sql = "SELECT COUNT(datachiamata) AS conta  FROM Agendablocco WHERE   blocco = 0 and annota = 'SCADENZE' and mid(data,1,10) &lt;= '"+UtilityArchivi.dataAmericana(Convert.ToString(DateTime.Today))+"'";
+            sql = "SELECT COUNT(datachiamata) AS conta  FROM Agendablocco WHERE   blocco = 0 and annota = 'SCADENZE' and mid(data,1,10) <= '"+UtilityArchivi.dataAmericana(Convert.ToString(DateTime.Today))+"'";
             // Only deadlines whose date text's first 10 characters compare at or before today
             // count, so the stored date format must sort like the one from dataAmericana.
             var riga = ua.leggiRigaServer(sql);
