@@ -143,13 +143,20 @@ namespace App.Garvedor.mysql.Resources
             textView_Indirizzo.Text = item.indirizzo ?? "";
 
             textView_Stato.Text = item.annota ?? "";
-            // The background is only set for completed appointments and never reset, so a recycled
-            // row can keep it for an appointment in another state.
+            // The background is set for completed appointments and cleared otherwise, so a recycled
+            // row does not keep it for an appointment in another state.
             if (item.annota == AppuntamentoStatoValues.Effettuato.Value)
             {
                 activity.RunOnUiThread(() =>
                 {
                     textView_Stato.SetBackgroundResource(Resource.Drawable.backgroundappuntamentolayoutstato);
+                });
+            }
+            else
+            {
+                activity.RunOnUiThread(() =>
+                {
+                    textView_Stato.SetBackgroundResource(0);
                 });
             }
 
