@@ -650,10 +650,9 @@ namespace App.Garvedor.mysql.Resources.DataHelper
                     string d4 = (DateTime.Today.AddDays(+2)).ToString("dd/MM/yyyy");
 
                     // Dates are compared as text in dd/MM/yyyy form, so only rows whose Data was
-                    // stored in exactly this format match, and the order by Data, Ora sorts by the
-                    // text (day first), not by calendar date. Example: "31/12/2024" sorts after
-                    // "01/01/2025".
-                    string qry = @"select * from Appuntamenti Where Data like  '" + d1 + "' or Data like '" + d2 + "' or Data like '" + d3 + "' or Data like '" + d4 + "' order by Data, Ora";
+                    // stored in exactly this format match. The order takes year, month and day
+                    // out of that text, so rows sort by calendar date, then by Ora.
+                    string qry = @"select * from Appuntamenti Where Data like  '" + d1 + "' or Data like '" + d2 + "' or Data like '" + d3 + "' or Data like '" + d4 + "' order by substr(Data, 7, 4), substr(Data, 4, 2), substr(Data, 1, 2), Ora";
 
                     return conn.Query<Appuntamenti>(qry);
                 }
