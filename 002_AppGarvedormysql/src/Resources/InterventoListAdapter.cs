@@ -122,8 +122,12 @@ namespace App.Garvedor.mysql.Resources
             if (item.AnomaliaRiscontrata != null)
             {
                 // The anomaly text may hold HTML, so it is stripped before display. When it is
-                // null, the recycled view keeps its previous text.
+                // null, the field is cleared.
                 txttipointerv.Text = ua.rimuoviHTML(item.AnomaliaRiscontrata);
+            }
+            else
+            {
+                txttipointerv.Text = "";
             }
             txtdatac.Text = item.OraData;
 
