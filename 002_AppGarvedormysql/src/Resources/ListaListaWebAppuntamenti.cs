@@ -54,7 +54,7 @@ namespace App.Garvedor.mysql.Resources
             TextView lblCausale = view.FindViewById<TextView>(Resource.Id.txt_causale);
             TextView lblTecnico = view.FindViewById<TextView>(Resource.Id.txt_tecnico);
             
-            // When the date is invalid the whole row is left unfilled, so a recycled view keeps
+            // When the date is invalid the whole row is left blank, so a recycled view does not keep
             // the previous appointment's text.
             if (view != null && UtilityArchivi.dataValida(items[position]["Data"].ToString()))
             {
@@ -77,6 +77,18 @@ namespace App.Garvedor.mysql.Resources
                 lblOraF.Text = items[position]["FineOra"].ToString().ToUpper();
                 lblCausale.Text = items[position]["causale"].ToString().ToUpper();
                 lblTecnico.Text = items[position]["tecnico"].ToString().ToUpper();
+            }
+            else if (view != null)
+            {
+                lblGiorno.Text = "";
+                lblMese.Text = "";
+                lblAnno.Text = "";
+                lblNominativo.Text = "";
+                lblIndirizzo.Text = "";
+                lblOraI.Text = "";
+                lblOraF.Text = "";
+                lblCausale.Text = "";
+                lblTecnico.Text = "";
             }
             return view;
         }
