@@ -30,9 +30,9 @@ namespace Java.Lang
     {
     }
 
-    /// <summary>The app names it in a web file chooser's signature only: nothing makes one.</summary>
     public sealed class String : Object
     {
+        public String(string value) => boxed = value;
     }
 
     public static class JavaSystem

@@ -57,6 +57,10 @@ namespace App.Garvedor.mysql.Resources
             TextView lblData = view.FindViewById<TextView>(Resource.Id.txt_data);
             TextView lblTotale = view.FindViewById<TextView>(Resource.Id.txt_totale);
             TextView lblNomeDoc = view.FindViewById<TextView>(Resource.Id.txt_nomeDoc);
+            if (lblNomeDoc.Tag == null)
+            {
+                lblNomeDoc.Tag = new Java.Lang.String(lblNomeDoc.Text);
+            }
             if (view != null)
             {
                 lblNumero.Text = items[position]["numero"].ToString().ToUpper();
@@ -64,11 +68,14 @@ namespace App.Garvedor.mysql.Resources
                 // The total shows two decimals with a comma, e.g. 80.5 becomes "80,50".
                 lblTotale.Text = String.Format("{0:F2}", items[position]["totale"]).Replace(".",",");
             }
-            // Only quotes set the label; invoice rows keep the layout text, or on a recycled view
-            // the text last set there.
+            // Quotes set the label; invoice rows get back the layout text kept in the label's tag.
             if (items[position]["IdConsuntivo"] != null)
             {
                 lblNomeDoc.Text = "Preventivo";
+            }
+            else
+            {
+                lblNomeDoc.Text = lblNomeDoc.Tag.ToString();
             }
             return view;
         }
