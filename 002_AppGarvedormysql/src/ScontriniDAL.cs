@@ -235,10 +235,10 @@ namespace App.Garvedor.mysql
                 new ConfiguraMobile().Riattiva();
 
                 Dictionary<string, string> lista = new();
-                lista.Add("IdDitta", 1.ToString());
-                lista.Add("Operatore", entity.Operatore != null ? $"{MySqlHelper.EscapeString(entity.Operatore)}" : "NULL");
-                lista.Add("CodiceFiscale", entity.CodiceFiscale != null ? $"{MySqlHelper.EscapeString(entity.CodiceFiscale)}" : "NULL");
-                lista.Add("CodiceLotteria", entity.CodiceLotteria != null ? $"{MySqlHelper.EscapeString(entity.CodiceLotteria)}" : "NULL");
+                lista.Add("IdDitta", entity.IdDitta.ToString());
+                lista.Add("Operatore", entity.Operatore != null ? $"'{MySqlHelper.EscapeString(entity.Operatore)}'" : "NULL");
+                lista.Add("CodiceFiscale", entity.CodiceFiscale != null ? $"'{MySqlHelper.EscapeString(entity.CodiceFiscale)}'" : "NULL");
+                lista.Add("CodiceLotteria", entity.CodiceLotteria != null ? $"'{MySqlHelper.EscapeString(entity.CodiceLotteria)}'" : "NULL");
                 lista.Add("TipoPagamento", entity.TipoPagamento.ToString());
                 lista.Add("Stampato", 0.ToString());
                 lista.Add("DaStampare", 0.ToString());
@@ -343,7 +343,7 @@ namespace App.Garvedor.mysql
                     return false;
 
 
-                var strqry = $@"Update Scontrini SET DaStampare=" + (stampaAttiva ? "1" : "0" ) + " where ID =" + id;
+                var strqry = $@"Update `scontrini` SET DaStampare=" + (stampaAttiva ? "1" : "0" ) + " where ID =" + id;
                 var result = ua.operazioneSuServer(strqry);
                 if (!result)
                     return false;
