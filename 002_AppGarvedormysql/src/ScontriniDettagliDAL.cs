@@ -100,9 +100,7 @@ namespace App.Garvedor.mysql
 
                 //Passo 4:
                 //Eseguo la sincronizzazione
-                SincronizzaInternal(currentRecord);
-
-                return true;
+                return SincronizzaInternal(currentRecord);
             }
             catch (Exception)
             {
@@ -127,11 +125,12 @@ namespace App.Garvedor.mysql
 
                 //Passo 4:
                 //Eseguo la sincronizzazione
+                bool tuttiOk = true;
                 foreach (Domain.ScontriniDettagli offlineEntity in recordList)
                 {
-                    SincronizzaInternal(offlineEntity);
+                    if (!SincronizzaInternal(offlineEntity)) { tuttiOk = false; }
                 }
-                return true;
+                return tuttiOk;
             }
             catch (Exception)
             {
