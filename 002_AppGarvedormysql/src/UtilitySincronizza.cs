@@ -192,7 +192,7 @@ FROM            macchine LEFT OUTER JOIN
                          marche ON macchine.IdMarca = marche.IdMarca LEFT OUTER JOIN
                          t_comuni ON macchine.idComune = t_comuni.IdComune LEFT OUTER JOIN
                          clienti ON macchine.IdCliente = clienti.IdCliente
-WHERE        (clienti.Tipo  &lt;&gt; 2 )
+WHERE        (clienti.Tipo  <> 2 )
 ORDER BY macchine.scadenzamanutenzione";
                         ArrayList arrlist = ua.leggiRigheServer(sql4);
 
@@ -621,7 +621,7 @@ ORDER BY macchine.scadenzamanutenzione";
 
 
 
-                        string sql1 = @"SELECT  Clienti.IdCliente, Clienti.rag_soc, T_comuni.Descrizione  AS Comune,  T_comuni.cap1  AS Cap,    T_comuni.Prov  AS Provincia, concat_ws('',Clienti.INDIRIZZO , ', ' , Clienti.numero) AS via,    zone.DES_ZONA AS zona, Clienti.cellulare, Clienti.telefono, Clienti.fax as email,  Clienti.PartitaIva, Clienti.COD_FIS AS cf, Clienti.tipoContatto, Clienti.Tipo  FROM     ((Clienti LEFT OUTER JOIN   zone ON Clienti.zona = zone.COD_ZONA) LEFT OUTER JOIN T_comuni ON Clienti.IdComune = T_comuni.IdComune)  where tipo &lt;&gt; 2 ORDER BY Clienti.rag_soc";
+                        string sql1 = @"SELECT  Clienti.IdCliente, Clienti.rag_soc, T_comuni.Descrizione  AS Comune,  T_comuni.cap1  AS Cap,    T_comuni.Prov  AS Provincia, concat_ws('',Clienti.INDIRIZZO , ', ' , Clienti.numero) AS via,    zone.DES_ZONA AS zona, Clienti.cellulare, Clienti.telefono, Clienti.fax as email,  Clienti.PartitaIva, Clienti.COD_FIS AS cf, Clienti.tipoContatto, Clienti.Tipo  FROM     ((Clienti LEFT OUTER JOIN   zone ON Clienti.zona = zone.COD_ZONA) LEFT OUTER JOIN T_comuni ON Clienti.IdComune = T_comuni.IdComune)  where tipo <> 2 ORDER BY Clienti.rag_soc";
 
                         ArrayList arrlist = ua.leggiRigheServer(sql1);
 
@@ -1172,7 +1172,7 @@ ORDER BY macchine.scadenzamanutenzione";
                             if (item.Co != "")
                             {
                                 campi = campi + " Co, ";
-                                valori = valori + " " + item.Co + ", ";
+                                valori = valori + " " + item.Co.ToString().Replace(",", ".") + ", ";
                             }
 
                             if (item.Nox != "")
