@@ -124,6 +124,7 @@ namespace App.Garvedor.mysql.Validators
                 .Cascade(CascadeMode.Stop)
                 .NotEmpty()
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle353)))
+                .WithSeverity(Severity.Warning)
                 .NotEqual("0")
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle353)))
                 .WithSeverity(Severity.Warning);
@@ -132,6 +133,7 @@ namespace App.Garvedor.mysql.Validators
                 .Cascade(CascadeMode.Stop)
                 .NotEmpty()
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle352)))
+                .WithSeverity(Severity.Warning)
                 .NotEqual("0")
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle352)))
                 .WithSeverity(Severity.Warning);
@@ -140,6 +142,7 @@ namespace App.Garvedor.mysql.Validators
                 .Cascade(CascadeMode.Stop)
                 .NotEmpty()
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle37)))
+                .WithSeverity(Severity.Warning)
                 .NotEqual("0")
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle37)))
                 .WithSeverity(Severity.Warning);
@@ -148,6 +151,7 @@ namespace App.Garvedor.mysql.Validators
                 .Cascade(CascadeMode.Stop)
                 .NotEmpty()
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle38)))
+                .WithSeverity(Severity.Warning)
                 .NotEqual("0")
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle38)))
                 .WithSeverity(Severity.Warning);
@@ -156,6 +160,7 @@ namespace App.Garvedor.mysql.Validators
                 .Cascade(CascadeMode.Stop)
                 .NotEmpty()
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle54)))
+                .WithSeverity(Severity.Warning)
                 .NotEqual("0")
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle54)))
                 .WithSeverity(Severity.Warning);
@@ -164,6 +169,7 @@ namespace App.Garvedor.mysql.Validators
                 .Cascade(CascadeMode.Stop)
                 .NotEmpty()
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle84)))
+                .WithSeverity(Severity.Warning)
                 .NotEqual("0")
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle84)))
                 .WithSeverity(Severity.Warning);
@@ -172,6 +178,7 @@ namespace App.Garvedor.mysql.Validators
                 .Cascade(CascadeMode.Stop)
                 .NotEmpty()
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle4)))
+                .WithSeverity(Severity.Warning)
                 .NotEqual("0")
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle4)))
                 .WithSeverity(Severity.Warning);
@@ -180,6 +187,7 @@ namespace App.Garvedor.mysql.Validators
                 .Cascade(CascadeMode.Stop)
                 .NotEmpty()
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle41)))
+                .WithSeverity(Severity.Warning)
                 .NotEqual("0")
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle41)))
                 .WithSeverity(Severity.Warning);
@@ -188,6 +196,7 @@ namespace App.Garvedor.mysql.Validators
                 .Cascade(CascadeMode.Stop)
                 .NotEmpty()
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle94)))
+                .WithSeverity(Severity.Warning)
                 .NotEqual("0")
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle94)))
                 .WithSeverity(Severity.Warning);
@@ -196,6 +205,7 @@ namespace App.Garvedor.mysql.Validators
                 .Cascade(CascadeMode.Stop)
                 .NotEmpty()
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle53)))
+                .WithSeverity(Severity.Warning)
                 .NotEqual("0")
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle53)))
                 .WithSeverity(Severity.Warning);
@@ -204,6 +214,7 @@ namespace App.Garvedor.mysql.Validators
                 .Cascade(CascadeMode.Stop)
                 .NotEmpty()
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle73)))
+                .WithSeverity(Severity.Warning)
                 .NotEqual("0")
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle73)))
                 .WithSeverity(Severity.Warning);
@@ -212,6 +223,7 @@ namespace App.Garvedor.mysql.Validators
                 .Cascade(CascadeMode.Stop)
                 .NotEmpty()
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle23)))
+                .WithSeverity(Severity.Warning)
                 .NotEqual("0")
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle23)))
                 .WithSeverity(Severity.Warning);
@@ -310,6 +322,7 @@ namespace App.Garvedor.mysql.Validators
                 .Cascade(CascadeMode.Stop)
                 .NotEmpty()
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle52)))
+                .WithSeverity(Severity.Warning)
                 .NotEqual("0")
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle52)))
                 .WithSeverity(Severity.Warning);
@@ -318,6 +331,7 @@ namespace App.Garvedor.mysql.Validators
                 .Cascade(CascadeMode.Stop)
                 .NotEmpty()
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle25)))
+                .WithSeverity(Severity.Warning)
                 .NotEqual("0")
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle25)))
                 .WithSeverity(Severity.Warning);
@@ -326,6 +340,7 @@ namespace App.Garvedor.mysql.Validators
                 .Cascade(CascadeMode.Stop)
                 .NotEmpty()
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle51)))
+                .WithSeverity(Severity.Warning)
                 .NotEqual("0")
                 .WithMessage(string.Format(GetString(Resource.String.rapportoControlloMessage4), GetString(Resource.String.rapportoControlloTitle51)))
                 .WithSeverity(Severity.Warning);
