@@ -201,12 +201,13 @@ public abstract class FormViewModel<TFormData> : ViewModelHasFieldOptions, IForm
     /// <inheritdoc />
     public virtual bool LoadData(IDictionary<string, string> parameters)
     {
-        // Unlike LoadFormData, these paths do not refresh FormDataOriginal.
+        // Like LoadFormData, these paths refresh FormDataOriginal.
         var formData = parameters == null ? default : GetFormDataFromInitParameters(parameters);
         if (formData != null)
         {
             AfterLoadHandler?.Invoke(ref formData);
             FormData = formData;
+            FormDataOriginal = FormData.Clone();
             LoadAllFieldValueDisplayOptions();
             return true;
         }
@@ -220,6 +221,7 @@ public abstract class FormViewModel<TFormData> : ViewModelHasFieldOptions, IForm
         var formData = InitializeNew();
         AfterLoadHandler?.Invoke(ref formData);
         FormData = formData;
+        FormDataOriginal = FormData.Clone();
         LoadAllFieldValueDisplayOptions();
         return true;
     }
