@@ -126,8 +126,8 @@ namespace App.Garvedor.mysql
                     Ins.tipo = Ins.tipo.Replace("'", "''");
                     sValori = sValori + " tipo='" + Ins.tipo + "',";
                 }
-                sValori = sValori + " FirmaTecnico=" + (((Ins.FirmaTecnico?.Length ?? 0) > 0) ? "0x" + BytesToHexString(Ins.FirmaTecnico) : " FirmaTecnico=NULL") + ", ";
-                sValori = sValori + " FirmaCliente=" + (((Ins.FirmaCliente?.Length ?? 0) > 0) ? "0x" + BytesToHexString(Ins.FirmaCliente) : " FirmaCliente=NULL") + ", ";
+                sValori = sValori + " FirmaTecnico=" + (((Ins.FirmaTecnico?.Length ?? 0) > 0) ? "0x" + BytesToHexString(Ins.FirmaTecnico) : "NULL") + ", ";
+                sValori = sValori + " FirmaCliente=" + (((Ins.FirmaCliente?.Length ?? 0) > 0) ? "0x" + BytesToHexString(Ins.FirmaCliente) : "NULL") + ", ";
 
                 string strQry = " Update  tb_firme SET ";
                 strQry = strQry + sValori;
