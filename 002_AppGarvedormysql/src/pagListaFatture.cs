@@ -183,7 +183,7 @@ namespace App.Garvedor.mysql
 
                 @"  FROM          ((Fatture INNER JOIN Tbtipomovimento ON Fatture.IDTipoMovimento = Tbtipomovimento.IDTipoMovimento) LEFT OUTER JOIN Dettaglimovimenti ON Fatture.IDFattura = Dettaglimovimenti.IDMovimentofattura)  " +
                 @"  GROUP BY      Fatture.IDFattura, Fatture.IDCLIENTE, Fatture.IDTipoMovimento, Tbtipomovimento.Tipologia, Fatture.numero, Fatture.Data, Fatture.AnagraficaRagioneSociale  " +
-                @"  HAVING        Fatture.IDTipoMovimento &lt;&gt; 10 " + clienti +
+                @"  HAVING        Fatture.IDTipoMovimento <> 10 " + clienti +
                 @" ORDER BY      Fatture.Data DESC, Fatture.numero DESC";
             ArrayList result = ua.leggiRigheServer(sql);
             List<JObject> someObjects = new List<JObject>();
