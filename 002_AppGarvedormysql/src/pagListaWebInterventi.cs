@@ -222,7 +222,7 @@ namespace App.Garvedor.mysql
             }
 
             sql = "SELECT   format(Codlav.OreI1,'HH:mm') as OreI1, Codlav.IdLavoro," +
-"                            iif('idmacchina &gt; 0', T_comuni.Descrizione + ' (' + t_comuni.prov + ')', t_comuni_1.descrizione + ' (' + t_comuni_1.prov + ')') AS Comune," +
+"                            iif(Codlav.IDMACCHINA > 0, T_comuni.Descrizione + ' (' + t_comuni.prov + ')', t_comuni_1.descrizione + ' (' + t_comuni_1.prov + ')') AS Comune," +
 "                            Codlav.IDcliente, Codlav.IDMACCHINA, Codlav.numero, format(Codlav.data, 'dd/MM/yyyy') as data, Codlav.deslav, Codlav.fatturata, Codlav.ImportoRicevuta, Codlav.Tecnico," +
 "                            Codlav.Pagato, Codlav.InterventoSospeso as intervento, Codlav.Prot, Codlav.IdDitta, Codlav.Acconto, Codlav.Dataacconto, Clienti.rag_soc," +
 "                            IIF (MACCHINE.TIPOMANUTENZIONE='1',Marche.Descrizione + ' - ' + Macchine.Modello + ' - ' + Macchine.MATRICOLA, MARCHE.DESCRIZIONE  + ' - ' + Macchine.Modello + ' - ' + MACCHINE.RFIS_SCALI ) AS Apparecchio," +
