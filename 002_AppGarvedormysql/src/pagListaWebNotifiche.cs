@@ -9,6 +9,7 @@ using Android.Widget;
 using AndroidX.AppCompat.App;
 using Google.Android.Material.Navigation;
 using System.Collections.Generic;
+using System.Globalization;
 using Android.App;
 using AndroidX.Preference;
 using Android.Content.PM;
@@ -226,7 +227,7 @@ namespace App.Garvedor.mysql
             sql = "SELECT        IDagenda, format(iif (agendablocco.annota='AVVISO', agendablocco.scadenza,agendablocco.data), 'dd/MM/yyyy') as data, blocco, iif(blocco=0,'Bloccato', 'Sbloccato') as Tipo," +
                 "                                 Annotazione, Annota, Tecnico, format(DataChiamata, 'dd/MM/yyyy') as DataChiamata" +
                 "                   FROM          AgendaBlocco" +
-                "                   WHERE         (agendablocco.DataChiamata BETWEEN #" + dataInizio.ToString() + "# And #" + dataFine.ToString() + "#) " + filtro +
+                "                   WHERE         (agendablocco.DataChiamata BETWEEN #" + dataInizio.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "# And #" + dataFine.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#) " + filtro +
                 "                  ORDER BY      datachiamata desc";
 
             var dt = ua.leggiRigheServer(sql);
