@@ -106,9 +106,10 @@ namespace App.Garvedor.mysql
             raccomandazioni.Text = lstSource[0].raccomandazioni;
            prescrizioni.Text = lstSource[0].prescrizioni;
             bollino.Text = lstSource[0].Bollino;
-           // The stored "closed" value is written to the toggle's label only and does not set its
-           // checked state. On save, the checked state alone decides whether "SI" or "NO" is
+           // The stored "closed" value is written to the toggle's label and sets its checked
+           // state when it is "SI". On save, the checked state alone decides whether "SI" or "NO" is
            // stored.
+           toggleCO2.Checked = lstSource[0].Chiuso == "SI";
            toggleCO2.Text = lstSource[0].Chiuso;
            dataIntervento.Text = lstSource[0].DataInterv;
            dalleOre.Text = lstSource[0].DalleOre;
