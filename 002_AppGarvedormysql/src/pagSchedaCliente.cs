@@ -168,9 +168,8 @@ namespace App.Garvedor.mysql
 
                 case "ASSISTENZE":
 
-                    // Reads txtTipoApp from the activity view tree, not from the clicked row, so
-                    // the type used is whatever view FindViewById finds first.
-                    TextView txttipo = FindViewById<TextView>(Resource.Id.txtTipoApp);
+                    // Reads the type (Imp) shown in the clicked row, so the type matches that machine.
+                    TextView txttipo = e.View.FindViewById<TextView>(Resource.Id.txtSchedaImportoGI);
                     if (txttipo.Text == "GRUPPOTERMICO")
                     {
                         pag = "gruppotermico";
@@ -360,8 +359,8 @@ namespace App.Garvedor.mysql
             {
                 txtTelefono.Text = txtTelefono.Text + "\r\n email: " + riga["email"].ToString(); ;
             }
-            // Not null-guarded: this throws if rag_soc is null or no row comes back for idx.
-            TitleCliente = riga["rag_soc"].ToString();
+            // An empty title is used if rag_soc is null or no row comes back for idx.
+            TitleCliente = Convert.ToString(riga["rag_soc"]);
 
 
         }
@@ -495,7 +494,7 @@ namespace App.Garvedor.mysql
                   " FROM          ((Fatture INNER JOIN Tbtipomovimento ON Fatture.IDTipoMovimento = Tbtipomovimento.IDTipoMovimento) "+
                   " LEFT OUTER JOIN Dettaglimovimenti ON Fatture.IDFattura = Dettaglimovimenti.IDMovimentofattura) "+
                   " GROUP BY      Fatture.IDFattura, Fatture.IDCLIENTE, Fatture.IDTipoMovimento, Tbtipomovimento.Tipologia, Fatture.numero, Fatture.Data "+
-                  " HAVING        Fatture.IDTipoMovimento &lt;&gt; 10 AND (Fatture.IDCLIENTE = " + idx + ") "+
+                  " HAVING        Fatture.IDTipoMovimento <> 10 AND (Fatture.IDCLIENTE = " + idx + ") "+
                   " ORDER BY      Fatture.Data DESC, Fatture.numero DESC";
             ArrayList lstMessaggi = ua.leggiRigheServer(sql);
 
