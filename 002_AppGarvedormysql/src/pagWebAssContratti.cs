@@ -59,7 +59,7 @@ $"                                contratti.città + ' (' + contratti.provincia 
 $"                                contratti.compenso, format(contratti.Scad_contr, 'dd/MM/yyyy') as scadenzacontratto, " +
 $"                                contratti.Rinnovo, contratti.Nuovo as attivo, Clienti.Rag_soc as cliente " +
 $"                  FROM          (contratti LEFT OUTER JOIN CLIENTI ON contratti.IDcliente = CLIENTI.IdCliente) " +
-$"                  WHERE         idditta=1 AND (mid(Contratti.Scad_contr, 7, 4) &lt;= {strYear}){strfiltro1}" +
+$"                  WHERE         idditta=1 AND (mid(Contratti.Scad_contr, 7, 4) <= {strYear}){strfiltro1}" +
 $"                 ORDER BY      contratti.Scad_contr desc, Clienti.rag_soc";
 
             ArrayList righeLette = ua.leggiRigheServer(sql);//mysql
