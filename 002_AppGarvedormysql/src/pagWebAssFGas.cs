@@ -61,7 +61,7 @@ namespace App.Garvedor.mysql
 $"                              T_comuni.Descrizione + ' (' + T_comuni.prov + ')' AS comune, iif(Not IsNull(macchine.responsabileragsoc) ,macchine.responsabileragsoc,Macchine.ResponsabileCognome + ' ' + Macchine.ResponsabileNome) AS responsabile, " +
 $"                              format(Macchine.scadenzamanutenzione, 'dd/MM/yyyy') as scadenzamanutenzione, Marche.IdMarca, Clienti.rag_soc AS cliente, clienti.tipo, 'F-GAS' as Imp,  Macchine.apparecchiofgas " +
 $"                  FROM        (((Macchine LEFT OUTER JOIN T_comuni ON Macchine.idComune = T_comuni.IdComune) LEFT OUTER JOIN Marche ON Macchine.IdMarca = Marche.IdMarca) LEFT OUTER JOIN Clienti ON Macchine.IdCliente = Clienti.IdCliente) " +
-$"                   WHERE       clienti.tipo=1 and Macchine.apparecchiofgas &lt;&gt; 0 {strfiltro1} " +
+$"                   WHERE       clienti.tipo=1 and Macchine.apparecchiofgas <> 0 {strfiltro1} " +
 $"                 ORDER BY    Macchine.scadenzamanutenzione, Clienti.rag_soc";
 
             ArrayList righeLette = ua.leggiRigheServer(sql);//mysql
