@@ -152,41 +152,47 @@ namespace App.Garvedor.mysql
                 valori = valori + "'" + SqlTesto(txtIdPI.Text.ToString()) + "' ,";
 
                 campi = campi + " COD_FIS,";
-                valori = valori + "'" + SqlTesto(txtIdCF.Text.ToString().ToUpper()) + " ',";
+                valori = valori + "'" + SqlTesto(txtIdCF.Text.ToString().ToUpper()) + "' ,";
 
                 campi = campi + " rag_soc,";
-                valori = valori + "'" + SqlTesto(txtRagSoc.Text.ToString().ToUpper()) + " ',";
+                valori = valori + "'" + SqlTesto(txtRagSoc.Text.ToString().ToUpper()) + "' ,";
 
                 campi = campi + " INDIRIZZO,";
-                valori = valori + "'" + SqlTesto(txtIndirizzo.Text.ToString().ToUpper()) + " ',";
+                valori = valori + "'" + SqlTesto(txtIndirizzo.Text.ToString().ToUpper()) + "' ,";
 
                 campi = campi + " numero,";
-                valori = valori + "'" + SqlTesto(txtNumeroC.Text.ToString()) + " ',";
+                valori = valori + "'" + SqlTesto(txtNumeroC.Text.ToString()) + "' ,";
 
                 campi = campi + " cellulare,";
-                valori = valori + "'" + SqlTesto(txtCell.Text.ToString()) + " ',";
+                valori = valori + "'" + SqlTesto(txtCell.Text.ToString()) + "' ,";
 
 
                 campi = campi + " fax,";
-                valori = valori + "'" + SqlTesto(txtEmail.Text.ToString().ToLower()) + " ',";
+                valori = valori + "'" + SqlTesto(txtEmail.Text.ToString().ToLower()) + "' ,";
 
                 campi = campi + " telefono,";
-                valori = valori + "'" + SqlTesto(txtTel.Text.ToString()) + " ',";
+                valori = valori + "'" + SqlTesto(txtTel.Text.ToString()) + "' ,";
 
                 campi = campi + " Cognome,";
-                valori = valori + "'" + SqlTesto(txtCognome.Text.ToString().ToUpper()) + " ',";
+                valori = valori + "'" + SqlTesto(txtCognome.Text.ToString().ToUpper()) + "' ,";
 
                 campi = campi + " Nome,";
-                valori = valori + "'" + SqlTesto(txtNome.Text.ToString().ToUpper()) + " ',";
+                valori = valori + "'" + SqlTesto(txtNome.Text.ToString().ToUpper()) + "' ,";
 
                 campi = campi + " piano,";
-                valori = valori + "'" + SqlTesto(txtPiano.Text.ToString()) + " ',";
+                valori = valori + "'" + SqlTesto(txtPiano.Text.ToString()) + "' ,";
 
                 campi = campi + " Interno,";
                 valori = valori + "'" + SqlTesto(txtInterno.Text.ToString()) + "' ,";
 
+                campi = campi + " Scala,";
+                valori = valori + "'" + SqlTesto(txtScala.Text.ToString().ToUpper()) + "' ,";
+
+                campi = campi + " Citofono,";
+                valori = valori + "'" + SqlTesto(txtCitof.Text.ToString().ToUpper()) + "' ,";
+
                 campi = campi + " Zona,";
-                valori = valori + "'" + SqlTesto(txtIdzona.Text.ToString()) + " ',";
+                valori = valori + "'" + SqlTesto(txtIdzona.Text.ToString()) + "' ,";
 
                 campi = campi + " Idcomune,";
                 valori = valori + "" + SqlNumero(txtIdComune.Text.ToString()) + " ,";
