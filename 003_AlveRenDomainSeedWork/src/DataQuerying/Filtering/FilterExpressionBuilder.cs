@@ -64,7 +64,7 @@ namespace AlveRen.Domain.SeedWork.DataQuerying.Filtering
 
         /// <summary>
         /// The member is taken from the caller's selector, so it keeps referring to the selector's
-        /// own parameter. The new parameter is used only as the lambda's parameter.
+        /// own parameter. The lambda reuses that same parameter.
         /// </summary>
         public static Expression<Func<TSource, bool>> StringPropertyContains<TSource>(Expression<Func<TSource, string>> propertyExpression, ConstantExpression argumentExpression, bool caseSensitive = true)
         {
@@ -72,7 +72,7 @@ namespace AlveRen.Domain.SeedWork.DataQuerying.Filtering
 
             propertyExpression.IsNotPropertyPathExpression<TSource, string>(nameof(propertyExpression));
 
-            var parameterExpression = Expression.Parameter(typeof(TSource), ParameterExpressionNameDefault);
+            var parameterExpression = propertyExpression.Parameters[0];
             var memberExpression = GetMemberExpressionBySelectorExpression<TSource, string>(propertyExpression);
 
             return StringPropertyContains<TSource>(parameterExpression, memberExpression, argumentExpression, caseSensitive);
@@ -159,7 +159,7 @@ namespace AlveRen.Domain.SeedWork.DataQuerying.Filtering
 
             propertyExpression.IsNotPropertyPathExpression<TSource, string>(nameof(propertyExpression));
 
-            var parameterExpression = Expression.Parameter(typeof(TSource), ParameterExpressionNameDefault);
+            var parameterExpression = propertyExpression.Parameters[0];
             var memberExpression = GetMemberExpressionBySelectorExpression<TSource, string>(propertyExpression);
 
             return StringPropertyEndsWith<TSource>(parameterExpression, memberExpression, argumentExpression, caseSensitive);
@@ -234,7 +234,7 @@ namespace AlveRen.Domain.SeedWork.DataQuerying.Filtering
 
             propertyExpression.IsNotPropertyPathExpression<TSource, string>(nameof(propertyExpression));
 
-            var parameterExpression = Expression.Parameter(typeof(TSource), ParameterExpressionNameDefault);
+            var parameterExpression = propertyExpression.Parameters[0];
             var memberExpression = GetMemberExpressionBySelectorExpression<TSource, string>(propertyExpression);
 
             return StringPropertyEquals<TSource>(parameterExpression, memberExpression, argumentExpression, caseSensitive);
@@ -306,7 +306,7 @@ namespace AlveRen.Domain.SeedWork.DataQuerying.Filtering
 
             propertyExpression.IsNotPropertyPathExpression<TSource, string>(nameof(propertyExpression));
 
-            var parameterExpression = Expression.Parameter(typeof(TSource), ParameterExpressionNameDefault);
+            var parameterExpression = propertyExpression.Parameters[0];
             var memberExpression = GetMemberExpressionBySelectorExpression<TSource, string>(propertyExpression);
 
             return StringPropertyStartsWith<TSource>(parameterExpression, memberExpression, argumentExpression, caseSensitive);
