@@ -36,12 +36,16 @@ namespace AlveRen.Domain.SeedWork.ValueOptions
         {
             var options = new Dictionary<object, string>();
 
-            // Reuses GetValueOptions, so the empty key, when set, is also passed through
-            // Enum.ToObject below.
+            // Reuses GetValueOptions; the empty key, when set, is skipped here and labelled below.
             var values = GetValueOptions();
 
             foreach (var i in values)
             {
+                if (emptyValueDisplay.HasValue && Equals(i, emptyValueDisplay.Value.Key))
+                {
+                    continue;
+                }
+
                 var v = (TEnum)Enum.ToObject(typeof(TEnum), i);
 
                 // Enum members that share a numeric value collapse into one entry, labelled by the
