@@ -172,8 +172,8 @@ namespace AlveRen.GarveDor.Domain.Aggregates.Macchine
                 }
 
                 // If the last due date's year is past the target year, it is kept unchanged. A 29
-                // Feb moved to a non-leap year throws here.
-                nuovaScadenza = new DateTime(annoScadenza, meseScadenza, giornoScadenza);
+                // Feb moved to a non-leap year becomes 28 Feb.
+                nuovaScadenza = new DateTime(annoScadenza, meseScadenza, Math.Min(giornoScadenza, DateTime.DaysInMonth(annoScadenza, meseScadenza)));
             }
 
             return nuovaScadenza;
@@ -195,11 +195,11 @@ namespace AlveRen.GarveDor.Domain.Aggregates.Macchine
                 }
                 else if (dataUltimaScadenza.AddYears(anniCadenza) <= dataManutenzione)
                 {
-                    nuovaScadenza = new DateTime(dataManutenzione.Year + anniCadenza, dataUltimaScadenza.Month, dataUltimaScadenza.Day);
+                    nuovaScadenza = new DateTime(dataManutenzione.Year + anniCadenza, dataUltimaScadenza.Month, Math.Min(dataUltimaScadenza.Day, DateTime.DaysInMonth(dataManutenzione.Year + anniCadenza, dataUltimaScadenza.Month)));
                 }
                 else
                 {
-                    nuovaScadenza = new DateTime(dataUltimaScadenza.Year + anniCadenza, dataUltimaScadenza.Month, dataUltimaScadenza.Day);
+                    nuovaScadenza = dataUltimaScadenza.Date.AddYears(anniCadenza);
                 }
             }
             else
@@ -231,10 +231,10 @@ namespace AlveRen.GarveDor.Domain.Aggregates.Macchine
                 
                 // Example: last due 15/06/2023 with a 1-year interval gives 15/06/2024. If
                 // maintenance was in 2024, the date becomes one year after the maintenance date.
-                scadenza = new DateTime(dataUltimaScadenza.Year + anniCadenza, dataUltimaScadenza.Month, dataUltimaScadenza.Day);
+                scadenza = dataUltimaScadenza.Date.AddYears(anniCadenza);
                 if (dataManutenzione > DateTime.MinValue && scadenza.Year <= dataManutenzione.Year)
                 {
-                    scadenza = new DateTime(dataManutenzione.Year + 1, dataManutenzione.Month, dataManutenzione.Day);
+                    scadenza = dataManutenzione.Date.AddYears(1);
                 }
             }
             return scadenza;
@@ -293,7 +293,7 @@ namespace AlveRen.GarveDor.Domain.Aggregates.Macchine
                     annoScadenza = dataManutenzione.Year + anniCadenza;
                 }
 
-                nuovaScadenza = new DateTime(annoScadenza, meseScadenza, giornoScadenza);
+                nuovaScadenza = new DateTime(annoScadenza, meseScadenza, Math.Min(giornoScadenza, DateTime.DaysInMonth(annoScadenza, meseScadenza)));
             }
 
             return nuovaScadenza;
