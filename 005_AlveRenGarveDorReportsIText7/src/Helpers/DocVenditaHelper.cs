@@ -32,11 +32,10 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
                 // The fixed widths add up to 340 (80 + 30 + 50 + 62 + 28 + 28 + 62), so the
                 // description column takes the rest and the columns sum to exactly width. For
                 // example, width 540 leaves a description column of 200. A width under 340 makes
-                // that column negative.
-                var table = new Table(new[]
-                {
-                    80f, width - 340f, 30, 50, 62, 28, 28, 62
-                })
+                // that column negative. Without the code column the fixed widths add up to 260.
+                var table = new Table(displayCodice
+                    ? new[] { 80f, width - 340f, 30, 50, 62, 28, 28, 62 }
+                    : new[] { width - 260f, 30, 50, 62, 28, 28, 62 })
                     .SetMargin(0)
                     .SetPadding(0)
                     .SetBorder(Border.NO_BORDER)
