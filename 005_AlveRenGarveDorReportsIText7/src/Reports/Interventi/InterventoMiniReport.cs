@@ -207,8 +207,8 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Interventi
             if (Options.DisplayCostiDipendenti)
             {
                 // Employee costs are printed only when the option is on and there is at least one
-                // part row. With no parts, the block is left out even if CostiDipendenti has data.
-                if (DataSet.Righi?.Count > 0)
+                // employee cost entry.
+                if (DataSet.CostiDipendenti?.Any() == true)
                 {
                     doc.Add(InterventoReportHelper.GetCostiDipendentiBlock(DataSet.CostiDipendenti, blockWidth));
 
@@ -536,7 +536,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Interventi
                 
                 // The two options are added as a nested table inside one cell with no padding or
                 // border, so they line up with the other value cells.
-                tableIniziale.AddCell(new Cell(1, 2).Add(radioTable).SetMargin(0).SetPadding(0).SetBorder(Border.NO_BORDER));
+                tableIniziale.AddCell(new Cell().Add(radioTable).SetMargin(0).SetPadding(0).SetBorder(Border.NO_BORDER));
             }
             doc.Add(tableIniziale);
 
