@@ -36,8 +36,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         public byte[] GetReport()
         {
             var report = Array.Empty<byte>();
-            // Any failure while writing leaves the empty array as the result, and the caller gets
-            // no exception.
+            // Any failure while writing is passed on to the caller.
             try
             {
                 using var ms = new MemoryStream();
@@ -57,6 +56,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             }
             catch (Exception)
             {
+                throw;
             }
             return report;
         }
