@@ -187,11 +187,10 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         public static Table GetInfoControlloFirmeBlock(RapportoControlloReportDataSet rct, float width)
         {
             var padding = 10;
-            // firmaWidth is set so the three columns add back to width: (width - 280 + 30) + 160 +
-            // 150 = width - 280 + 340, which is width + 60 only if read naively; the info column
-            // is given firmaWidth minus the right padding so its inner table fits inside the
-            // padded cell.
-            var firmaWidth = width - 280 + (3 * padding);
+            // firmaWidth is set so the three columns add back to width: (width - 280 - 30) + 160 +
+            // 150 = width; the info column is given firmaWidth minus the right padding so its inner
+            // table fits inside the padded cell.
+            var firmaWidth = width - 280 - (3 * padding);
             var lastCellWidth = 140 + padding;
 
             // Middle column is 140 plus padding on both sides because the technician signature
