@@ -435,7 +435,7 @@ public abstract partial class RctA4ReportBase
             .SetBorder(Border.NO_BORDER)
         );
 
-        mainTable.AddCell(new Cell(1, 2)
+        mainTable.AddCell(new Cell()
             .Add(subtable)
             .SetPadding(0).SetPaddingLeft(margin)
             .SetBorder(Border.NO_BORDER)
