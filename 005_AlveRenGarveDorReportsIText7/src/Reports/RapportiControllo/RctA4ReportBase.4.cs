@@ -46,7 +46,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
 			innerTable.AddCell(new Cell().Add(GetSiNoNcBlock(StringResources.field_label_linee_elettriche_idonee, rct.B3_2, 1, 2, 3, halfWidth)).SetPadding(0).SetBorder(Border.NO_BORDER));
 			innerTable.AddCell(new Cell().Add(GetSiNoNcBlock(StringResources.field_label_coibentazioni_idonee, rct.B5_4, 1, 2, 3, halfWidth)).SetPadding(0).SetBorder(Border.NO_BORDER));
 
-			table.AddCell(new Cell(1, 2).Add(innerTable).SetPadding(0).SetPaddingLeft(innerSpace).SetBorder(Border.NO_BORDER));
+			table.AddCell(new Cell().Add(innerTable).SetPadding(0).SetPaddingLeft(innerSpace).SetBorder(Border.NO_BORDER));
 
 			return table;
 		}
