@@ -71,9 +71,9 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 .SetPadding(0)
                 .SetBorder(Border.NO_BORDER);
 
-            // The heading takes only the left column, so the first checkbox table starts in the
-            // right column of the same row.
-            itemsV2TableScambiatore.AddCell(new Cell()
+            // The heading spans both columns, so the two checkbox tables sit side by side on the
+            // row below it.
+            itemsV2TableScambiatore.AddCell(new Cell(1, 2)
                 .Add(new Paragraph("Elenco di possibili interventi, dei quali va valutata la convenienza economica, che qualora applicabili all'impianto, potrebbero comportare un miglioramento della prestazione energetica:"))
                 .SetTextAlignment(TextAlignment.LEFT)
                 .SetPadding(0)
@@ -252,9 +252,8 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             checkBoxTable.AddCell(GetCellCheckBox(rct.TiraggioForzato));
             checkBoxTable.AddCell(GetFormLabelCell(StringResources.field_option_label_tiraggio_forzato, 1, 1));
 
-            // Spanning two columns wraps the row, so the checkbox table starts on a new line under
-            // the right-aligned label instead of beside it.
-            itemsTable.AddCell(new Cell(1, 2).Add(checkBoxTable).SetMargin(0).SetPadding(0).SetBorder(Border.NO_BORDER));
+            // The checkbox table takes the right column, beside the right-aligned label.
+            itemsTable.AddCell(new Cell().Add(checkBoxTable).SetMargin(0).SetPadding(0).SetBorder(Border.NO_BORDER));
 
             uTable.AddCell(new Cell().Add(itemsTable).SetPadding(0).SetBorder(Border.NO_BORDER));
 
