@@ -64,18 +64,18 @@ namespace AlveRen.GarveDor.Services.Api
 
 
         /// <summary>
-        /// Each key is written as JSON and the keys are joined with commas after the path, so a
-        /// string key keeps its quotes; for example, keys 5 and "A" give
-        /// ".../Single/ByPrimaryKey/5,\"A\"".
+        /// Each key is written as JSON, then escaped, and the keys are joined with commas after the
+        /// path, so a string key keeps its quotes; for example, keys 5 and "A" give
+        /// ".../Single/ByPrimaryKey/5,%22A%22".
         /// </summary>
         public static string GetEntityByPrimaryKeyUrl(Uri baseUri, IEnumerable<object> keyValues)
         {
-            return string.Format(Format.Entity.Single.ByPrimaryKey, baseUri.ToString().TrimEnd('/')) + string.Join(",", keyValues.Select(x => JsonSerializer.Serialize(x)));
+            return string.Format(Format.Entity.Single.ByPrimaryKey, baseUri.ToString().TrimEnd('/')) + string.Join(",", keyValues.Select(x => Uri.EscapeDataString(JsonSerializer.Serialize(x))));
         }
 		
         public static string GetEntityFormByPrimaryKeyUrl(Uri baseUri, IEnumerable<object> keyValues)
         {
-            return string.Format(Format.Entity.Form.ByPrimaryKey, baseUri.ToString().TrimEnd('/')) + string.Join(",", keyValues.Select(x => JsonSerializer.Serialize(x)));
+            return string.Format(Format.Entity.Form.ByPrimaryKey, baseUri.ToString().TrimEnd('/')) + string.Join(",", keyValues.Select(x => Uri.EscapeDataString(JsonSerializer.Serialize(x))));
         }
 
         public static string GetEntityCollectionOffsetBasedUrl(Uri baseUri)
@@ -95,8 +95,8 @@ namespace AlveRen.GarveDor.Services.Api
 		
 		
         /// <summary>
-        /// Writes one Value pair for each key and one IncludeFields pair for each field, without
-        /// URL-encoding; when both lists are empty the result is an empty string.
+        /// Writes one URL-encoded Value pair for each key and one IncludeFields pair for each field,
+        /// the latter without URL-encoding; when both lists are empty the result is an empty string.
         /// </summary>
         public static string UrlEncodeGetByPrimaryKeyRequest<TSource>(IGetByPrimaryKeyRequest<TSource> request, JsonSerializerOptions serializerOptions = null)
         {
@@ -105,7 +105,7 @@ namespace AlveRen.GarveDor.Services.Api
 
             for (int i = 0; i < request.KeyValues.Count(); i++)
             {
-                qs.Add(System.String.Format("{0}={1}", Parameters.Value, request.KeyValues.ElementAt(i)));
+                qs.Add(System.String.Format("{0}={1}", Parameters.Value, WebUtility.UrlEncode(System.String.Format("{0}", request.KeyValues.ElementAt(i)))));
             }
 			
             for (int i = 0; i < request.IncludeFields.Count(); i++)
