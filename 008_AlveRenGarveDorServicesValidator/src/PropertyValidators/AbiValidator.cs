@@ -11,7 +11,7 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
     public class AbiValidator<T> : PropertyValidator<T, string>
     {
         /// <summary>Паттерн RegEx проверки</summary>
-        public const string RegExPattern = "[0-9]{5}";
+        public const string RegExPattern = "^[0-9]{5}$";
 
         /// <summary>
         /// Конструктор
@@ -33,9 +33,8 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
         /// <returns>true - если проверка успешно пройдена, false - если проверка не пройдена</returns>
         public override bool IsValid(FluentValidation.ValidationContext<T> context, string value)
         {
-            // Checks the value against the five-digit pattern. Regex.IsMatch throws
-            // ArgumentNullException when the value is null.
-            return Regex.IsMatch(value, RegExPattern);
+            // Checks the value against the five-digit pattern; a null value is rejected.
+            return value != null && Regex.IsMatch(value, RegExPattern);
         }
     }
 }
