@@ -11,7 +11,7 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
     public class BicValidator<T> : PropertyValidator<T, string>
     {
         /// <summary>Паттерн RegEx проверки</summary>
-        public const string RegExPattern = "[A-Z]{6}[A-Z2-9][A-NP-Z0-9]([A-Z0-9]{3}){0,1}";
+        public const string RegExPattern = "^[A-Z]{6}[A-Z2-9][A-NP-Z0-9]([A-Z0-9]{3}){0,1}\\z";
 
         /// <summary>
         /// Конструктор
@@ -36,7 +36,7 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
             // Six letters, then a letter or a digit from 2 to 9, then a letter other than 'O' or a
             // digit, then an optional block of three letters or digits. Lowercase letters do not
             // match.
-            return Regex.IsMatch(value, RegExPattern);
+            return value != null && Regex.IsMatch(value, RegExPattern);
         }
     }
 }
