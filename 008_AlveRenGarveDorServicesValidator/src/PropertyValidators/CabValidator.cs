@@ -14,7 +14,7 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
         /// Паттерн RegEx проверки
         /// </summary>
         /// <example><![CDATA[Accettabili"12058", non accettabili "AB082" e "0AB38".]]></example>
-        public const string RegExPattern = "[0-9]{5}";
+        public const string RegExPattern = "^[0-9]{5}$";
 
         /// <summary>
         /// Конструктор
@@ -37,7 +37,7 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
         public override bool IsValid(FluentValidation.ValidationContext<T> context, string value)
         {
             // Uses the same five-digit pattern as AbiValidator and CapValidator.
-            return Regex.IsMatch(value, RegExPattern);
+            return value != null && Regex.IsMatch(value, RegExPattern);
         }
     }
 }
