@@ -14,7 +14,7 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
         /// Паттерн RegEx проверки
         /// </summary>
         /// <example><![CDATA[Sequenza di cinque cifre numeriche.]]></example>
-        public const string RegExPattern = "[0-9]{5}";
+        public const string RegExPattern = "^[0-9]{5}$";
 
         /// <summary>
         /// Конструктор
@@ -36,8 +36,8 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
         /// <returns>true - если проверка успешно пройдена, false - если проверка не пройдена</returns>
         public override bool IsValid(FluentValidation.ValidationContext<T> context, string value)
         {
-            // A null value makes Regex.IsMatch throw instead of returning false.
-            return Regex.IsMatch(value, RegExPattern);
+            // A null value is rejected here, since Regex.IsMatch would throw on it.
+            return value != null && Regex.IsMatch(value, RegExPattern);
         }
     }
 }
