@@ -13,7 +13,7 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
         /// <summary>
         /// Two uppercase Latin letters. Lowercase country codes do not match.
         /// </summary>
-        public const string RegExPattern = "[A-Z]{2}";
+        public const string RegExPattern = "^[A-Z]{2}$";
 
         public CodicePaeseAlpha2Validator()
         {
@@ -22,11 +22,11 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
         public override string Name => nameof(CodicePaeseAlpha2Validator<T>);
 
         /// <summary>
-        /// A null value makes Regex.IsMatch throw ArgumentNullException.
+        /// A null value is rejected.
         /// </summary>
         public override bool IsValid(FluentValidation.ValidationContext<T> context, string value)
         {
-            return Regex.IsMatch(value, RegExPattern);
+            return value != null && Regex.IsMatch(value, RegExPattern);
         }
     }
 }
