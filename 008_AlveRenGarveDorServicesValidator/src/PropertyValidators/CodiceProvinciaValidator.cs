@@ -29,7 +29,7 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
         public override bool IsValid(FluentValidation.ValidationContext<T> context, string value)
         {
             // Two uppercase letters, the same pattern as CodicePaeseAlpha2Validator.
-            return Regex.IsMatch(value, RegExPattern);
+            return value != null && Regex.IsMatch(value, "^(?:" + RegExPattern + ")\\z");
         }
     }
 }
