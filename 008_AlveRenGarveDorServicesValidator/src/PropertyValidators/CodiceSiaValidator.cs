@@ -29,7 +29,7 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
         public override bool IsValid(FluentValidation.ValidationContext<T> context, string value)
         {
             // Five characters, each an uppercase letter other than 'O' or a digit.
-            return Regex.IsMatch(value, RegExPattern);
+            return value != null && Regex.IsMatch(value, "^(?:" + RegExPattern + ")\\z");
         }
     }
 }
