@@ -30,7 +30,7 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
         {
             // Two letters, two digits, then 11 to 30 letters or digits, so 15 to 34 characters in
             // total. Letters may be either case.
-            return Regex.IsMatch(value, RegExPattern);
+            return value != null && Regex.IsMatch(value, $"^(?:{RegExPattern})\\z");
         }
     }
 }
