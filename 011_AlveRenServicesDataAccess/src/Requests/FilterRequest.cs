@@ -56,11 +56,17 @@ namespace AlveRen.Services.DataAccess.Requests
         }
 
         /// <summary>
-        /// Copies by text, so an expression-built source is re-parsed from its ToString output.
+        /// Copies both the text and the typed expression from the source request; a source
+        /// without an expression is parsed from its text.
         /// </summary>
         public FilterRequest(IFilterRequest<TSource> request)
-            : this(request.Filter)
+            : this(request.GetFilterExpression() is null ? request.Filter : null)
         {
+            if (request.GetFilterExpression() is not null)
+            {
+                this.filter = request.Filter;
+                this.filterExpression = request.GetFilterExpression();
+            }
         }
 
         public Expression<Func<TSource, bool>> GetFilterExpression()
