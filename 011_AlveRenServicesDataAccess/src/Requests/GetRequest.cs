@@ -98,9 +98,14 @@ namespace AlveRen.Services.DataAccess.Requests
         public GetRequest(IGetRequest<TSource> request)
             : this(
                   request.IncludeFields,
-                  request.Filter,
+                  request is GetRequest<TSource> ? default : request.Filter,
                   request.Sorting)
         {
+            if (request is GetRequest<TSource> other)
+            {
+                _filterExpression = other._filterExpression;
+                _filter = other._filter;
+            }
         }
 
         public Expression<Func<TSource, bool>> GetFilterExpression() => _filterExpression;
