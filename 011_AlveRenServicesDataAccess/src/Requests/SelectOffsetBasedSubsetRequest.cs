@@ -61,15 +61,15 @@ namespace AlveRen.Services.DataAccess.Requests
             _selectExpression = DynamicExpressionParser.ParseLambda<TSource, TResult>(new ParsingConfig(), true, select);
         }
 
+        /// <summary>
+        /// Reuses the source's select expression; only a source without one is parsed from its
+        /// text.
+        /// </summary>
         public SelectOffsetBasedSubsetRequest(ISelectOffsetBasedSubsetRequest<TSource, TResult> request)
-            : this(
-                  request.Select,
-                  request.Offset,
-                  request.Limit,
-                  request.IncludeFields,
-                  request.Filter,
-                  request.Sorting)
+            : base(request)
         {
+            _select = request.Select;
+            _selectExpression = request.GetSelectExpression() ?? DynamicExpressionParser.ParseLambda<TSource, TResult>(new ParsingConfig(), true, request.Select);
         }
 
         public Expression<Func<TSource, TResult>> GetSelectExpression() => _selectExpression;
