@@ -37,6 +37,9 @@ public class ReportsTests
         // Every line once, none lost or doubled where a page ends.
         var printed = pages.SelectMany(p => p.Split(' ')).Where(w => w.StartsWith("Ricambio")).ToList();
         Assert.Equal(Enumerable.Range(1, righi).Select(i => $"Ricambio{i}"), printed);
+        // A job with technicians' hours and no parts still prints the hours.
+        var soloOre = new InterventoReportDataSet { Intervento = dataSet.Intervento, Ditta = Ditta, CostiDipendenti = [new InterventiDipendenti { Tecnico = "Verdi", daOra = "08:00", aOra = "10:30" }] };
+        Assert.Contains("Verdi", string.Join(" ", Pages(ReportHelper.GetReportIntervento(soloOre, "PDF", pageSize))));
         // The A4 report sums the lines; the strip shows no totals.
         if (pageSize != "A4") return;
         Assert.Contains("Netto a pagare 900,00€", string.Join(" ", pages));
