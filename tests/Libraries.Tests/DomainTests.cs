@@ -51,6 +51,9 @@ public class DomainTests
 
         Assert.Equal(new DateTime(2026, 4, 1), MacchinaHelper.CalcolaNuovaScadenzaAnalisi(new DateTime(2024, 3, 10), new DateTime(2024, 4, 1), 2));
         Assert.Equal(new DateTime(2026, 3, 10), MacchinaHelper.CalcolaNuovaScadenzaManutenzione(new DateTime(2024, 3, 10), new DateTime(2024, 9, 1), 2));
+        Assert.Equal(new DateTime(2025, 2, 28), MacchinaHelper.CalcolaNuovaScadenzaManutenzione(new DateTime(2024, 2, 29), default, 1));
+        Assert.Equal(new DateTime(2025, 2, 28), MacchinaHelper.CalcolaNuovaScadenzaBollino(new DateTime(2024, 3, 10), default, new DateTime(2024, 2, 29), 1));
+        Assert.Equal(new DateTime(2025, 2, 28), MacchinaHelper.CalcolaNuovaScadenzaContratto(new DateTime(2024, 3, 10), new DateTime(2024, 2, 29), 1));
     }
 
     [Fact]
