@@ -50,6 +50,9 @@ public class ServicesTests
         { "StringAsciiPrintable", "caffè", false },
         { "CodiceValutaAlpha3", "EUR", true },
         { "CodiceValutaAlpha3", "EU", false },
+        { "Cap", "20121", true },
+        { "Cap", "201210", false },
+        { "Cap", null, false },
     };
 
     [Theory]
@@ -64,6 +67,7 @@ public class ServicesTests
             "CodiceFiscale" => rule.CodiceFiscale(),
             "CodiceLotteriaScontrini" => rule.CodiceLotteriaScontrini(),
             "StringAsciiPrintable" => rule.StringAsciiPrintable(),
+            "Cap" => rule.Cap(),
             _ => rule.CodiceValutaAlpha3(),
         };
 
