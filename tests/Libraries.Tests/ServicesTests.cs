@@ -53,6 +53,8 @@ public class ServicesTests
         { "Cap", "20121", true },
         { "Cap", "201210", false },
         { "Cap", null, false },
+        { "CodiceProvincia", "MI", true },
+        { "CodiceProvincia", "MIL", false },
     };
 
     [Theory]
@@ -68,6 +70,7 @@ public class ServicesTests
             "CodiceLotteriaScontrini" => rule.CodiceLotteriaScontrini(),
             "StringAsciiPrintable" => rule.StringAsciiPrintable(),
             "Cap" => rule.Cap(),
+            "CodiceProvincia" => rule.CodiceProvincia(),
             _ => rule.CodiceValutaAlpha3(),
         };
 
