@@ -1,3 +1,4 @@
+using System.Linq.Expressions;
 using AlveRen.Domain.SeedWork.DataQuerying.Filtering;
 using AlveRen.Domain.SeedWork.DataQuerying.Sorting;
 using AlveRen.Domain.SeedWork.ValueOptions;
@@ -20,9 +21,11 @@ public class SeedWorkTests
     {
         var startsWithR = FilterExpressionBuilder.StringPropertyStartsWith<Persona>("Casa.Comune", "R").Compile();
         var containsAn = FilterExpressionBuilder.StringPropertyContains<Persona>("Nome", "AN", caseSensitive: false).Compile();
+        var isCarla = FilterExpressionBuilder.StringPropertyEquals<Persona>(x => x.Nome, Expression.Constant("Carla")).Compile();
 
         Assert.Equal(new[] { "Bruno", "anna" }, Persone.Where(startsWithR).Select(x => x.Nome));
         Assert.Equal(new[] { "anna" }, Persone.Where(containsAn).Select(x => x.Nome));
+        Assert.Equal(new[] { "Carla" }, Persone.Where(isCarla).Select(x => x.Nome));
     }
 
     [Fact]
