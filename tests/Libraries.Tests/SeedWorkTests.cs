@@ -54,9 +54,12 @@ public class SeedWorkTests
     public void OptionsProvidersListValuesWithTheirDisplayNames()
     {
         var gruppi = new EnumOptionsProvider<TermicoTipoGruppoValues>().GetValueDisplayOptions();
+        var gruppiConVuoto = new EnumOptionsProvider<TermicoTipoGruppoValues>(new KeyValuePair<object, string>("", "-")).GetValueDisplayOptions();
         var modelli = new EnumerationOptionsProvider<Rct1ModelloStampaValues, string>(new KeyValuePair<object, string>("", "-")).GetValueDisplayOptions();
 
         Assert.Equal("Termico singolo", gruppi[1]);
+        Assert.Equal(new KeyValuePair<object, string>("", "-"), gruppiConVuoto.First());
+        Assert.Equal("Termico singolo", gruppiConVuoto[1]);
         Assert.Equal("", modelli.Keys.First());
         Assert.Equal("RCT 1 Lombardia", modelli["rptRTC1_lombardia"]);
         Assert.Equal("9 non valido", ValueDisplayOptionsHelper.MergeWithValues(gruppi, new object[] { 7, 9 })[9]);
