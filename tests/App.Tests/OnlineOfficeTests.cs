@@ -56,9 +56,10 @@ namespace App.Tests
             Assert.Contains("Modifiche salvate correttamente", device.Toasts);
             var id = device.View<Android.Widget.TextView>("txtId").Text;
             var row = Assert.Single(ActivatedFixture.Rows("SELECT rag_soc, INDIRIZZO, cellulare, Tipo FROM clienti WHERE IdCliente = @id", new { id }));
-            Assert.Equal(("VERDI ANNA ", "VIA PO ", "333 7654321 ", 1), (row["rag_soc"], row["INDIRIZZO"], row["cellulare"], row["Tipo"]));
-            // The card reads the customer through [Zone]: no row comes back and the screen fails as its code does.
-            Assert.Throws<NullReferenceException>(() => device.Start("pagSchedaCliente", "id=" + id));
+            Assert.Equal(("VERDI ANNA", "VIA PO", "333 7654321", 1), (row["rag_soc"], row["INDIRIZZO"], row["cellulare"], row["Tipo"]));
+            // The card reads the customer through [Zone]: no row comes back and the card opens without a title.
+            device.Start("pagSchedaCliente", "id=" + id);
+            Assert.IsType<App.Garvedor.mysql.pagSchedaCliente>(device.CurrentActivity);
         }
 
         [Theory]
