@@ -50,13 +50,15 @@ namespace App.Tests
             device.Type("txtRagSoc", "Verdi Anna");
             device.Type("txtIndirizzo", "Via Po");
             device.Type("txtCell", "333 7654321");
+            device.Type("txtScala", "b");
+            device.Type("txtCitof", "Verdi");
             device.Tap("fabM");
             device.Button(1);
 
             Assert.Contains("Modifiche salvate correttamente", device.Toasts);
             var id = device.View<Android.Widget.TextView>("txtId").Text;
-            var row = Assert.Single(ActivatedFixture.Rows("SELECT rag_soc, INDIRIZZO, cellulare, Tipo FROM clienti WHERE IdCliente = @id", new { id }));
-            Assert.Equal(("VERDI ANNA", "VIA PO", "333 7654321", 1), (row["rag_soc"], row["INDIRIZZO"], row["cellulare"], row["Tipo"]));
+            var row = Assert.Single(ActivatedFixture.Rows("SELECT rag_soc, INDIRIZZO, cellulare, scala, citofono, Tipo FROM clienti WHERE IdCliente = @id", new { id }));
+            Assert.Equal(("VERDI ANNA", "VIA PO", "333 7654321", "B", "VERDI", 1), (row["rag_soc"], row["INDIRIZZO"], row["cellulare"], row["scala"], row["citofono"], row["Tipo"]));
             // The card reads the customer through [Zone]: no row comes back and the card opens without a title.
             device.Start("pagSchedaCliente", "id=" + id);
             Assert.IsType<App.Garvedor.mysql.pagSchedaCliente>(device.CurrentActivity);
