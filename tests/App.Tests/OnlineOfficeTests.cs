@@ -124,11 +124,12 @@ namespace App.Tests
         public void The_agenda_hub_counts_the_open_notices_and_opens_the_interventions_archive()
         {
             ActivatedFixture.Insert("agendablocco", new { Idagenda = 5, annota = "NOTIFICHE", blocco = false, datachiamata = DateTime.Today, Tecnico = ActivatedFixture.Technician });
+            ActivatedFixture.Insert("agendablocco", new { Idagenda = 7, annota = "SCADENZE", blocco = false, data = DateTime.Today, datachiamata = DateTime.Today });
             using var device = Boot();
 
             device.Start("PagWebAgendaInterventi");
-            // The due-date count (&lt;=) is refused; the notices and warnings counts run.
-            Assert.Equal(" 1 ", device.View<Android.Widget.TextView>("notificaBadge").Text);
+            // Deadlines due up to today, notices and warnings are counted.
+            Assert.Equal(" 2 ", device.View<Android.Widget.TextView>("notificaBadge").Text);
             device.Tap("LayoutPDFInterventi");
 
             Assert.Contains(device.Records, r => r.Kind == "web" && r.Text == $"http://{site.Host}/ArchivioClienteWeb.aspx?u=mrossi&p=caldaia24&tipo=INTERVENTI");
