@@ -84,6 +84,23 @@ namespace App.Tests
             Assert.Empty(new Database().SelectTableRTC1());
         }
 
+        [Fact]
+        public void A_combustion_report_stored_closed_and_saved_again_untouched_is_sent_with_its_CO()
+        {
+            new Database().InsertApparecchio(Appliance(ActivatedFixture.MachineId, "TERMICO"));
+            using var device = Device.Boot(fixture.Home, launch: false);
+            device.Start("Apparecchio", "id=1");
+            device.Tap("btntrc");
+            fixture.ExecuteLocal("UPDATE RapportoRTC1 SET Co = ?, Chiuso = ?", "1,5", "SI");
+
+            device.Start("Apparecchio", "id=1");
+            device.Tap("btntrc");
+            device.Tap("btnSalvaRtc1");
+
+            var row = Assert.Single(ActivatedFixture.Rows("SELECT Co FROM xmlrapporti WHERE IdMacchine = @MachineId", new { ActivatedFixture.MachineId }));
+            Assert.Equal(1.5, row["Co"]);
+        }
+
         [Theory]
         [InlineData(true, "Sincronizzazione avvenuta con successo", 1)]
         [InlineData(false, "Attenzione Applicazione non Attiva", 0)]
