@@ -116,6 +116,9 @@ namespace App.Tests
             device.Type("eTCondensa", "45,5");
             device.Check("id_toggleButton");
             device.Tap("btnsalvartc");
+            device.Start("Apparecchio", "id=2"); // reopened and saved again, the toggle untouched
+            device.Tap("btntrc");
+            device.Tap("btnsalvartc");
             device.Start("PagListaRTC");
             device.Menu("m_aggiorna");
 
