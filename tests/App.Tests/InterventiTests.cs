@@ -212,6 +212,9 @@ namespace App.Tests
             Assert.Equal((id, "INCASSO CONTANTI", 170.80m), (cassa["IdLavoro"], cassa["Tipo"], cassa["Entrate"]));
             var locale = Assert.Single(fixture.Local<Interventi>());
             Assert.Equal((id.ToString(), "1"), (locale.IdLavoro, locale.Sincronizzato));
+
+            device.Tap("fabSincronizza"); // synced again: the cash row is updated, not added
+            Assert.Single(ActivatedFixture.Rows("SELECT * FROM cassatecnico"));
         }
 
         [Theory]
