@@ -236,6 +236,8 @@ namespace App.Tests
         [Fact]
         public void A_report_syncs_to_the_company_database_and_a_newer_server_plant_is_only_overwritten_when_confirmed()
         {
+            var inserita = DateTime.Today.AddYears(-1);
+            ActivatedFixture.Rows("UPDATE t_rappcontr SET DataInserimento = @inserita WHERE idRapporto = 1", new { inserita });
             using var device = Device.Boot(fixture.Home);
             FillAndSignRct1(device);
 
@@ -243,8 +245,8 @@ namespace App.Tests
             Assert.Contains("Sincronizzazione eseguita", device.Snackbars);
             var macchina = ActivatedFixture.Rows("SELECT TipoAnagrafica, ResponsabileCodFis, PotTermCentraleUtile FROM macchine WHERE IdMacchine = @MachineId", new { ActivatedFixture.MachineId }).Single();
             Assert.Equal((1, "BNCLCU70A01F205X", 24.5), (Convert.ToInt32(macchina["TipoAnagrafica"]), (string)macchina["ResponsabileCodFis"], (double)macchina["PotTermCentraleUtile"]));
-            var rapporto = ActivatedFixture.Rows("SELECT DalleOre, TrattamentoDurezzaAcs, TermoregolazioneDistribuzione FROM t_rappcontr WHERE idRapporto = @idRapporto", new { idRapporto = 1 }).Single();
-            Assert.Equal(("09:00", 1, 2), ((string)rapporto["DalleOre"], Convert.ToInt32(rapporto["TrattamentoDurezzaAcs"]), Convert.ToInt32(rapporto["TermoregolazioneDistribuzione"])));
+            var rapporto = ActivatedFixture.Rows("SELECT DalleOre, TrattamentoDurezzaAcs, TermoregolazioneDistribuzione, DataInserimento FROM t_rappcontr WHERE idRapporto = @idRapporto", new { idRapporto = 1 }).Single();
+            Assert.Equal(("09:00", 1, 2, inserita), ((string)rapporto["DalleOre"], Convert.ToInt32(rapporto["TrattamentoDurezzaAcs"]), Convert.ToInt32(rapporto["TermoregolazioneDistribuzione"]), (DateTime)rapporto["DataInserimento"]));
             Assert.Single(ActivatedFixture.Rows("SELECT id FROM tb_firme WHERE IdRapporto = @idRapporto AND FirmaCliente IS NOT NULL AND FirmaTecnico IS NOT NULL", new { idRapporto = 1 }));
 
             // Synced again with nothing changed on the server: no question asked.
