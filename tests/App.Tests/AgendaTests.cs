@@ -1,5 +1,6 @@
 using AndroidStandIn;
 using Android.Widget;
+using App.Garvedor.Domain;
 using App.Garvedor.mysql;
 using App.Tests.Fixtures;
 
@@ -50,6 +51,9 @@ namespace App.Tests
             Assert.Contains("VERDI ANNA", yesterday);
             Assert.DoesNotContain("BIANCHI LUCA", yesterday);
             Assert.Contains("NERI PAOLO", tomorrow);
+            // Downloaded again, today's appointment keeps one team row for its technician.
+            device.Nav("nav_appuntamenti1");
+            Assert.Single(fixture.Local<TecniciInterventi>(), t => t.IDagenda == ActivatedFixture.AppointmentId.ToString());
         }
 
         [Fact]
