@@ -1,4 +1,5 @@
 using AndroidStandIn;
+using App.Garvedor.Domain;
 using App.Garvedor.mysql;
 using App.Tests.Fixtures;
 using UglyToad.PdfPig;
@@ -18,7 +19,7 @@ namespace App.Tests
             ActivatedFixture.Insert("codlav", new
             {
                 IdLavoro = 10, IDAGENDA = ActivatedFixture.AppointmentId, idcliente = ActivatedFixture.CustomerId, data = DateTime.Today,
-                TipoIntervento = "3", AnagraficaCliente = "BIANCHI LUCA", Tecnico = ActivatedFixture.Technician, deslav = "POSA TUBAZIONI",
+                TipoIntervento = "3", AnagraficaCliente = "BIANCHI LUCA", Tecnico = ActivatedFixture.Technician, deslav = "POSA TUBAZIONI", Iva = 22,
             });
         }
 
@@ -31,6 +32,7 @@ namespace App.Tests
             using var device = Device.Boot(fixture.Home);
             // The appointments' download brings the jobs booked on them.
             device.Nav("nav_appuntamenti1");
+            Assert.Equal("22", Assert.Single(fixture.Local<Interventi>()).IVA);
             device.Start("CantiereLavorazioneListActivity");
             device.Pick("lstDataInterventi", 0);
             Assert.IsType<CantiereLavorazioneFormActivity>(device.CurrentActivity);
