@@ -96,13 +96,16 @@ namespace App.Tests
         [Fact]
         public void Sent_to_print_the_receipt_waits_in_the_company_database_and_the_list_reads_back_its_print_state()
         {
+            // The technician's company is 3, not the first.
+            ActivatedFixture.Rows("UPDATE dati_ditta SET IDditta = @ditta", new { ditta = 3 });
+            fixture.ExecuteLocal("UPDATE Utente SET IdDitta = ? WHERE Id = ?", 3, 1);
             using var device = NewReceiptWithLine();
 
             SendToPrint(device);
 
             Assert.IsType<ScontrinoListActivity>(device.CurrentActivity);
             var server = ActivatedFixture.Rows("SELECT * FROM scontrini").Single();
-            Assert.Equal(((sbyte)1, (sbyte)0, ActivatedFixture.CustomerId), (server["DaStampare"], server["Stampato"], server["IdCliente"]));
+            Assert.Equal(((sbyte)1, (sbyte)0, ActivatedFixture.CustomerId, 3), (server["DaStampare"], server["Stampato"], server["IdCliente"], server["IdDitta"]));
             var riga = ActivatedFixture.Rows("SELECT * FROM scontrinidettagli").Single();
             Assert.Equal((server["Id"], "DIRITTO DI CHIAMATA", 36.60m), (riga["IdScontrino"], riga["Descrizione"], riga["Prezzo"]));
 
