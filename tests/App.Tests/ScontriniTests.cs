@@ -72,6 +72,12 @@ namespace App.Tests
             var scontrino = Assert.Single(fixture.Local<Scontrini>());
             var riga = Assert.Single(fixture.Local<ScontriniDettagli>());
             Assert.Equal((ActivatedFixture.CustomerId, scontrino.IdOffline, 36.60, 2), (scontrino.IdCliente, riga.IdScontrinoOffline, riga.Prezzo, riga.IdReparto));
+            // Saved and started anew, the line form starts empty.
+            device.Pick("scontrino_form_tablayout", 1);
+            device.Pick("fragment_scontrini_rigoscontrinoform_listview_righi", 0);
+            device.Tap("buttonTitleRight");
+            device.Menu("modal_title_menuitem_savenew");
+            Assert.Equal(("", "0,00"), (device.View<EditText>("FieldDescrizione").Text, device.View<EditText>("FieldPrezzo").Text));
         }
 
         [Fact]
