@@ -75,6 +75,14 @@ namespace App.Tests
             Assert.Contains("CENTRALE TERMICA | MILANO (MI) VIA VERDI 5 | 0 | " + arrival.ToString("HH:mm"), device.Screen());
             device.Pick("list", 0);
             Assert.IsType<CantiereGiornataFormActivity>(device.CurrentActivity);
+            // A change saved on the phone only, not yet synced, outlives the next download.
+            device.Type("input_cantiere_giornata_lavorazioni_extra", "Caldaia montata");
+            device.Tap("fab_cantiere_giornata_salva");
+            device.Back();
+            device.Back();
+            device.Nav("nav_giornateCantiere");
+            device.Pick("list", 0);
+            Assert.Equal("Caldaia montata", device.View<Android.Widget.EditText>("input_cantiere_giornata_lavorazioni_extra").Text);
         }
 
         [Fact]
