@@ -110,6 +110,12 @@ namespace App.Tests
                 device.Tap("fab_cantiere_giornata_sincronizza");
                 Assert.NotEmpty((byte[])ActivatedFixture.Rows("SELECT FirmaCliente FROM tb_firme").Single()["FirmaCliente"]);
             }
+            // Cancel on the delete prompt keeps the signature.
+            device.Pick("tablayout_cantiere_giornata", 3);
+            device.Tap("btnEliminaFirmaTecniccantierigiornateform");
+            Assert.Contains("android:button2 Button \"Annulla\"", device.Screen());
+            device.Button(2);
+            device.Pick("tablayout_cantiere_giornata", 0);
             device.Type("input_cantiere_giornata_lavorazioni_extra", "Caldaia montata");
             device.Pick("input_cantiere_giornata_stato", 1);
             device.Gps(45.47, 9.2);
