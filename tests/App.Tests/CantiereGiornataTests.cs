@@ -58,6 +58,8 @@ namespace App.Tests
         [Fact]
         public void Todays_workday_opens_only_after_the_arrival_which_the_office_gets_with_its_position()
         {
+            // The day's goods note, still without lines.
+            ActivatedFixture.Insert("note", new { IDnota = 5, IdGiornata = Giornata });
             using var device = OpenList();
             device.Pick("list", 0);
             Assert.Contains("Ora di arrivo non registrata.", device.Screen());
@@ -83,6 +85,7 @@ namespace App.Tests
             device.Nav("nav_giornateCantiere");
             device.Pick("list", 0);
             Assert.Equal("Caldaia montata", device.View<Android.Widget.EditText>("input_cantiere_giornata_lavorazioni_extra").Text);
+            Assert.Equal("5", Assert.Single(fixture.Local<GiornateCantiereMateriali>()).IDnota);
         }
 
         [Fact]
