@@ -59,6 +59,18 @@ namespace App.Tests
         }
 
         [Fact]
+        public void saved_when_no_user_has_id_1_the_connection_screen_reports_the_failed_connection()
+        {
+            fixture.ExecuteLocal("UPDATE Utente SET Id = ? WHERE Id = ?", 2, 1);
+            using var device = Device.Boot(fixture.Home);
+
+            device.Tap("saveFab");
+
+            Assert.Contains("Errore connessione!", device.Snackbars);
+            Assert.Null(new Database().GetUtenteById(1));
+        }
+
+        [Fact]
         public void todays_activation_needs_no_server_and_another_days_is_refused_and_leaves_only_the_connection_screen()
         {
             // The licence server refuses everything: true can only come from today's stamp, a forced activation fails.
