@@ -15,7 +15,7 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
         /// Паттерн RegEx проверки
         /// </summary>
         /// <example><![CDATA[HA89K23B]]></example>
-        public const string RegExPattern = "[a-zA-Z0-9]{8}";
+        public const string RegExPattern = "^[a-zA-Z0-9]{8}$";
 
         /// <summary>
         /// Конструктор
@@ -37,8 +37,8 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
         /// <returns>true - если проверка успешно пройдена, false - если проверка не пройдена</returns>
         public override bool IsValid(FluentValidation.ValidationContext<T> context, string value)
         {
-            // Regex.IsMatch throws ArgumentNullException for a null value.
-            return Regex.IsMatch(value, RegExPattern);
+            // A null value is rejected.
+            return value != null && Regex.IsMatch(value, RegExPattern);
         }
     }
 }

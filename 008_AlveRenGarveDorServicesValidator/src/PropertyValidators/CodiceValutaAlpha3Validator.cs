@@ -11,7 +11,7 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
     public class CodiceValutaAlpha3Validator<T> : PropertyValidator<T, string>
     {
         /// <summary>Паттерн RegEx проверки</summary>
-        public const string RegExPattern = "[A-Z]{3}";
+        public const string RegExPattern = "^[A-Z]{3}$";
 
         /// <summary>Конструктор</summary>
         public CodiceValutaAlpha3Validator()
@@ -27,8 +27,8 @@ namespace AlveRen.GarveDor.Services.Validators.PropertyValidators
         /// <returns>true - если проверка успешно пройдена, false - если проверка не пройдена</returns>
         public override bool IsValid(FluentValidation.ValidationContext<T> context, string value)
         {
-            // A null value makes Regex.IsMatch throw ArgumentNullException.
-            return Regex.IsMatch(value, RegExPattern);
+            // A null value is rejected.
+            return value != null && Regex.IsMatch(value, RegExPattern);
         }
     }
 }
