@@ -453,7 +453,7 @@ namespace App.Garvedor.mysql
                         var x2 = DateTime.Today.AddDays(0).ToString("dd/MM/yyyy");
                         var x3 = DateTime.Today.AddDays(1).ToString("dd/MM/yyyy");
                         sqll += " Where  Data like '" + x1 + "'  or Data like '" + x2 + "'  or Data like '" + x3 +
-                                "'  order by Data, Ora";
+                                "'  order by substr(Data, 7, 4), substr(Data, 4, 2), substr(Data, 1, 2), Ora";
                     }
 
                     return con.Query<Appuntamenti>(sqll);
