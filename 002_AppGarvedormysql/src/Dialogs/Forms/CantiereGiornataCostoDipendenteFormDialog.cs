@@ -351,9 +351,8 @@ namespace App.Garvedor.mysql.Dialogs.Forms
                 SnackbarHelper.ShowError(RootView, Resource.String.app_message_save_error);
             }
 
-            // Always passes true, even when the save fails. The failure is shown only by the
-            // snackbar.
-            onCompleted?.Invoke(true);
+            // Reports whether the save succeeded.
+            onCompleted?.Invoke(success);
         }
 
         protected bool Save(GiornataCostiDipendenti entity)

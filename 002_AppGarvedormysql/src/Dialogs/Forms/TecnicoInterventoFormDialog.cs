@@ -340,9 +340,9 @@ namespace App.Garvedor.mysql.Dialogs.Forms
                 SnackbarHelper.ShowError(RootView, Resource.String.apk_activity_timer_tempocalendar_validationresponse_hasError);
             }
 
-            // The callback always receives true, even when the save failed; the outcome is
-            // reported only through the snackbar.
-            onCompleted?.Invoke(true);
+            // The callback receives the save result, so Save-and-close dismisses only when the
+            // save succeeded.
+            onCompleted?.Invoke(isOk);
         }
 
         protected bool Save(InterventiDipendenti entity)
