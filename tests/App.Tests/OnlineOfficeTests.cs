@@ -27,6 +27,8 @@ namespace App.Tests
             ActivatedFixture.Insert("consuntivo", new { IdConsuntivo = 11, Importo = 250.0 });
             ActivatedFixture.Insert("tbtipomovimento", new { IDTipoMovimento = 10, Tipologia = "RICEVUTA" });
             ActivatedFixture.Insert("fatture", new { IDFattura = 21, Data = today, IDCLIENTE = 1, IdDitta = 1, IDTipoMovimento = 10, numero = "R5", AnagraficaRagioneSociale = "BIANCHI LUCA" });
+            ActivatedFixture.Insert("tbtipomovimento", new { IDTipoMovimento = 1, Tipologia = "FATTURA" });
+            ActivatedFixture.Insert("fatture", new { IDFattura = 22, Data = today, IDCLIENTE = 1, IdDitta = 1, IDTipoMovimento = 1, numero = "F9", AnagraficaRagioneSociale = "BIANCHI LUCA" });
             ActivatedFixture.Insert("documentiditrasporto", new { IDDDT = 31, DATA = today, IDCLIENTE = 1, IdDitta = 1, numero = "D7" });
             ActivatedFixture.Insert("scadenzeattive", new { IDSCADENZEATTIVE = 41, IDFATTURA = 21, DATASCADENZA = today.AddDays(30), NUMEROFATTURA = "R5", IMPORTOSCADENZA = 100.0 });
         }
@@ -73,6 +75,7 @@ namespace App.Tests
         [InlineData("pagWebFatturazione", "layoutTasto_ricevute", "listListaRicevute", "0: BIANCHI LUCA |")]
         [InlineData("pagWebFatturazione", "layoutTasto_ddt", "listListaDDT", "0: BIANCHI LUCA | {today} | D7")]
         [InlineData("pagWebFatturazione", "layoutTasto_scadenze", "ListListaScadenze", "0: BIANCHI LUCA | {due} | 100")]
+        [InlineData("pagWebFatturazione", "layoutTasto_web", "listListaFatture", "0: BIANCHI LUCA")]
         public void An_office_list_shows_the_company_rows_and_a_row_opens_the_portal_in_the_browser(string hub, string tile, string list, string row)
         {
             using var device = Boot();
@@ -95,7 +98,6 @@ namespace App.Tests
         [InlineData("PagWebAssistenze", "ApriFGasLayout", "listListaFGas")]
         [InlineData("PagWebAgendaInterventi", "LayoutInterventi", "ListListaWebInterventi")]
         [InlineData("PagWebAgendaInterventi", "LayoutNotifiche", "ListListaWebNotifiche")]
-        [InlineData("pagWebFatturazione", "layoutTasto_web", "listListaFatture")]
         [InlineData("pagWebFatturazione", "layoutTasto_note", "xmlListaNote")]
         public void An_office_list_whose_sql_mariadb_refuses_stays_empty(string hub, string tile, string list)
         {
