@@ -34,10 +34,10 @@ namespace AlveRen.Services.DataAccess.Requests
         }
 
         /// <summary>
-        /// Copies only the filter text, so Sorting stays empty.
+        /// Copies only the filter, so Sorting stays empty.
         /// </summary>
         public FilterSortingRequest(IFilterRequest<TSource> request)
-            : base(request.Filter)
+            : base(request)
         {
         }
 

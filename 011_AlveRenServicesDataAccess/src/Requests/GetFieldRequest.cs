@@ -51,12 +51,16 @@ namespace AlveRen.Services.DataAccess.Requests
         }
 
         /// <summary>
-        /// Copies through the string forms, so field, includes and filter are all re-validated or
-        /// re-parsed.
+        /// Keeps the source's filter expression, as the paged request's copy does; the field is
+        /// re-validated.
         /// </summary>
         public GetFieldRequest(IGetFieldRequest<TSource> request)
-            : this(request.Field, request.Offset, request.Limit, request.IncludeFields, request.Filter, request.Sorting)
+            : base(request)
         {
+            GuardExtensions.IsNotPropertyPath<TSource>(request.Field, nameof(request.Field));
+
+            this.field = request.Field;
+            this.fieldExpression = ReflectionHelper.GetPropertyExpressionByPath<TSource, object>(request.Field);
         }
 
         /// <summary>

@@ -86,13 +86,13 @@ namespace AlveRen.Services.DataAccess.Requests
         }
 
         public GetOffsetBasedSubsetRequest(IGetOffsetBasedSubsetRequest<TSource> request)
-            : this(
-                  request.Offset,
-                  request.Limit,
-                  request.IncludeFields,
-                  request.Filter,
-                  request.Sorting)
+            : base(request)
         {
+            Guard.IsGreaterThanOrEqualTo(request.Offset, 0, nameof(Offset));
+            Guard.IsGreaterThanOrEqualTo(request.Limit, 0, nameof(Limit));
+
+            _offset = request.Offset;
+            _limit = request.Limit;
         }
 
         public static GetOffsetBasedSubsetRequest<TSource> Empty()

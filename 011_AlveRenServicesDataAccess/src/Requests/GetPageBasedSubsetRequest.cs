@@ -51,13 +51,10 @@ namespace AlveRen.Services.DataAccess.Requests
         }
 
         public GetPageBasedSubsetRequest(IGetPageBasedSubsetRequest<TSource> request)
-            : this(
-                  request.PageIndex,
-                  request.PageSize,
-                  request.IncludeFields,
-                  request.Filter,
-                  request.Sorting)
+            : base(request)
         {
+            _pageIndex = request.PageIndex;
+            _pageSize = request.PageSize;
         }
 
     }

@@ -62,14 +62,10 @@ namespace AlveRen.Services.DataAccess.Requests
         }
 
         public SelectPageBasedSubsetRequest(ISelectPageBasedSubsetRequest<TSource, TResult> request)
-            : this(
-                  request.Select,
-                  request.PageIndex,
-                  request.PageSize,
-                  request.IncludeFields,
-                  request.Filter,
-                  request.Sorting)
+            : base(request)
         {
+            _select = request.Select;
+            _selectExpression = request.GetSelectExpression() ?? DynamicExpressionParser.ParseLambda<TSource, TResult>(new ParsingConfig(), true, request.Select);
         }
 
         public Expression<Func<TSource, TResult>> GetSelectExpression() => _selectExpression;

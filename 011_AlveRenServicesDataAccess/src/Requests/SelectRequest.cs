@@ -43,11 +43,13 @@ namespace AlveRen.Services.DataAccess.Requests
         }
 
         /// <summary>
-        /// Copies a request through its string members, so the select is parsed again rather than
-        /// reusing any expression the source holds.
+        /// Reuses the source's select expression; only a source without one is parsed from its
+        /// text.
         /// </summary>
-        public SelectRequest(ISelectRequest<TSource, TResult> request):this(request.Select, request.IncludeFields, request.Filter, request.Sorting)
+        public SelectRequest(ISelectRequest<TSource, TResult> request):base(request)
         {
+            select = request.Select;
+            selectExpression = request.GetSelectExpression() ?? DynamicExpressionParser.ParseLambda<TSource, TResult>(new ParsingConfig(), true, request.Select);
         }
 
         public Expression<Func<TSource, TResult>> GetSelectExpression() => selectExpression;
