@@ -110,4 +110,21 @@ public class ServicesTests
         Assert.Equal(new[] { "Filter", "IncludeFields[0]", "Offset" }, errors.Select(x => x.PropertyName).Order());
         Assert.Contains("Il campo 'Offset' deve essere maggiore o uguale a '0'.", errors.Select(x => x.ErrorMessage));
     }
+
+    [Fact]
+    public void RequestCopiesKeepTheSourceFilterAndSelectExpressions()
+    {
+        var eta = 18;
+        var offset = new SelectOffsetBasedSubsetRequest<Persona, string>(x => x.Nome, 5, 10, filterExpression: x => x.Eta > eta);
+        var page = new SelectPageBasedSubsetRequest<Persona, string>(x => x.Nome, 2, 10, filterExpression: x => x.Eta > eta);
+        var select = new SelectRequest<Persona, string>(x => x.Nome, filter: x => x.Eta > eta);
+
+        var offsetCopy = new SelectOffsetBasedSubsetRequest<Persona, string>(offset);
+        var pageCopy = new SelectPageBasedSubsetRequest<Persona, string>(page);
+        Assert.Equal((5, 10, 2, 10), (offsetCopy.Offset, offsetCopy.Limit, pageCopy.PageIndex, pageCopy.PageSize));
+        Assert.Same(offset.GetFilterExpression(), offsetCopy.GetFilterExpression());
+        Assert.Same(page.GetSelectExpression(), pageCopy.GetSelectExpression());
+        Assert.Same(select.GetSelectExpression(), new SelectRequest<Persona, string>(select).GetSelectExpression());
+        Assert.Same(select.GetFilterExpression(), new FilterSortingRequest<Persona>((IFilterRequest<Persona>)select).GetFilterExpression());
+    }
 }
