@@ -39,7 +39,7 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
     }
     protected virtual void GetViewDataTabRapporto(ref RapportoControllo viewData)
     {
-        viewData.Prot = ((TextView)this.fieldNumeroProtocollo).Text;
+        viewData.Prot = this.fieldNumeroProtocollo.Text;
         // The non-nullable parse always yields a date, so this field is never left empty even when
         // the text is invalid.
         viewData.DataInterv = AlveRen.GarveDor.Domain.Helpers.FormatHelper.FormatDate(ParseHelper.ParseDateOrDefault(this.fieldDataControllo.Text));
@@ -75,11 +75,11 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
         // staying empty.
         viewData.Int_FuoriGar = RadioGroupHelper.GetCheckedRadioButtonValue(this.fieldRapportoDiDisattivazione, RapportoDiDisattivazioneValueToRadioIdMap, false)  ? "True" : "False";
         viewData.TipoInt = Parser.ParseInt32(SpinnerKvpAdapterHelper.GetSelected(this.fieldTipoOnere).Key, 0).ToString() ;
-        viewData.Bollino = ((TextView) this.fieldBollino).Text;
+        viewData.Bollino = this.fieldBollino.Text;
     }
     protected virtual void GetViewDataTabTrattamentoAcqua(ref RapportoControllo viewData)
     {
-        viewData.DurezzaAcqua =  AlveRen.GarveDor.Domain.Helpers.FormatHelper.FormatDouble(ParseHelper.ParseNullableDoubleOrDefault(((TextView) this.fieldDurezzaAcqua).Text));
+        viewData.DurezzaAcqua =  AlveRen.GarveDor.Domain.Helpers.FormatHelper.FormatDouble(ParseHelper.ParseNullableDoubleOrDefault(this.fieldDurezzaAcqua.Text));
         GetViewDataTabTrattamentoAcquaRiscaldamento(ref viewData);
         GetViewDataTabTrattamentoAcquaAcs(ref viewData);
     }
@@ -90,18 +90,18 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
         viewData.TrattamentodurezzaACS = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTrattamentoAcquaAcs, TrattamentoAcquaAcsValueToRadioIdMap, 0).ToString();
         // Checkboxes are stored as "-1" for checked and "0" for unchecked, not as "True" or
         // "False" like the conclusions tab. Readers of these fields must expect that encoding.
-        viewData.TrattamentodurezzaACSFiltr = ((CompoundButton) this.fieldTrattamentoAcquaAcsFiltrazione).Checked ? "-1" : "0";
-        viewData.TrattamentodurezzaACSAddolc = ((CompoundButton) this.fieldTrattamentoAcquaAcsAddolcimento).Checked ? "-1" : "0";
-        viewData.TrattamentodurezzaACSCondiz = ((CompoundButton) this.fieldTrattamentoAcquaAcsCondizChimico).Checked ? "-1" : "0";
+        viewData.TrattamentodurezzaACSFiltr = this.fieldTrattamentoAcquaAcsFiltrazione.Checked ? "-1" : "0";
+        viewData.TrattamentodurezzaACSAddolc = this.fieldTrattamentoAcquaAcsAddolcimento.Checked ? "-1" : "0";
+        viewData.TrattamentodurezzaACSCondiz = this.fieldTrattamentoAcquaAcsCondizChimico.Checked ? "-1" : "0";
     }
 
     protected virtual void GetViewDataTabTrattamentoAcquaRiscaldamento(ref RapportoControllo viewData)
     {
         viewData.TrattamentoDurezzainRiscaldamento = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTrattamentoAcquaRiscaldamento, TrattamentoAcquaRiscaldamentoValueToRadioIdMap, 0) .ToString();
         // Uses the same -1/0 encoding as the hot-water treatment fields.
-        viewData.TrattamentoDurezzainRiscaldamentoFiltraz = ((CompoundButton) this.fieldTrattamentoAcquaRiscaldamentoFiltrazione).Checked ? "-1" : "0";
-        viewData.TrattamentoDurezzainRiscaldamentoAddolc = ((CompoundButton) this.fieldTrattamentoAcquaRiscaldamentoAddolcimento).Checked ? "-1" : "0";
-        viewData.TrattamentoDurezzainRiscaldamentoCondiz = ((CompoundButton) this.fieldTrattamentoAcquaRiscaldamentoCondizChimico).Checked ? "-1" : "0";
+        viewData.TrattamentoDurezzainRiscaldamentoFiltraz = this.fieldTrattamentoAcquaRiscaldamentoFiltrazione.Checked ? "-1" : "0";
+        viewData.TrattamentoDurezzainRiscaldamentoAddolc = this.fieldTrattamentoAcquaRiscaldamentoAddolcimento.Checked ? "-1" : "0";
+        viewData.TrattamentoDurezzainRiscaldamentoCondiz = this.fieldTrattamentoAcquaRiscaldamentoCondizChimico.Checked ? "-1" : "0";
     }
 
     protected virtual void GetViewDataTabConsumi(ref RapportoControllo viewData)
@@ -109,67 +109,67 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
         // Each period is built from its start and end years. Empty or non-numeric years become
         // null rather than failing, and BiennioEsercizio produces the stored text.
         var biennio1Esercizio =
-            new BiennioEsercizio(Parser.ParseNullableInt32(((TextView) this.fieldConsumoAcquaReintegroBiennio1AnnoInizio).Text), Parser.ParseNullableInt32(((TextView) this.fieldConsumoAcquaReintegroBiennio1AnnoFine).Text));
+            new BiennioEsercizio(Parser.ParseNullableInt32(this.fieldConsumoAcquaReintegroBiennio1AnnoInizio.Text), Parser.ParseNullableInt32(this.fieldConsumoAcquaReintegroBiennio1AnnoFine.Text));
         var biennio2Esercizio =
-            new BiennioEsercizio(Parser.ParseNullableInt32(((TextView) this.fieldConsumoAcquaReintegroBiennio2AnnoInizio).Text), Parser.ParseNullableInt32(((TextView) this.fieldConsumoAcquaReintegroBiennio2AnnoFine).Text));
+            new BiennioEsercizio(Parser.ParseNullableInt32(this.fieldConsumoAcquaReintegroBiennio2AnnoInizio.Text), Parser.ParseNullableInt32(this.fieldConsumoAcquaReintegroBiennio2AnnoFine.Text));
 
         var biennio1Prodotto =
-            new BiennioEsercizio(Parser.ParseNullableInt32(((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio1AnnoInizio).Text), Parser.ParseNullableInt32(((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio1AnnoFine).Text));
+            new BiennioEsercizio(Parser.ParseNullableInt32(this.fieldConsumoProdottoTrattamentoAcquaBiennio1AnnoInizio.Text), Parser.ParseNullableInt32(this.fieldConsumoProdottoTrattamentoAcquaBiennio1AnnoFine.Text));
         var biennio2Prodotto =
-            new BiennioEsercizio(Parser.ParseNullableInt32(((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio2AnnoInizio).Text), Parser.ParseNullableInt32(((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio2AnnoFine).Text));
+            new BiennioEsercizio(Parser.ParseNullableInt32(this.fieldConsumoProdottoTrattamentoAcquaBiennio2AnnoInizio.Text), Parser.ParseNullableInt32(this.fieldConsumoProdottoTrattamentoAcquaBiennio2AnnoFine.Text));
 
         var biennio1Combustibile =
-            new BiennioEsercizio(Parser.ParseNullableInt32(((TextView) this.fieldConsumoCombustibileBiennio1AnnoInizio).Text), Parser.ParseNullableInt32(((TextView) this.fieldConsumoCombustibileBiennio1AnnoFine).Text));
+            new BiennioEsercizio(Parser.ParseNullableInt32(this.fieldConsumoCombustibileBiennio1AnnoInizio.Text), Parser.ParseNullableInt32(this.fieldConsumoCombustibileBiennio1AnnoFine.Text));
         var biennio2Combustibile =
-            new BiennioEsercizio(Parser.ParseNullableInt32(((TextView) this.fieldConsumoCombustibileBiennio2AnnoInizio).Text), Parser.ParseNullableInt32(((TextView) this.fieldConsumoCombustibileBiennio2AnnoFine).Text));
+            new BiennioEsercizio(Parser.ParseNullableInt32(this.fieldConsumoCombustibileBiennio2AnnoInizio.Text), Parser.ParseNullableInt32(this.fieldConsumoCombustibileBiennio2AnnoFine.Text));
 
         var biennio1Elettricita =
-            new BiennioEsercizio(Parser.ParseNullableInt32(((TextView) this.fieldConsumoElettricitaBiennio1AnnoInizio).Text), Parser.ParseNullableInt32(((TextView) this.fieldConsumoElettricitaBiennio1AnnoFine).Text));
+            new BiennioEsercizio(Parser.ParseNullableInt32(this.fieldConsumoElettricitaBiennio1AnnoInizio.Text), Parser.ParseNullableInt32(this.fieldConsumoElettricitaBiennio1AnnoFine.Text));
         var biennio2Elettricita =
-            new BiennioEsercizio(Parser.ParseNullableInt32(((TextView) this.fieldConsumoElettricitaBiennio2AnnoInizio).Text), Parser.ParseNullableInt32(((TextView) this.fieldConsumoElettricitaBiennio2AnnoFine).Text));
+            new BiennioEsercizio(Parser.ParseNullableInt32(this.fieldConsumoElettricitaBiennio2AnnoInizio.Text), Parser.ParseNullableInt32(this.fieldConsumoElettricitaBiennio2AnnoFine.Text));
 
         // The reading, final and consumption values are stored as raw text, with no parsing or
         // check that final minus initial equals consumption.
         viewData.AcquaEsercizio1 = biennio1Esercizio.ToString();
-        viewData.AcquaEsercizioIniziale1 = ((TextView) this.fieldConsumoAcquaReintegroBiennio1LetturaIniziale).Text;
-        viewData.AcquaEsercizioFinale1 = ((TextView) this.fieldConsumoAcquaReintegroBiennio1LetturaFinale).Text;
-        viewData.AcquaEsercizioConsumoTotale1 = ((TextView) this.fieldConsumoAcquaReintegroBiennio1Consumo).Text;
+        viewData.AcquaEsercizioIniziale1 = this.fieldConsumoAcquaReintegroBiennio1LetturaIniziale.Text;
+        viewData.AcquaEsercizioFinale1 = this.fieldConsumoAcquaReintegroBiennio1LetturaFinale.Text;
+        viewData.AcquaEsercizioConsumoTotale1 = this.fieldConsumoAcquaReintegroBiennio1Consumo.Text;
         viewData.AcquaEsercizio2 = biennio2Esercizio.ToString();
-        viewData.AcquaEsercizioIniziale2 = ((TextView) this.fieldConsumoAcquaReintegroBiennio2LetturaIniziale).Text;
-        viewData.AcquaEsercizioFinale2 = ((TextView) this.fieldConsumoAcquaReintegroBiennio2LetturaFinale).Text;
-        viewData.AcquaEsercizioConsumoTotale2 = ((TextView) this.fieldConsumoAcquaReintegroBiennio2Consumo).Text;
+        viewData.AcquaEsercizioIniziale2 = this.fieldConsumoAcquaReintegroBiennio2LetturaIniziale.Text;
+        viewData.AcquaEsercizioFinale2 = this.fieldConsumoAcquaReintegroBiennio2LetturaFinale.Text;
+        viewData.AcquaEsercizioConsumoTotale2 = this.fieldConsumoAcquaReintegroBiennio2Consumo.Text;
 
         viewData.AcquaEsercizioProdotto1 = biennio1Prodotto.ToString();
-        viewData.AcquaProdotto1 = ((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio1).Text;
-        viewData.AcquaUM1 = ((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio1UnitaDiMisura).Text;
-        viewData.AcquaConsumata1 = ((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio1Consumo).Text;
+        viewData.AcquaProdotto1 = this.fieldConsumoProdottoTrattamentoAcquaBiennio1.Text;
+        viewData.AcquaUM1 = this.fieldConsumoProdottoTrattamentoAcquaBiennio1UnitaDiMisura.Text;
+        viewData.AcquaConsumata1 = this.fieldConsumoProdottoTrattamentoAcquaBiennio1Consumo.Text;
         viewData.AcquaEsercizioProdotto2 = biennio2Prodotto.ToString();
-        viewData.AcquaProdotto2 = ((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio2).Text;
-        viewData.AcquaUM2 = ((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio2UnitaDiMisura).Text;
-        viewData.AcquaConsumata2 = ((TextView) this.fieldConsumoProdottoTrattamentoAcquaBiennio2Consumo).Text;
+        viewData.AcquaProdotto2 = this.fieldConsumoProdottoTrattamentoAcquaBiennio2.Text;
+        viewData.AcquaUM2 = this.fieldConsumoProdottoTrattamentoAcquaBiennio2UnitaDiMisura.Text;
+        viewData.AcquaConsumata2 = this.fieldConsumoProdottoTrattamentoAcquaBiennio2Consumo.Text;
 
         viewData.CombEsercizio1 = biennio1Combustibile.ToString();
-        viewData.CombIniziale1 = ((TextView) this.fieldConsumoCombustibileBiennio1LetturaIniziale).Text;
-        viewData.CombFinale1 = ((TextView) this.fieldConsumoCombustibileBiennio1LetturaFinale).Text;
-        viewData.CombConsumo1 = ((TextView) this.fieldConsumoCombustibileBiennio1Consumo).Text;
+        viewData.CombIniziale1 = this.fieldConsumoCombustibileBiennio1LetturaIniziale.Text;
+        viewData.CombFinale1 = this.fieldConsumoCombustibileBiennio1LetturaFinale.Text;
+        viewData.CombConsumo1 = this.fieldConsumoCombustibileBiennio1Consumo.Text;
         // The fuel and unit of measure store the spinner key, not its displayed label.
         viewData.Combustibile1 = SpinnerKvpAdapterHelper.GetSelected(this.fieldConsumoCombustibileBiennio1Combustibile).Key;
         viewData.CombUM1 = SpinnerKvpAdapterHelper.GetSelected(this.fieldConsumoCombustibileBiennio1UnitaDiMisura).Key;
         viewData.CombEsercizio2 = biennio2Combustibile.ToString();
-        viewData.CombIniziale2 = ((TextView) this.fieldConsumoCombustibileBiennio2LetturaIniziale).Text;
-        viewData.CombFinale2 = ((TextView) this.fieldConsumoCombustibileBiennio2LetturaFinale).Text;
-        viewData.CombConsumo2 = ((TextView) this.fieldConsumoCombustibileBiennio2Consumo).Text;
+        viewData.CombIniziale2 = this.fieldConsumoCombustibileBiennio2LetturaIniziale.Text;
+        viewData.CombFinale2 = this.fieldConsumoCombustibileBiennio2LetturaFinale.Text;
+        viewData.CombConsumo2 = this.fieldConsumoCombustibileBiennio2Consumo.Text;
         viewData.Combustibile2 = SpinnerKvpAdapterHelper.GetSelected(this.fieldConsumoCombustibileBiennio2Combustibile).Key;
         viewData.CombUM2 = SpinnerKvpAdapterHelper.GetSelected(this.fieldConsumoCombustibileBiennio2UnitaDiMisura).Key;
 
         viewData.ElettricoEsercizio1 = biennio1Elettricita.ToString();
-        viewData.ElettricoIniziale1 = ((TextView) this.fieldConsumoElettricitaBiennio1LetturaIniziale).Text;
-        viewData.ElettricoFinale1 = ((TextView) this.fieldConsumoElettricitaBiennio1LetturaFinale).Text;
-        viewData.ElettricoConsumo1 = ((TextView) this.fieldConsumoElettricitaBiennio1Consumo).Text;
+        viewData.ElettricoIniziale1 = this.fieldConsumoElettricitaBiennio1LetturaIniziale.Text;
+        viewData.ElettricoFinale1 = this.fieldConsumoElettricitaBiennio1LetturaFinale.Text;
+        viewData.ElettricoConsumo1 = this.fieldConsumoElettricitaBiennio1Consumo.Text;
         viewData.ElettricoEsercizio2 = biennio2Elettricita.ToString();
-        viewData.ElettricoIniziale2 = ((TextView) this.fieldConsumoElettricitaBiennio2LetturaIniziale).Text;
-        viewData.ElettricoFinale2 = ((TextView) this.fieldConsumoElettricitaBiennio2LetturaFinale).Text;
-        viewData.ElettricoConsumo2 = ((TextView) this.fieldConsumoElettricitaBiennio2Consumo).Text;
+        viewData.ElettricoIniziale2 = this.fieldConsumoElettricitaBiennio2LetturaIniziale.Text;
+        viewData.ElettricoFinale2 = this.fieldConsumoElettricitaBiennio2LetturaFinale.Text;
+        viewData.ElettricoConsumo2 = this.fieldConsumoElettricitaBiennio2Consumo.Text;
     }
 
     protected virtual void GetViewDataTabTermoregContab(ref RapportoControllo viewData)
@@ -179,7 +179,7 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
         viewData.TermoregolazioneContabilizzazione = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTermoregTipoContabilizzazione, TermoregolazioneTipoContabilizzazioneValueToRadioIdMap, 0).ToString();
         viewData.TermoregolazioneValvole = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTermoregValvoleTermostatichePresenti, TermoregValvoleTermostatichePresentiValueToRadioIdMap, 0).ToString();
         viewData.TermoregolazioneFunzionamento = RadioGroupHelper.GetCheckedRadioButtonValue<int>(this.fieldTermoregCorrettoFunzionamentoSistemi, TermoregCorrettoFunzionamentoSistemiValueToRadioIdMap, 0).ToString();
-        viewData.TermoregolazioneAltriSistemi = ((TextView) this.fieldTermoregAltriSistemiTermoregolazione).Text;
+        viewData.TermoregolazioneAltriSistemi = this.fieldTermoregAltriSistemiTermoregolazione.Text;
     }
 
 
@@ -187,13 +187,13 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
     {
         // The conclusion checkboxes use "True"/"False" text, unlike the -1/0 water-treatment
         // flags.
-        viewData.Check1 = ((CompoundButton) this.fieldPossibiliInterventi1).Checked ? "True" : "False";
-        viewData.Check2 = ((CompoundButton) this.fieldPossibiliInterventi2).Checked ? "True" : "False";
-        viewData.Check3 = ((CompoundButton) this.fieldPossibiliInterventi3).Checked ? "True" : "False";
-        viewData.Check4 = ((CompoundButton) this.fieldPossibiliInterventi4).Checked ? "True" : "False";
-        viewData.osservazioni = ((TextView) this.fieldOsservazioni).Text;
-        viewData.raccomandazioni = ((TextView) this.fieldRaccomandazioni).Text;
-        viewData.prescrizioni = ((TextView) this.fieldPrescrizioni).Text;
+        viewData.Check1 = this.fieldPossibiliInterventi1.Checked ? "True" : "False";
+        viewData.Check2 = this.fieldPossibiliInterventi2.Checked ? "True" : "False";
+        viewData.Check3 = this.fieldPossibiliInterventi3.Checked ? "True" : "False";
+        viewData.Check4 = this.fieldPossibiliInterventi4.Checked ? "True" : "False";
+        viewData.osservazioni = this.fieldOsservazioni.Text;
+        viewData.raccomandazioni = this.fieldRaccomandazioni.Text;
+        viewData.prescrizioni = this.fieldPrescrizioni.Text;
         // If no radio button is checked, this defaults to true, so the installation counts as fit
         // for operation. Stored as "1"/"0", as the binding and the server column read it.
         viewData.funzionamento = RadioGroupHelper.GetCheckedRadioButtonValue(this.fieldIdoneitaFunzionamentoImpianto, IdoneitaFunzionamentoImpiantoValueToRadioIdMap, true) ? "1" : "0";
@@ -229,17 +229,17 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
     }
     protected virtual void GetViewDataTabImpiantoDatiGenerali(ref RapportoControllo viewData)
     {
-        viewData.CodiceCliente = ((TextView) this.fieldImpiantoCodiceCatasto).Text;
-        viewData.Targa = ((TextView) this.fieldImpiantoTarga).Text;
+        viewData.CodiceCliente = this.fieldImpiantoCodiceCatasto.Text;
+        viewData.Targa = this.fieldImpiantoTarga.Text;
         // An empty or invalid power value is parsed as null before formatting, so no number is
         // invented for it.
-        viewData.PotTermCentraleUtile =  AlveRen.GarveDor.Domain.Helpers.FormatHelper.FormatDouble(ParseHelper.ParseNullableDoubleOrDefault(((TextView) this.fieldImpiantoPotenzaTermicaMassima).Text));
+        viewData.PotTermCentraleUtile =  AlveRen.GarveDor.Domain.Helpers.FormatHelper.FormatDouble(ParseHelper.ParseNullableDoubleOrDefault(this.fieldImpiantoPotenzaTermicaMassima.Text));
     }
 
     protected virtual void GetViewDataTabImpiantoContatore(ref RapportoControllo viewData)
     {
-        viewData.POD = ((TextView) this.fieldImpiantoPod).Text;
-        viewData.PDR = ((TextView) this.fieldImpiantoPdr).Text;
+        viewData.POD = this.fieldImpiantoPod.Text;
+        viewData.PDR = this.fieldImpiantoPdr.Text;
     }
     protected virtual void GetViewDataTabImpiantoIndirizzo(ref RapportoControllo viewData)
     {
@@ -247,43 +247,43 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
         // next line.
         viewData.IdComune = Parser.ParseInt32(this.fieldImpiantoComuneId.Text).ToString();
         viewData.ComuneInstallazione = this.fieldImpiantoComune.Text;
-        viewData.IndirizzoUbicazione = ((TextView) this.fieldImpiantoIndirizzo).Text;
-        viewData.NumeroUbicazione = ((TextView) this.fieldImpiantoNumeroCivico).Text;
-        viewData.Palazzo = ((TextView) this.fieldImpiantoPalazzo).Text;
-        viewData.Scala = ((TextView) this.fieldImpiantoScala).Text;
-        viewData.Piano = ((TextView) this.fieldImpiantoPiano).Text;
-        viewData.Interno = ((TextView) this.fieldImpiantoInterno).Text;
+        viewData.IndirizzoUbicazione = this.fieldImpiantoIndirizzo.Text;
+        viewData.NumeroUbicazione = this.fieldImpiantoNumeroCivico.Text;
+        viewData.Palazzo = this.fieldImpiantoPalazzo.Text;
+        viewData.Scala = this.fieldImpiantoScala.Text;
+        viewData.Piano = this.fieldImpiantoPiano.Text;
+        viewData.Interno = this.fieldImpiantoInterno.Text;
     }
 
     protected virtual void GetViewDataTabImpiantoCoordinate(ref RapportoControllo viewData)
     {
-        viewData.lat = AlveRen.GarveDor.Domain.Helpers.FormatHelper.FormatDouble(ParseHelper.ParseNullableDoubleOrDefault(((TextView) this.fieldImpiantoLatitudine).Text));
-        viewData.lon = AlveRen.GarveDor.Domain.Helpers.FormatHelper.FormatDouble(ParseHelper.ParseNullableDoubleOrDefault(((TextView) this.fieldImpiantoLongitudine).Text));
+        viewData.lat = AlveRen.GarveDor.Domain.Helpers.FormatHelper.FormatDouble(ParseHelper.ParseNullableDoubleOrDefault(this.fieldImpiantoLatitudine.Text));
+        viewData.lon = AlveRen.GarveDor.Domain.Helpers.FormatHelper.FormatDouble(ParseHelper.ParseNullableDoubleOrDefault(this.fieldImpiantoLongitudine.Text));
     }
 
     protected virtual void GetViewDataTabImpiantoResponsabile(ref RapportoControllo viewData)
     {
-        viewData.ResponsabileCognome = ((TextView) this.fieldResponsabileCognome).Text;
-        viewData.ResponsabileNome = ((TextView) this.fieldResponsabileNome).Text;
-        viewData.ResponsabileRagioneSociale = ((TextView) this.fieldResponsabileRagioneSociale).Text;
+        viewData.ResponsabileCognome = this.fieldResponsabileCognome.Text;
+        viewData.ResponsabileNome = this.fieldResponsabileNome.Text;
+        viewData.ResponsabileRagioneSociale = this.fieldResponsabileRagioneSociale.Text;
         viewData.ResponsabileComuneDescrizione = this.fieldResponsabileComune.Text;
         // The id is parsed separately from the description shown above. The two come from
         // different fields, so they can disagree if only one was updated.
         viewData.ResponsabileComune = Parser.ParseInt32(this.fieldResponsabileComuneId.Text).ToString(); 
-        viewData.ResponsabileVia = ((TextView) this.fieldResponsabileIndirizzo).Text;
-        viewData.ResponsabileNumero = ((TextView) this.fieldResponsabileNumeroCivico).Text;
-        viewData.ResponsabileCodFis = ((TextView) this.fieldResponsabileCodiceFiscale).Text;
-        viewData.ResponsabilePartitaIva = ((TextView) this.fieldResponsabilePartitaIva).Text;
-        viewData.ResponsabileTelefono = ((TextView) this.fieldResponsabileTelefono).Text;
+        viewData.ResponsabileVia = this.fieldResponsabileIndirizzo.Text;
+        viewData.ResponsabileNumero = this.fieldResponsabileNumeroCivico.Text;
+        viewData.ResponsabileCodFis = this.fieldResponsabileCodiceFiscale.Text;
+        viewData.ResponsabilePartitaIva = this.fieldResponsabilePartitaIva.Text;
+        viewData.ResponsabileTelefono = this.fieldResponsabileTelefono.Text;
         viewData.TipoAnagrafica = SpinnerKvpAdapterHelper.GetSelected(this.fieldResponsabileTitoloResponsabilita).Key;
     }
 
     protected virtual void GetViewDatawTabImpiantoDatiCatastali(ref RapportoControllo viewData)
     {
-        viewData.Sezione = ((TextView) this.fieldImpiantoDatiCatastaliSezione).Text;
-        viewData.Foglio = ((TextView) this.fieldImpiantoDatiCatastaliFoglio).Text;
-        viewData.Particella = ((TextView) this.fieldImpiantoDatiCatastaliParticella).Text;
-        viewData.Subalterno = ((TextView) this.fieldImpiantoDatiCatastaliSubalterno).Text;
+        viewData.Sezione = this.fieldImpiantoDatiCatastaliSezione.Text;
+        viewData.Foglio = this.fieldImpiantoDatiCatastaliFoglio.Text;
+        viewData.Particella = this.fieldImpiantoDatiCatastaliParticella.Text;
+        viewData.Subalterno = this.fieldImpiantoDatiCatastaliSubalterno.Text;
     }
     public void ApparecchioFieldsetsCollapseAll()
     {
