@@ -228,10 +228,9 @@ namespace App.Garvedor.mysql
             lstSource = db.SelectUtente(1);
             string hostname = lstSource[0].Dominio.ToString();
 
-            string ws = hostname;
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://" + ws);
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://" + hostname);
                 request.Timeout = 5000;
                 WebResponse response = request.GetResponse();
                 response.Close();

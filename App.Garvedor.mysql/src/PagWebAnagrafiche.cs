@@ -109,8 +109,7 @@ namespace App.Garvedor.mysql
         private bool isInternetAviable()
         {
             lstSource = db.SelectUtente(1);
-            string ditta_Dominio_Raw = lstSource[0].Dominio.ToString();
-            string ditta_Dominio = ditta_Dominio_Raw;
+            string ditta_Dominio = lstSource[0].Dominio.ToString();
             try
             {
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://" + ditta_Dominio);

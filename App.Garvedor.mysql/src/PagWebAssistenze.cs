@@ -114,11 +114,9 @@ namespace App.Garvedor.mysql
         {
             lstSource = db.SelectUtente(1);
             String stringaApp = lstSource[0].Dominio.ToString();
-            string strUrlS = stringaApp;
-            string strUrl = strUrlS;
             try
             {
-                System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("http://" + strUrl);
+                System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("http://" + stringaApp);
                 request.Timeout = 5000;
                 System.Net.WebResponse response = request.GetResponse();
                 response.Close();

@@ -85,14 +85,12 @@ namespace App.Garvedor.mysql
             // Assumes a user row with id 1 exists; an empty result makes the index throw before
             // the try block.
             string DominioInterno = (lstSource[0].Dominio).ToString();
-            var ip = DominioInterno;
 
-            string indirizzoIP = ip;
             try
             {
                 // The stored value is used as host or host plus path after the scheme, with no
                 // scheme of its own.
-                var pr = (HttpWebRequest)WebRequest.Create("http://" + indirizzoIP);
+                var pr = (HttpWebRequest)WebRequest.Create("http://" + DominioInterno);
 
                 // Timeout is in milliseconds: 5000 means 5 seconds of blocking, so calling this on
                 // the UI thread freezes the screen that long.

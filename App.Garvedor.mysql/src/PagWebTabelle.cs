@@ -77,12 +77,10 @@ namespace App.Garvedor.mysql
             // Throws if the user row with id 1 is absent, since indexing happens outside the try
             // block.
             string DominioInterno = (lstSource[0].Dominio).ToString();
-            var ip = DominioInterno;
 
-            string indirizzoIP = ip;
             try
             {
-                var pr = (HttpWebRequest)WebRequest.Create("http://" + indirizzoIP);
+                var pr = (HttpWebRequest)WebRequest.Create("http://" + DominioInterno);
 
                 // 5000 ms; the call blocks the calling thread for up to that long.
                 pr.Timeout = 5000;

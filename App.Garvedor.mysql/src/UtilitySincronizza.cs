@@ -1081,8 +1081,7 @@ ORDER BY macchine.scadenzamanutenzione";
 
         public string dataAmericana(string stringa)
         {
-            string data = stringa;
-            string[] dataarr = data.Split("/");
+            string[] dataarr = stringa.Split("/");
 
             string ordinaData = "";
             ordinaData = dataarr[2] + "-" + dataarr[1] + "-" + dataarr[0];

@@ -160,8 +160,7 @@ namespace App.Garvedor.mysql
         private void BtnNuovoAppSalvaAppuntamento_Click(object sender, System.EventArgs e)
         {
             var db = new Resources.DataHelper.Database();
-            List<Utente> pippo = new List<Utente>();
-            pippo = db.SelectUtente(1);
+            List<Utente> pippo = db.SelectUtente(1);
             var tecnico = pippo[0].Tecnico;
 
             bool ok;

@@ -131,10 +131,9 @@ namespace App.Garvedor.mysql
 		{
 			lstSource = db.SelectUtente(1);
 			var dominio = lstSource[0].Dominio.ToString();
-			var U = dominio;
 			try
 			{
-				HttpWebRequest myRequest = (HttpWebRequest)WebRequest.Create("http://" + U);
+				HttpWebRequest myRequest = (HttpWebRequest)WebRequest.Create("http://" + dominio);
 				myRequest.Timeout = 5000; // in milliseconds
 				WebResponse myResponse = myRequest.GetResponse();
 				myResponse.Close();

@@ -17,22 +17,18 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
 {
     protected virtual void GetViewDataTabApparecchioScadenze(ref RapportoControllo viewData)
     {
-        var data = viewData;
         // Parsing as nullable lets an empty or invalid field stay without a date instead of
         // turning into a default date.
-        data.ScadenzaAnalisi = AlveRen.GarveDor.Domain.Helpers.FormatHelper.FormatDate(ParseHelper.ParseNullableDateOrDefault(this.fieldApparecchioDataScadenzaAnalisi.Text));
+        viewData.ScadenzaAnalisi = AlveRen.GarveDor.Domain.Helpers.FormatHelper.FormatDate(ParseHelper.ParseNullableDateOrDefault(this.fieldApparecchioDataScadenzaAnalisi.Text));
 
-        var data1 = viewData;
         var scadenzaBollino = MacchinaHelper.ParseDateBollino(this.fieldApparecchioDataScadenzaBollino.Text, out var _);
         // The seal expiry keeps only month and year, e.g. 03/2025. If the text cannot be parsed,
         // an empty string is stored instead of null.
-        data1.ScadenzaBollino = scadenzaBollino?.ToString("MM/yyyy") ?? "";
+        viewData.ScadenzaBollino = scadenzaBollino?.ToString("MM/yyyy") ?? "";
 
-        var data2 = viewData;
-        data2.ScadenzaContratto =  AlveRen.GarveDor.Domain.Helpers.FormatHelper.FormatDate(ParseHelper.ParseNullableDateOrDefault(this.fieldApparecchioDataScadenzaContratto.Text));
+        viewData.ScadenzaContratto =  AlveRen.GarveDor.Domain.Helpers.FormatHelper.FormatDate(ParseHelper.ParseNullableDateOrDefault(this.fieldApparecchioDataScadenzaContratto.Text));
 
-        var data3 = viewData;
-        data3.ScadenzaManutenzione = AlveRen.GarveDor.Domain.Helpers.FormatHelper.FormatDate(ParseHelper.ParseNullableDateOrDefault(this.fieldApparecchioDataScadenzaManutenzione.Text));
+        viewData.ScadenzaManutenzione = AlveRen.GarveDor.Domain.Helpers.FormatHelper.FormatDate(ParseHelper.ParseNullableDateOrDefault(this.fieldApparecchioDataScadenzaManutenzione.Text));
 
 
 
