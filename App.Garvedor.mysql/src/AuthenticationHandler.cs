@@ -90,8 +90,8 @@ namespace App.Garvedor.mysql
             }
         }
 
-        public Int32 GetUserId() => LoginResponse?.User?.Id ?? (Int32)0;
-        public Int32 GetTecncoId() => LoginResponse?.User?.TecnicoId ?? (Int32)0;
+        public Int32 GetUserId() => LoginResponse?.User?.Id ?? 0;
+        public Int32 GetTecncoId() => LoginResponse?.User?.TecnicoId ?? 0;
         public String GetTecnicoCognomeNome() => "";
         public string GetDittaRagioneSociale() => LoginResponse?.User?.Ditta.RagioneSociale ?? "";
     }

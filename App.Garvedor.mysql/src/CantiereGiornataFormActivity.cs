@@ -915,7 +915,7 @@ namespace App.Garvedor.mysql
 
 		protected virtual void BindDataToViewTabCostiDipendenti()
 		{
-			((ListView)listViewTecnici).Adapter = new CantiereGiornataFormActivityTecniciListAdapter(this, costiDipendenti);
+			listViewTecnici.Adapter = new CantiereGiornataFormActivityTecniciListAdapter(this, costiDipendenti);
 		}
 
 		protected virtual void BindDataToViewTabLavorazioni()

@@ -818,11 +818,11 @@ namespace App.Garvedor.mysql
                 // MySqlFormat.DoubleFormatInfo fixes the decimal point regardless of device
                 // culture. With a comma culture, 12.5 would otherwise render as 12,5 and split
                 // into two items of the SET list.
-                tmpCampi += "idbruciatore=" + Ins.idbruciatore.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
-                tmpCampi += "rendimentominimo=" + Ins.rendimentominimo.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                tmpCampi += "idbruciatore=" + Ins.idbruciatore.ToString(MySqlFormat.DoubleFormatInfo) + ",";
+                tmpCampi += "rendimentominimo=" + Ins.rendimentominimo.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 tmpCampi += "condensazione=" + Ins.condensazione.ToString() + ",";
 
-                tmpCampi += "PotTermCentraleUtile=" + Ins.PotTermCentraleUtile.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                tmpCampi += "PotTermCentraleUtile=" + Ins.PotTermCentraleUtile.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 tmpCampi += "NrAppGruppoTermico=" + Ins.NrAppGruppoTermico.ToString() + ",";
                 tmpCampi += "ResponsabileComune=" + Ins.ResponsabileComune.ToString() + ",";
                 tmpCampi += "Sincronizzato=" + Ins.Sincronizzato.ToString() + ",";
@@ -846,8 +846,8 @@ namespace App.Garvedor.mysql
                 tmpCampi += "tipo_B=" + Ins.tipo_B.ToString() + ",";
                 tmpCampi += "MotoreEndotermico=" + Ins.MotoreEndotermico.ToString() + ",";
 
-                tmpCampi += "lat=" + Ins.lat.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
-                tmpCampi += "lon=" + Ins.lon.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                tmpCampi += "lat=" + Ins.lat.ToString(MySqlFormat.DoubleFormatInfo) + ",";
+                tmpCampi += "lon=" + Ins.lon.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 // This is the last assignment and has no trailing comma. A new field must go
                 // before it, with its own comma, or the statement becomes invalid.
                 tmpCampi += "Ripartenza=" + Ins.Ripartenza.ToString() + " ";
@@ -1201,7 +1201,7 @@ namespace App.Garvedor.mysql
                 // device clears the server value.
                 if (Ins.temp_fumi.HasValue)
                 {
-                    tmpCampi += "temp_fumi=" + Ins.temp_fumi.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "temp_fumi=" + Ins.temp_fumi.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1209,7 +1209,7 @@ namespace App.Garvedor.mysql
                 }
                 if (Ins.Temp_Amb.HasValue)
                 {
-                    tmpCampi += "Temp_Amb=" + Ins.Temp_Amb.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "Temp_Amb=" + Ins.Temp_Amb.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1217,7 +1217,7 @@ namespace App.Garvedor.mysql
                 }
                 if (Ins.O2.HasValue)
                 {
-                    tmpCampi += "O2=" + Ins.O2.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "O2=" + Ins.O2.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1225,7 +1225,7 @@ namespace App.Garvedor.mysql
                 }
                 if (Ins.Co2.HasValue)
                 {
-                    tmpCampi += "Co2=" + Ins.Co2.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "Co2=" + Ins.Co2.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1233,7 +1233,7 @@ namespace App.Garvedor.mysql
                 }
                 if (Ins.RenConPotNom.HasValue)
                 {
-                    tmpCampi += "RenConPotNom=" + Ins.RenConPotNom.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "RenConPotNom=" + Ins.RenConPotNom.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1241,7 +1241,7 @@ namespace App.Garvedor.mysql
                 }
                 if (Ins.Perd_cal_sens.HasValue)
                 {
-                    tmpCampi += "Perd_cal_sens=" + Ins.Perd_cal_sens.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "Perd_cal_sens=" + Ins.Perd_cal_sens.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1257,7 +1257,7 @@ namespace App.Garvedor.mysql
                 tmpCampi += "B6_4=" + Ins.B6_4.ToString() + ",";
                 if (Ins.RendimentoMinimoDiLegge.HasValue)
                 {
-                    tmpCampi += "RendimentoMinimoDiLegge=" + Ins.RendimentoMinimoDiLegge.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "RendimentoMinimoDiLegge=" + Ins.RendimentoMinimoDiLegge.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1271,7 +1271,7 @@ namespace App.Garvedor.mysql
                 tmpCampi += "ProvaEseguita=" + Ins.ProvaEseguita.ToString() + ",";
                 if (Ins.ClimaSurriscaldamento.HasValue)
                 {
-                    tmpCampi += "ClimaSurriscaldamento=" + Ins.ClimaSurriscaldamento.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "ClimaSurriscaldamento=" + Ins.ClimaSurriscaldamento.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1279,7 +1279,7 @@ namespace App.Garvedor.mysql
                 }
                 if (Ins.ClimaSottoraffreddamento.HasValue)
                 {
-                    tmpCampi += "ClimaSottoraffreddamento=" + Ins.ClimaSottoraffreddamento.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "ClimaSottoraffreddamento=" + Ins.ClimaSottoraffreddamento.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1287,7 +1287,7 @@ namespace App.Garvedor.mysql
                 }
                 if (Ins.ClimaTCondensa.HasValue)
                 {
-                    tmpCampi += "ClimaTCondensa=" + Ins.ClimaTCondensa.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "ClimaTCondensa=" + Ins.ClimaTCondensa.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1295,7 +1295,7 @@ namespace App.Garvedor.mysql
                 }
                 if (Ins.ClimaTEvaporazione.HasValue)
                 {
-                    tmpCampi += "ClimaTEvaporazione=" + Ins.ClimaTEvaporazione.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "ClimaTEvaporazione=" + Ins.ClimaTEvaporazione.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1303,7 +1303,7 @@ namespace App.Garvedor.mysql
                 }
                 if (Ins.ClimaTIngLatoEst.HasValue)
                 {
-                    tmpCampi += "ClimaTIngLatoEst=" + Ins.ClimaTIngLatoEst.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "ClimaTIngLatoEst=" + Ins.ClimaTIngLatoEst.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1311,7 +1311,7 @@ namespace App.Garvedor.mysql
                 }
                 if (Ins.ClimaTUscLatoEst.HasValue)
                 {
-                    tmpCampi += "ClimaTUscLatoEst=" + Ins.ClimaTUscLatoEst.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "ClimaTUscLatoEst=" + Ins.ClimaTUscLatoEst.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1319,7 +1319,7 @@ namespace App.Garvedor.mysql
                 }
                 if (Ins.ClimaTIngLatoUtente.HasValue)
                 {
-                    tmpCampi += "ClimaTIngLatoUtente=" + Ins.ClimaTIngLatoUtente.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "ClimaTIngLatoUtente=" + Ins.ClimaTIngLatoUtente.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1327,7 +1327,7 @@ namespace App.Garvedor.mysql
                 }
                 if (Ins.ClimaTUscLatoUtente.HasValue)
                 {
-                    tmpCampi += "ClimaTUscLatoUtente=" + Ins.ClimaTUscLatoUtente.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "ClimaTUscLatoUtente=" + Ins.ClimaTUscLatoUtente.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1347,7 +1347,7 @@ namespace App.Garvedor.mysql
                 tmpCampi += "TrattamentodurezzaACSCondiz=" + Ins.TrattamentodurezzaACSCondiz.ToString() + ",";
                 if (Ins.PortataCombustibile.HasValue)
                 {
-                    tmpCampi += "PortataCombustibile=" + Ins.PortataCombustibile.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "PortataCombustibile=" + Ins.PortataCombustibile.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1364,7 +1364,7 @@ namespace App.Garvedor.mysql
                 tmpCampi += "VerificaBacharach=" + Ins.VerificaBacharach.ToString() + ",";
                 if (Ins.PotenzaAssorbita.HasValue)
                 {
-                    tmpCampi += "PotenzaAssorbita=" + Ins.PotenzaAssorbita.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "PotenzaAssorbita=" + Ins.PotenzaAssorbita.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1372,7 +1372,7 @@ namespace App.Garvedor.mysql
                 }
                 if (Ins.TUFluido.HasValue)
                 {
-                    tmpCampi += "TUFluido=" + Ins.TUFluido.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "TUFluido=" + Ins.TUFluido.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1380,7 +1380,7 @@ namespace App.Garvedor.mysql
                 }
                 if (Ins.TBUAria.HasValue)
                 {
-                    tmpCampi += "TBUAria=" + Ins.TBUAria.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "TBUAria=" + Ins.TBUAria.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1388,7 +1388,7 @@ namespace App.Garvedor.mysql
                 }
                 if (Ins.TILEsterno.HasValue)
                 {
-                    tmpCampi += "TILEsterno=" + Ins.TILEsterno.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "TILEsterno=" + Ins.TILEsterno.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1396,7 +1396,7 @@ namespace App.Garvedor.mysql
                 }
                 if (Ins.TULEsterno.HasValue)
                 {
-                    tmpCampi += "TULEsterno=" + Ins.TULEsterno.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "TULEsterno=" + Ins.TULEsterno.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1404,7 +1404,7 @@ namespace App.Garvedor.mysql
                 }
                 if (Ins.TILMacchina.HasValue)
                 {
-                    tmpCampi += "TILMacchina=" + Ins.TILMacchina.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "TILMacchina=" + Ins.TILMacchina.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {
@@ -1412,7 +1412,7 @@ namespace App.Garvedor.mysql
                 }
                 if (Ins.TULMacchina.HasValue)
                 {
-                    tmpCampi += "TULMacchina=" + Ins.TULMacchina.Value.ToString((IFormatProvider)MySqlFormat.DoubleFormatInfo) + ",";
+                    tmpCampi += "TULMacchina=" + Ins.TULMacchina.Value.ToString(MySqlFormat.DoubleFormatInfo) + ",";
                 }
                 else
                 {

@@ -1770,7 +1770,7 @@ namespace App.Garvedor.mysql
         private void ListViewRicambi_ItemClick(object sender, ListView.ItemClickEventArgs eventArgs)
         {
             var adapter = (ListView)sender;
-            var item = (Java.Lang.Object)adapter?.Adapter?.GetItem(eventArgs.Position);
+            var item = adapter?.Adapter?.GetItem(eventArgs.Position);
             var value = (item as JavaObjectHolder<InterventiDettagli>)?.Value ?? new InterventiDettagli();
             ActionEditRicambio(value.Id);
         }
@@ -1778,7 +1778,7 @@ namespace App.Garvedor.mysql
         private void ListViewTecnici_ItemClick(object sender, Android.Widget.AdapterView.ItemClickEventArgs eventArgs)
         {
             var adapter = (ListView)sender;
-            var item = (Java.Lang.Object)adapter?.Adapter?.GetItem(eventArgs.Position);
+            var item = adapter?.Adapter?.GetItem(eventArgs.Position);
             var value = (item as JavaObjectHolder<InterventiDipendenti>)?.Value ?? new InterventiDipendenti();
             ActionEditCostoDipendente(value.Id);
         }

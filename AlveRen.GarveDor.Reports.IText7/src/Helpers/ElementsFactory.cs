@@ -78,7 +78,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
             float? padding = null, float? paddingRight = null, int rowspan = 1, int colspan = 1
         )
         {
-            var result = (Cell)new Cell(rowspan, colspan)
+            var result = new Cell(rowspan, colspan)
                 .Add(new Paragraph(text ?? ""))
                 .SetTextAlignment(textAlignment)
                 .SetFontSize(fontSize)
@@ -97,7 +97,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
         {
             // A field cell differs from a label cell only by bold text and a dotted underline.
             // NO_BORDER is set before the bottom border so that only the underline stays.
-            var result = (Cell)new Cell(rowspan, colspan)
+            var result = new Cell(rowspan, colspan)
                 .Add(new Paragraph(text ?? ""))
                 .SetTextAlignment(textAlignment)
                 .SetBold()
@@ -121,7 +121,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
         public static Cell GetLabelValueVerticalCell(string label, string value, float width, bool bold = true, int rowspan = 1, int colspan = 1)
         {
             var t = new Table(new float[] { width }).SetMargin(0).SetPadding(0).SetBorder(Border.NO_BORDER);
-            t.AddCell((Cell)new Cell()
+            t.AddCell(new Cell()
                 .Add(new Paragraph(label ?? ""))
                 .SetTextAlignment(TextAlignment.LEFT)
                 .SetFontSize(7)
@@ -130,7 +130,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
                 .SetPadding(1)
                 .SetPaddingBottom(0.5f)
             );
-            var valueCell = (Cell)new Cell()
+            var valueCell = new Cell()
                 .Add(new Paragraph(value ?? ""))
                 .SetTextAlignment(TextAlignment.LEFT)
                 .SetFontSize(8)
@@ -141,7 +141,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
             if (bold) valueCell.SetBold();
             t.AddCell(valueCell);
             
-            return (Cell)new Cell(rowspan, colspan)
+            return new Cell(rowspan, colspan)
                 .Add(t)
                 .SetPadding(0)
                 .SetBorder(Border.NO_BORDER);

@@ -19,7 +19,7 @@ namespace App.Garvedor.mysql.Helpers
 				var controlViewId = Parser.ParseInt32(button.Tag.ToString());
 				if (controlViewId == 0) return;
 
-				var control = view.FindViewById<AutoCompleteTextView>((int)controlViewId);
+				var control = view.FindViewById<AutoCompleteTextView>(controlViewId);
 				if (control == null) return;
 				if (control.IsPopupShowing) control.DismissDropDown();
 				else control.ShowDropDown();

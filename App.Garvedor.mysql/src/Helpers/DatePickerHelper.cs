@@ -97,7 +97,7 @@ namespace App.Garvedor.mysql.Helpers
 
             try
             {
-                var control = view.FindViewById<TextView>((int)controlViewId);
+                var control = view.FindViewById<TextView>(controlViewId);
                 if (control == null) return;
                 control.Text = string.Empty;
             }

@@ -116,7 +116,7 @@ public static class ValidationHelper
     public static bool IsCharPrintableAscii(char ch)
     {
         // Accepts codes 32 through 'z' (122), so '{', '|', '}' and '~' count as not printable.
-        return !(ch < (char)32 || ch > (char)'z');
+        return !(ch < (char)32 || ch > 'z');
     }
 
     public static bool IsStringPrintableAscii(string str)

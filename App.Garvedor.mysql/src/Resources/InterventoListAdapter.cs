@@ -85,7 +85,7 @@ namespace App.Garvedor.mysql.Resources
         {
 
             var view = convertView
-                            ?? ((Activity)activity)
+                            ?? activity
                                 .LayoutInflater
                                 .Inflate(ViewLayoutResourceId, parent, false);
 

@@ -8,10 +8,10 @@ namespace AlveRen.GarveDor.Domain.Aggregates.Scontrini
     public static class ScontrinoSelectors
     {
         /// <summary>
-        /// Built once at type load. The cast assumes EnumToDictionary returns a Dictionary.
+        /// Built once at type load.
         /// </summary>
-        public static readonly Dictionary<object, string> MetodoPagamentoValueDisplayMap = (Dictionary<object, string>)ValueDisplayOptionsHelper.EnumToDictionary<ScontrinoMetodoPagamentoValues>();
-        public static readonly Dictionary<object, string> StatoStampaValueDisplayMap = (Dictionary<object, string>)ValueDisplayOptionsHelper.EnumToDictionary<ScontrinoStatoStampaValues>();
+        public static readonly Dictionary<object, string> MetodoPagamentoValueDisplayMap = ValueDisplayOptionsHelper.EnumToDictionary<ScontrinoMetodoPagamentoValues>();
+        public static readonly Dictionary<object, string> StatoStampaValueDisplayMap = ValueDisplayOptionsHelper.EnumToDictionary<ScontrinoStatoStampaValues>();
 
         #region Value displays
 

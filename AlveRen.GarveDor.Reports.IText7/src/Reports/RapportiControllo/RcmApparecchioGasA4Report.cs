@@ -560,7 +560,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
 
 				// This is the default size the Document was created with, so it matches the size
 				// used for the margins.
-				Rectangle pageSize = (Rectangle)pdfDoc.GetDefaultPageSize();
+				Rectangle pageSize = pdfDoc.GetDefaultPageSize();
 
 				// The page number comes from this handler's own counter, and the total comes from
 				// the count computed before rendering began.

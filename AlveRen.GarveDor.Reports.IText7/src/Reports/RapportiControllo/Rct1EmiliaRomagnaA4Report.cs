@@ -114,7 +114,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 // The canvas is placed in a stream before the page content, so the header is drawn
                 // beneath the body.
                 PdfCanvas pdfCanvas = new PdfCanvas(page.NewContentStreamBefore(), page.GetResources(), pdfDoc);
-                Rectangle pageSize = (Rectangle)pdfDoc.GetDefaultPageSize();
+                Rectangle pageSize = pdfDoc.GetDefaultPageSize();
                 // Uses the total computed before layout. If the real page count differs, the
                 // header shows the earlier figure.
                 var table = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);

@@ -149,7 +149,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 // Drawing into a content stream placed before the page content puts the header
                 // underneath the body content.
                 PdfCanvas pdfCanvas = new PdfCanvas(page.NewContentStreamBefore(), page.GetResources(), pdfDoc);
-                Rectangle pageSize = (Rectangle)pdfDoc.GetDefaultPageSize();
+                Rectangle pageSize = pdfDoc.GetDefaultPageSize();
 
                 // The header is rebuilt and measured on every page because its text changes with
                 // the current page number.

@@ -172,7 +172,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 // The header goes into a content stream placed before the page's own stream, so
                 // the page body is drawn over it.
                 PdfCanvas pdfCanvas = new PdfCanvas(page.NewContentStreamBefore(), page.GetResources(), pdfDoc);
-                Rectangle pageSize = (Rectangle)pdfDoc.GetDefaultPageSize();
+                Rectangle pageSize = pdfDoc.GetDefaultPageSize();
 
                 Table headerTable = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);
 

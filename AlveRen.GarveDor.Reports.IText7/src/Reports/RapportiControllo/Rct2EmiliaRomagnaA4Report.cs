@@ -178,7 +178,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
 				// underneath the page body.
 				iText.Kernel.Pdf.Canvas.PdfCanvas pdfCanvas = new iText.Kernel.Pdf.Canvas.PdfCanvas(
 					page.NewContentStreamBefore(), page.GetResources(), pdfDoc);
-				Rectangle pageSize = (Rectangle)pdfDoc.GetDefaultPageSize();
+				Rectangle pageSize = pdfDoc.GetDefaultPageSize();
 
 				Table headerTable = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);
 				float renderedHeight = RenderHelper.GetRendereredHeight(headerTable, new iText.Layout.Renderer.DocumentRenderer(document), PageSize.A4);

@@ -119,7 +119,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo {
                 // NewContentStreamBefore puts the header beneath the page's own content stream, so
                 // body content drawn later lies on top of it.
                 PdfCanvas pdfCanvas    = new PdfCanvas(page.NewContentStreamBefore(), page.GetResources(), pdf);
-                Rectangle pageSize     = (Rectangle)pdf.GetDefaultPageSize();
+                Rectangle pageSize     = pdf.GetDefaultPageSize();
 
                 // Rebuilt on each page because the current page number differs on every page.
                 Table header           = reportInstance.GetHeaderTable(currentPage,reportInstance.PageCount);

@@ -64,7 +64,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 // Drawing into a content stream inserted before the page's own content places the
                 // header beneath anything the layout later writes on that page.
                 PdfCanvas pdfCanvas = new PdfCanvas(page.NewContentStreamBefore(), page.GetResources(), pdfDoc);
-                Rectangle pagesize = (Rectangle)pdfDoc.GetDefaultPageSize();
+                Rectangle pagesize = pdfDoc.GetDefaultPageSize();
 
                 // The table is rebuilt per page so it can show this page's number against the
                 // precomputed total.

@@ -292,7 +292,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 // Writing into a content stream placed before the existing one puts the header
                 // underneath anything the page already draws.
                 PdfCanvas toNewContentStreamBefore = new PdfCanvas(page.NewContentStreamBefore(), page.GetResources(), pdfDoc);
-                Rectangle pageSize = (Rectangle)pdfDoc.GetDefaultPageSize();
+                Rectangle pageSize = pdfDoc.GetDefaultPageSize();
                 Table headerTable = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);
                 // Measured again with the real page numbers, since the page text can change the
                 // rendered height slightly from the first measurement.

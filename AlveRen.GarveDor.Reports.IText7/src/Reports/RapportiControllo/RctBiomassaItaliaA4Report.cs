@@ -56,7 +56,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 // Writes into a content stream placed before the page's own content, so the header
                 // lies beneath the body content.
                 PdfCanvas pdfCanvas = new PdfCanvas(page.NewContentStreamBefore(), page.GetResources(), pdfDoc);
-                Rectangle pageSize = (Rectangle)pdfDoc.GetDefaultPageSize();
+                Rectangle pageSize = pdfDoc.GetDefaultPageSize();
 
                 // PageCount must already be set when the first page starts, otherwise the header
                 // would show a wrong total; GetReport computes it before registering this handler.

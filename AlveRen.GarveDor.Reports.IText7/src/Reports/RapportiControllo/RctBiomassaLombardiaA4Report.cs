@@ -230,7 +230,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 // Drawing into a content stream placed before the page content keeps the header
                 // under anything the body draws.
                 PdfCanvas pdfCanvas = new PdfCanvas(page.NewContentStreamBefore(), page.GetResources(), pdfDoc);
-                Rectangle pageSize = (Rectangle)pdfDoc.GetDefaultPageSize();
+                Rectangle pageSize = pdfDoc.GetDefaultPageSize();
 
                 Table headerTable = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);
                 // Height is measured again on each page because the page numbers in the header can

@@ -102,7 +102,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 // The header goes into a content stream placed before the page's own content, so
                 // the page body is painted over it and never hidden under it.
                 PdfCanvas pdfCanvas = new PdfCanvas(page.NewContentStreamBefore(), page.GetResources(), pdf);
-                Rectangle pageArea = (Rectangle)pdf.GetDefaultPageSize();
+                Rectangle pageArea = pdf.GetDefaultPageSize();
 
                 Table header = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);
                 // The height is measured again for each page, since the header with real page

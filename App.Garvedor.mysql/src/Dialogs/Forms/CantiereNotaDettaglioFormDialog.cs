@@ -94,9 +94,9 @@ namespace App.Garvedor.mysql.Dialogs.Forms
                 case Resource.Id.CantiereNotaDettaglio_Quantita_Field:
                     // Compares the raw text with the stored quantity. Text that doesn't parse is
                     // saved as zero.
-                    if (((TextView)fieldQuantita).Text != data.Quantita)
+                    if (fieldQuantita.Text != data.Quantita)
                     {
-                        data.Quantita = FormatHelper.FormatDouble(ParseHelper.ParseDoubleOrDefault(((TextView)fieldQuantita).Text, 0));
+                        data.Quantita = FormatHelper.FormatDouble(ParseHelper.ParseDoubleOrDefault(fieldQuantita.Text, 0));
                         changed = true;
                     }
                     break;
@@ -123,10 +123,10 @@ namespace App.Garvedor.mysql.Dialogs.Forms
         {
             base.BindDataToView();
 
-            ((TextView)fieldCodice).Text = data.Articolo ?? "";
-            ((TextView)fieldDescrizione).Text = data.descrizionearticolo ?? "";
-            ((TextView)fieldUnitaDiMisura).Text = data.UnitaDiMisura ?? "";
-            ((TextView)fieldUnitaDiMisura).Text = data.UnitaDiMisura ?? "";
+            fieldCodice.Text = data.Articolo ?? "";
+            fieldDescrizione.Text = data.descrizionearticolo ?? "";
+            fieldUnitaDiMisura.Text = data.UnitaDiMisura ?? "";
+            fieldUnitaDiMisura.Text = data.UnitaDiMisura ?? "";
 
             EditTextHelper.NumberDecimalEditTextSetText(fieldQuantita,
                 FormatHelper.FormatDouble(ParseHelper.ParseDoubleOrDefault(data.Quantita, 0)));
@@ -185,11 +185,11 @@ namespace App.Garvedor.mysql.Dialogs.Forms
 
         protected override void GetViewData(ref GiornateCantiereMateriali viewData)
         {
-            viewData.Articolo = ((TextView)fieldCodice).Text;
-            viewData.descrizionearticolo = ((TextView)fieldDescrizione).Text;
-            viewData.UnitaDiMisura = ((TextView)fieldUnitaDiMisura).Text;
+            viewData.Articolo = fieldCodice.Text;
+            viewData.descrizionearticolo = fieldDescrizione.Text;
+            viewData.UnitaDiMisura = fieldUnitaDiMisura.Text;
             // Quantity is stored as formatted text. Input that can't be parsed becomes 0.
-            viewData.Quantita = FormatHelper.FormatDouble(ParseHelper.ParseDoubleOrDefault(((TextView)fieldQuantita).Text, 0));
+            viewData.Quantita = FormatHelper.FormatDouble(ParseHelper.ParseDoubleOrDefault(fieldQuantita.Text, 0));
         }
 
         protected override void InitializeView()
@@ -202,7 +202,7 @@ namespace App.Garvedor.mysql.Dialogs.Forms
             fieldUnitaDiMisura = FindViewById<EditText>(Resource.Id.CantiereNotaDettaglio_UnitaDiMisura_Field);
             fieldQuantita = FindViewById<EditText>(Resource.Id.CantiereNotaDettaglio_Quantita_Field);
 
-            ((TextView)fieldQuantita).AfterTextChanged += EditTextHelper.NumberDecimalEditTextOnAfterTextChanged;
+            fieldQuantita.AfterTextChanged += EditTextHelper.NumberDecimalEditTextOnAfterTextChanged;
             fieldQuantita.FocusChange += FieldVariabilePrezzoOnFocusChange;
 
             buttonSearchArticolo.Click += ButtonSearchArticoloOnClick;
