@@ -30,6 +30,7 @@ using Google.Android.Material.Tabs;
 using AlveRen.Domain.SeedWork.ValueOptions;
 using AlveRen.GarveDor.Domain.Aggregates.Interventi;
 using AlveRen.GarveDor.Domain.Aggregates.Appuntamenti;
+using AlveRen.GarveDor.Domain.Aggregates.Scontrini;
 using AlveRen.GarveDor.Domain.Helpers;
 using AlveRen.Parsing;
 using AndroidX.DrawerLayout.Widget;
@@ -583,7 +584,7 @@ namespace App.Garvedor.mysql
             // This maps the collection type to the receipt's payment code (ScontrinoMetodoPagamentoValues):
             // POS→3, cash→1, cheque→2. Anything else, including "nothing", becomes 1. These codes differ
             // from the InterventoTipoIncassoValues numbering.
-            scontrino.TipoPagamento = tipoIncassoId == InterventoTipoIncassoValues.Pos ? 3 : tipoIncassoId == InterventoTipoIncassoValues.Contanti ? 1 : tipoIncassoId == InterventoTipoIncassoValues.Assegno ? 2 : 1;
+            scontrino.TipoPagamento = tipoIncassoId == InterventoTipoIncassoValues.Pos ? (int)ScontrinoMetodoPagamentoValues.PagamentoElettronico : tipoIncassoId == InterventoTipoIncassoValues.Contanti ? (int)ScontrinoMetodoPagamentoValues.Contanti : tipoIncassoId == InterventoTipoIncassoValues.Assegno ? (int)ScontrinoMetodoPagamentoValues.Assegni : (int)ScontrinoMetodoPagamentoValues.Contanti;
             var id = new LeggiScontrini().Insert(scontrino);
             if (id == 0)
             {

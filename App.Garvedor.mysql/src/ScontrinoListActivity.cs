@@ -128,7 +128,7 @@ namespace App.Garvedor.mysql
                 return;
             }
 
-            if (item.Stampato == 1)
+            if (item.Stampato == GarvedorConstants.StatoStampaStampato)
             {
                 AlertDialogHelper.PopupMessage(this, Resource.String.scontrino_list_action_edit_popup_stampato_message, Resource.String.text_message_warning, Resource.Drawable.ic_set_status_warning_orange);
                 return;
@@ -156,7 +156,7 @@ namespace App.Garvedor.mysql
                 return;
             }
 
-            if (item.Stampato == 1)
+            if (item.Stampato == GarvedorConstants.StatoStampaStampato)
             {
                 AlertDialogHelper.PopupMessage(this, Resource.String.scontrino_list_action_edit_popup_stampato_message, Resource.String.text_message_warning, Resource.Drawable.ic_set_status_warning_orange);
                 return;
@@ -268,7 +268,7 @@ namespace App.Garvedor.mysql
                 return;
             }
 
-            if (item.Stampato != 1)
+            if (item.Stampato != GarvedorConstants.StatoStampaStampato)
             {
                 AlertDialogHelper.PopupMessage(this, Resource.String.scontrino_list_action_save_report_popup_non_stampato_message, Resource.String.text_message_warning, Resource.Drawable.ic_set_status_warning_orange);
                 onCompleted?.Invoke(false, null);
@@ -739,7 +739,7 @@ namespace App.Garvedor.mysql
                         break;
                     }
 
-                    if (scontrino.Stampato == 1)
+                    if (scontrino.Stampato == GarvedorConstants.StatoStampaStampato)
                     {
                         break;
                     }
@@ -751,7 +751,7 @@ namespace App.Garvedor.mysql
                 RunOnUiThread(() =>
                 {
                     ProgressDialogHelper.Dismiss(dialog);
-                    onCompleted?.Invoke(scontrino?.Stampato == 1);
+                    onCompleted?.Invoke(scontrino?.Stampato == GarvedorConstants.StatoStampaStampato);
                 });
             })).Start();
         }

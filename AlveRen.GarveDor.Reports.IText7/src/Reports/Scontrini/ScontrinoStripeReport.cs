@@ -2,6 +2,7 @@ using App.Garvedor.Domain;
 using AlveRen.Domain.SeedWork.ValueOptions;
 using AlveRen.GarveDor.Reports.IText7.Helpers;
 using AlveRen.GarveDor.Reports.IText7.Resources;
+using AlveRen.GarveDor.Domain.Aggregates.Scontrini;
 using AlveRen.GarveDor.Domain.Reports;
 using AlveRen.Parsing;
 using iText.IO.Font.Constants;
@@ -214,8 +215,8 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Scontrini
             // cash.
             var metodoPagamento = DataSet.MetodoPagamento.Value switch
             {
-                2 => StringResources.value_display_metodo_pagamento_assegni,
-                3 => StringResources.value_display_metodo_pagamento_elettronico,
+                (int)ScontrinoMetodoPagamentoValues.Assegni => StringResources.value_display_metodo_pagamento_assegni,
+                (int)ScontrinoMetodoPagamentoValues.PagamentoElettronico => StringResources.value_display_metodo_pagamento_elettronico,
                 _ => StringResources.value_display_metodo_pagamento_contanti,
             };
 

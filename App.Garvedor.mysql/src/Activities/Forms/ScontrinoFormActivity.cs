@@ -16,6 +16,7 @@ using App.Garvedor.mysql.ExtensionMethods;
 using App.Garvedor.mysql.Helpers;
 using App.Garvedor.mysql.Helper;
 using App.Garvedor.mysql.Models.Validation;
+using App.Garvedor.mysql.Resources;
 using App.Garvedor.mysql.Resources.DataHelper;
 using App.Garvedor.mysql.ViewModels.Forms.Validators;
 using AndroidX.AppCompat.Widget;
@@ -506,7 +507,7 @@ namespace App.Garvedor.mysql.Activities.Forms
             FabMenuHide();
             KeyboardHelper.HideKeyboard(Window);
 
-            if (data.Stampato != 1)
+            if (data.Stampato != GarvedorConstants.StatoStampaStampato)
             {
                 AlertDialogHelper.PopupMessage(this, Resource.String.scontrino_list_action_save_report_popup_non_stampato_message, Resource.String.text_message_warning, Resource.Drawable.ic_set_status_warning_orange);
                 onCompleted?.Invoke(false, null);

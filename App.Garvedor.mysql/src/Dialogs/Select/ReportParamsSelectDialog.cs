@@ -8,6 +8,7 @@ using AndroidX.AppCompat.App;
 using App.Garvedor.Domain;
 using App.Garvedor.mysql.Helpers;
 using AlveRen.GarveDor.Domain.Helpers;
+using AlveRen.GarveDor.Domain.Reports;
 using AlveRen.GarveDor.Services.Dtos;
 
 namespace App.Garvedor.mysql.Dialogs.Select
@@ -88,14 +89,14 @@ namespace App.Garvedor.mysql.Dialogs.Select
 			{
 			    // SelectedOption is the last value reported by the spinner event. It can be the
 			    // default pair with null key and value.
-			    this.Selected?.Invoke(this, new ReportParamsSelectedEventArgs(this.SelectedOption, "PDF", "80mm"));
+			    this.Selected?.Invoke(this, new ReportParamsSelectedEventArgs(this.SelectedOption, ReportRenderFormat.PDF, ReportPageSize.Strip80mm));
 			    this.Dismiss();
 			};
 
 			var buttonPdfA4 = this.FindViewById<Button>(Resource.Id.modal_report_params_select_button_pdf);
 			buttonPdfA4.Click += (s, a) =>
 			{
-			    this.Selected?.Invoke(this, new ReportParamsSelectedEventArgs(this.SelectedOption, "PDF", "A4"));
+			    this.Selected?.Invoke(this, new ReportParamsSelectedEventArgs(this.SelectedOption, ReportRenderFormat.PDF, ReportPageSize.A4));
 			    this.Dismiss();
 			};
 		}

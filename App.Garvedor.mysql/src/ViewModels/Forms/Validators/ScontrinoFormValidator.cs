@@ -1,6 +1,7 @@
 using System;
 using Android.Content;
 using App.Garvedor.Domain;
+using App.Garvedor.mysql.Resources;
 using FluentValidation;
 using AlveRen.GarveDor.Domain.Aggregates.Scontrini;
 using AlveRen.GarveDor.Services.Validators.PropertyValidators;
@@ -25,7 +26,7 @@ namespace App.Garvedor.mysql.ViewModels.Forms.Validators
 
             // Only a receipt with Stampato equal to 0 passes.
             RuleFor(x => x.Stampato)
-                .Must(value => value == 0).WithMessage(GetString(Resource.String.error_field_validation_failed));
+                .Must(value => value == GarvedorConstants.StatoStampaNonStampato).WithMessage(GetString(Resource.String.error_field_validation_failed));
 
             // The lottery code and the fiscal code cannot both be set. Each When guards every
             // validator before it in the chain. So an empty lottery code is never checked, and a
