@@ -1,4 +1,4 @@
-// REST API server replacement: builds the web application and mounts the routes part 006's client calls under /api/v1.
+// REST API server replacement: builds the web application and mounts the routes the AlveRen.GarveDor.Services.Api client calls under /api/v1.
 using AlveRen.Domain.SeedWork.ValueOptions;
 using AlveRen.GarveDor.Domain.Aggregates.EmailAccounts;
 using AlveRen.GarveDor.Services.Dtos.Aggregates.EmailAccounts;

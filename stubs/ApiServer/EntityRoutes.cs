@@ -17,8 +17,8 @@ namespace ApiServer;
 
 /// <summary>
 /// Serves the read routes of one entity from the rows <c>load</c> gives for the signed-in company. The request is
-/// rebuilt with part 011's request classes, which parse the Dynamic LINQ filter and check the field paths, and checked
-/// with its validators; sorting is applied by part 003's helper. A key in the path is the entity's primary key values,
+/// rebuilt with AlveRen.Services.DataAccess's request classes, which parse the Dynamic LINQ filter and check the field paths, and checked
+/// with its validators; sorting is applied by AlveRen.Domain.SeedWork's helper. A key in the path is the entity's primary key values,
 /// each written as JSON and joined with commas, as the client writes it.
 /// </summary>
 public class EntityRoutes<TEntity>(
