@@ -104,16 +104,16 @@ namespace App.Garvedor.mysql
                     Resource.String.dialog_sobreescrever,
                     Resource.String.dialog_sobreescrever_data_msg,
                     Resource.Drawable.lgweb_logo,
-                    (s, a) => SetDatiArrivoOline(id, dateTime, latitude, longitude, onCompleted),
+                    (s, a) => SetDatiArrivoOnline(id, dateTime, latitude, longitude, onCompleted),
                     (s, a) => { });
             }
             else
             {
-                SetDatiArrivoOline(id, dateTime, latitude, longitude, onCompleted);
+                SetDatiArrivoOnline(id, dateTime, latitude, longitude, onCompleted);
             }
         }
 
-        protected void SetDatiArrivoOline(int idAgenda, DateTime? dateTime, decimal? latitude, decimal? longitude, Action<bool> onCompleted = null)
+        protected void SetDatiArrivoOnline(int idAgenda, DateTime? dateTime, decimal? latitude, decimal? longitude, Action<bool> onCompleted = null)
         {
             var db = new AgendaDAL();
             db.IDagenda = idAgenda;

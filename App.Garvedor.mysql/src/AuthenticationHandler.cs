@@ -91,7 +91,7 @@ namespace App.Garvedor.mysql
         }
 
         public Int32 GetUserId() => LoginResponse?.User?.Id ?? 0;
-        public Int32 GetTecncoId() => LoginResponse?.User?.TecnicoId ?? 0;
+        public Int32 GetTecnicoId() => LoginResponse?.User?.TecnicoId ?? 0;
         public String GetTecnicoCognomeNome() => "";
         public string GetDittaRagioneSociale() => LoginResponse?.User?.Ditta.RagioneSociale ?? "";
     }

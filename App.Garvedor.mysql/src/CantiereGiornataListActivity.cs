@@ -254,7 +254,7 @@ namespace App.Garvedor.mysql
             // DB Locale
             dao.SetDatiArrivo(id, oraArrivo, latitude, longitude);
 
-            var onlineResult = SetDatiArrivoOline(id, oraArrivo, latitude, longitude);
+            var onlineResult = SetDatiArrivoOnline(id, oraArrivo, latitude, longitude);
 
             // Set ora dipendenti not locked e con orari (da_ora, a_ora) uguali a null o differenti
             SetOraArrivoDipendenti(id, oraArrivo);
@@ -288,7 +288,7 @@ namespace App.Garvedor.mysql
             }
             return true;
         }
-        protected bool SetDatiArrivoOline(int id, DateTime? oraArrivo, decimal? latitude, decimal? longitude)
+        protected bool SetDatiArrivoOnline(int id, DateTime? oraArrivo, decimal? latitude, decimal? longitude)
         {
             // Push
             var giornataDao = new GiornataDAL();

@@ -556,7 +556,7 @@ namespace App.Garvedor.mysql
                         data.latEndDate = decLatitude != null ? string.Format(MySqlFormat.GeoCoordinateFormatInfo, "{0:N}", decLatitude) : null;
                         data.lonEndDate = decLongitude != null ? string.Format(MySqlFormat.GeoCoordinateFormatInfo, "{0:N}", decLongitude) : null;
 
-                        var result = DoSvae();
+                        var result = DoSave();
                         onCompleted?.Invoke(result);
                     },
                     (senderAlert, args) => { },
@@ -565,7 +565,7 @@ namespace App.Garvedor.mysql
                 );
                 return;
             }
-            var finalResult = DoSvae();
+            var finalResult = DoSave();
             onCompleted?.Invoke(finalResult);
         }
         public void ActionGeneraScontrino(Action<bool> onCompleted = null)
@@ -606,7 +606,7 @@ namespace App.Garvedor.mysql
         /// This inserts when Id is 0 and updates otherwise. The appointment status and the
         /// pending-changes baseline change only when the DAO reports a non-zero result.
         /// </summary>
-        protected bool DoSvae()
+        protected bool DoSave()
         {
             bool isInsert = IsTransient();
 

@@ -73,7 +73,7 @@ namespace App.Tests
             Assert.True(handler.LogIn().IsSuccess);
             Assert.False(handler.IsOnlineSessionExpired());
             Assert.True(AuthenticationHelper.IsSessionValid());
-            Assert.Equal(("TERMOSERVICE SRL", ActivatedFixture.TechnicianId), (handler.GetDittaRagioneSociale(), handler.GetTecncoId()));
+            Assert.Equal(("TERMOSERVICE SRL", ActivatedFixture.TechnicianId), (handler.GetDittaRagioneSociale(), handler.GetTecnicoId()));
             Assert.True(handler.IsAllowed("Intervento", "Edit"));
             Assert.True(GarveDorApplication.Instance.ApiServiceContext.EmailOutService.SendEmail(mail).IsSuccess);
 

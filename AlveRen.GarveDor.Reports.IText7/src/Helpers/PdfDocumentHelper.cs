@@ -79,7 +79,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
                 Document document = new Document(new PdfDocument(new PdfWriter(memoryStream)));
                 // The area is 10,000,000 points tall, so nothing splits across pages and the
                 // occupied height is the content's full natural height at the given width.
-                height = RenderHelper.GetRendereredHeight(content, new DocumentRenderer(document),
+                height = RenderHelper.GetRenderedHeight(content, new DocumentRenderer(document),
                     new Rectangle(width, 10_000_000));
             }
             catch (Exception ex)
@@ -147,7 +147,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
         /// Returns the height the element occupies in layoutArea. Content that does not fit is not
         /// counted, so callers pass a very tall area.
         /// </summary>
-        public static float GetRendereredHeight(this IElement element, IRenderer parentRender, Rectangle layoutArea)
+        public static float GetRenderedHeight(this IElement element, IRenderer parentRender, Rectangle layoutArea)
         {
             // A fresh renderer tree is made for each call, so measuring does not change the
             // element.

@@ -744,7 +744,7 @@ namespace App.Garvedor.mysql.Helpers
         /// This method only builds the path. It does not create the folders or check that they can
         /// be written to, so callers have to do that before saving a file.
         /// </summary>
-        public static string GetReporstPublicDirectory()
+        public static string GetReportsPublicDirectory()
         {
             // The external storage public directory is read again on every call, so nothing is
             // cached between calls.
@@ -762,36 +762,36 @@ namespace App.Garvedor.mysql.Helpers
         public static string GetFilePathAppuntamento(int idAgenda, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameAppuntamento(idAgenda, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Appuntamenti", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Appuntamenti", fileName);
         }
         public static string GetFilePathCalcoloBtu(System.DateTime date, string pageSize, string extension)
         {
             string fileName = GetFileNameCalcoloBtu(date, pageSize, extension);
             // The BTU calculation is saved in the same folder as appointments, not in a folder of
             // its own.
-            return Path.Combine(GetReporstPublicDirectory(), "Appuntamenti", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Appuntamenti", fileName);
         }
 
         public static string GetFilePathCalcoloTubazioneGas(System.DateTime date, string pageSize, string extension)
         {
             string fileName = GetFileNameCalcoloTubazioneGas(date, pageSize, extension);
             // The gas pipe calculation also goes in the appointments folder.
-            return Path.Combine(GetReporstPublicDirectory(), "Appuntamenti", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Appuntamenti", fileName);
         }
         public static string GetFilePathDdtVendita(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameDdtVendita(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "DDT vendita", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "DDT vendita", fileName);
         }
         public static string GetFilePathDocumentoCaricoScarico(string numero, string pageSize, string extension)
         {
             string fileName = GetFileNameDocumentoCaricoScarico(numero, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Documenti carico-scarico", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Documenti carico-scarico", fileName);
         }
         public static string GetFilePathContratto(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameContratto(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Contratti", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Contratti", fileName);
         }
         public static string GetFilePathDichiarazioneConformita(string numero, string ragioneSociale, string pageSize, string extension)
         {
@@ -799,79 +799,79 @@ namespace App.Garvedor.mysql.Helpers
             // Declarations, technical attachments, compatibility reports, self-certifications, the
             // numbered attachments and the use and maintenance booklet all share this folder. They
             // are told apart only by their prefix.
-            return Path.Combine(GetReporstPublicDirectory(), "Dichiarazioni", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Dichiarazioni", fileName);
         }
         public static string GetFilePathAllegatoTecnico(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameAllegatoTecnico(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Dichiarazioni", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Dichiarazioni", fileName);
         }
         public static string GetFilePathRpportoTecnicoCompatibilita(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameRpportoTecnicoCompatibilita(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Dichiarazioni", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Dichiarazioni", fileName);
         }
         public static string GetFilePathAllegatoA12(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameAllegatoA12(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Dichiarazioni", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Dichiarazioni", fileName);
         }
         public static string GetFilePathAllegatoB12(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameAllegatoB12(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Dichiarazioni", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Dichiarazioni", fileName);
         }
         public static string GetFilePathAllegatoH40(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameAllegatoH40(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Dichiarazioni", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Dichiarazioni", fileName);
         }
         public static string GetFilePathAutocertificazione(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameAutocertificazione(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Dichiarazioni", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Dichiarazioni", fileName);
         }
         public static string GetFilePathAutofattura(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameAutofattura(numero, ragioneSociale, pageSize, extension);
             // Self-invoices have their own folder, even though the self-certification prefix looks
             // similar.
-            return Path.Combine(GetReporstPublicDirectory(), "Autofatture", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Autofatture", fileName);
         }
         public static string GetFilePathLibrettoUsoManutenzione(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameLibrettoUsoManutenzione(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Dichiarazioni", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Dichiarazioni", fileName);
         }
         public static string GetFilePathAllegatoI40(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameAllegatoI40(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Dichiarazioni", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Dichiarazioni", fileName);
         }
         public static string GetFilePathDichiarazioneProvaTenuta(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameDichiarazioneProvaTenuta(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Dichiarazioni", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Dichiarazioni", fileName);
         }
         public static string GetFilePathDichiarazioneRispondenza(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameDichiarazioneRispondenza(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Dichiarazioni", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Dichiarazioni", fileName);
         }
         public static string GetFilePathDdtAcquisto(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameDdtAcquisto(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "DDT acquisto", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "DDT acquisto", fileName);
         }
         public static string GetFilePathFatturaAcquisto(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameFatturaAcquisto(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Fatture acquisto", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Fatture acquisto", fileName);
         }
         public static string GetFilePathFatturaProforma(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameFatturaProforma(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Fatture proforma", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Fatture proforma", fileName);
         }
         /// <summary>
         /// The transmission format given here becomes the invoice type part of the name.
@@ -879,37 +879,37 @@ namespace App.Garvedor.mysql.Helpers
         public static string GetFilePathFatturaVendita(string formatoTrasmissione, string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameFatturaVendita(formatoTrasmissione, numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Fatture vendita", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Fatture vendita", fileName);
         }
         public static string GetFilePathIntervento(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameIntervento(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Interventi", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Interventi", fileName);
         }
         public static string GetFilePathLavorazioneCantiere(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameLavorazioneCantiere(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Lavorazioni cantiere", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Lavorazioni cantiere", fileName);
         }
         public static string GetFilePathNotaVendita(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameNotaVendita(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Note vendita", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Note vendita", fileName);
         }
         public static string GetFilePathOrdineVendita(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameOrdineVendita(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Ordini cliente", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Ordini cliente", fileName);
         }
         public static string GetFilePathOrdineAcquisto(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameOrdineAcquisto(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Ordini fornitore", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Ordini fornitore", fileName);
         }
         public static string GetFilePathPreventivo(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNamePreventivo(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Preventivi", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Preventivi", fileName);
         }
         /// <summary>
         /// The folder name has no space, unlike most of the others.
@@ -917,38 +917,38 @@ namespace App.Garvedor.mysql.Helpers
         public static string GetFilePathRicevutaFiscale(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameRicevuta(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "RicevuteFiscali", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "RicevuteFiscali", fileName);
         }
         public static string GetFilePathRcmApparecchioGas(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameRcmApparecchioGas(numero, ragioneSociale, pageSize, extension);
             // The RCM gas appliance report shares the RCT folder with the inspection reports.
-            return Path.Combine(GetReporstPublicDirectory(), "RCT", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "RCT", fileName);
         }
         public static string GetFilePathRct1(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameRct1(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "RCT", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "RCT", fileName);
         }
         public static string GetFilePathRct2(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameRct2(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "RCT", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "RCT", fileName);
         }
         public static string GetFilePathRct3(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameRct3(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "RCT", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "RCT", fileName);
         }
         public static string GetFilePathRctBiomassa(string numero, string ragioneSociale, string pageSize, string extension)
         {
             string fileName = GetFileNameRctBiomassa(numero, ragioneSociale, pageSize, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "RCT", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "RCT", fileName);
         }
         public static string GetFilePathScontrino(System.DateTime? dataOraStampa, string numeroDocumento, string codiceFiscale, string extension)
         {
             string fileName = GetFileNameScontrino(dataOraStampa, numeroDocumento, codiceFiscale, extension);
-            return Path.Combine(GetReporstPublicDirectory(), "Scontrini", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "Scontrini", fileName);
         }
         /// <summary>
         /// This passes through the result of the type lookup without checking it. For an unknown
@@ -959,7 +959,7 @@ namespace App.Garvedor.mysql.Helpers
             string fileName = GetFileNameRapportoControllo(tipoRapporto, numero, ragioneSociale, pageSize, extension);
             // This uses the same folder as the per-type RCT path methods, so either way a report
             // ends up in the same place.
-            return Path.Combine(GetReporstPublicDirectory(), "RCT", fileName);
+            return Path.Combine(GetReportsPublicDirectory(), "RCT", fileName);
         }
     }
 }

@@ -114,7 +114,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Interventi {
 				// a wrong "page x of y".
 				var header = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);
 
-				var headerRenderingHeight = RenderHelper.GetRendereredHeight(header, new DocumentRenderer(document), PageSize.A4);
+				var headerRenderingHeight = RenderHelper.GetRenderedHeight(header, new DocumentRenderer(document), PageSize.A4);
 
 				var availableWidth = pageSize.GetWidth() - document.GetRightMargin() - document.GetLeftMargin();
 				var left = pageSize.GetX() + document.GetLeftMargin();
@@ -152,7 +152,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Interventi {
 					// Page numbers 1 of 1 are used only to measure the header; this assumes the
 					// header height does not depend on the page numbers.
 					var testHeaderTable = GetHeaderTable(1, 1);
-					var headerHeight = RenderHelper.GetRendereredHeight(testHeaderTable, new DocumentRenderer(document), PageSize);
+					var headerHeight = RenderHelper.GetRenderedHeight(testHeaderTable, new DocumentRenderer(document), PageSize);
 					// Moves the body down by the header height so body content never overlaps the
 					// header drawn in the top margin.
 					EffectiveMargins.Top = PageMargins.Top + headerHeight;

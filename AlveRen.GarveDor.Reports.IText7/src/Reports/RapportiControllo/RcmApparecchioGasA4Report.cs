@@ -101,7 +101,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 Table headerTable = GetHeaderTable();
                 // The height is measured with page 1 of 1. The margin therefore assumes the header
                 // is no taller when the real page numbers are filled in.
-                var headerHeight = RenderHelper.GetRendereredHeight(headerTable,
+                var headerHeight = RenderHelper.GetRenderedHeight(headerTable,
                                                                     new DocumentRenderer(document),
                                                                     PageSize);
                 // The top margin grows by the header's height so that body content starts below
@@ -568,7 +568,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
 
 				// The header is measured again on each page so the drawing rectangle matches this
 				// page's actual header height.
-				float headerHeight = RenderHelper.GetRendereredHeight(headerTable,
+				float headerHeight = RenderHelper.GetRenderedHeight(headerTable,
 																	new DocumentRenderer(document),
 																	PageSize.A4);
 

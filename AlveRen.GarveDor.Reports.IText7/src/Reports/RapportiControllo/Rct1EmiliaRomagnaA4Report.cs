@@ -61,7 +61,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             // The top margin grows by the measured header height so the body starts below the
             // header drawn on each page. Every call to GetReport on the same instance adds the
             // height again.
-            EffectiveMargins.Top += RenderHelper.GetRendereredHeight(headerTable, new DocumentRenderer(document), PageSize.A4);
+            EffectiveMargins.Top += RenderHelper.GetRenderedHeight(headerTable, new DocumentRenderer(document), PageSize.A4);
 
             //imposto le proprietà del documento dimensioni pagina e margini
             document.SetMargins(EffectiveMargins.Top, EffectiveMargins.Right, EffectiveMargins.Bottom, EffectiveMargins.Left);
@@ -119,7 +119,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 // header shows the earlier figure.
                 var table = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);
 
-                var tableHeight = RenderHelper.GetRendereredHeight(table, new DocumentRenderer(document), PageSize.A4);
+                var tableHeight = RenderHelper.GetRenderedHeight(table, new DocumentRenderer(document), PageSize.A4);
 
                 var tableWidth = pageSize.GetWidth() - document.GetRightMargin() - document.GetLeftMargin();
                 var leftTableStartpPoint = pageSize.GetX() + document.GetLeftMargin();

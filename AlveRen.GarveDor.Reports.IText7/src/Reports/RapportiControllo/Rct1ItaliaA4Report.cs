@@ -85,7 +85,7 @@ public class Rct1ItaliaA4Report : RctA4ReportBase
             // The header is measured once, as page 1 of 1, and that height is added to the top
             // margin. This assumes the header is equally tall on every page, whatever page numbers
             // it shows.
-            EffectiveMargins.Top += RenderHelper.GetRendereredHeight(
+            EffectiveMargins.Top += RenderHelper.GetRenderedHeight(
                 headerTable,
                 new DocumentRenderer(document),
                 PageSize);
@@ -255,7 +255,7 @@ public class Rct1ItaliaA4Report : RctA4ReportBase
                 pdfDoc);
 
             Table headerTable = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);
-            float headerRenderedHeight = RenderHelper.GetRendereredHeight(
+            float headerRenderedHeight = RenderHelper.GetRenderedHeight(
                 headerTable,
                 new DocumentRenderer(document),
                 PageSize.A4);

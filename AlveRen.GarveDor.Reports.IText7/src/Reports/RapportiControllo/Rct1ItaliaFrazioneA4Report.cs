@@ -80,7 +80,7 @@ public class Rct1ItaliaFrazioneA4Report : RctA4ReportBase
 
             // The header is measured once as page 1 of 1. Every page reuses this height, so
             // headers with other page numbers must not be taller.
-            EffectiveMargins.Top += RenderHelper.GetRendereredHeight(
+            EffectiveMargins.Top += RenderHelper.GetRenderedHeight(
                 headerTable,
                 new DocumentRenderer(document),
                 PageSize);
@@ -247,7 +247,7 @@ public class Rct1ItaliaFrazioneA4Report : RctA4ReportBase
                 pdfDoc);
 
             Table headerTable = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);
-            float headerRenderedHeight = RenderHelper.GetRendereredHeight(
+            float headerRenderedHeight = RenderHelper.GetRenderedHeight(
                 headerTable,
                 new DocumentRenderer(document),
                 PageSize.A4);

@@ -99,7 +99,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 var headerTable = GetHeaderTable();
                 // The header is measured with its default page numbers (1 of 1). The space
                 // reserved for it comes from this single measurement.
-                float headerHeight = RenderHelper.GetRendereredHeight(headerTable, new DocumentRenderer(document), PageSize);
+                float headerHeight = RenderHelper.GetRenderedHeight(headerTable, new DocumentRenderer(document), PageSize);
 
 
                 // The content area starts below the header. With a 15-point margin and a 40-point
@@ -154,7 +154,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 // The header is rebuilt and measured on every page because its text changes with
                 // the current page number.
                 var headerTable = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);
-                float availableHeight = RenderHelper.GetRendereredHeight(headerTable, new DocumentRenderer(document), PageSize.A4);
+                float availableHeight = RenderHelper.GetRenderedHeight(headerTable, new DocumentRenderer(document), PageSize.A4);
 
                 float contentAvailableWidth = pageSize.GetWidth() - document.GetRightMargin() - document.GetLeftMargin();
                 float x = pageSize.GetX() + document.GetLeftMargin();

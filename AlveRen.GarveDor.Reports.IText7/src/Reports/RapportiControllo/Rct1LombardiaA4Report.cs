@@ -62,7 +62,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 // The top margin grows by the rendered header height so the body starts below the
                 // header on every page. The header holds no real page numbers at this point; its
                 // height is assumed not to change with the numbers.
-                EffectiveMargins.Top += RenderHelper.GetRendereredHeight(tempHeaderTable, new DocumentRenderer(document), PageSize);
+                EffectiveMargins.Top += RenderHelper.GetRenderedHeight(tempHeaderTable, new DocumentRenderer(document), PageSize);
 
                 // Document margins are set, but a correction may be needed on Document rendering 
                 document.SetMargins(EffectiveMargins.Top, EffectiveMargins.Right, EffectiveMargins.Bottom, EffectiveMargins.Left);
@@ -129,7 +129,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
 
                 // This measurement is made with A4 directly, which matches the report's PageSize;
                 // if the page size changes, this must change with it.
-                float headerTableHeight = RenderHelper.GetRendereredHeight(headerTable, new DocumentRenderer(document), PageSize.A4);
+                float headerTableHeight = RenderHelper.GetRenderedHeight(headerTable, new DocumentRenderer(document), PageSize.A4);
                 float width = pageSize.GetWidth() - document.GetRightMargin() - document.GetLeftMargin();
                 float x = pageSize.GetX() + document.GetLeftMargin();
                 // Here the top margin already includes the header height, so the header rectangle

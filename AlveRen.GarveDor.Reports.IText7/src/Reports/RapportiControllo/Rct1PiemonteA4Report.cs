@@ -105,7 +105,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 // The top margin grows by the header height, so body text starts below the header
                 // band drawn by PageStartEventHandler. Example: a 60 pt header gives a 75 pt top
                 // margin.
-                EffectiveMargins.Top += RenderHelper.GetRendereredHeight(headerTable, new DocumentRenderer(doc), PageSize);
+                EffectiveMargins.Top += RenderHelper.GetRenderedHeight(headerTable, new DocumentRenderer(doc), PageSize);
                 // The margins must be set before the page count and before content is added. Both
                 // depend on the enlarged top margin.
                 doc.SetMargins(EffectiveMargins.Top, EffectiveMargins.Right, EffectiveMargins.Bottom, EffectiveMargins.Left);
@@ -179,7 +179,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 float availableWidth = (pageSize.GetWidth() - document.GetRightMargin() - document.GetLeftMargin());
                 // The header is measured again for every page, because its text holds the current
                 // page number.
-                float availableHeight = RenderHelper.GetRendereredHeight(headerTable, new DocumentRenderer(document), PageSize.A4);
+                float availableHeight = RenderHelper.GetRenderedHeight(headerTable, new DocumentRenderer(document), PageSize.A4);
                 float calculatedPagePosX = (pageSize.GetX() + document.GetLeftMargin());
                 // The rectangle's y is its lower edge, which sits at the top of the body area. The
                 // header therefore fills the band between the 15 pt page margin and the start of

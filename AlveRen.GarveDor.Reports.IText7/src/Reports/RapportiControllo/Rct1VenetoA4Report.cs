@@ -59,7 +59,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
 				// The header is drawn inside the top margin, so the margin grows by the header's
 				// height to push the body below it. The height is measured with "page 1 of 1", so
 				// the header must keep the same height for any page numbers.
-				EffectiveMargins.Top += RenderHelper.GetRendereredHeight(headerTable, new iText.Layout.Renderer.DocumentRenderer(document), PageSize);
+				EffectiveMargins.Top += RenderHelper.GetRenderedHeight(headerTable, new iText.Layout.Renderer.DocumentRenderer(document), PageSize);
 				document.SetMargins(EffectiveMargins.Top, EffectiveMargins.Right, EffectiveMargins.Bottom, EffectiveMargins.Left);
 
 				// This layout pass runs before the real one so the total page count is known when
@@ -182,7 +182,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
 				Rectangle pageSize = pdfDoc.GetDefaultPageSize();
 
 				Table headerTable = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);
-				float renderedHeight = RenderHelper.GetRendereredHeight(headerTable, new iText.Layout.Renderer.DocumentRenderer(document), PageSize.A4);
+				float renderedHeight = RenderHelper.GetRenderedHeight(headerTable, new iText.Layout.Renderer.DocumentRenderer(document), PageSize.A4);
 				float width = pageSize.GetWidth() - document.GetRightMargin() - document.GetLeftMargin();
 				float x = pageSize.GetX() + document.GetLeftMargin();
 				// With a 60-point header, the top margin is 75. On A4 (842 high) the header then

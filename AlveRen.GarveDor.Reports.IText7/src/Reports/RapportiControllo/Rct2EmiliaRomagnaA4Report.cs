@@ -58,7 +58,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
 				// The top margin grows by the header height so the body starts below the header
 				// drawn in the margin area. The height is measured with "page 1 of 1", so the
 				// header must keep the same height for any page numbers.
-				EffectiveMargins.Top += RenderHelper.GetRendereredHeight(headerTable, new iText.Layout.Renderer.DocumentRenderer(document), PageSize);
+				EffectiveMargins.Top += RenderHelper.GetRenderedHeight(headerTable, new iText.Layout.Renderer.DocumentRenderer(document), PageSize);
 				document.SetMargins(EffectiveMargins.Top, EffectiveMargins.Right, EffectiveMargins.Bottom, EffectiveMargins.Left);
 
 				// This counting pass uses the final margins so the total shown in every header
@@ -181,7 +181,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
 				Rectangle pageSize = pdfDoc.GetDefaultPageSize();
 
 				Table headerTable = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);
-				float renderedHeight = RenderHelper.GetRendereredHeight(headerTable, new iText.Layout.Renderer.DocumentRenderer(document), PageSize.A4);
+				float renderedHeight = RenderHelper.GetRenderedHeight(headerTable, new iText.Layout.Renderer.DocumentRenderer(document), PageSize.A4);
 				float width = pageSize.GetWidth() - document.GetRightMargin() - document.GetLeftMargin();
 				float x = pageSize.GetX() + document.GetLeftMargin();
 				// The header rectangle rises from the body's top edge into the margin. With a

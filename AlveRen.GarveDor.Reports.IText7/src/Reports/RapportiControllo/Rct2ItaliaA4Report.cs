@@ -65,7 +65,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo {
                 // The top margin grows by the header's rendered height so body content starts
                 // below the header the handler draws. It is measured with the defaults 1 of 1; if
                 // the numbers change the header height, the reserved space may not match.
-                EffectiveMargins.Top += RenderHelper.GetRendereredHeight(headerTable, new DocumentRenderer(document), PageSize);
+                EffectiveMargins.Top += RenderHelper.GetRenderedHeight(headerTable, new DocumentRenderer(document), PageSize);
 
                 document.SetMargins(EffectiveMargins.Top, EffectiveMargins.Right, EffectiveMargins.Bottom, EffectiveMargins.Left);
 
@@ -123,7 +123,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo {
 
                 // Rebuilt on each page because the current page number differs on every page.
                 Table header           = reportInstance.GetHeaderTable(currentPage,reportInstance.PageCount);
-                float headerHeight     = RenderHelper.GetRendereredHeight(header, new DocumentRenderer(document), PageSize.A4);
+                float headerHeight     = RenderHelper.GetRenderedHeight(header, new DocumentRenderer(document), PageSize.A4);
 
                 float width            = pageSize.GetWidth() - document.GetRightMargin() - document.GetLeftMargin();
                 float x                = pageSize.GetX()     + document.GetLeftMargin();

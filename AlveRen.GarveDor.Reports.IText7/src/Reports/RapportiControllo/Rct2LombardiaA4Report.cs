@@ -72,7 +72,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
 
                 // The height is measured again for each page because the page numbers inside the
                 // table can change its rendered size.
-                float extraHeight = headerTable.GetRendereredHeight(new DocumentRenderer(document), PageSize.A4);
+                float extraHeight = headerTable.GetRenderedHeight(new DocumentRenderer(document), PageSize.A4);
 
 
                 // Despite its name, x holds the usable width between the side margins, not a
@@ -120,7 +120,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 // the header that the page-start handler draws into this reserved band. Every
                 // later margin, page-count and header-position calculation reads this enlarged
                 // value.
-                EffectiveMargins.Top += headerTable.GetRendereredHeight(new DocumentRenderer(document), PageSize);
+                EffectiveMargins.Top += headerTable.GetRenderedHeight(new DocumentRenderer(document), PageSize);
                 document.SetMargins(EffectiveMargins.Top, EffectiveMargins.Right, EffectiveMargins.Bottom, EffectiveMargins.Left);
 
 

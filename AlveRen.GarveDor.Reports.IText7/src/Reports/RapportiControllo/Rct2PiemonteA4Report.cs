@@ -66,7 +66,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 // The top margin grows by the height of the header as rendered with the default
                 // page arguments, so the body never overlaps the header drawn later by the event
                 // handler.
-                EffectiveMargins.Top += RenderHelper.GetRendereredHeight(headerTable, new DocumentRenderer(doc), PageSize);
+                EffectiveMargins.Top += RenderHelper.GetRenderedHeight(headerTable, new DocumentRenderer(doc), PageSize);
 
                 // Margins must be set before the page count is measured and content is added, or
                 // both would use the smaller top margin.
@@ -136,7 +136,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 var headerTable = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);
                 // Height is measured again per page because the page number text may change the
                 // row height.
-                var tableHeight = RenderHelper.GetRendereredHeight(headerTable, new DocumentRenderer(this.document), PageSize.A4);
+                var tableHeight = RenderHelper.GetRenderedHeight(headerTable, new DocumentRenderer(this.document), PageSize.A4);
            
                 float tableWidth = defaultPageSize.GetWidth() - this.document.GetRightMargin() - this.document.GetLeftMargin();
                 float tableX = defaultPageSize.GetX() + this.document.GetLeftMargin();

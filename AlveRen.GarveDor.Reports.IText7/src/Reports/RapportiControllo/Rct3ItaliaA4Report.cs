@@ -68,7 +68,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 Table headerTable = GetHeaderTable();
                 // The top margin reserves room for the header measured with its defaults (page 1
                 // of 1); the header drawn on later pages is assumed to be no taller than this.
-                this.EffectiveMargins.Top += RenderHelper.GetRendereredHeight(headerTable, new DocumentRenderer(document), PageSize);
+                this.EffectiveMargins.Top += RenderHelper.GetRenderedHeight(headerTable, new DocumentRenderer(document), PageSize);
 
                 document.SetMargins(EffectiveMargins.Top, EffectiveMargins.Right, EffectiveMargins.Bottom, EffectiveMargins.Left);
                 // Lays out a separate copy of the content with the final margins only to count
@@ -187,7 +187,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
 
                 // Measured again per page because the page numbers change the text; the height is
                 // used only for the drawing rectangle.
-                float tableHeight = RenderHelper.GetRendereredHeight(headerTable, new DocumentRenderer(document), PageSize.A4);
+                float tableHeight = RenderHelper.GetRenderedHeight(headerTable, new DocumentRenderer(document), PageSize.A4);
 
                 float tableWidth = pageSize.GetWidth() - document.GetRightMargin() - document.GetLeftMargin();
                 float x = pageSize.GetX() + document.GetLeftMargin();

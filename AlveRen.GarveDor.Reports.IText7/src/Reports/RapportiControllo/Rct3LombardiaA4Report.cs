@@ -72,7 +72,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
 
                 // The header is drawn by the page event into the top margin, so the margin grows
                 // by its rendered height; body content then starts below it on every page.
-                EffectiveMargins.Top += RenderHelper.GetRendereredHeight(headerTable, new DocumentRenderer(document), PageSize);
+                EffectiveMargins.Top += RenderHelper.GetRenderedHeight(headerTable, new DocumentRenderer(document), PageSize);
 
                 document.SetMargins(EffectiveMargins.Top, EffectiveMargins.Right, EffectiveMargins.Bottom, EffectiveMargins.Left);
 
@@ -296,7 +296,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 Table headerTable = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);
                 // Measured again with the real page numbers, since the page text can change the
                 // rendered height slightly from the first measurement.
-                var headerHeight = RenderHelper.GetRendereredHeight(headerTable, new DocumentRenderer(document), PageSize.A4);
+                var headerHeight = RenderHelper.GetRenderedHeight(headerTable, new DocumentRenderer(document), PageSize.A4);
 
                 var rectWidth = pageSize.GetWidth() - document.GetRightMargin() - document.GetLeftMargin();
                 var rectX = pageSize.GetX() + document.GetLeftMargin();

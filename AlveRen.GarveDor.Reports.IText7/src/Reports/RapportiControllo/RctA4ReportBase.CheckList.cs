@@ -346,7 +346,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 .SetPadding(0)
                 .SetBorder(Border.NO_BORDER);
 
-            itemsTable.AddCell(new Cell().Add(GetindirizzoNumeroCivicoBlock(ditta?.SedeIndirizzo, ditta?.SedeNumeroCivico, comuneFldWidth)).SetPadding(0).SetBorder(Border.NO_BORDER));
+            itemsTable.AddCell(new Cell().Add(GetIndirizzoNumeroCivicoBlock(ditta?.SedeIndirizzo, ditta?.SedeNumeroCivico, comuneFldWidth)).SetPadding(0).SetBorder(Border.NO_BORDER));
             itemsTable.AddCell(new Cell().Add(GetCapComuneProvinciaBlock(ditta?.SedeCap, ditta?.SedeComune, ditta?.SedeProvincia, comuneFldWidth)).SetPadding(0).SetBorder(Border.NO_BORDER));
 
             uTable.AddCell(new Cell().Add(itemsTable).SetPadding(0).SetBorder(Border.NO_BORDER));

@@ -114,7 +114,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 .SetBorder(Border.NO_BORDER);
 
             blockTable.AddCell(new Cell()
-                .Add(GetindirizzoNumeroCivicoBlock(rct.ResponsabileIndirizzoVia, rct.ResponsabileIndirizzoNumeroCivico, cellWidth))
+                .Add(GetIndirizzoNumeroCivicoBlock(rct.ResponsabileIndirizzoVia, rct.ResponsabileIndirizzoNumeroCivico, cellWidth))
                 .SetPadding(0)
                 .SetBorder(Border.NO_BORDER));
 
@@ -168,7 +168,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 .SetBorder(Border.NO_BORDER));
 
             blockTable.AddCell(new Cell()
-                .Add(GetindirizzoNumeroCivicoBlock(rct.IndirizzoVia, rct.IndirizzoNumeroCivico, cellWidth))
+                .Add(GetIndirizzoNumeroCivicoBlock(rct.IndirizzoVia, rct.IndirizzoNumeroCivico, cellWidth))
                 .SetPadding(0)
                 .SetBorder(Border.NO_BORDER));
 
@@ -208,7 +208,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             return result;
         }
 
-        public static Table GetindirizzoNumeroCivicoBlock(string indirizzo, string numeroCivico, float width)
+        public static Table GetIndirizzoNumeroCivicoBlock(string indirizzo, string numeroCivico, float width)
         {
             // 30 + (`width` − 80) + 10 + 40 adds up to `width`. The street field takes whatever
             // the three fixed columns leave, so it needs `width` over 80.

@@ -107,7 +107,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 var pageHeaderTemplate = GetHeaderTable();
 
                 // Aumenta il margine superiore del documento per concedere spazio all'Header
-                EffectiveMargins.Top += RenderHelper.GetRendereredHeight(pageHeaderTemplate, new DocumentRenderer(document), PageSize);
+                EffectiveMargins.Top += RenderHelper.GetRenderedHeight(pageHeaderTemplate, new DocumentRenderer(document), PageSize);
                 // Ora che l'header è stato caricato può impostare effettivamente il margine superiore
                 document.SetMargins(EffectiveMargins.Top, EffectiveMargins.Right, EffectiveMargins.Bottom, EffectiveMargins.Left);
 
@@ -162,7 +162,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 // Reads PageCount from the report instance, so the simulated count must already be
                 // set before any page starts.
                 var headerTable = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);
-                var headerHeight = RenderHelper.GetRendereredHeight(headerTable, new DocumentRenderer(document), PageSize.A4);
+                var headerHeight = RenderHelper.GetRenderedHeight(headerTable, new DocumentRenderer(document), PageSize.A4);
 
                 var headerWidth = mediaBox.GetWidth() - document.GetRightMargin() - document.GetLeftMargin();
                 var headerXPosition = mediaBox.GetX() + document.GetLeftMargin();

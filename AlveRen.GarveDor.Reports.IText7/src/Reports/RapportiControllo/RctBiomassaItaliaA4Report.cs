@@ -63,7 +63,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 Table headerTable = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);
                 // The height is measured again for each page because the page numbers change the
                 // header's content.
-                var rH = RenderHelper.GetRendereredHeight(headerTable, new DocumentRenderer(document), iText.Kernel.Geom.PageSize.A4);
+                var rH = RenderHelper.GetRenderedHeight(headerTable, new DocumentRenderer(document), iText.Kernel.Geom.PageSize.A4);
 
                 float rW = pageSize.GetWidth() - document.GetRightMargin() - document.GetLeftMargin();
                 float x1 = pageSize.GetX() + document.GetLeftMargin();
@@ -157,7 +157,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 // The header is measured with default page numbers and added to the 15-point top
                 // margin; for example, a 60-point header gives a 75-point margin, so body content
                 // starts below the header.
-                EffectiveMargins.Top += RenderHelper.GetRendereredHeight(headerTable, new DocumentRenderer(the4Document), PageSize);
+                EffectiveMargins.Top += RenderHelper.GetRenderedHeight(headerTable, new DocumentRenderer(the4Document), PageSize);
                 the4Document.SetMargins(EffectiveMargins.Top, EffectiveMargins.Right, EffectiveMargins.Bottom, EffectiveMargins.Left);
 
                 // Pages are counted with a separate, freshly built content tree, using the final

@@ -94,7 +94,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 // Every call adds the measured header height to the stored top margin, so the band
                 // reserved on each page is the base 15pt plus the header. The header is measured
                 // as page 1 of 1, before the real page count is known.
-                EffectiveMargins.Top += RenderHelper.GetRendereredHeight(headerTable, new DocumentRenderer(document), PageSize);
+                EffectiveMargins.Top += RenderHelper.GetRenderedHeight(headerTable, new DocumentRenderer(document), PageSize);
 
                 // Imposto margini correnti
                 document.SetMargins(EffectiveMargins.Top, EffectiveMargins.Right, EffectiveMargins.Bottom, EffectiveMargins.Left);
@@ -235,7 +235,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 Table headerTable = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);
                 // Height is measured again on each page because the page numbers in the header can
                 // change its rendered height.
-                float headerHeight = RenderHelper.GetRendereredHeight(headerTable, new DocumentRenderer(document), PageSize.A4);
+                float headerHeight = RenderHelper.GetRenderedHeight(headerTable, new DocumentRenderer(document), PageSize.A4);
 
                 float contentWidth = pageSize.GetWidth() - document.GetRightMargin() - document.GetLeftMargin();
                 float xPos = pageSize.GetX() + document.GetLeftMargin();

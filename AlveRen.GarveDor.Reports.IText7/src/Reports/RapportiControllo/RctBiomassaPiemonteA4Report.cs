@@ -56,7 +56,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 //GESTIONE HEADER MULTIPAGINA
                 Table header = GetHeaderTable();
                 //GESTIONE COSTRUZIONE E GESTIONE MARGINI A TUTTE LE PAGINE
-                EffectiveMargins.Top += RenderHelper.GetRendereredHeight(header, new DocumentRenderer(doc), PageSize);
+                EffectiveMargins.Top += RenderHelper.GetRenderedHeight(header, new DocumentRenderer(doc), PageSize);
                 doc.SetMargins(EffectiveMargins.Top, EffectiveMargins.Right, EffectiveMargins.Bottom, EffectiveMargins.Left);                
                 // The total is computed from a separate content tree before anything is written,
                 // because each page's header must show it while the pages are still being
@@ -107,7 +107,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 Table header = reportInstance.GetHeaderTable(currentPage, reportInstance.PageCount);
                 // The height is measured again for each page, since the header with real page
                 // numbers can differ from the one measured while setting the margin.
-                float headerHeight = RenderHelper.GetRendereredHeight(header, new DocumentRenderer(document), PageSize.A4);
+                float headerHeight = RenderHelper.GetRenderedHeight(header, new DocumentRenderer(document), PageSize.A4);
 
                 float width = pageArea.GetWidth() - document.GetRightMargin() - document.GetLeftMargin();
                 float x = pageArea.GetX() + document.GetLeftMargin();

@@ -1668,7 +1668,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                        .SetBorder(Border.NO_BORDER));
 
             result.AddCell(new Cell()
-                      .Add(GetindirizzoNumeroCivicoBlock(ditta?.SedeIndirizzo, ditta?.SedeNumeroCivico, width))
+                      .Add(GetIndirizzoNumeroCivicoBlock(ditta?.SedeIndirizzo, ditta?.SedeNumeroCivico, width))
                        .SetPadding(0)
                        .SetBorder(Border.NO_BORDER));
             result.AddCell(new Cell()
@@ -1811,7 +1811,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                        .SetBorder(Border.NO_BORDER));
 
             result.AddCell(new Cell()
-                      .Add(GetindirizzoNumeroCivicoBlock(rct.ResponsabileIndirizzoVia, rct.ResponsabileIndirizzoNumeroCivico, width))
+                      .Add(GetIndirizzoNumeroCivicoBlock(rct.ResponsabileIndirizzoVia, rct.ResponsabileIndirizzoNumeroCivico, width))
                        .SetPadding(0)
                        .SetBorder(Border.NO_BORDER));
 
@@ -1866,7 +1866,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                 .SetBorder(Border.NO_BORDER);
 
             result.AddCell(new Cell()
-                      .Add(GetindirizzoNumeroCivicoBlock(rct.IndirizzoVia, rct.IndirizzoNumeroCivico, width))
+                      .Add(GetIndirizzoNumeroCivicoBlock(rct.IndirizzoVia, rct.IndirizzoNumeroCivico, width))
                        .SetPadding(0)
                        .SetBorder(Border.NO_BORDER));
 
@@ -1900,7 +1900,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         /// <summary>
         /// The fixed columns take 85 points (35 + 10 + 40), and the street field gets width − 85.
         /// </summary>
-        public static Table GetindirizzoNumeroCivicoBlock(string indirizzo, string numeroCivico, float width)
+        public static Table GetIndirizzoNumeroCivicoBlock(string indirizzo, string numeroCivico, float width)
         {
             var result = new Table(new float[] { 35, width - 85, 10, 40 })
                     .SetMargin(0)

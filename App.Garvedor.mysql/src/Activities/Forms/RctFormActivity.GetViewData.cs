@@ -221,7 +221,7 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
         this.GetViewDataTabImpiantoCoordinate(ref viewData);
         this.GetViewDataTabImpiantoContatore(ref viewData);
         this.GetViewDataTabImpiantoResponsabile(ref viewData);
-        this.GetViewDatawTabImpiantoDatiCatastali(ref viewData);
+        this.GetViewDataTabImpiantoDatiCatastali(ref viewData);
     }
     protected virtual void GetViewDataTabImpiantoDatiGenerali(ref RapportoControllo viewData)
     {
@@ -274,7 +274,7 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
         viewData.TipoAnagrafica = SpinnerKvpAdapterHelper.GetSelected(this.fieldResponsabileTitoloResponsabilita).Key;
     }
 
-    protected virtual void GetViewDatawTabImpiantoDatiCatastali(ref RapportoControllo viewData)
+    protected virtual void GetViewDataTabImpiantoDatiCatastali(ref RapportoControllo viewData)
     {
         viewData.Sezione = this.fieldImpiantoDatiCatastaliSezione.Text;
         viewData.Foglio = this.fieldImpiantoDatiCatastaliFoglio.Text;

@@ -293,7 +293,7 @@ namespace App.Garvedor.mysql.Activities.Forms
         GetReportDataSet(data.Id,
           dataSetResult =>
           {
-            OnGetReportDataSetCompletd(dataSetResult, 
+            OnGetReportDataSetCompleted(dataSetResult, 
               GetReportFilePath(a.Format, a.PageSize), 
               tipoRapporto, 
               a.ModelloStampa.Key, 
@@ -305,7 +305,7 @@ namespace App.Garvedor.mysql.Activities.Forms
       reportParamsSelectDialog.Show();
     }
 
-    protected void OnGetReportDataSetCompletd(Result<RapportoControlloReportDataSet> dataSetResult, 
+    protected void OnGetReportDataSetCompleted(Result<RapportoControlloReportDataSet> dataSetResult, 
       string filePath, 
       string tipoRapporto, 
       string modello, 
@@ -323,7 +323,7 @@ namespace App.Garvedor.mysql.Activities.Forms
           pageSize, 
           fileContentResult =>
         {
-          OnGenerateRctReportCompletd(fileContentResult, filePath, onCompleted);
+          OnGenerateRctReportCompleted(fileContentResult, filePath, onCompleted);
         });
         return 0;
       },
@@ -337,7 +337,7 @@ namespace App.Garvedor.mysql.Activities.Forms
       });
     }
 
-    protected void OnGenerateRctReportCompletd(Result<byte[]> fileContentResult, 
+    protected void OnGenerateRctReportCompleted(Result<byte[]> fileContentResult, 
       string filePath, 
       Action<bool, string> onCompleted = null)
     {
@@ -348,7 +348,7 @@ namespace App.Garvedor.mysql.Activities.Forms
         ActivityHelper.LockUiAndSaveFile(this, filePath, fileContent, 
           (fileSaveResult, path) =>
         {
-          OnSaveReportFileCompletd(fileSaveResult, path, onCompleted);
+          OnSaveReportFileCompleted(fileSaveResult, path, onCompleted);
         });
         return 0;
       },
@@ -360,7 +360,7 @@ namespace App.Garvedor.mysql.Activities.Forms
       });
     }
 
-    protected void OnSaveReportFileCompletd(bool fileSaveResult, 
+    protected void OnSaveReportFileCompleted(bool fileSaveResult, 
       string filePath, 
       Action<bool, string> onCompleted = null)
     {
