@@ -329,8 +329,8 @@ namespace App.Garvedor.mysql
             // lets the download run.
             if (agenda == "False")
             {
-                var IsInternetAviable = us.isInternetAviable();
-                if (IsInternetAviable)
+                var IsInternetAvailable = us.isInternetAvailable();
+                if (IsInternetAvailable)
                     DownloadData();
             }
 

@@ -112,7 +112,7 @@ namespace App.Garvedor.mysql
 			List<string> lstEsistenti = new List<string>();
 			List<string> lstCancellate = new List<string>();
 			bool internetV;
-			internetV = utility.isInternetAviable();
+			internetV = utility.isInternetAvailable();
 			if (internetV == true)
 			{
 				List<CantiereOpere> lstcantieriopera = new List<CantiereOpere>();

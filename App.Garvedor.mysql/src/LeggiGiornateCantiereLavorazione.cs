@@ -215,7 +215,7 @@ namespace App.Garvedor.mysql
             lstSource = db.SelectUtente(1);
             string lavoratore = lstSource[0].Tecnico.ToString();
 
-            bool internetEsterno = c.isInternetAviable();
+            bool internetEsterno = c.isInternetAvailable();
 
             if (internetEsterno)
             {

@@ -175,7 +175,7 @@ namespace App.Garvedor.mysql
                                 {  // SE AGENDA FALSE RIMPORTO TUTTO
                                     new System.Threading.Thread(() =>
                                     {
-                                        Boolean isOnline = isInternetAviable();
+                                        Boolean isOnline = isInternetAvailable();
                                         Boolean sincr = false;
                                         if (isOnline)
                                         {
@@ -223,7 +223,7 @@ namespace App.Garvedor.mysql
 
 
 
-        private Boolean isInternetAviable()
+        private Boolean isInternetAvailable()
         {
             lstSource = db.SelectUtente(1);
             string hostname = lstSource[0].Dominio.ToString();

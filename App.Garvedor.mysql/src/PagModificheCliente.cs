@@ -211,7 +211,7 @@ namespace App.Garvedor.mysql
 
         private void AggiornaClienteWeb(int Id)
         {
-            bool boolDBconnesso = us.isInternetAviable();
+            bool boolDBconnesso = us.isInternetAvailable();
             if (boolDBconnesso)
             {
                 List<Rubrica> lstrubrica = new List<Rubrica>();

@@ -180,7 +180,7 @@ namespace App.Garvedor.mysql
         /// Probes the user's domain over plain http with a 5 second timeout; any exception,
         /// including a missing user row, counts as offline.
         /// </summary>
-        private bool isInternetAviable()
+        private bool isInternetAvailable()
 
         {
             lstSource = db.SelectUtente(1);

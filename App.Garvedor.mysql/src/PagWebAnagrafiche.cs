@@ -106,7 +106,7 @@ namespace App.Garvedor.mysql
             StartActivity(actAnalClienti);
         }
 
-        private bool isInternetAviable()
+        private bool isInternetAvailable()
         {
             lstSource = db.SelectUtente(1);
             string ditta_Dominio = lstSource[0].Dominio.ToString();

@@ -110,7 +110,7 @@ namespace App.Garvedor.mysql
             Intent nextActivity = new Intent(this, typeof(pagWebAssManutenzioni));
             this.StartActivity(nextActivity);
         }
-        private Boolean isInternetAviable()
+        private Boolean isInternetAvailable()
         {
             lstSource = db.SelectUtente(1);
             String stringaApp = lstSource[0].Dominio.ToString();

@@ -71,7 +71,7 @@ namespace App.Garvedor.mysql
 		/// Builds a plain http URL from the stored domain and returns true only if a response comes
 		/// back within 5000 ms; any exception counts as offline.
 		/// </summary>
-		private bool isInternetAviable()
+		private bool isInternetAvailable()
 		{
 			// Reads user 1 and indexes the first row, so an empty result throws here before the
 			// try block starts.

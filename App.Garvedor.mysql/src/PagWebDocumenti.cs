@@ -66,7 +66,7 @@ namespace App.Garvedor.mysql
 		/// Returns true only if the stored domain answers over http within 5000 ms; an empty user
 		/// list throws outside the try block.
 		/// </summary>
-		private bool isInternetAviable()
+		private bool isInternetAvailable()
 		{
 			lstSource = db.SelectUtente(1);
 			var dominio = lstSource[0].Dominio.ToString();

@@ -77,7 +77,7 @@ namespace App.Garvedor.mysql
         /// Reports true only if an HTTP request to the stored domain gets a response within 5
         /// seconds; any exception, including timeout or an error status, gives false.
         /// </summary>
-        private bool isInternetAviable()
+        private bool isInternetAvailable()
         {
             //** Controllo permessi via internet o rete locale **
             lstSource = db.SelectUtente(1);

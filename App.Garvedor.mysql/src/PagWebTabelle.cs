@@ -69,7 +69,7 @@ namespace App.Garvedor.mysql
         /// True only when a request to the stored domain answers within 5 seconds; every failure
         /// path returns false.
         /// </summary>
-        private bool isInternetAviable()
+        private bool isInternetAvailable()
         {
             //** Controllo permessi via internet o rete locale **
             lstSource = db.SelectUtente(1);

@@ -86,7 +86,7 @@ namespace App.Garvedor.mysql
             return check;
         }
         //Controllo su rete internet se presente
-        public bool isInternetAviable()
+        public bool isInternetAvailable()
         {
             try
             {
@@ -172,9 +172,9 @@ namespace App.Garvedor.mysql
             if (scadenza > 0)
             {
 
-                bool isInternetAviable = this.isInternetAviable();
+                bool isInternetAvailable = this.isInternetAvailable();
 
-                if (isInternetAviable)
+                if (isInternetAvailable)
                 {
                     string assistenze = lstSource[0].Assistenze.ToString();
 
@@ -607,9 +607,9 @@ ORDER BY macchine.scadenzamanutenzione";
             if (scadenza > 0)
             {
 
-                bool isInternetAviable = this.isInternetAviable();
+                bool isInternetAvailable = this.isInternetAvailable();
 
-                if (isInternetAviable)
+                if (isInternetAvailable)
                 {
 
                     sincronizzaRecapiti(false);
@@ -665,9 +665,9 @@ ORDER BY macchine.scadenzamanutenzione";
             string password = lstSource[0].Password.ToString();
             string IdInterno = lstSource[0].Id.ToString();
 
-            bool isInternetAviable = this.isInternetAviable();
+            bool isInternetAvailable = this.isInternetAvailable();
 
-            if (isInternetAviable)
+            if (isInternetAvailable)
             {
 
                 string sql = @"select NOM_COG, Email, Colore, Assistenze, Documenti, Magazzino, Fatture, Contabilita, Tabelle, Servizi, Modifiche as modifi, agenda, Anagrafica, Blocca  from collabor where Username='" + EscapeSql(utente) + "' and Password ='" + EscapeSql(password) + "'";
@@ -749,9 +749,9 @@ ORDER BY macchine.scadenzamanutenzione";
             if (agenda == "False")
             {
 
-                bool isInternetAviable = this.isInternetAviable();
+                bool isInternetAvailable = this.isInternetAvailable();
 
-                if (isInternetAviable)
+                if (isInternetAvailable)
                 {
                     List<Domain.Avvisi> lstSource = new List<Domain.Avvisi>();
                     lstSource = db.SelectAvvisiEffettuati();
@@ -877,8 +877,8 @@ ORDER BY macchine.scadenzamanutenzione";
             lstSource = db.SelectUtente(1);
             string tecnico = lstSource[0].Tecnico.ToString();
             string agenda = lstSource[0].Agenda.ToString();
-            bool isInternetAviable = this.isInternetAviable();
-            if (isInternetAviable && agenda == "False")
+            bool isInternetAvailable = this.isInternetAvailable();
+            if (isInternetAvailable && agenda == "False")
             {
 
                 List<Domain.Appuntamenti> lstSource = new List<Domain.Appuntamenti>();
@@ -937,8 +937,8 @@ ORDER BY macchine.scadenzamanutenzione";
             lstSource = db.SelectUtente(1);
             string tecnico = lstSource[0].Tecnico.ToString();
             string agenda = lstSource[0].Abilitato.ToString();
-            bool isInternetAviable = this.isInternetAviable();
-            if (isInternetAviable && agenda == "False")
+            bool isInternetAvailable = this.isInternetAvailable();
+            if (isInternetAvailable && agenda == "False")
             {
 
                 List<Domain.listaSMS> lstSource = new List<Domain.listaSMS>();

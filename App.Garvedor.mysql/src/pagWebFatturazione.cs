@@ -127,7 +127,7 @@ namespace App.Garvedor.mysql
 		/// Returns true only when the stored domain responds over plain http within 5000 ms. An
 		/// empty user list throws before the try block.
 		/// </summary>
-		private bool isInternetAviable()
+		private bool isInternetAvailable()
 		{
 			lstSource = db.SelectUtente(1);
 			var dominio = lstSource[0].Dominio.ToString();
