@@ -4,7 +4,7 @@ using System.Globalization;
 
 namespace App.Garvedor.Domain
 {
-    public static class ScontrinDataOraStampaHelper
+    public static class ScontrinoDataOraStampaHelper
     {
         /// <summary>
         /// dd-MM-yyyy HH:mm is used both for formatting and for exact parsing, so the two must stay
@@ -67,7 +67,7 @@ namespace App.Garvedor.Domain
         public string Operatore { get; set; }
         public DateTime Data { get; set; }
         /// <summary>
-        /// DataOra holds the text form written with ScontrinDataOraStampaHelper.Format, alongside
+        /// DataOra holds the text form written with ScontrinoDataOraStampaHelper.Format, alongside
         /// Data as a DateTime.
         /// </summary>
         public string DataOra { get; set; }

@@ -44,7 +44,7 @@ namespace App.Garvedor.mysql
         /// <summary>
         /// 0 matches no menu item, so every drawer entry navigates from this screen.
         /// </summary>
-        protected override int DisbledNavItemId { get; } = 0;
+        protected override int DisabledNavItemId { get; } = 0;
         protected override int MenuResourceId { get; } = Resource.Menu.clienti_activity_appuntamento_form;
 
         protected override void OnCreate(Bundle savedInstanceState)

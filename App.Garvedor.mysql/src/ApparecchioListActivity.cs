@@ -56,7 +56,7 @@ namespace App.Garvedor.mysql
 
         protected override int ContentViewResourceId => Resource.Layout.listview_macchina;
         protected override int MenuResourceId => Resource.Menu.menu_apparecchio_list;
-        protected override int DisbledNavItemId => Resource.Id.nav_assistenze;
+        protected override int DisabledNavItemId => Resource.Id.nav_assistenze;
 
         #region Actions
 

@@ -36,7 +36,7 @@ namespace App.Garvedor.mysql
         Spinner fieldGiorno;
         bool fieldGiornoUserSelected = false;
         protected override int ContentViewResourceId => Resource.Layout.activity_appuntamento_list;
-        protected override int DisbledNavItemId => Resource.Id.nav_appuntamento_list;
+        protected override int DisabledNavItemId => Resource.Id.nav_appuntamento_list;
         protected override int MenuResourceId => 2131689517;
 
         private LocationHelper locationHelper;

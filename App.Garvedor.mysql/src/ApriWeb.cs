@@ -16,7 +16,7 @@ namespace App.Garvedor.mysql
         Android.Webkit.WebView vv;
         Database db;
         protected override int ContentViewResourceId => Resource.Layout.ApriWeb;
-        protected override int DisbledNavItemId => Resource.Id.nav_url_sap;
+        protected override int DisabledNavItemId => Resource.Id.nav_url_sap;
         protected override int MenuResourceId => Resource.Menu.nav_menu;
 
         protected override void OnCreate(Android.OS.Bundle savedInstanceState)

@@ -53,7 +53,7 @@ namespace App.Garvedor.mysql
 
         // Properties
         protected override int ContentViewResourceId => Resource.Layout.activity_cantiere_giornata_list;
-        protected override int DisbledNavItemId => Resource.Id.itemCantiereGiornataList;
+        protected override int DisabledNavItemId => Resource.Id.itemCantiereGiornataList;
         protected override int MenuResourceId => Resource.Menu.cantiere_giornata;
 
         /// <summary>

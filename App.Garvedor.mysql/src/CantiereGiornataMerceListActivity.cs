@@ -55,7 +55,7 @@ namespace App.Garvedor.mysql
 
         // Properties
         protected override int ContentViewResourceId => Resource.Layout.activity_cantiere_giornata_merce_list;
-        protected override int DisbledNavItemId => 2131363475;
+        protected override int DisabledNavItemId => 2131363475;
         protected override int MenuResourceId => 2131689502;
 
         // Events Actions

@@ -48,7 +48,7 @@ namespace App.Garvedor.mysql
         /// <summary>
         /// The drawer entry for this screen is the one marked as disabled.
         /// </summary>
-        protected override int DisbledNavItemId => Resource.Id.nav_lavorazioni_cantieri;
+        protected override int DisabledNavItemId => Resource.Id.nav_lavorazioni_cantieri;
         protected override int MenuResourceId => Resource.Menu.menu_cantieri_lavorazioni_list;
 
         // ----------------------------------------------------------------------------

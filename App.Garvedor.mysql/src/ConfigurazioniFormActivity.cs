@@ -26,7 +26,7 @@ namespace App.Garvedor.mysql
         EditText edtUser;
         EditText edtPassword;
         EditText edtDominio;
-        EditText edtIdDtta;
+        EditText edtIdDitta;
 		EditText edtPIva;
 		FloatingActionButton saveFab;
 
@@ -117,13 +117,13 @@ namespace App.Garvedor.mysql
 			edtPassword = FindViewById<EditText>(Resource.Id.edtPasswordMysql);
 			edtDominio = FindViewById<EditText>(Resource.Id.edtDominioMysql);
 			edtPIva = FindViewById<EditText>(Resource.Id.edtPIva);
-			edtIdDtta = FindViewById<EditText>(Resource.Id.edtIdDitta);
+			edtIdDitta = FindViewById<EditText>(Resource.Id.edtIdDitta);
 
 			edtUser.SetBackgroundResource(Resource.Drawable.rw_border_control);
 			edtPassword.SetBackgroundResource(Resource.Drawable.rw_border_control);
 			edtDominio.SetBackgroundResource(Resource.Drawable.rw_border_control);
 			edtPIva.SetBackgroundResource(Resource.Drawable.rw_border_control);
-			edtIdDtta.SetBackgroundResource(Resource.Drawable.rw_border_control);
+			edtIdDitta.SetBackgroundResource(Resource.Drawable.rw_border_control);
 			saveFab = FindViewById<FloatingActionButton>(Resource.Id.saveFab);
 			saveFab.Click += SaveFabOnClick;
         }
@@ -155,7 +155,7 @@ namespace App.Garvedor.mysql
 			edtPassword.Text = utente.Password ?? "";
 			edtDominio.Text = utente.Dominio ?? "";
 			// IdDitta is an int, so it needs no null fallback unlike the string fields.
-			edtIdDtta.Text = utente.IdDitta.ToString();
+			edtIdDitta.Text = utente.IdDitta.ToString();
 			edtPIva.Text = utente.PIvaAttivazione ?? "";
 		}
         protected override void BindViewToData()
@@ -173,7 +173,7 @@ namespace App.Garvedor.mysql
 			viewData.PIvaAttivazione = edtPIva.Text;
 			// A blank or non-numeric company number becomes 0 instead of throwing; LoadViewData
 			// turns a stored 0 into 1.
-			viewData.IdDitta = Parser.ParseInt32(edtIdDtta.Text, 0);
+			viewData.IdDitta = Parser.ParseInt32(edtIdDitta.Text, 0);
 			viewData.Dominio = edtDominio.Text;
         }
         protected override void LoadViewData()

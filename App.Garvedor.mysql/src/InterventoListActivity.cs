@@ -43,7 +43,7 @@ namespace App.Garvedor.mysql
         #region form_intevento_main
 
         protected override int ContentViewResourceId => Resource.Layout.xml_generic_list_res;
-        protected override int DisbledNavItemId => Resource.Id.nav_interventi;
+        protected override int DisabledNavItemId => Resource.Id.nav_interventi;
         protected override int MenuResourceId => Resource.Menu.pag_interventi_list_m;
 
         protected int ReportEmailSubjectResourceId => Resource.String.email_intervento_subject;

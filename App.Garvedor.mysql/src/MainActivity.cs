@@ -19,7 +19,7 @@ namespace App.Garvedor.mysql
     {
         protected override int ContentViewResourceId => Resource.Layout.activity_main;
 
-        protected override int DisbledNavItemId => Resource.Id.nav_inizio1;
+        protected override int DisabledNavItemId => Resource.Id.nav_inizio1;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {

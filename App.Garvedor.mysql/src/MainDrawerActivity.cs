@@ -37,7 +37,7 @@ namespace App.Garvedor.mysql
         /// When this equals a selected item's id, the item does nothing except close the drawer; 0
         /// matches no real resource id.
         /// </summary>
-        protected virtual int DisbledNavItemId { get; } = default(int);
+        protected virtual int DisabledNavItemId { get; } = default(int);
 
         protected virtual int ContentViewResourceId { get; } = Resource.Layout.BaseContainerLayout;
 
@@ -176,7 +176,7 @@ namespace App.Garvedor.mysql
         {
             // Selecting the item for the current screen skips navigation but still falls through
             // to close the drawer.
-            if (DisbledNavItemId != item.ItemId)
+            if (DisabledNavItemId != item.ItemId)
             {
                 switch (item.ItemId)
                 {

@@ -31,7 +31,7 @@ namespace App.Garvedor.mysql
         DrawerLayout drawerLayout;
         NavigationView navigationView;
         protected override int ContentViewResourceId => Resource.Layout.nav_label_avvisi;
-        protected override int DisbledNavItemId => Resource.Id.nav_label_ditta_app_propria;
+        protected override int DisabledNavItemId => Resource.Id.nav_label_ditta_app_propria;
         protected override int MenuResourceId => Resource.Menu.main_nothing_selected;
         Database db;
         protected override void OnCreate(Bundle savedInstanceState)

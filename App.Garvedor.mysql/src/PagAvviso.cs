@@ -29,7 +29,7 @@ namespace App.Garvedor.mysql
     {
         List<App.Garvedor.Domain.Avvisi> lstSourceAvviso = new List<Domain.Avvisi>();
         protected override int ContentViewResourceId => Resource.Layout.nav_label_avviso;
-        protected override int DisbledNavItemId => Resource.Id.nav_label_ditta_app_propria;
+        protected override int DisabledNavItemId => Resource.Id.nav_label_ditta_app_propria;
         protected override int MenuResourceId => Resource.Menu.main_nothing_selected;
         Database db;
         Bundle _SavedInstanceState;

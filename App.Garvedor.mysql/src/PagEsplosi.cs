@@ -37,7 +37,7 @@ namespace App.Garvedor.mysql
         List<Domain.Deposito> items = new List<Domain.Deposito>();
         Database db = new Database();
         protected override int ContentViewResourceId => Resource.Layout.nav_label_esplosi;
-        protected override int DisbledNavItemId => Resource.Id.nav_label_ditta_app_propria;
+        protected override int DisabledNavItemId => Resource.Id.nav_label_ditta_app_propria;
         protected override int MenuResourceId => Resource.Menu.main_esplosi;
         protected override void OnCreate(Bundle savedInstanceState)
         {

@@ -36,7 +36,7 @@ namespace App.Garvedor.mysql
         Database db;
 
         protected override int ContentViewResourceId { get { return Resource.Layout.pag_infocliente; } }
-        protected override int DisbledNavItemId { get { return 0; } }
+        protected override int DisabledNavItemId { get { return 0; } }
         protected override int MenuResourceId { get { return Resource.Menu.toolbar_menu; } }
         protected override void OnCreate(Bundle savedInstanceState)
         {

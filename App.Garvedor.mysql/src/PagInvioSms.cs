@@ -41,7 +41,7 @@ namespace App.Garvedor.mysql
 
 
         protected override int ContentViewResourceId => Resource.Layout.pag_invio_sms;
-        protected override int DisbledNavItemId => Resource.Id.nav_SmsInviaMasivi;
+        protected override int DisabledNavItemId => Resource.Id.nav_SmsInviaMasivi;
         protected override int MenuResourceId => Resource.Menu.navigation_drawer_with_argomenti;
 
         private const string IntentActionNamesSmsInviato = "SmsInviato";

@@ -38,7 +38,7 @@ namespace App.Garvedor.mysql
         private List<listaSMS> lstSourceSMS = new List<listaSMS>();
 
         protected override int ContentViewResourceId => Resource.Layout.pag_liste_sms;
-        protected override int DisbledNavItemId => Resource.Id.nav_SmsInviaMasivi;
+        protected override int DisabledNavItemId => Resource.Id.nav_SmsInviaMasivi;
         protected override int MenuResourceId => Resource.Menu.navigation_drawer_with_argomenti;
 
         protected override void OnCreate(Bundle savedInstanceState)

@@ -38,7 +38,7 @@ namespace App.Garvedor.mysql
 
         }
   
-        protected override int DisbledNavItemId
+        protected override int DisabledNavItemId
         {
             get { return 0; }
         }

@@ -34,7 +34,7 @@ namespace App.Garvedor.mysql
             get { return Resource.Layout.activity_pag_ricambi; }
         }
 
-        protected override int DisbledNavItemId
+        protected override int DisabledNavItemId
         {
             get { return Resource.Id.nav_ricambi; }
         }

@@ -342,7 +342,7 @@ namespace App.Garvedor.mysql
             var dataSet = new ScontrinoReportDataSet()
             {
                 Id = item.Id,
-                DataOraStampa = ScontrinDataOraStampaHelper.Parse(item.DataOra),
+                DataOraStampa = ScontrinoDataOraStampaHelper.Parse(item.DataOra),
                 NumeroDocumento = item.Documento,
                 CodiceFiscale = item.CodiceFiscale,
                 CodiceLotteria = item.CodiceLotteria,

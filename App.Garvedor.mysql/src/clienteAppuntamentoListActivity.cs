@@ -24,7 +24,7 @@ namespace App.Garvedor.mysql
     WindowSoftInputMode = SoftInput.StateHidden)]
     public class ClienteAppuntamentoListActivity : MainDrawerActivity
     {
-        protected override int DisbledNavItemId => Resource.Id.nav_clienti;
+        protected override int DisabledNavItemId => Resource.Id.nav_clienti;
         protected override int ContentViewResourceId => Resource.Layout.activity_cliente_appuntamento_list;
         protected override int MenuResourceId => Resource.Menu.clienteMenu;
         UtilityArchivi ua = new UtilityArchivi();

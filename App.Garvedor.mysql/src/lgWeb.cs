@@ -24,7 +24,7 @@ namespace App.Garvedor.mysql
         private WebView vv;
         static readonly int FILECHOOSER_RESULTCODE = 1;
         private IValueCallback mUploadMessage;
-        protected override int DisbledNavItemId => Resource.Id.nav_vetrina;
+        protected override int DisabledNavItemId => Resource.Id.nav_vetrina;
         protected override int MenuResourceId => Resource.Menu.lgWebMenu;
  
         protected override void OnCreate(Bundle savedInstanceState)

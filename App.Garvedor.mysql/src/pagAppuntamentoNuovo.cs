@@ -38,7 +38,7 @@ namespace App.Garvedor.mysql
         Resources.DataHelper.Database db;
 
         protected override int ContentViewResourceId => Resource.Layout.fragNuovoAppuntamento;
-        protected override int DisbledNavItemId => Resource.Id.nav_mainApp_to_tariffalegale;
+        protected override int DisabledNavItemId => Resource.Id.nav_mainApp_to_tariffalegale;
         protected override int MenuResourceId => Resource.Menu.actionBar_empty;
 
         protected override void OnCreate(Bundle savedInstanceState)

@@ -21,7 +21,7 @@ namespace App.Garvedor.mysql
         private static ProgressBar pr;
         public Uri imageUri;
         protected override int ContentViewResourceId => Resource.Layout.app_bar_main;
-        protected override int DisbledNavItemId => Resource.Id.nav_appuntamento_list;
+        protected override int DisabledNavItemId => Resource.Id.nav_appuntamento_list;
         protected override int MenuResourceId => Resource.Menu.main;
         protected override void OnCreate(Bundle savedInstanceState)
         {

@@ -51,7 +51,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Interventi
         public const float PageWidth = 226;
 
         /// <summary>Altezza pagina per le stampe</summary>
-        public const float PagHeight = 1400;
+        public const float PageHeight = 1400;
 
         /// <summary>Opzioni di default per la generazione della stampa</summary>
         public static readonly InterventoReportOptions OptionsDefault = new InterventoReportOptions()

@@ -20,9 +20,9 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
     {
         public const float PageExtraHeight = 15;
         public const float PageWidth = 226;
-        public const float PagHeight = 1400;
+        public const float PageHeight = 1400;
         public RapportoControlloReportDataSet DataSet { get; set; }
-        public static PageSize PageSize = new PageSize(PageWidth, PagHeight);
+        public static PageSize PageSize = new PageSize(PageWidth, PageHeight);
         public static PageMargins PageMargins = new PageMargins { Top = 5, Right = 3, Bottom = 12, Left = 3 };
         public float ContentAvailableWidth => PageSize.GetWidth() - PageMargins.Left - PageMargins.Right;
         public RcmApparecchioGasMiniReport(RapportoControlloReportDataSet dataSet)

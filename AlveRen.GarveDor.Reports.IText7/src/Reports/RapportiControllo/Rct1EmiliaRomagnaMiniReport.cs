@@ -35,8 +35,8 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         /// This height is only used by the static PageSize. GetReport builds its own page size from
         /// the measured content.
         /// </summary>
-        public const float PagHeight = 1400;
-        public static PageSize PageSize = new PageSize(PageWidth, PagHeight);
+        public const float PageHeight = 1400;
+        public static PageSize PageSize = new PageSize(PageWidth, PageHeight);
         public static PageMargins PageMargins = new PageMargins { Top = 5, Right = 3, Bottom = 12, Left = 3 };
         public float ContentAvailableWidth => PageSize.GetWidth() - PageMargins.Left - PageMargins.Right;
         public RapportoControlloReportDataSet DataSet { get; set; }

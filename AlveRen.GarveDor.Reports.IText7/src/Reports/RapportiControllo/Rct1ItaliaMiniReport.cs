@@ -33,7 +33,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         /// Only the width of the static PageSize is used for layout. GetReport replaces this height
         /// with one measured from the content.
         /// </summary>
-        public const float PagHeight = 1400F;
+        public const float PageHeight = 1400F;
 
         /// <summary>
         /// 226 - 3 - 3 = 220 points. Measuring and rendering must both use this width, or the
@@ -47,7 +47,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
             }
         }
 
-        public static PageSize PageSize = new PageSize(PageWidth, PagHeight);
+        public static PageSize PageSize = new PageSize(PageWidth, PageHeight);
 
         public static PageMargins PageMargins = new PageMargins
         {

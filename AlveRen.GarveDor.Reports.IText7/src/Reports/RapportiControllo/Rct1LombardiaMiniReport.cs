@@ -24,12 +24,12 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         /// </summary>
         public const float PageExtraHeight = 15;
         public const float PageWidth = 226f;
-        public const float PagHeight = 1400f;
+        public const float PageHeight = 1400f;
         /// <summary>
         /// Only the width of this size is read; the real page height is computed per report in
         /// GetReport.
         /// </summary>
-        public static PageSize PageSize = new PageSize(PageWidth, PagHeight);
+        public static PageSize PageSize = new PageSize(PageWidth, PageHeight);
         public static PageMargins PageMargins = new PageMargins() { Top = 5f, Right = 3f, Bottom = 12f, Left = 3f };
         /// <summary>
         /// 226 - 3 - 3 = 220 points; the measurement and the final layout both use this width, so

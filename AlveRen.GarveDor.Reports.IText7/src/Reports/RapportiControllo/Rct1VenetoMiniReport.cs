@@ -26,7 +26,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         /// 226 pt wide. Minus 3 pt on each side, this leaves 220 pt of content width.
         /// </summary>
         public const float PageWidth = 226;
-        public const float PagHeight = 1400;
+        public const float PageHeight = 1400;
 
         /// <summary>
         /// The 1400 pt height is used only through ContentAvailableWidth. GetReport builds its own

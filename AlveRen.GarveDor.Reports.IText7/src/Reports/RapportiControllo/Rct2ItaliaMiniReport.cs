@@ -27,8 +27,8 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo {
         /// Placeholder height for the static page size; GetReport builds its own page size from the
         /// measured content instead.
         /// </summary>
-        public const float PagHeight              = 1400;
-        public static PageSize PageSize           = new PageSize(PageWidth, PagHeight);
+        public const float PageHeight             = 1400;
+        public static PageSize PageSize           = new PageSize(PageWidth, PageHeight);
         public static PageMargins PageMargins     = new PageMargins { Top = 5, Right = 3, Bottom = 12, Left = 3 };
         /// <summary>
         /// 226 - 3 - 3 = 220 points of usable width; every block is built against this width.

@@ -30,7 +30,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         /// </summary>
         public const float PageExtraHeight = 15F;
         public const float PageWidth = 226F;
-        public const float PagHeight = 1400F;
+        public const float PageHeight = 1400F;
 
 
 

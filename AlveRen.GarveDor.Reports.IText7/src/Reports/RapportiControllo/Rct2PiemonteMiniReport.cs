@@ -35,9 +35,9 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         /// Only used by the static PageSize; GetReport builds its own page size from the measured
         /// content.
         /// </summary>
-        public const float PagHeight = 1400f;
+        public const float PageHeight = 1400f;
 
-        public static PageSize PageSize = new PageSize(PageWidth, PagHeight);
+        public static PageSize PageSize = new PageSize(PageWidth, PageHeight);
 
         public static PageMargins PageMargins = new PageMargins() { Top = 5, Right = 3, Bottom = 12, Left = 3 };
 

@@ -33,9 +33,9 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         /// Nominal height of the static PageSize only; GetReport builds its own page size from the
         /// measured content.
         /// </summary>
-        public const float PagHeight = 1400f;
+        public const float PageHeight = 1400f;
 
-        public static PageSize PageSize = new PageSize(PageWidth, PagHeight);
+        public static PageSize PageSize = new PageSize(PageWidth, PageHeight);
         /// <summary>
         /// Narrow side margins to keep as much of the 226-point width as possible; the content
         /// width is 226 - 3 - 3 = 220.

@@ -30,9 +30,9 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         /// <summary>
         /// Nominal height only; the produced page is resized to fit its content in GetReport.
         /// </summary>
-        public const float PagHeight = 1400F;
+        public const float PageHeight = 1400F;
 
-        public static PageSize PageSize = new PageSize(PageWidth, PagHeight);
+        public static PageSize PageSize = new PageSize(PageWidth, PageHeight);
         public static PageMargins PageMargins = new PageMargins { Top = 5, Right = 3, Bottom = 12, Left = 3 };
 
         /// <summary>

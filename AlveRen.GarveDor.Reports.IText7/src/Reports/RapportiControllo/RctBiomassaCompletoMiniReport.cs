@@ -36,9 +36,9 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         /// <summary>
         /// Used only as the default size. GetReport replaces the height with the measured one.
         /// </summary>
-        public const float PagHeight = 1400;
+        public const float PageHeight = 1400;
 
-        public static PageSize PageSize = new(PageWidth, PagHeight);
+        public static PageSize PageSize = new(PageWidth, PageHeight);
 
         public static PageMargins PageMargins = new()
         {

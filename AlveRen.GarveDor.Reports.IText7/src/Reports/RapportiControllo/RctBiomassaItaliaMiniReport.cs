@@ -44,7 +44,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         /// </summary>
         public const float PageExtraHeight = 15;
         public const float PageWidth = 226f;
-        public const float PagHeight = 1400f;
+        public const float PageHeight = 1400f;
         public float ContentAvailableWidth
         {
             get

@@ -25,14 +25,14 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         /// This height never reaches the generated page. GetReport builds its own size from the
         /// measured content.
         /// </summary>
-        public const float PagHeight = 1400f;
+        public const float PageHeight = 1400f;
         
 
         /// <summary>
         /// Only the width of this static size is used, through ContentAvailableWidth: 226 − 3 − 3 =
         /// 220pt. The real page height always comes from the content.
         /// </summary>
-        public static PageSize PageSize = new PageSize(PageWidth, PagHeight);
+        public static PageSize PageSize = new PageSize(PageWidth, PageHeight);
         
         public static PageMargins PageMargins = new PageMargins()
         {

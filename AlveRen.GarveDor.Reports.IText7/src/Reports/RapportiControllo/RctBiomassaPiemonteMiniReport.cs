@@ -38,8 +38,8 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         /// This static size is only the nominal page size. GetReport builds its own size from the
         /// measured content height and does not use this height.
         /// </summary>
-        public const float PagHeight = 1400f;
-        public static PageSize PageSize = new PageSize(PageWidth, PagHeight);
+        public const float PageHeight = 1400f;
+        public static PageSize PageSize = new PageSize(PageWidth, PageHeight);
         public static PageMargins PageMargins = new PageMargins { Top = 5, Right = 3, Bottom = 12, Left = 3 };
         /// <summary>
         /// Uses the static margins directly, because this layout never changes its margins.

@@ -36,7 +36,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Scontrini
         /// 80 mm is about 226.77 pt, since 1 in = 72 pt = 25.4 mm. The width is cut to a whole 226.
         /// </summary>
         public const float PageWidth = 226; // 80mm => 1 inch = 72 pt, 1pt = 0,352 mm, 80mm = 226,772729
-        public const float PagHeight = 1400;
+        public const float PageHeight = 1400;
         /// <summary>
         /// Top and bottom margins are added to the measured height in GetReport. Left and right
         /// margins set the 220 pt content width.

@@ -86,9 +86,9 @@ namespace App.Garvedor.mysql.Activities.Forms
 
         public virtual List<LinearLayout> TabPanels { get; set; } = new List<LinearLayout>();
 
-        public virtual List<TextView> ApparecchioFieldsetLabls { get; set; } = new List<TextView>();
+        public virtual List<TextView> ApparecchioFieldsetLabels { get; set; } = new List<TextView>();
 
-        public virtual List<TextView> ImpiantoFieldsetLabls { get; set; } = new List<TextView>();
+        public virtual List<TextView> ImpiantoFieldsetLabels { get; set; } = new List<TextView>();
 
         protected static int PostActionReloadDelay = 1000;
 
@@ -855,9 +855,9 @@ namespace App.Garvedor.mysql.Activities.Forms
         public void ApparecchioFieldsetsCollapseAll()
         {
             // A null or empty label list makes this a no-op.
-            if ((ApparecchioFieldsetLabls?.Count ?? 0) > 0)
+            if ((ApparecchioFieldsetLabels?.Count ?? 0) > 0)
             {
-                foreach (TextView fieldset in ApparecchioFieldsetLabls)
+                foreach (TextView fieldset in ApparecchioFieldsetLabels)
                 {
                     CollapsibleFieldsetHelper.SetVisibility(
                         RootView,
@@ -872,9 +872,9 @@ namespace App.Garvedor.mysql.Activities.Forms
         public void ApparecchioFieldsetsExpandAll()
         {
             // A null or empty label list makes this a no-op.
-            if ((ApparecchioFieldsetLabls?.Count ?? 0) > 0)
+            if ((ApparecchioFieldsetLabels?.Count ?? 0) > 0)
             {
-                foreach (TextView fieldset in ApparecchioFieldsetLabls)
+                foreach (TextView fieldset in ApparecchioFieldsetLabels)
                 {
                     CollapsibleFieldsetHelper.SetVisibility(
                         RootView,
@@ -889,9 +889,9 @@ namespace App.Garvedor.mysql.Activities.Forms
         public void ImpiantoFieldsetsCollapseAll()
         {
             // A null or empty label list makes this a no-op.
-            if ((ImpiantoFieldsetLabls?.Count ?? 0) > 0)
+            if ((ImpiantoFieldsetLabels?.Count ?? 0) > 0)
             {
-                foreach (TextView fieldset in ImpiantoFieldsetLabls)
+                foreach (TextView fieldset in ImpiantoFieldsetLabels)
                 {
                     CollapsibleFieldsetHelper.SetVisibility(
                         RootView,
@@ -906,9 +906,9 @@ namespace App.Garvedor.mysql.Activities.Forms
         public void ImpiantoFieldsetsExpandAll()
         {
             // A null or empty label list makes this a no-op.
-            if ((ImpiantoFieldsetLabls?.Count ?? 0) > 0)
+            if ((ImpiantoFieldsetLabels?.Count ?? 0) > 0)
             {
-                foreach (TextView fieldset in ImpiantoFieldsetLabls)
+                foreach (TextView fieldset in ImpiantoFieldsetLabels)
                 {
                     CollapsibleFieldsetHelper.SetVisibility(
                         RootView,
@@ -1411,15 +1411,15 @@ namespace App.Garvedor.mysql.Activities.Forms
 
             // The labels are appended rather than replaced, so running this initialisation twice
             // would list each label twice.
-            if (this.ApparecchioFieldsetLabls == null)
-                this.ApparecchioFieldsetLabls = new List<TextView>();
+            if (this.ApparecchioFieldsetLabels == null)
+                this.ApparecchioFieldsetLabels = new List<TextView>();
 
-            this.ApparecchioFieldsetLabls.Add(this.fieldsetLabelApparecchioDatiGenerali);
-            this.ApparecchioFieldsetLabls.Add(this.fieldsetLabelApparecchioStato);
-            this.ApparecchioFieldsetLabls.Add(this.fieldsetLabelApparecchioDatiInstallazione);
-            this.ApparecchioFieldsetLabls.Add(this.fieldsetLabelApparecchioScadenze);
-            this.ApparecchioFieldsetLabls.Add(this.fieldsetLabelApparecchioDateManutenzioni);
-            this.ApparecchioFieldsetLabls.Add(this.fieldsetLabelApparecchioDateAnalisi);
+            this.ApparecchioFieldsetLabels.Add(this.fieldsetLabelApparecchioDatiGenerali);
+            this.ApparecchioFieldsetLabels.Add(this.fieldsetLabelApparecchioStato);
+            this.ApparecchioFieldsetLabels.Add(this.fieldsetLabelApparecchioDatiInstallazione);
+            this.ApparecchioFieldsetLabels.Add(this.fieldsetLabelApparecchioScadenze);
+            this.ApparecchioFieldsetLabels.Add(this.fieldsetLabelApparecchioDateManutenzioni);
+            this.ApparecchioFieldsetLabels.Add(this.fieldsetLabelApparecchioDateAnalisi);
         }
 
         protected virtual void InitializeTabImpiantoFieldsets()
@@ -1460,15 +1460,15 @@ namespace App.Garvedor.mysql.Activities.Forms
             this.fieldsetLabelImpiantoContatore.Click += FieldsetLegendImpiantoOnClick;
 
             // Labels are appended, so a second initialisation would register each one again.
-            if (this.ImpiantoFieldsetLabls == null)
-                this.ImpiantoFieldsetLabls = new List<TextView>();
+            if (this.ImpiantoFieldsetLabels == null)
+                this.ImpiantoFieldsetLabels = new List<TextView>();
 
-            this.ImpiantoFieldsetLabls.Add(this.fieldsetLabelImpiantoDatiGenerali);
-            this.ImpiantoFieldsetLabls.Add(this.fieldsetLabelImpiantoIndirizzo);
-            this.ImpiantoFieldsetLabls.Add(this.fieldsetLabelImpiantoDatiCatastali);
-            this.ImpiantoFieldsetLabls.Add(this.fieldsetLabelImpiantoCoordinateGeografiche);
-            this.ImpiantoFieldsetLabls.Add(this.fieldsetLabelImpiantoResponsabile);
-            this.ImpiantoFieldsetLabls.Add(this.fieldsetLabelImpiantoContatore);
+            this.ImpiantoFieldsetLabels.Add(this.fieldsetLabelImpiantoDatiGenerali);
+            this.ImpiantoFieldsetLabels.Add(this.fieldsetLabelImpiantoIndirizzo);
+            this.ImpiantoFieldsetLabels.Add(this.fieldsetLabelImpiantoDatiCatastali);
+            this.ImpiantoFieldsetLabels.Add(this.fieldsetLabelImpiantoCoordinateGeografiche);
+            this.ImpiantoFieldsetLabels.Add(this.fieldsetLabelImpiantoResponsabile);
+            this.ImpiantoFieldsetLabels.Add(this.fieldsetLabelImpiantoContatore);
         }
 
         protected void FieldsetLegendApparecchioOnClick(object sender, EventArgs e)

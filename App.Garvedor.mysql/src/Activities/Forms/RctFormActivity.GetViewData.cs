@@ -285,37 +285,37 @@ public abstract partial class RctFormActivity : EntityFormActivity<RapportoContr
     {
         // Returns early when the label list is null or empty, so the loop never runs on a null
         // collection.
-        if (!(this.ApparecchioFieldsetLabls?.Count > 0))
+        if (!(this.ApparecchioFieldsetLabels?.Count > 0))
             return;
         // Each label identifies one collapsible group. Passing false hides that group's content.
-        foreach (TextView apparecchioFieldsetLabl in this.ApparecchioFieldsetLabls)
-            CollapsibleFieldsetHelper.SetVisibility(this.RootView, apparecchioFieldsetLabl, false, Resource.Drawable.ic_chevron_down, Resource.Drawable.ic_chevron_up);
+        foreach (TextView apparecchioFieldsetLabel in this.ApparecchioFieldsetLabels)
+            CollapsibleFieldsetHelper.SetVisibility(this.RootView, apparecchioFieldsetLabel, false, Resource.Drawable.ic_chevron_down, Resource.Drawable.ic_chevron_up);
     }
 
     public void ApparecchioFieldsetsExpandAll()
     {
         // Follows the same null or empty guard as collapsing.
-        if (!(this.ApparecchioFieldsetLabls?.Count > 0))
+        if (!(this.ApparecchioFieldsetLabels?.Count > 0))
             return;
-        foreach (TextView apparecchioFieldsetLabl in this.ApparecchioFieldsetLabls)
-            CollapsibleFieldsetHelper.SetVisibility(this.RootView, apparecchioFieldsetLabl, true, Resource.Drawable.ic_chevron_down, Resource.Drawable.ic_chevron_up);
+        foreach (TextView apparecchioFieldsetLabel in this.ApparecchioFieldsetLabels)
+            CollapsibleFieldsetHelper.SetVisibility(this.RootView, apparecchioFieldsetLabel, true, Resource.Drawable.ic_chevron_down, Resource.Drawable.ic_chevron_up);
     }
     public void ImpiantoFieldsetsCollapseAll()
     {
         // Returns early when the label list is null or empty.
-        if (!(this.ImpiantoFieldsetLabls?.Count > 0))
+        if (!(this.ImpiantoFieldsetLabels?.Count > 0))
             return;
-        foreach (TextView impiantoFieldsetLabl in this.ImpiantoFieldsetLabls)
-            CollapsibleFieldsetHelper.SetVisibility(this.RootView, impiantoFieldsetLabl, false, Resource.Drawable.ic_chevron_down, Resource.Drawable.ic_chevron_up);
+        foreach (TextView impiantoFieldsetLabel in this.ImpiantoFieldsetLabels)
+            CollapsibleFieldsetHelper.SetVisibility(this.RootView, impiantoFieldsetLabel, false, Resource.Drawable.ic_chevron_down, Resource.Drawable.ic_chevron_up);
     }
 
     public void ImpiantoFieldsetsExpandAll()
     {
         // Returns early when the label list is null or empty.
-        if (!(this.ImpiantoFieldsetLabls?.Count > 0))
+        if (!(this.ImpiantoFieldsetLabels?.Count > 0))
             return;
-        foreach (TextView impiantoFieldsetLabl in this.ImpiantoFieldsetLabls)
-            CollapsibleFieldsetHelper.SetVisibility(this.RootView, impiantoFieldsetLabl, true, Resource.Drawable.ic_chevron_down, Resource.Drawable.ic_chevron_up);
+        foreach (TextView impiantoFieldsetLabel in this.ImpiantoFieldsetLabels)
+            CollapsibleFieldsetHelper.SetVisibility(this.RootView, impiantoFieldsetLabel, true, Resource.Drawable.ic_chevron_down, Resource.Drawable.ic_chevron_up);
     }
     protected virtual void FieldApparecchioInstallatoreOnTouch(object sender,  View.TouchEventArgs eventArgs)
     {

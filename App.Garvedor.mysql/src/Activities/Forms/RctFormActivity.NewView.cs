@@ -425,7 +425,7 @@ public abstract partial class RctFormActivity
 
             // Labels are appended each time this runs, so calling it twice would register
             // duplicate legends and double click handlers.
-            this.ApparecchioFieldsetLabls.Add(label);
+            this.ApparecchioFieldsetLabels.Add(label);
         }
     }
 
@@ -447,7 +447,7 @@ public abstract partial class RctFormActivity
 
             // Same duplication rule as the appliance fieldsets: this list and the click handlers
             // are added without checking for existing entries.
-            this.ImpiantoFieldsetLabls.Add(label);
+            this.ImpiantoFieldsetLabels.Add(label);
         }
     }
 

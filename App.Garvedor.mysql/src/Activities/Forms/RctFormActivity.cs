@@ -448,8 +448,8 @@ namespace App.Garvedor.mysql.Activities.Forms {
         protected virtual List<LinearLayout> TabPanels { get; set; }
         protected virtual int TabContainerScrollViewResourceId => Resource.Id.rctTabContainerScrollview;
         protected virtual AndroidX.Core.Widget.NestedScrollView TabContainerScrollView { get; set; }
-        protected virtual List<TextView> ApparecchioFieldsetLabls { get; set; } = new List<TextView>();
-        protected virtual List<TextView> ImpiantoFieldsetLabls { get; set; } = new List<TextView>();
+        protected virtual List<TextView> ApparecchioFieldsetLabels { get; set; } = new List<TextView>();
+        protected virtual List<TextView> ImpiantoFieldsetLabels { get; set; } = new List<TextView>();
 
         protected override int MenuResourceId => Resource.Menu.rct_form_menu;
 
