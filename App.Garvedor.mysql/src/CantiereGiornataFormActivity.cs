@@ -187,7 +187,7 @@ namespace App.Garvedor.mysql
 				// null rather than failing the close.
 				var position = LocationHelper?.GetCurrentLocation();
 				var latitude = (decimal?)position?.Latitude;
-				var longitde = (decimal?)position?.Longitude;
+				var longitude = (decimal?)position?.Longitude;
 				var oraFine = DateTime.Now;
 				// Captured before the save so the online close uses the server day id as it stood
 				// at confirmation time.
@@ -196,7 +196,7 @@ namespace App.Garvedor.mysql
 				// Coordinates are written as text with the MySQL coordinate format so the same
 				// value can be sent online and stored locally.
 				data.latEndDate = latitude != null ? string.Format(MySqlFormat.GeoCoordinateFormatInfo, "{0:N}", latitude) : null;
-				data.lonEndDate = longitde != null ? string.Format(MySqlFormat.GeoCoordinateFormatInfo, "{0:N}", longitde): null;
+				data.lonEndDate = longitude != null ? string.Format(MySqlFormat.GeoCoordinateFormatInfo, "{0:N}", longitude): null;
 				// The local save must succeed before staff hours are filled and the close is sent
 				// online; on a failed save nothing else runs and the caller gets false.
 				Save(delegate (bool saveResult)
@@ -205,7 +205,7 @@ namespace App.Garvedor.mysql
 					{
 						AggiornaOrariDipendenti();
 						AggiornaOrariDipendentiOnline();
-						SetDatiChiusuraOnline(id, oraFine, latitude, longitde, delegate (bool saveOnline)
+						SetDatiChiusuraOnline(id, oraFine, latitude, longitude, delegate (bool saveOnline)
 						{
 							// The day is marked synced only when the server accepted the close;
 							// otherwise it stays modified for a later sync.

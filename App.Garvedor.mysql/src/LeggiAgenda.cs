@@ -122,7 +122,7 @@ namespace App.Garvedor.mysql
         /// The coordinates use the "N" format with GeoCoordinateFormatInfo. A null argument is
         /// stored as NULL.
         /// </summary>
-        public bool SetDatiArrivo(int idAgenda, DateTime? dateTime, decimal? latitude, Decimal? longitde)
+        public bool SetDatiArrivo(int idAgenda, DateTime? dateTime, decimal? latitude, Decimal? longitude)
         {
             try
             {
@@ -134,7 +134,7 @@ namespace App.Garvedor.mysql
                     var sqll = "UPDATE Appuntamenti SET DataArrivo=?, latArrivo=?, lonArrivo=? where IdAgenda=?";
                     con.Query<Appuntamenti>(sqll, dateTime?.ToString("yyyy-MM-dd HH:mm:ss"),
                         latitude != null ? string.Format(MySqlFormat.GeoCoordinateFormatInfo, "{0:N}", latitude.Value) : null,
-                        longitde != null ? string.Format(MySqlFormat.GeoCoordinateFormatInfo, "{0:N}", longitde.Value) : null,
+                        longitude != null ? string.Format(MySqlFormat.GeoCoordinateFormatInfo, "{0:N}", longitude.Value) : null,
                         idAgenda);
                     return true;
                 }

@@ -298,7 +298,7 @@ namespace App.Garvedor.mysql
       /// Unlike the other setters, id here is matched against IdGiornata, not the local Id. Nothing
       /// is written when no row has that IdGiornata.
       /// </summary>
-      public bool SetDatiArrivo(int id, DateTime? dateTime, decimal? latitude, decimal? longitde)
+      public bool SetDatiArrivo(int id, DateTime? dateTime, decimal? latitude, decimal? longitude)
       {
          try
          {
@@ -311,7 +311,7 @@ namespace App.Garvedor.mysql
                // 14:05:37 is stored as "14:05".
                conn.Query<GiornateCantiere>(query, dateTime?.ToString("HH:mm"),
                   latitude?.ToString("N", MySqlFormat.GeoCoordinateFormatInfo),
-                  longitde?.ToString("N", MySqlFormat.GeoCoordinateFormatInfo),
+                  longitude?.ToString("N", MySqlFormat.GeoCoordinateFormatInfo),
                   id);
                return true;
             }

@@ -67,7 +67,7 @@ namespace App.Garvedor.mysql
         /// locally, so it is rejected. Only SQLiteException is caught; any other error reaches the
         /// caller.
         /// </summary>
-        public bool SetDatiAperturaLavorazione(int id, DateTime? dateTime, decimal? latitude, decimal? longitde)
+        public bool SetDatiAperturaLavorazione(int id, DateTime? dateTime, decimal? latitude, decimal? longitude)
         {
             try
             {
@@ -87,7 +87,7 @@ namespace App.Garvedor.mysql
                     // whatever storeDateTimeAsTicks says. Coordinates use the N format with
                     // MySqlFormat.GeoCoordinateFormatInfo, so the decimal separator and digit
                     // count come from that format info.
-                    sqlite.Query<App.Garvedor.Domain.Interventi>(query, dateTime.HasValue ? dateTime.Value.ToString("yyyy-MM-dd HH:mm:ss") : null, latitude.HasValue ? string.Format(MySqlFormat.GeoCoordinateFormatInfo, "{0:N}", latitude.Value) : null, longitde.HasValue ? string.Format(MySqlFormat.GeoCoordinateFormatInfo, "{0:N}", longitde.Value) : null, id);
+                    sqlite.Query<App.Garvedor.Domain.Interventi>(query, dateTime.HasValue ? dateTime.Value.ToString("yyyy-MM-dd HH:mm:ss") : null, latitude.HasValue ? string.Format(MySqlFormat.GeoCoordinateFormatInfo, "{0:N}", latitude.Value) : null, longitude.HasValue ? string.Format(MySqlFormat.GeoCoordinateFormatInfo, "{0:N}", longitude.Value) : null, id);
                     return true;
                 }
 
@@ -103,7 +103,7 @@ namespace App.Garvedor.mysql
         /// Closing counterpart of SetDatiAperturaLavorazione. It fills EndDate and the end
         /// coordinates with the same formats and the same rejection of Id 0.
         /// </summary>
-        public bool SetDatiChiusuraLavorazione(int id, DateTime? dateTime, decimal? latitude, decimal? longitde)
+        public bool SetDatiChiusuraLavorazione(int id, DateTime? dateTime, decimal? latitude, decimal? longitude)
         {
             try
             {
@@ -117,7 +117,7 @@ namespace App.Garvedor.mysql
                 {
                     string query = "UPDATE Interventi SET EndDate=?, latEndDate=?, lonEndDate=? where Id=?";
 
-                    sqlite.Query<App.Garvedor.Domain.Interventi>(query, dateTime.HasValue ? dateTime.Value.ToString("yyyy-MM-dd HH:mm:ss") : null, latitude.HasValue ? string.Format(MySqlFormat.GeoCoordinateFormatInfo, "{0:N}", latitude.Value) : null, longitde.HasValue ? string.Format(MySqlFormat.GeoCoordinateFormatInfo, "{0:N}", longitde.Value) : null, id);
+                    sqlite.Query<App.Garvedor.Domain.Interventi>(query, dateTime.HasValue ? dateTime.Value.ToString("yyyy-MM-dd HH:mm:ss") : null, latitude.HasValue ? string.Format(MySqlFormat.GeoCoordinateFormatInfo, "{0:N}", latitude.Value) : null, longitude.HasValue ? string.Format(MySqlFormat.GeoCoordinateFormatInfo, "{0:N}", longitude.Value) : null, id);
                     return true;
                 }
 

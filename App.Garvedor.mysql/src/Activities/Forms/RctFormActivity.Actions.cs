@@ -305,12 +305,12 @@ namespace App.Garvedor.mysql.Activities.Forms
 
         /// <summary>
         /// Keeps the two fields as a consecutive pair of years, for example 2023 to 2024. The field
-        /// the user edited wins. When aggoirnaDaAnnoFine is true, a positive end year sets start =
+        /// the user edited wins. When aggiornaDaAnnoFine is true, a positive end year sets start =
         /// end - 1. If the end year is not usable, start + 1 is used instead. Only when one side is
         /// a valid number are both fields rewritten. Any exception is swallowed so that typing
         /// never crashes the form.
         /// </summary>
-        protected void AggiornaCampiBiennio(EditText fieldAnnoInizio, EditText fieldAnnoFine, bool aggoirnaDaAnnoFine = false)
+        protected void AggiornaCampiBiennio(EditText fieldAnnoInizio, EditText fieldAnnoFine, bool aggiornaDaAnnoFine = false)
         {
             try
             {
@@ -327,7 +327,7 @@ namespace App.Garvedor.mysql.Activities.Forms
 
                 var aggiorna = false;
 
-                if (aggoirnaDaAnnoFine)
+                if (aggiornaDaAnnoFine)
                 {
                     // An end year of 0 or less is not used, so start is never derived as -1 or
                     // below.
