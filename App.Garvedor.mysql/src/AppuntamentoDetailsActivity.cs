@@ -480,17 +480,17 @@ namespace App.Garvedor.mysql
         {
             if (macchina == null) return;
 
-            int.TryParse(macchina.TipoManutenzione ?? "", out var macchinaTipoIntervento);
+            int.TryParse(macchina.TipoManutenzione ?? "", out var tipoManutenzione);
             int.TryParse(macchina.GruppoTermico ?? "", out var gruppoTermico);
 
             // TipoManutenzione selects the report form. 1 selects Rct1, or RctBiomassa when
             // GruppoTermico is 7. 3 selects Rct2 and 4 selects Rct3. Any other value, including
             // one that fails to parse to 0, selects none.
-            var tipo = macchinaTipoIntervento == 1
+            var tipo = tipoManutenzione == 1
                 ? (gruppoTermico == 7 ? RapportoControlloTipoValues.RctBiomassa.Value : RapportoControlloTipoValues.Rct1.Value)
-                : macchinaTipoIntervento == 3
+                : tipoManutenzione == 3
                     ? RapportoControlloTipoValues.Rct2.Value
-                    : macchinaTipoIntervento == 4
+                    : tipoManutenzione == 4
                         ? RapportoControlloTipoValues.Rct3.Value
                         : "";
 

@@ -449,10 +449,10 @@ namespace App.Garvedor.mysql
                     }
                     else
                     {
-                        var x1 = DateTime.Today.AddDays(-1).ToString("dd/MM/yyyy");
-                        var x2 = DateTime.Today.AddDays(0).ToString("dd/MM/yyyy");
-                        var x3 = DateTime.Today.AddDays(1).ToString("dd/MM/yyyy");
-                        sqll += " Where  Data like '" + x1 + "'  or Data like '" + x2 + "'  or Data like '" + x3 +
+                        var ieri = DateTime.Today.AddDays(-1).ToString("dd/MM/yyyy");
+                        var oggi = DateTime.Today.AddDays(0).ToString("dd/MM/yyyy");
+                        var domani = DateTime.Today.AddDays(1).ToString("dd/MM/yyyy");
+                        sqll += " Where  Data like '" + ieri + "'  or Data like '" + oggi + "'  or Data like '" + domani +
                                 "'  order by substr(Data, 7, 4), substr(Data, 4, 2), substr(Data, 1, 2), Ora";
                     }
 

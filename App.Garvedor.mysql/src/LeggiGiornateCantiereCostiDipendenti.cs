@@ -235,8 +235,8 @@ namespace App.Garvedor.mysql
                     return false;
                 using (var db = new SQLite.SQLiteConnection(System.IO.Path.Combine(folder, "Utenti.db")))
                 {
-                    string sqrt = "UPDATE GiornataCostiDipendenti SET ImportoCostoOra=? WHERE Id=?";
-                    db.Query<GiornataCostiDipendenti>(sqrt, costoOra, id);
+                    string sql = "UPDATE GiornataCostiDipendenti SET ImportoCostoOra=? WHERE Id=?";
+                    db.Query<GiornataCostiDipendenti>(sql, costoOra, id);
                     return true;
                 }
             }
@@ -275,10 +275,10 @@ namespace App.Garvedor.mysql
 
                 using (var db = new SQLite.SQLiteConnection(System.IO.Path.Combine(folder, "Utenti.db")))
                 {
-                    string sqrt = "UPDATE GiornataCostiDipendenti SET daOra=?, aOra=?, oreLavorative=? WHERE IdGiornata=? AND DescrizioneCosto=?";
+                    string sql = "UPDATE GiornataCostiDipendenti SET daOra=?, aOra=?, oreLavorative=? WHERE IdGiornata=? AND DescrizioneCosto=?";
                     // The stored daOra and aOra are the original inputs, not the corrected end, so
                     // aOra can disagree with oreLavorative. The day id is bound as text.
-                    db.Query<GiornataCostiDipendenti>(sqrt, oraInizio?.ToString("HH:mm"), oraFine?.ToString("HH:mm"), FormatHelper.FormatTime(diff), idGiornata.ToString(), tecnico);
+                    db.Query<GiornataCostiDipendenti>(sql, oraInizio?.ToString("HH:mm"), oraFine?.ToString("HH:mm"), FormatHelper.FormatTime(diff), idGiornata.ToString(), tecnico);
                     return true;
                 }
             }

@@ -160,8 +160,8 @@ namespace App.Garvedor.mysql
         private void BtnNuovoAppSalvaAppuntamento_Click(object sender, System.EventArgs e)
         {
             var db = new Resources.DataHelper.Database();
-            List<Utente> pippo = db.SelectUtente(1);
-            var tecnico = pippo[0].Tecnico;
+            List<Utente> utenti = db.SelectUtente(1);
+            var tecnico = utenti[0].Tecnico;
 
             bool ok;
             var txtNuovoAppId = FindViewById<TextView>(Resource.Id.txtNuovoAppId);

@@ -111,8 +111,8 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
         {
             get
             {
-                var aWidth = PageSize.GetHeight() - EffectiveMargins.Top - EffectiveMargins.Bottom;
-                return aWidth;
+                var aHeight = PageSize.GetHeight() - EffectiveMargins.Top - EffectiveMargins.Bottom;
+                return aHeight;
             }
         }
 

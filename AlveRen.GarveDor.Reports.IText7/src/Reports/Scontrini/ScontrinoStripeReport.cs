@@ -137,8 +137,8 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Scontrini
             var dettagli = new Table(tableWidthsReceipt);
             string nota = "";
             double importo = 0.0;
-            double imponibile = 0;
-            double totalInpho = 0;
+            double imposta = 0;
+            double totale = 0;
             // Without lines, the column header row and detail table are left out. The totals still
             // print 0,00.
             if (righi.Count() > 0)
@@ -182,12 +182,12 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Scontrini
                             new Paragraph(etichettaIva ?? "")));
                     //importo
                     importo = Math.Round(rigo.Quantita * rigo.Prezzo, 2, MidpointRounding.AwayFromZero);
-                    totalInpho += importo;
+                    totale += importo;
                     // This is the VAT share of the line, whose amount includes VAT: the amount
                     // times the rate over 100 plus the rate, kept to 4 decimals before summing.
                     // For example, 12,20 at 22 adds 2,2, which prints as 2,20. The total is only
                     // rounded to 2 digits when formatted.
-                    imponibile += Math.Round(importo * aliquotaInt / (100 + aliquotaInt), 4, MidpointRounding.AwayFromZero);
+                    imposta += Math.Round(importo * aliquotaInt / (100 + aliquotaInt), 4, MidpointRounding.AwayFromZero);
                     dettagli.AddCell(new Cell().SetBorder(Border.NO_BORDER)
                         .SetTextAlignment(TextAlignment.RIGHT).SetBold().SetFontSize(8).Add(
                             new Paragraph(string.Format(DoubleFormatInfoDefault, "{0:N}", importo))));
@@ -201,13 +201,13 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Scontrini
                     new Paragraph(StringResources.field_label_totale_complessivo.ToUpper())));
             totali.AddCell(new Cell().SetBorder(Border.NO_BORDER)
                        .SetTextAlignment(TextAlignment.RIGHT).SetBold().SetFontSize(10).Add(
-                           new Paragraph(string.Format(DoubleFormatInfoDefault, "{0:N}", totalInpho))));
+                           new Paragraph(string.Format(DoubleFormatInfoDefault, "{0:N}", totale))));
             totali.AddCell(new Cell(1, 2).SetBorder(Border.NO_BORDER)
                        .SetTextAlignment(TextAlignment.LEFT).SetBold().SetFontSize(8).Add(
                            new Paragraph("DI CUI IVA")));
             totali.AddCell(new Cell().SetBorder(Border.NO_BORDER)
                        .SetTextAlignment(TextAlignment.RIGHT).SetBold().SetFontSize(8).Add(
-                           new Paragraph(string.Format(DoubleFormatInfoDefault, "{0:N}", imponibile))));
+                           new Paragraph(string.Format(DoubleFormatInfoDefault, "{0:N}", imposta))));
             result.Add(totali);
             var pagamento = new Table(tableWidthsReceipt);
 
@@ -227,7 +227,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Scontrini
             // zero.
             pagamento.AddCell(new Cell().SetBorder(Border.NO_BORDER)
                        .SetTextAlignment(TextAlignment.RIGHT).SetBold().SetFontSize(8).Add(
-                           new Paragraph(string.Format(DoubleFormatInfoDefault, "{0:N}", totalInpho))));
+                           new Paragraph(string.Format(DoubleFormatInfoDefault, "{0:N}", totale))));
             pagamento.AddCell(new Cell(1, 2).SetBorder(Border.NO_BORDER)
                        .SetTextAlignment(TextAlignment.LEFT).SetBold().SetFontSize(8).Add(
                            new Paragraph(StringResources.field_label_non_riscosso.ToUpper())));
@@ -245,7 +245,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Scontrini
                            new Paragraph(StringResources.field_label_importo_pagato.ToUpper())));
             pagamento.AddCell(new Cell().SetBorder(Border.NO_BORDER)
                        .SetTextAlignment(TextAlignment.RIGHT).SetBold().SetFontSize(8).Add(
-                           new Paragraph(string.Format(DoubleFormatInfoDefault, "{0:N}", totalInpho))));
+                           new Paragraph(string.Format(DoubleFormatInfoDefault, "{0:N}", totale))));
             if (!string.IsNullOrEmpty(nota))
             {
                 pagamento.AddCell(new Cell(1, 3).SetBorder(Border.NO_BORDER)
@@ -276,7 +276,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.Scontrini
             intestazione3.AddCell(new Cell(1, 3).SetBorder(Border.NO_BORDER).SetTextAlignment(TextAlignment.CENTER).SetFontSize(8).SetBold().Add(new Paragraph(dataSet.Configurazioni?.Matricola ?? "")));
             // The payment method and total are repeated under the footer.
             intestazione3.AddCell(new Cell(1, 2).SetBorder(Border.NO_BORDER).SetTextAlignment(TextAlignment.LEFT).SetFontSize(8).SetBold().Add(new Paragraph(metodoPagamento ?? "")));
-            intestazione3.AddCell(new Cell().SetBorder(Border.NO_BORDER).SetTextAlignment(TextAlignment.RIGHT).SetFontSize(8).SetBold().Add(new Paragraph(string.Format(DoubleFormatInfoDefault, "{0:N}", totalInpho))));
+            intestazione3.AddCell(new Cell().SetBorder(Border.NO_BORDER).SetTextAlignment(TextAlignment.RIGHT).SetFontSize(8).SetBold().Add(new Paragraph(string.Format(DoubleFormatInfoDefault, "{0:N}", totale))));
 
             result.Add(intestazione3);
             return result;

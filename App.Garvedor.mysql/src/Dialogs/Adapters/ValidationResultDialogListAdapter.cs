@@ -112,20 +112,20 @@ namespace App.Garvedor.mysql.Dialogs.Adapters
             LayoutInflater inflater = (LayoutInflater)this.Context.GetSystemService(Context.LayoutInflaterService);
             // Recycled rows are reused as they are. Every field is set below, so no old text or
             // icon is left over.
-            View viewGenereli = convertView ?? inflater.Inflate(this.ViewLayoutResourceId, parent, false);
+            View rowView = convertView ?? inflater.Inflate(this.ViewLayoutResourceId, parent, false);
 
             // A null list or a position out of range gives a null item, which shows an empty
             // message.
             string item = this.items?.ElementAtOrDefault(position);
 
-            TextView txtMessage = viewGenereli.FindViewById<TextView>(Resource.Id.txtMessage);
-            ImageView imgPriority = viewGenereli.FindViewById<ImageView>(Resource.Id.imgPriority);
+            TextView txtMessage = rowView.FindViewById<TextView>(Resource.Id.txtMessage);
+            ImageView imgPriority = rowView.FindViewById<ImageView>(Resource.Id.imgPriority);
 
             txtMessage.Text = item;
             txtMessage.SetTextColor(this.color);
             imgPriority.SetImageDrawable(this.icon);
 
-            return viewGenereli;
+            return rowView;
         }
 
     }

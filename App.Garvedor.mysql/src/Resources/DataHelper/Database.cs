@@ -644,15 +644,15 @@ namespace App.Garvedor.mysql.Resources.DataHelper
                     // The window covers four calendar days, yesterday through the day after
                     // tomorrow, taken from the device's local date. Each is formatted to match the
                     // Data column as stored text.
-                    string d1 = (DateTime.Today.AddDays(-1)).ToString("dd/MM/yyyy");
-                    string d2 = (DateTime.Today.AddDays(0)).ToString("dd/MM/yyyy");
-                    string d3 = (DateTime.Today.AddDays(+1)).ToString("dd/MM/yyyy");
-                    string d4 = (DateTime.Today.AddDays(+2)).ToString("dd/MM/yyyy");
+                    string ieri = (DateTime.Today.AddDays(-1)).ToString("dd/MM/yyyy");
+                    string oggi = (DateTime.Today.AddDays(0)).ToString("dd/MM/yyyy");
+                    string domani = (DateTime.Today.AddDays(+1)).ToString("dd/MM/yyyy");
+                    string dopodomani = (DateTime.Today.AddDays(+2)).ToString("dd/MM/yyyy");
 
                     // Dates are compared as text in dd/MM/yyyy form, so only rows whose Data was
                     // stored in exactly this format match. The order takes year, month and day
                     // out of that text, so rows sort by calendar date, then by Ora.
-                    string qry = @"select * from Appuntamenti Where Data like  '" + d1 + "' or Data like '" + d2 + "' or Data like '" + d3 + "' or Data like '" + d4 + "' order by substr(Data, 7, 4), substr(Data, 4, 2), substr(Data, 1, 2), Ora";
+                    string qry = @"select * from Appuntamenti Where Data like  '" + ieri + "' or Data like '" + oggi + "' or Data like '" + domani + "' or Data like '" + dopodomani + "' order by substr(Data, 7, 4), substr(Data, 4, 2), substr(Data, 1, 2), Ora";
 
                     return conn.Query<Appuntamenti>(qry);
                 }
