@@ -78,7 +78,7 @@ namespace App.Garvedor.mysql.Adapters
         {
             // Position 0 becomes -1, which equals AdapterView.InvalidPosition, so the closed
             // spinner shows the placeholder text.
-            return GetViewStaff(position == 0 ? -1 : position - 1, convertView, parent);
+            return GetItemView(position == 0 ? -1 : position - 1, convertView, parent);
         }
 
         public sealed override View GetDropDownView(int position, View convertView, ViewGroup parent)
@@ -93,15 +93,15 @@ namespace App.Garvedor.mysql.Adapters
                 return convertView;
             }
 
-            return GetDropDownViewStaff(position - 1, convertView, parent);
+            return GetItemDropDownView(position - 1, convertView, parent);
         }
 
-        private View GetViewStaff(int position, View convertView, ViewGroup parent)
+        private View GetItemView(int position, View convertView, ViewGroup parent)
         {
             return this.GetCustomView(Android.Resource.Layout.SimpleSpinnerItem, position, convertView, parent);
         }
 
-        private View GetDropDownViewStaff(int position, View convertView, ViewGroup parent)
+        private View GetItemDropDownView(int position, View convertView, ViewGroup parent)
         {
             return this.GetCustomView(this.dropDownItemResourceId, position, convertView, parent);
         }
@@ -121,13 +121,13 @@ namespace App.Garvedor.mysql.Adapters
             // Without placeholder text, the first data item's text is shown. This needs at least
             // one item, and Count is zero otherwise.
             string text = position == AdapterView.InvalidPosition
-                ? this.GetNothingSelectedTextStaff(this.nothingSelectedDataItem) ?? this.GetDataItemText(0)
+                ? this.GetPlaceholderText(this.nothingSelectedDataItem) ?? this.GetDataItemText(0)
                 : this.GetDataItemText(position);
 
             textView.Text = text;
             return textView;
         }
-        private string GetNothingSelectedTextStaff(T nothingSelectedDataItem)
+        private string GetPlaceholderText(T nothingSelectedDataItem)
         {
             if (nothingSelectedDataItem != null)
             {
