@@ -5,7 +5,7 @@ using AlveRen.Services.DataAccess.Contracts.Requests;
 
 namespace AlveRen.Services.DataAccess.Requests
 {
-    public class PrimaryKeyValueRequest<TPrimaryKey> : IPrimaryKeyValueRequest2<TPrimaryKey>
+    public class PrimaryKeyValueRequest<TPrimaryKey> : IPrimaryKeyValueRequest<TPrimaryKey>
     {
         [JsonInclude]
         public TPrimaryKey PrimaryKeyValue { get; protected set; }
@@ -15,7 +15,7 @@ namespace AlveRen.Services.DataAccess.Requests
             PrimaryKeyValue = primaryKeyValue;
         }
 
-        public PrimaryKeyValueRequest(IPrimaryKeyValueRequest2<TPrimaryKey> request)
+        public PrimaryKeyValueRequest(IPrimaryKeyValueRequest<TPrimaryKey> request)
             : this(
                    request.PrimaryKeyValue)
         { }

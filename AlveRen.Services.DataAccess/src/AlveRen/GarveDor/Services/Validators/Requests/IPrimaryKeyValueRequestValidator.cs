@@ -10,7 +10,7 @@ namespace AlveRen.GarveDor.Services.Validators.Requests
     /// Validates only the key of a single-key request; a null, default or empty-string key fails.
     /// </summary>
     public class IPrimaryKeyValueRequestValidator<TPrimaryKey>
-        : AbstractValidator<IPrimaryKeyValueRequest2<TPrimaryKey>>
+        : AbstractValidator<IPrimaryKeyValueRequest<TPrimaryKey>>
     {
         public IPrimaryKeyValueRequestValidator()
         {
