@@ -127,7 +127,7 @@ namespace App.Garvedor.mysql
                     (Result<RapportoControlloReportDataSet> dataSetResult) =>
                     {
                         // Call the report generation function
-                        OnGetRctReportDataSetCompletd(dataSetResult,
+                        OnGetRctReportDataSetCompleted(dataSetResult,
                             // The set report save path
                             GetRctReportFilePath(id, a.Format, a.PageSize),
                             // The report content document to generate (used to decide which report document builder to use)
@@ -146,7 +146,7 @@ namespace App.Garvedor.mysql
             dialog.Show();
         }
 
-        protected void OnGetRctReportDataSetCompletd(Result<RapportoControlloReportDataSet> dataSetResult, string filePath, string tipoRapporto, string modello,
+        protected void OnGetRctReportDataSetCompleted(Result<RapportoControlloReportDataSet> dataSetResult, string filePath, string tipoRapporto, string modello,
             string format, string pageSize, Action<bool, string> onCompleted = null)
         {
             // Match requires a return value on both branches; the 0 is discarded.
@@ -159,7 +159,7 @@ namespace App.Garvedor.mysql
                        (Result<byte[]> fileContentResult) =>
                        {
                            // Call the save file function
-                           OnGenerateRctReportCompletd(fileContentResult, filePath, onCompleted);
+                           OnGenerateRctReportCompleted(fileContentResult, filePath, onCompleted);
                        }
                    );
                    return 0;
@@ -177,7 +177,7 @@ namespace App.Garvedor.mysql
            );
         }
 
-        protected void OnGenerateRctReportCompletd(Result<byte[]> fileContentResult, string filePath, Action<bool, string> onCompleted = null)
+        protected void OnGenerateRctReportCompleted(Result<byte[]> fileContentResult, string filePath, Action<bool, string> onCompleted = null)
         {
             fileContentResult.Match(
             // Success
@@ -188,7 +188,7 @@ namespace App.Garvedor.mysql
                     this,
                     filePath,
                     fileContent,
-                    (fileSaveResult, path) => { OnSaveRctReportFileCompletd(fileSaveResult, path, onCompleted); }
+                    (fileSaveResult, path) => { OnSaveRctReportFileCompleted(fileSaveResult, path, onCompleted); }
                 );
                 return 0;
             },
@@ -205,7 +205,7 @@ namespace App.Garvedor.mysql
             );
         }
 
-        protected void OnSaveRctReportFileCompletd(bool fileSaveResult, string filePath, Action<bool, string> onCompleted = null)
+        protected void OnSaveRctReportFileCompleted(bool fileSaveResult, string filePath, Action<bool, string> onCompleted = null)
         {
             // Output a success/error message
             if (fileSaveResult)

@@ -288,7 +288,7 @@ namespace App.Garvedor.mysql
                 {
                     // The file path is derived from the receipt's date, document number and tax
                     // code. The page size is not part of the path.
-                    OnGetReportDataSetCompletd(dataSetResult, GetReportFilePath(id, a.Format, a.PageSize), a.ModelloStampa.Key, a.Format, a.PageSize, onCompleted);
+                    OnGetReportDataSetCompleted(dataSetResult, GetReportFilePath(id, a.Format, a.PageSize), a.ModelloStampa.Key, a.Format, a.PageSize, onCompleted);
                 });
             };
             dialog.Show();
@@ -374,7 +374,7 @@ namespace App.Garvedor.mysql
             return ReportNameHelper.GetFilePathScontrino(dataOra, nome, url, format);
         }
 
-        protected void OnGetReportDataSetCompletd(Result<ScontrinoReportDataSet> dataSetResult, string filePath, string modello, string format, string pageSize, Action<bool, string> onCompleted = null)
+        protected void OnGetReportDataSetCompleted(Result<ScontrinoReportDataSet> dataSetResult, string filePath, string modello, string format, string pageSize, Action<bool, string> onCompleted = null)
         {
             // Match must return a value, so both branches return 0. Only the side effects matter.
             dataSetResult.Match(
@@ -383,7 +383,7 @@ namespace App.Garvedor.mysql
                 {
                     GenerateReport(dataSet, format, pageSize, (fileContentResult) =>
                     {
-                        OnGenerateReportCompletd(fileContentResult, filePath, onCompleted);
+                        OnGenerateReportCompleted(fileContentResult, filePath, onCompleted);
                     });
 
                     return 0;
@@ -397,7 +397,7 @@ namespace App.Garvedor.mysql
             );
         }
 
-        protected void OnGenerateReportCompletd(Result<byte[]> fileContentResult, string filePath, Action<bool, string> onCompleted = null)
+        protected void OnGenerateReportCompleted(Result<byte[]> fileContentResult, string filePath, Action<bool, string> onCompleted = null)
         {
             fileContentResult.Match(
 
@@ -407,7 +407,7 @@ namespace App.Garvedor.mysql
                     // the save, not necessarily filePath.
                     ActivityHelper.LockUiAndSaveFile(this, filePath, fileContent, (result, path) =>
                     {
-                        OnSaveReportFileCompletd(result, path, onCompleted);
+                        OnSaveReportFileCompleted(result, path, onCompleted);
                     });
                     return 0;
                 },
@@ -420,7 +420,7 @@ namespace App.Garvedor.mysql
             );
         }
 
-        protected void OnSaveReportFileCompletd(bool fileSaveResult, string filePath, Action<bool, string> onCompleted = null)
+        protected void OnSaveReportFileCompleted(bool fileSaveResult, string filePath, Action<bool, string> onCompleted = null)
         {
             if (fileSaveResult)
             {
