@@ -173,7 +173,7 @@ namespace AlveRen.GarveDor.Domain.Aggregates.Macchine
 
                 // If the last due date's year is past the target year, it is kept unchanged. A 29
                 // Feb moved to a non-leap year becomes 28 Feb.
-                nuovaScadenza = new DateTime(annoScadenza, meseScadenza, Math.Min(giornoScadenza, DateTime.DaysInMonth(annoScadenza, meseScadenza)));
+                nuovaScadenza = GetDataNelMese(annoScadenza, meseScadenza, giornoScadenza);
             }
 
             return nuovaScadenza;
@@ -195,7 +195,7 @@ namespace AlveRen.GarveDor.Domain.Aggregates.Macchine
                 }
                 else if (dataUltimaScadenza.AddYears(anniCadenza) <= dataManutenzione)
                 {
-                    nuovaScadenza = new DateTime(dataManutenzione.Year + anniCadenza, dataUltimaScadenza.Month, Math.Min(dataUltimaScadenza.Day, DateTime.DaysInMonth(dataManutenzione.Year + anniCadenza, dataUltimaScadenza.Month)));
+                    nuovaScadenza = GetDataNelMese(dataManutenzione.Year + anniCadenza, dataUltimaScadenza.Month, dataUltimaScadenza.Day);
                 }
                 else
                 {
@@ -293,10 +293,18 @@ namespace AlveRen.GarveDor.Domain.Aggregates.Macchine
                     annoScadenza = dataManutenzione.Year + anniCadenza;
                 }
 
-                nuovaScadenza = new DateTime(annoScadenza, meseScadenza, Math.Min(giornoScadenza, DateTime.DaysInMonth(annoScadenza, meseScadenza)));
+                nuovaScadenza = GetDataNelMese(annoScadenza, meseScadenza, giornoScadenza);
             }
 
             return nuovaScadenza;
+        }
+
+        /// <summary>
+        /// The date with the day cut to the month's last, so 29 Feb in a non-leap year gives 28 Feb.
+        /// </summary>
+        private static DateTime GetDataNelMese(int anno, int mese, int giorno)
+        {
+            return new DateTime(anno, mese, Math.Min(giorno, DateTime.DaysInMonth(anno, mese)));
         }
 
         private static readonly string[] BollinoFormatStringsWithDay = {
