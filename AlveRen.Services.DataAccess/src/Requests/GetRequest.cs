@@ -98,13 +98,13 @@ namespace AlveRen.Services.DataAccess.Requests
         public GetRequest(IGetRequest<TSource> request)
             : this(
                   request.IncludeFields,
-                  request is GetRequest<TSource> ? default : request.Filter,
+                  request.GetFilterExpression() is null ? request.Filter : default,
                   request.Sorting)
         {
-            if (request is GetRequest<TSource> other)
+            if (request.GetFilterExpression() is not null)
             {
-                _filterExpression = other._filterExpression;
-                _filter = other._filter;
+                _filterExpression = request.GetFilterExpression();
+                _filter = request.Filter;
             }
         }
 
