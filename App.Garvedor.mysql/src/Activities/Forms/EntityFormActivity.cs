@@ -130,10 +130,11 @@ namespace App.Garvedor.mysql.Activities.Forms
         
         public virtual void ActionSaveAndNew()
         {
-            // Unlike save and close, this ignores the save result and loads a new record even when
-            // the save reported failure.
+            // As with save and close, a failed save keeps the form as it is, with the user's input.
             void OnCompleted(bool result)
             {
+                if (!result) return;
+
                 // NOTE: Use delay to give time to the animation before loading new item
                 void LoadAndBind() => LoadAndBindViewData();
 
