@@ -429,13 +429,13 @@ namespace App.Garvedor.mysql.Activities.Forms
         // CE marking is saved as "False".
         viewData.FunzionamentoStagno = RadioGroupHelper.GetCheckedRadioButtonValue(fieldPlaccaCamino, PlaccaCaminoValueToRadioIdMap, PlaccaCaminoValueDefault) ? "True" : "False";
             viewData.tipo_B = RadioGroupHelper.GetCheckedRadioButtonValue(fieldMarcaturaCee, MarcaturaCeeValueToRadioIdMap, MarcaturaCeeValueDefault) ? "True" : "False";
-            data.idbruciatore = RadioGroupHelper.GetCheckedRadioButtonValue(fieldControlloAriaComburente, ControlloAriaComburenteValueToRadioIdMap, ControlloAriaComburenteValueDefault).ToString();
+            viewData.idbruciatore = RadioGroupHelper.GetCheckedRadioButtonValue(fieldControlloAriaComburente, ControlloAriaComburenteValueToRadioIdMap, ControlloAriaComburenteValueDefault).ToString();
             // Only code 1 (from the installation room) becomes "True". Code 0 and the default both
             // become "False".
-            data.tipo_C = ((RadioGroupHelper.GetCheckedRadioButtonValue(fieldAriaComburente, AriaComburenteValueToRadioIdMap, AriaComburenteValueDefault)) == 1) ? "True" : "False"; // data.tipo_C di base vuole un bool, l'enumerativo
-            data.CaricamentoCombustibile = RadioGroupHelper.GetCheckedRadioButtonValue(fieldCaricamentoCombustibile, CaricamentoCombustibileValueToRadioIdMap, CaricamentoCombustibileValueDefault).ToString();
-            data.FornCombustibile = fieldFornitoreCombustibile.Text;
-            data.ConsumoCombustibile = fieldConsumoCombustibile.Text;
+            viewData.tipo_C = ((RadioGroupHelper.GetCheckedRadioButtonValue(fieldAriaComburente, AriaComburenteValueToRadioIdMap, AriaComburenteValueDefault)) == 1) ? "True" : "False"; // data.tipo_C di base vuole un bool, l'enumerativo
+            viewData.CaricamentoCombustibile = RadioGroupHelper.GetCheckedRadioButtonValue(fieldCaricamentoCombustibile, CaricamentoCombustibileValueToRadioIdMap, CaricamentoCombustibileValueDefault).ToString();
+            viewData.FornCombustibile = fieldFornitoreCombustibile.Text;
+            viewData.ConsumoCombustibile = fieldConsumoCombustibile.Text;
         }
         /// <summary>
         /// Each answer is saved as the text of its numeric code, for example Yes as "1" and empty

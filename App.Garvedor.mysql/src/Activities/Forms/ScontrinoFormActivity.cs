@@ -1024,13 +1024,13 @@ namespace App.Garvedor.mysql.Activities.Forms
 
         protected override void GetViewData(ref Scontrini viewData)
         {
-            data.CodiceFiscale = fieldCodiceFiscale.Text;
-            data.CodiceLotteria = fieldCodiceLotteria.Text;
+            viewData.CodiceFiscale = fieldCodiceFiscale.Text;
+            viewData.CodiceLotteria = fieldCodiceLotteria.Text;
             // The placeholder's key "" parses to 0, so no selection stores payment type 0.
-            data.TipoPagamento = Parser.ParseInt32(fieldMetodoPagamento.GetSelectedKey(default(KeyValuePair<string, string>)), 0);
+            viewData.TipoPagamento = Parser.ParseInt32(fieldMetodoPagamento.GetSelectedKey(default(KeyValuePair<string, string>)), 0);
             // The company comes from user 1. When that user is missing, a blank Utente supplies
             // its default IdDitta.
-            data.IdDitta = (db.GetUtenteById(1) ?? new Utente()).IdDitta;
+            viewData.IdDitta = (db.GetUtenteById(1) ?? new Utente()).IdDitta;
         }
         #region InitializeView methods
 
