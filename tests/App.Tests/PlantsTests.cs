@@ -234,6 +234,29 @@ namespace App.Tests
         }
 
         [Fact]
+        public void The_water_treatment_product_typed_on_the_form_is_in_the_report_data_set_with_its_period()
+        {
+            using var device = OpenPlants();
+            device.Pick("listView", 0);
+            device.Pick("rctTabContainerTabLayout", 9);
+            device.Tap("rapportoControlloImpiantoLayout_ButtonExpandFieldsets");
+            device.Type("fie_ProdottoTrattamentoAcqua_AnnoInizio1", "2024");
+            device.Type("fie_ProdottoTrattamentoAcqua_AnnoFine1", "2025");
+            device.Type("fie_ProdottoTrattamentoAcqua1", "ADDOLCENTE");
+            device.Tap("menu_fab_submit_button_base");
+            device.Tap("menu_fab_save_button");
+            device.Tap("buttonRight");
+
+            RapportoControlloReportDataSet dataSet = null;
+            typeof(RctFormActivity).GetMethod("GetReportDataSet", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(device.CurrentActivity, [Boiler().Id, (Action<Result<RapportoControlloReportDataSet>>)(r => r.IfSucc(d => dataSet = d))]);
+            device.Pick("rctTabContainerTabLayout", 0);
+
+            Assert.Equal(("ADDOLCENTE", 2024, 2025), (dataSet.ProdottoTrattamentoAcquaBiennio1NomeProdotto,
+                dataSet.ProdottoTrattamentoAcquaBiennio1Esercizio.AnnoInizio, dataSet.ProdottoTrattamentoAcquaBiennio1Esercizio.AnnoFine));
+        }
+
+        [Fact]
         public void A_report_syncs_to_the_company_database_and_a_newer_server_plant_is_only_overwritten_when_confirmed()
         {
             var inserita = DateTime.Today.AddYears(-1);
