@@ -289,6 +289,18 @@ namespace App.Tests
         }
 
         [Fact]
+        public void A_server_plant_changed_only_in_an_accented_letter_is_seen_as_changed_at_sync()
+        {
+            ActivatedFixture.Rows("UPDATE macchine SET Modello = @Modello WHERE IdMacchine = @MachineId", new { Modello = "LUNA PIÙ", ActivatedFixture.MachineId });
+            using var device = Device.Boot(fixture.Home);
+            FillAndSignRct1(device);
+
+            ActivatedFixture.Rows("UPDATE macchine SET Modello = @Modello WHERE IdMacchine = @MachineId", new { Modello = "LUNA PIÈ", ActivatedFixture.MachineId });
+            Sync(device);
+            Assert.Contains("I parametri definitivi dell’impianto sono cambiati. Sincronizzare comunque?", device.Screen());
+        }
+
+        [Fact]
         public void The_gas_appliance_report_comes_with_the_type_1_print_models_of_the_plants_list()
         {
             using var device = OpenPlants();

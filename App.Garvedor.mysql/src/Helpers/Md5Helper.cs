@@ -19,9 +19,9 @@ namespace App.Garvedor.mysql.Helpers
         {
             using (var md5 = MD5.Create())
             {
-                // ASCII turns every non-ASCII character into "?", so "é" and "?" hash alike. A
-                // null input throws ArgumentNullException.
-                byte[] inputBytes = Encoding.ASCII.GetBytes(input);
+                // UTF-8 keeps every character distinct, so "é" and "?" hash apart. A null input
+                // throws ArgumentNullException.
+                byte[] inputBytes = Encoding.UTF8.GetBytes(input);
                 byte[] hash = md5.ComputeHash(inputBytes);
 
                 return BytesToHexString(hash);
