@@ -1258,7 +1258,7 @@ namespace App.Garvedor.mysql
                     // A local row whose Elaborato is "N" is deleted here and rebuilt from the
                     // server row below. Any other value leaves the local row as it is, so work
                     // done on the device is not overwritten by this download.
-                    if (rapportEsistente.Elaborato.ToString() == "N")
+                    if (rapportEsistente.Elaborato == "N")
                     {
                         //prima lo cancello
                         DeleteByIdMacchina(id1);

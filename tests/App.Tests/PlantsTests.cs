@@ -301,6 +301,20 @@ namespace App.Tests
         }
 
         [Fact]
+        public void A_customer_plants_download_adds_the_new_plants_and_keeps_those_already_on_the_device()
+        {
+            using var device = Device.Boot(fixture.Home);
+            device.Nav("nav_appuntamenti1");
+            ActivatedFixture.Insert("macchine", new { IdMacchine = 2, IdCliente = ActivatedFixture.CustomerId, Modello = "M2", StatoImpianto = "VALIDO" });
+            var boiler = Boiler();
+
+            new LeggiImpianto().LeggiImpiantoCliente(ActivatedFixture.CustomerId);
+
+            Assert.Equal((boiler.Id, "LUNA 24"), (Boiler().Id, Boiler().Modello));
+            Assert.Equal("M2", new LeggiImpianto().GetByIdMacchina(2).Modello);
+        }
+
+        [Fact]
         public void The_gas_appliance_report_comes_with_the_type_1_print_models_of_the_plants_list()
         {
             using var device = OpenPlants();
