@@ -1938,6 +1938,9 @@ namespace App.Garvedor.mysql
                     }
                     else
                     {
+                        // The update is keyed on the local Id, so the new row takes the existing
+                        // one's.
+                        rapport.Id = rapportEsistente1.Id;
                         Update(rapport);
                     }
 
