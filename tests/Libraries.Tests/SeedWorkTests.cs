@@ -1,4 +1,5 @@
 using System.Linq.Expressions;
+using System.Text.Json;
 using AlveRen.Domain.SeedWork.DataQuerying.Filtering;
 using AlveRen.Domain.SeedWork.DataQuerying.Sorting;
 using AlveRen.Domain.SeedWork.ValueOptions;
@@ -48,6 +49,17 @@ public class SeedWorkTests
         var sorted = SortingQueryableHelper<Persona>.ApplySorting(Persone.AsQueryable(), sorting);
 
         Assert.Equal(new[] { "Bruno", "anna", "Carla" }, sorted.Select(x => x.Nome));
+    }
+
+    [Fact]
+    public void SortConditionReadsBackFromJson()
+    {
+        var json = JsonSerializer.Serialize(new SortCondition<Persona>("Casa.Comune", SortDirection.Descending));
+
+        var read = JsonSerializer.Deserialize<SortCondition<Persona>>(json)!;
+
+        Assert.Equal("Casa.Comune", read.Field);
+        Assert.Equal(SortDirection.Descending, read.Direction);
     }
 
     [Fact]

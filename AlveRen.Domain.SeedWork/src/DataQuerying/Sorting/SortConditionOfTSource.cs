@@ -101,29 +101,29 @@ namespace AlveRen.Domain.SeedWork.DataQuerying.Sorting
         /// <summary>
         ///     Initializes a new instance of the <see cref="SortCondition{TSource}"/> class.
         /// </summary>
-        /// <param name="fieldPath">An property path (<see cref="string"/>) designating the sorting path.</param>
+        /// <param name="field">An property path (<see cref="string"/>) designating the sorting path.</param>
         /// <param name="direction">A sorting direction.</param>
         /// <exception cref="ArgumentNullException">
-        ///     Thrown if the specified <paramref name="fieldPath"/> is <c>null</c>.
+        ///     Thrown if the specified <paramref name="field"/> is <c>null</c>.
         /// </exception>
         /// <exception cref="ArgumentException">
-        ///     Thrown if the specified <paramref name="fieldPath"/> does not represent a valid property path or is empty string.
+        ///     Thrown if the specified <paramref name="field"/> does not represent a valid property path or is empty string.
         /// </exception>
         [JsonConstructor]
-        public SortCondition(string fieldPath, SortDirection direction)
+        public SortCondition(string field, SortDirection direction)
         {
             // The path is checked only for identifier syntax against TSource; a missing property
             // is caught later, when the expression is built.
-            Guard.IsNotNullOrEmpty(fieldPath, nameof(fieldPath));
-            GuardExtensions.IsNotPropertyPath(fieldPath, nameof(fieldPath));
+            Guard.IsNotNullOrEmpty(field, nameof(field));
+            GuardExtensions.IsNotPropertyPath(field, nameof(field));
 
             if (!Enum.IsDefined(typeof(SortDirection), direction))
                 throw new InvalidEnumArgumentException(nameof(direction), (int)direction, typeof(SortDirection));
 
-            this.Field = fieldPath;
+            this.Field = field;
             // Building the expression here makes a path that does not exist on TSource fail during
             // construction, not while sorting.
-            this.FieldExpression = ReflectionHelper.GetPropertyExpressionByPath<TSource, object?>(fieldPath);
+            this.FieldExpression = ReflectionHelper.GetPropertyExpressionByPath<TSource, object?>(field);
             this.Direction = direction;
         }
 
