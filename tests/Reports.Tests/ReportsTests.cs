@@ -107,6 +107,22 @@ public class ReportsTests
         }
     }
 
+    [Theory]
+    [InlineData("rptRTC2_italia")]
+    [InlineData("rptRTC2_emiliaromagna")]
+    [InlineData("rptRTC2_lombardia")]
+    [InlineData("rptRTC2_piemonte")]
+    public void Rapporto_di_controllo_clima_prints_the_circuit_number(string modelloStampa)
+    {
+        var dataSet = RctDataSet();
+        dataSet.ClimaNumeroCircuito = 2;
+        dataSet.TemperaturaUscitaFluidoLatoUtenze = 7.5;
+
+        var text = string.Join(" ", Pages(ReportHelper.GetReportRct2(dataSet, modelloStampa, "PDF", "A4").IfFail(e => throw e)));
+
+        Assert.Contains("7,50 °C 2", text);
+    }
+
     [Fact]
     public void Rapporto_di_controllo_without_a_report_for_its_model_is_an_error()
     {

@@ -15,8 +15,8 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
     {
         /// <summary>
         /// Builds a nine-column grid: one header row of labels, then a row of measured values
-        /// beneath it. Each value cell holds a nested table that pairs the number with its unit
-        /// symbol.
+        /// beneath it. Each measured value's cell holds a nested table that pairs the number with
+        /// its unit symbol; the last cell holds the circuit number.
         /// </summary>
         public static Table GetValoriMisuratiClimaBlock(RapportoControlloReportDataSet rct, float width)
         {
@@ -307,6 +307,15 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                     .SetBorder(Border.NO_BORDER)
                     .SetBorderRight(new SolidBorder(0.5f)));
 
+            // The circuit number, under "N° circuito", has no unit and, like its header, no right
+            // border.
+            t.AddCell(new Cell().Add(new Paragraph(rct.ClimaNumeroCircuito.ToString()))
+                .SetTextAlignment(TextAlignment.CENTER)
+                .SetPadding(1)
+                .SetBold()
+                .SetFontSize(7)
+                .SetMinHeight(11)
+                .SetBorder(Border.NO_BORDER));
 
             // The caller receives the whole grid and decides where it goes on the page; nothing
             // here adds it to a document.
