@@ -3,6 +3,7 @@ using App.Garvedor.Domain;
 using App.Garvedor.Domain.Reports;
 using App.Garvedor.mysql.Helpers;
 using AlveRen.GarveDor.Reports.IText7.Reports.Interventi;
+using System.Text.RegularExpressions;
 using UglyToad.PdfPig;
 
 namespace Reports.Tests;
@@ -104,6 +105,8 @@ public class ReportsTests
             var text = string.Join(" ", pages);
             Assert.Contains("Termoidraulica Bianchi", text);
             Assert.Contains("Nessuna anomalia", text);
+            // The technician and the plant manager sign once.
+            Assert.Single(Regex.Matches(text, "Firma tecnico"));
         }
     }
 

@@ -201,12 +201,6 @@ namespace AlveRen.GarveDor.Reports.IText7.Reports.RapportiControllo
                     spacerWidth: ContentAvailableWidth,
                     height: 2));
 
-            // The signature block is added twice in a row, so both the technician and
-            // plant-manager signatures appear twice on the printout.
-            contentElement.Add(
-                DocumentoHelper.Mini.GetFirmaTecnicoFirmaResponsabileImpiantoBlock(DataSet.FirmaTecnico, DataSet.FirmaCliente, ContentAvailableWidth)
-                );
-
             contentElement.Add(
                 DocumentoHelper.Mini.GetFirmaTecnicoFirmaResponsabileImpiantoBlock(DataSet.FirmaTecnico, DataSet.FirmaCliente, ContentAvailableWidth)
                 );
