@@ -193,10 +193,6 @@ namespace App.Garvedor.mysql
                 sqlStr = sqlStr + " where IDCostiDipendenti =" + Ins.IDCostiDipendenti;
                 isTrue = ua.operazioneSuServer(sqlStr);
 
-                // This overwrites the server result, so the method returns true whenever no
-                // exception was thrown.
-                isTrue = true;
-
             }
 
             catch (System.Exception)

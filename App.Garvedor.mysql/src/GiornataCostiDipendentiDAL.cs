@@ -185,10 +185,6 @@ namespace App.Garvedor.mysql
                 sqlStr = sqlStr + " where IDCostiDipendenti =" + Ins.IDCostiDipendenti;
                 isTrue = ua.operazioneSuServer(sqlStr);
 
-                // This replaces the server result, so any call that does not throw reports
-                // success.
-                isTrue = true;
-
             }
 
             catch (System.Exception)

@@ -138,6 +138,19 @@ namespace App.Tests
         }
 
         [Fact]
+        public void A_workday_hours_update_reports_whether_the_office_database_took_it()
+        {
+            ActivatedFixture.Insert("costidipendenti", new { IDCostiDipendenti = 50, IdGiornata = Giornata, Tecnico = "VERDI PAOLO" });
+            var ore = new GiornataCostiDipendentiDAL { IDCostiDipendenti = 50, IdGiornata = Giornata, Tecnico = "VERDI PAOLO", oreLavorative = "04:30" };
+
+            Assert.True(ore.UpdGiornataDipendenti(ref ore));
+            Assert.Equal("04:30", ActivatedFixture.Rows("SELECT oreLavorative FROM costidipendenti").Single()["oreLavorative"]);
+            // With the office database out of reach the update is not saved, and says so.
+            fixture.ExecuteLocal("UPDATE Utente SET Connessione = ''");
+            Assert.False(ore.UpdGiornataDipendenti(ref ore));
+        }
+
+        [Fact]
         public void Goods_used_on_the_day_are_kept_with_it_from_the_list_and_from_its_form()
         {
             using var device = Arrive(OpenList());

@@ -217,6 +217,19 @@ namespace App.Tests
             Assert.Single(ActivatedFixture.Rows("SELECT * FROM cassatecnico"));
         }
 
+        [Fact]
+        public void An_intervention_hours_update_reports_whether_the_office_database_took_it()
+        {
+            ActivatedFixture.Insert("costidipendenti", new { IDCostiDipendenti = 50, IdLavoro = 9, Tecnico = ActivatedFixture.Technician });
+            var ore = new CodLAVDipendentiDAL { IDCostiDipendenti = 50, IdLavoro = 9, Tecnico = ActivatedFixture.Technician, oreLavorative = "02:15" };
+
+            Assert.True(ore.UpdCODLAVDipendenti(ref ore));
+            Assert.Equal("02:15", ActivatedFixture.Rows("SELECT oreLavorative FROM costidipendenti").Single()["oreLavorative"]);
+            // With the office database out of reach the update is not saved, and says so.
+            fixture.ExecuteLocal("UPDATE Utente SET Connessione = ''");
+            Assert.False(ore.UpdCODLAVDipendenti(ref ore));
+        }
+
         [Theory]
         [InlineData(2, 3, "Pagamento elettronico")]
         [InlineData(3, 2, "Assegni")]
