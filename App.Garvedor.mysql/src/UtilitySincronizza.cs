@@ -39,15 +39,16 @@ namespace App.Garvedor.mysql
             try
                 {
                   
-                    check = SincronizzaTbIva(false);
-                    check = SincronizzaInterventi(false);
-                    check = SincronizzaRicambi();
-                    check = SincronizzaVociPredefiniteScontrino();
-                    check = SincronizzaFumi(false);
-                    check = sincronizzaRecapiti(false);
-                    check = SincronizzaAgenda(false);
-                    check = SincronizzaAvvisi(false);
-                    check = true;
+                    // A part given a value returns it when it has nothing to send, so each starts
+                    // from true; any part that fails makes the whole sync fail.
+                    check = SincronizzaTbIva(true);
+                    check &= SincronizzaInterventi(true);
+                    check &= SincronizzaRicambi();
+                    check &= SincronizzaVociPredefiniteScontrino();
+                    check &= SincronizzaFumi(true);
+                    check &= sincronizzaRecapiti(true);
+                    check &= SincronizzaAgenda(true);
+                    check &= SincronizzaAvvisi(true);
 
                 }
                 catch (Exception)

@@ -146,6 +146,25 @@ namespace App.Tests
             Assert.Equal("BIANCHI LUCA", Assert.Single(new LeggiAgenda().GetList()).nominativo);
         }
 
+        [Fact]
+        public void sync_reports_its_error_while_the_company_database_is_out_of_reach_and_the_customer_change_waits()
+        {
+            using var site = new LoopbackSite();
+            using var device = Device.Boot(fixture.Home);
+            site.ServeInternetCheck();
+            device.Nav("nav_appuntamenti1");
+            fixture.ExecuteLocal("UPDATE Utente SET Connessione = ''");
+            device.Start("PagModificheCliente", "id=1");
+            device.Type("ctlFAXaux12", "348 1112223");
+            device.Tap("btnsalva");
+            device.Button(1);
+
+            device.Nav("nav_syncro");
+
+            Assert.Contains("Errore Sincronizzazione", device.Toasts);
+            Assert.Equal("1", new Database().Selectcliente(1)[0].Modificato);
+        }
+
         static object CellulareInMariaDb() => ActivatedFixture.Rows("SELECT cellulare FROM clienti WHERE idcliente = @CustomerId", new { ActivatedFixture.CustomerId })[0]["cellulare"];
 
         [Theory]
