@@ -42,7 +42,7 @@ namespace App.Garvedor.mysql
             string dominio = lstSource[0].Dominio.ToString();
             string user = lstSource[0].User.ToString();
             string password = lstSource[0].Password.ToString();
-            vv.LoadUrl("http://" + dominio + "/login.aspx?user=" + user + "&password=" + password + "");
+            vv.LoadUrl("https://" + dominio + "/login.aspx?user=" + user + "&password=" + password + "");
         }
     
         protected override void OnActivityResult(int requestCode, [Android.Runtime.GeneratedEnum] Result resultCode, Intent intent)
@@ -64,7 +64,7 @@ namespace App.Garvedor.mysql
             string dominio = lstSource[0].Dominio.ToString();
             string user = lstSource[0].User.ToString();
             string password = lstSource[0].Password.ToString();
-            vv.LoadUrl("http://" + dominio + "/login.aspx?user=" + user + "&password=" + password + "");
+            vv.LoadUrl("https://" + dominio + "/login.aspx?user=" + user + "&password=" + password + "");
             return base.OnOptionsItemSelected(item);
         }
         public class webViewListener : WebViewClient
