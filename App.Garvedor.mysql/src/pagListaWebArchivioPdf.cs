@@ -41,7 +41,7 @@ namespace App.Garvedor.mysql
                 aggiucon = "&id=" + idcliente;
             }
 
-            web_view.LoadUrl("http://" + dominio + "/ArchivioClienteWeb.aspx?u=" + utente + "&p=" + password + "&tipo="+tipo +aggiucon);
+            web_view.LoadUrl("https://" + dominio + "/ArchivioClienteWeb.aspx?u=" + utente + "&p=" + password + "&tipo="+tipo +aggiucon);
         }
 
     }

@@ -134,7 +134,7 @@ namespace App.Tests
             Assert.Equal(" 2 ", device.View<Android.Widget.TextView>("notificaBadge").Text);
             device.Tap("LayoutPDFInterventi");
 
-            Assert.Contains(device.Records, r => r.Kind == "web" && r.Text == $"http://{site.Host}/ArchivioClienteWeb.aspx?u=mrossi&p=caldaia24&tipo=INTERVENTI");
+            Assert.Contains(device.Records, r => r.Kind == "web" && r.Text == $"https://{site.Host}/ArchivioClienteWeb.aspx?u=mrossi&p=caldaia24&tipo=INTERVENTI");
         }
 
         [Fact]
