@@ -50,7 +50,7 @@ namespace App.Garvedor.mysql
                 vv.SetWebChromeClient(new Android.Webkit.WebChromeClient());
 
 
-                string surl = "http://" + Dominio + "/ControlloAccessoRemoto.aspx?url=" + Uri.EscapeDataString(URL) + "&u=" + Uri.EscapeDataString(User ?? string.Empty) + "&p=" + Uri.EscapeDataString(Password ?? string.Empty);
+                string surl = "https://" + Dominio + "/ControlloAccessoRemoto.aspx?url=" + Uri.EscapeDataString(URL) + "&u=" + Uri.EscapeDataString(User ?? string.Empty) + "&p=" + Uri.EscapeDataString(Password ?? string.Empty);
 
                 vv.LoadUrl(surl);
             }

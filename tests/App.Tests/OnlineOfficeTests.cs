@@ -147,7 +147,7 @@ namespace App.Tests
 
             Assert.Equal(
                 [$"https://{site.Host}/login.aspx?user=mrossi&password=caldaia24",
-                 $"http://{site.Host}/ControlloAccessoRemoto.aspx?url=LGAmministrazione%2Fagenda%2Fintervento.aspx%3Fid%3D3&u=mrossi&p=caldaia24"],
+                 $"https://{site.Host}/ControlloAccessoRemoto.aspx?url=LGAmministrazione%2Fagenda%2Fintervento.aspx%3Fid%3D3&u=mrossi&p=caldaia24"],
                 device.Records.Where(r => r.Kind == "web").Select(r => r.Text));
         }
 
