@@ -40,7 +40,7 @@ namespace App.Garvedor.mysql
                 aggiucon = "&id=" + idfornitore;
             }
 
-            web_view.LoadUrl("http://" + dominio + "/ArchivioFornitoreWeb.aspx?u=" + utente + "&p=" + password + aggiucon);
+            web_view.LoadUrl("https://" + dominio + "/ArchivioFornitoreWeb.aspx?u=" + utente + "&p=" + password + aggiucon);
         }
 
     }

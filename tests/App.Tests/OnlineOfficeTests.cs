@@ -119,7 +119,7 @@ namespace App.Tests
             device.Type("autocompleteFornitorepagWebAnaDocumentiFornitori", "RIC");
             device.Pick("autocompleteFornitorepagWebAnaDocumentiFornitori", 0);
 
-            Assert.Contains(device.Records, r => r.Kind == "web" && r.Text == $"http://{site.Host}/ArchivioFornitoreWeb.aspx?u=mrossi&p=caldaia24&id=8");
+            Assert.Contains(device.Records, r => r.Kind == "web" && r.Text == $"https://{site.Host}/ArchivioFornitoreWeb.aspx?u=mrossi&p=caldaia24&id=8");
         }
 
         [Fact]
