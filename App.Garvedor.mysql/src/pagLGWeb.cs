@@ -37,7 +37,7 @@ namespace App.Garvedor.mysql
             string value = Intent.GetStringExtra("url");
             if (value != null)
             {
-                Uri uri = Android.Net.Uri.Parse("http://www.webportal.example/login.aspx?user=" + User + "&pass=" + Pass);
+                Uri uri = Android.Net.Uri.Parse("https://www.webportal.example/login.aspx?user=" + User + "&pass=" + Pass);
                 Intent i = new Intent(Intent.ActionView, uri);
                 StartActivity(i);
             }

@@ -10,7 +10,7 @@ namespace App.Tests
     [Collection(ActivatedCollection.Name)]
     public class OnlineOfficeTests : IDisposable
     {
-        const string PortalLogin = "android.intent.action.VIEW http://www.webportal.example/login.aspx?user=mrossi&pass=caldaia24";
+        const string PortalLogin = "android.intent.action.VIEW https://www.webportal.example/login.aspx?user=mrossi&pass=caldaia24";
 
         readonly ActivatedFixture fixture;
         readonly LoopbackSite site = new();
