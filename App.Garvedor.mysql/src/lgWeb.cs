@@ -40,8 +40,8 @@ namespace App.Garvedor.mysql
             WebSettings set = vv.Settings;
             set.JavaScriptEnabled = true;
             string dominio = lstSource[0].Dominio.ToString();
-            string user = lstSource[0].User.ToString();
-            string password = lstSource[0].Password.ToString();
+            string user = Uri.EscapeDataString(lstSource[0].User.ToString());
+            string password = Uri.EscapeDataString(lstSource[0].Password.ToString());
             vv.LoadUrl("https://" + dominio + "/login.aspx?user=" + user + "&password=" + password + "");
         }
     
@@ -62,8 +62,8 @@ namespace App.Garvedor.mysql
         public override bool OnOptionsItemSelected(IMenuItem item)
         {
             string dominio = lstSource[0].Dominio.ToString();
-            string user = lstSource[0].User.ToString();
-            string password = lstSource[0].Password.ToString();
+            string user = Uri.EscapeDataString(lstSource[0].User.ToString());
+            string password = Uri.EscapeDataString(lstSource[0].Password.ToString());
             vv.LoadUrl("https://" + dominio + "/login.aspx?user=" + user + "&password=" + password + "");
             return base.OnOptionsItemSelected(item);
         }

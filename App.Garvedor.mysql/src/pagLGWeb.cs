@@ -31,8 +31,8 @@ namespace App.Garvedor.mysql
 
             List<Utente> lstSource = new List<Utente>();
             lstSource = db.SelectUtente(1);
-            string User = lstSource[0].User;
-            string Pass = lstSource[0].Password;
+            string User = System.Uri.EscapeDataString(lstSource[0].User ?? "");
+            string Pass = System.Uri.EscapeDataString(lstSource[0].Password ?? "");
 
             string value = Intent.GetStringExtra("url");
             if (value != null)

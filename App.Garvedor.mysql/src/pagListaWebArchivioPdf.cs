@@ -26,8 +26,8 @@ namespace App.Garvedor.mysql
             db = new Database();
             List<Utente> lstSource = new List<Utente>();
             lstSource = db.SelectUtente(1);
-            string utente = lstSource[0].User;
-            string password = lstSource[0].Password;
+            string utente = System.Uri.EscapeDataString(lstSource[0].User ?? "");
+            string password = System.Uri.EscapeDataString(lstSource[0].Password ?? "");
             string dominio = lstSource[0].Dominio;
 
             web_view = FindViewById<Android.Webkit.WebView>(Resource.Id.webView1);

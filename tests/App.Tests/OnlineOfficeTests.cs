@@ -152,6 +152,25 @@ namespace App.Tests
         }
 
         [Fact]
+        public void A_password_with_an_ampersand_reaches_the_portal_pages_whole()
+        {
+            fixture.ExecuteLocal("UPDATE Utente SET Password = ? WHERE Id = ?", "caldaia&24", 1);
+            using var device = Boot();
+
+            device.Start("LgWeb");
+            device.Start("pagListaWebArchivioPdf", "tipo=INTERVENTI");
+            device.Start("pagListaWebArchivioPdfFornitori");
+            device.Start("pagLGWeb", "url=x");
+
+            Assert.Equal(
+                [$"https://{site.Host}/login.aspx?user=mrossi&password=caldaia%2624",
+                 $"https://{site.Host}/ArchivioClienteWeb.aspx?u=mrossi&p=caldaia%2624&tipo=INTERVENTI",
+                 $"https://{site.Host}/ArchivioFornitoreWeb.aspx?u=mrossi&p=caldaia%2624"],
+                device.Records.Where(r => r.Kind == "web").Select(r => r.Text));
+            Assert.Equal(PortalLogin.Replace("caldaia24", "caldaia%2624"), device.Records.Last(r => r.Kind == "intent").Text);
+        }
+
+        [Fact]
         public void An_office_section_opens_from_the_drawer_only_while_licence_days_are_left_and_it_is_not_blocked()
         {
             using var device = Boot();
