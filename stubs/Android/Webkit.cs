@@ -56,7 +56,6 @@ namespace Android.Webkit
 
         public void LoadUrl(string url)
         {
-            if (client != null && history.Count > 0 && client.ShouldOverrideUrlLoading(this, url)) return;
             history.Add(url);
             Host.Record("web", url);
             Progress = 0;
