@@ -143,10 +143,12 @@ namespace App.Tests
             using var device = Boot();
 
             device.Start("LgWeb");
+            device.Menu("home");
             device.Start("ApriWeb", "url=LGAmministrazione/agenda/intervento.aspx?id=3");
 
             Assert.Equal(
                 [$"https://{site.Host}/login.aspx?user=mrossi&password=caldaia24",
+                 $"https://{site.Host}/login.aspx?user=mrossi&password=caldaia24",
                  $"https://{site.Host}/ControlloAccessoRemoto.aspx?url=LGAmministrazione%2Fagenda%2Fintervento.aspx%3Fid%3D3&u=mrossi&p=caldaia24"],
                 device.Records.Where(r => r.Kind == "web").Select(r => r.Text));
         }
