@@ -2,6 +2,7 @@ using AlveRen.Domain.SeedWork.ValueOptions;
 using App.Garvedor.Domain;
 using App.Garvedor.Domain.Reports;
 using App.Garvedor.mysql.Helpers;
+using AlveRen.GarveDor.Reports.IText7.Helpers;
 using AlveRen.GarveDor.Reports.IText7.Reports.Interventi;
 using System.Text.RegularExpressions;
 using UglyToad.PdfPig;
@@ -47,6 +48,12 @@ public class ReportsTests
         // Made twice by one report object, the second lays out as the first (the header is not added to the margin again).
         var report = new InterventoA4Report(dataSet);
         Assert.Equal(Top(report.GetReport(), "Ricambio1"), Top(report.GetReport(), "Ricambio1"));
+    }
+
+    [Fact]
+    public void Company_header_without_a_company_still_builds_with_the_second_site_line()
+    {
+        Assert.NotNull(DocumentoHelper.A4.GetIntestazioneDittaBlock(null, true, 500));
     }
 
     [Theory]

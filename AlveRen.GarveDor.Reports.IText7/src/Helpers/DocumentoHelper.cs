@@ -198,7 +198,7 @@ namespace AlveRen.GarveDor.Reports.IText7.Helpers
                 if (displayAltraSede)
                 {
                     var descAltraSede = ValueDisplayOptionsHelper.EnumerationClassToDictionary<TipoAltraSedeValues, string>()
-                        .FirstOrDefault(x => Equals(x.Key, ditta.TipoSede)).Value ?? "";
+                        .FirstOrDefault(x => Equals(x.Key, ditta?.TipoSede)).Value ?? "";
                     lines
                         .Add($"{(!string.IsNullOrEmpty(descAltraSede) ? descAltraSede : Resources.StringResources.field_label_altra_sede)}: " +
                         $"{ Domain.Helpers.FormatHelper.FormatViaNumeroCivico(ditta?.SedeOperativaVia, ditta?.SedeOperativaNr)} - " +
