@@ -95,7 +95,7 @@ namespace App.Garvedor.mysql
             Intent intent = new Intent(MediaStore.ActionImageCapture);
             PagFoto.App._file = new File(
                 PagFoto.App._dir, string.Format("myPhoto_{0}.jpg", System.Guid.NewGuid()));
-            intent.PutExtra(MediaStore.ExtraOutput, Android.Net.Uri.FromFile(PagFoto.App._file));
+            intent.PutExtra(MediaStore.ExtraOutput, Helpers.FileHelper.GetFileUri(PagFoto.App._file));
 
             // Request code 0; OnActivityResult does not check the code or the result, so it also
             // runs after a cancelled capture.

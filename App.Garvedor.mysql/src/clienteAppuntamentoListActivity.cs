@@ -135,19 +135,18 @@ namespace App.Garvedor.mysql
                     pbar.SetProgressStyle(ProgressDialogStyle.Horizontal);
                     string strCommand = "SELECT  Clienti.IdCliente, Clienti.rag_soc, T_comuni.Descrizione  AS Comune,  T_comuni.cap1  AS Cap,    T_comuni.Prov  AS Provincia, Clienti.INDIRIZZO + ', ' + Clienti.numero AS via,    [Zone].DES_ZONA AS zona, Clienti.cellulare, Clienti.telefono, Clienti.fax as email,  Clienti.PartitaIva, Clienti.COD_FIS AS cf, Clienti.tipoContatto, Clienti.Tipo  FROM     ((Clienti LEFT OUTER JOIN   [Zone] ON Clienti.zona = [Zone].COD_ZONA) LEFT OUTER JOIN T_comuni ON Clienti.IdComune = T_comuni.IdComune)   ORDER BY Clienti.rag_soc";
   
-                    System.Collections.ArrayList arr = ua.leggiRigheServer(strCommand);
                     pbar.Progress = 0;
                     pbar.SetCanceledOnTouchOutside(false);
                     pbar.SetButton("Esci", (s, ev) =>
                     {
                         Android.Widget.Toast.MakeText(this, "Uscita...", ToastLength.Short).Show();
                     });
-                    pbar.Max = arr.Count;
                     pbar.Show();
                     statusBarra = 0;
                     new System.Threading.Thread(new System.Threading.ThreadStart(() =>
                     {
-                       
+                        System.Collections.ArrayList arr = ua.leggiRigheServer(strCommand);
+                        pbar.Max = arr.Count;
                         foreach (JObject pp in arr)
                         {
                             statusBarra = statusBarra + 1;

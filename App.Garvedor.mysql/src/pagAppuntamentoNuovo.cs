@@ -260,7 +260,7 @@ namespace App.Garvedor.mysql
             EditText txtNuovoAppIndirizzo = FindViewById<EditText>(Resource.Id.txtNuovoAppIndirizzo);
             EditText txtNuovoAppTelefono = FindViewById<EditText>(Resource.Id.txtNuovoAppTelefono);
 
-            if (e.Position > 0)
+            if (e.Position >= 0)
             {
                 String toast = spinner.GetItemAtPosition(e.Position).ToString();
                 string[] words = toast.Split(')');
@@ -270,15 +270,15 @@ namespace App.Garvedor.mysql
 
                 if (lstSourceApparecchi.Count > 0)
                 {
-                    if (this.lstSourceApparecchi[0].comune.ToString() != null)
+                    if (this.lstSourceApparecchi[0].comune != null)
                     {
                         txtNuovoAppIndirizzo.Text = this.lstSourceApparecchi[0].comune.ToString() + " (" + this.lstSourceApparecchi[0].prov.ToString() + ") ";
                     }
-                    if (this.lstSourceApparecchi[0].IndUbicazione.ToString() != null)
+                    if (this.lstSourceApparecchi[0].IndUbicazione != null)
                     {
                         txtNuovoAppIndirizzo.Text = txtNuovoAppIndirizzo.Text.ToString() + "  " + this.lstSourceApparecchi[0].IndUbicazione.ToString();
                     }
-                    if (this.lstSourceApparecchi[0].ResponsabileTelefono.ToString() != null)
+                    if (this.lstSourceApparecchi[0].ResponsabileTelefono != null)
                     {
                         txtNuovoAppTelefono.Text = this.lstSourceApparecchi[0].ResponsabileTelefono.ToString();
                     }
@@ -311,23 +311,23 @@ namespace App.Garvedor.mysql
 
             lstSourceClienti = db.Selectcliente(Convert.ToInt32(neworderid));
 
-            if (this.lstSourceClienti[0].Comune.ToString() != null)
+            if (this.lstSourceClienti[0].Comune != null)
             {
                 txtNuovoAppIndirizzo.Text = this.lstSourceClienti[0].Comune.ToString() + " (" + this.lstSourceClienti[0].Provincia.ToString() + ") ";
             }
-            if (this.lstSourceClienti[0].Indirizzo.ToString() != null)
+            if (this.lstSourceClienti[0].Indirizzo != null)
             {
                 txtNuovoAppIndirizzo.Text = txtNuovoAppIndirizzo.Text.ToString() + "  " + this.lstSourceClienti[0].Indirizzo.ToString();
             }
-            if (this.lstSourceClienti[0].Telefono.ToString() != null)
+            if (this.lstSourceClienti[0].Telefono != null)
             {
                 txtNuovoAppTelefono.Text = this.lstSourceClienti[0].Telefono.ToString();
-                if (this.lstSourceClienti[0].Cellulare.ToString() != null)
+                if (this.lstSourceClienti[0].Cellulare != null)
                 {
                     txtNuovoAppTelefono.Text = txtNuovoAppTelefono.Text + " - " + this.lstSourceClienti[0].Cellulare.ToString();
                 }
             }
-            else if (this.lstSourceClienti[0].Cellulare.ToString() != null)
+            else if (this.lstSourceClienti[0].Cellulare != null)
             {
                 txtNuovoAppTelefono.Text = this.lstSourceClienti[0].Cellulare.ToString();
             }

@@ -187,14 +187,16 @@ namespace AndroidStandIn
                 return;
             }
 
-            // The camera writes its picture where the app asked for it and answers OK; other outside
-            // screens (pickers) come back cancelled.
+            // The camera writes its picture where the app asked for it (a file: uri, or the content: uri of the
+            // app's FileProvider, which keeps the file's path) and answers OK; other outside screens (pickers)
+            // come back cancelled.
             var result = Result.Canceled;
             if (intent.Action == Android.Provider.MediaStore.ActionImageCapture
-                && intent.Extras?.Raw(Android.Provider.MediaStore.ExtraOutput) is Android.Net.Uri output && output.LocalPath != null)
+                && intent.Extras?.Raw(Android.Provider.MediaStore.ExtraOutput) is Android.Net.Uri output
+                && (output.LocalPath ?? (output.Scheme == "content" ? System.Uri.UnescapeDataString(output.Path) : null)) is string file)
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(output.LocalPath)!);
-                using (var stream = File.Create(output.LocalPath))
+                Directory.CreateDirectory(Path.GetDirectoryName(file)!);
+                using (var stream = File.Create(file))
                 {
                     Android.Graphics.Bitmap.CreateBitmap(640, 480, Android.Graphics.Bitmap.Config.Argb8888)
                         .Compress(Android.Graphics.Bitmap.CompressFormat.Png, 100, stream);

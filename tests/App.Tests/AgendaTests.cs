@@ -145,5 +145,31 @@ namespace App.Tests
             Assert.Contains("Salvataggio non avvenuto!", device.Screen());
             Assert.Equal(4, ActivatedFixture.Rows("SELECT IDagenda FROM agenda").Count);
         }
+
+        [Fact]
+        public void a_new_appointment_takes_the_machine_picked_the_first_too_and_skips_empty_fields()
+        {
+            var db = new App.Garvedor.mysql.Resources.DataHelper.Database();
+            db.InsertCliente(new Rubrica { Id = 9, Rag_Soc = "NERI PAOLO" });
+            db.InsertCliente(new Rubrica { Id = 1, Rag_Soc = "BIANCHI LUCA", Comune = "MILANO", Provincia = "MI", Indirizzo = "VIA VERDI" });
+            db.InsertApparecchio(new Apparecchi { Id = 7, IdCliente = 1, apparecchio = "BAXI", comune = "MONZA", prov = "MB", IndUbicazione = "VIA ROMA 1", ResponsabileTelefono = "039 111" });
+            db.InsertApparecchio(new Apparecchi { Id = 8, IdCliente = 1, apparecchio = "RIELLO" });
+            using var device = Device.Boot(fixture.Home, launch: false);
+            device.Start("pagAppuntamentoNuovo");
+            string Text(string id) => device.View<TextView>(id).Text;
+
+            // A customer and a machine with empty fields are picked without a crash; the machine list has no
+            // placeholder, so its first row, shown at once and picked again, is a machine too.
+            device.Type("txtNuovoAppCliente", "NERI");
+            device.Pick("txtNuovoAppCliente", 0);
+            Assert.Equal("", Text("txtNuovoAppTelefono"));
+            device.Type("txtNuovoAppCliente", "BIAN");
+            device.Pick("txtNuovoAppCliente", 0);
+            Assert.Equal(("7", "MONZA (MB)   VIA ROMA 1", "039 111"), (Text("txtNuovoAppId"), Text("txtNuovoAppIndirizzo"), Text("txtNuovoAppTelefono")));
+            device.Pick("DdlMacchine", 1);
+            Assert.Equal("8", Text("txtNuovoAppId"));
+            device.Pick("DdlMacchine", 0);
+            Assert.Equal("7", Text("txtNuovoAppId"));
+        }
     }
 }

@@ -59,6 +59,8 @@ namespace App.Tests
 
             var photo = Assert.Single(Directory.GetFiles(Path.Combine(fixture.Home, "android", "sdcard", "Pictures", "GarveDor")));
             Assert.Matches(@"myPhoto_[0-9a-f-]{36}\.jpg$", photo);
+            // The camera gets the file through the app's provider: a file: uri leaving the app throws on Android 7 and later.
+            Assert.Contains(device.Records, r => r.Kind == "intent" && r.Text.Contains("output=content://app.garvedor.mysql.provider/"));
             Assert.Contains(device.Records, r => r.Kind == "broadcast" && r.Text.EndsWith(Path.GetFileName(photo)));
             Assert.Contains("imageView1 ImageView [image 640x480]", device.Screen());
         }
