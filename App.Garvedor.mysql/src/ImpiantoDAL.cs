@@ -93,7 +93,7 @@ namespace App.Garvedor.mysql
 
         public string INTERNO { get; set; }
 
-        public int DestDuso { get; set; }
+        public int? DestDuso { get; set; }
 
         public int NumGenCal { get; set; }
 
@@ -152,7 +152,7 @@ namespace App.Garvedor.mysql
         public string tipoUNI10642 { get; set; }
         public double classedinox { get; set; }
         public string tipobruciatore { get; set; }
-        public double rendimentominimo { get; set; }
+        public double? rendimentominimo { get; set; }
         public string estremidicertificazione { get; set; }
 
         public string campo2 { get; set; }
@@ -298,7 +298,7 @@ namespace App.Garvedor.mysql
         public bool ClimaMotoreElettrico { get; set; }
         public int ClimaNrCircuiti { get; set; }
         public bool FunzionamentoStagno { get; set; }
-        public int Installazione { get; set; }
+        public int? Installazione { get; set; }
         public int CaricamentoCombustibile { get; set; }
         public int ConsumoCombustibile { get; set; }
 
@@ -310,9 +310,9 @@ namespace App.Garvedor.mysql
         public string Foglio { get; set; }
         public string Particella { get; set; }
         public string Subalterno { get; set; }
-        public bool CompilazioneLibretto { get; set; }
-        public bool CompilazioneRegistroFgas { get; set; }
-        public bool ApparecchioFgas { get; set; }
+        public bool? CompilazioneLibretto { get; set; }
+        public bool? CompilazioneRegistroFgas { get; set; }
+        public bool? ApparecchioFgas { get; set; }
         public System.DateTime DataTrasmissione { get; set; }
 
         public string NrContratto { get; set; }
@@ -505,11 +505,11 @@ namespace App.Garvedor.mysql
         public System.DateTime ScadenzaManutenzione { get; set; }
         public string Analizzatore { get; set; }
         public string datataraturaanalizzatore { get; set; }
-        public int IsolamentoReteDistribuzione { get; set; }
-        public int IstruzioniManutenzione { get; set; }
-        public int Scia { get; set; }
-        public int DocArt284 { get; set; }
-        public int PraticaInail { get; set; }
+        public int? IsolamentoReteDistribuzione { get; set; }
+        public int? IstruzioniManutenzione { get; set; }
+        public int? Scia { get; set; }
+        public int? DocArt284 { get; set; }
+        public int? PraticaInail { get; set; }
         public string IDGUID { get; set; }
 
         /// <summary>
@@ -800,14 +800,15 @@ namespace App.Garvedor.mysql
                 }
 
                 // Numeric and bool fields are always written, so their defaults (0 / False)
-                // overwrite server values. bool.ToString() gives True/False, which MySQL reads as
-                // boolean literals.
+                // overwrite server values; a nullable one left null (Sincronizza doesn't carry it)
+                // sets the column to itself, so the server keeps its value. bool.ToString() gives
+                // True/False, which MySQL reads as boolean literals.
                 tmpCampi += "IdInstallatore=" + Ins.IdInstallatore.ToString() + ",";
                 tmpCampi += "IdMarca=" + Ins.IdMarca.ToString() + ",";
                 tmpCampi += "Destinazione=" + Ins.Destinazione.ToString() + ",";
                 tmpCampi += "prdAcquaCalda=" + Ins.prdAcquaCalda.ToString() + ",";
                 tmpCampi += "Altro=" + Ins.Altro.ToString() + ",";
-                tmpCampi += "DestDuso=" + Ins.DestDuso.ToString() + ",";
+                tmpCampi += "DestDuso=" + (Ins.DestDuso?.ToString() ?? "DestDuso") + ",";
                 tmpCampi += "NumGenCal=" + Ins.NumGenCal.ToString() + ",";
 
                 tmpCampi += "TipoAnagrafica=" + Ins.TipoAnagrafica.ToString() + ",";
@@ -819,7 +820,7 @@ namespace App.Garvedor.mysql
                 // culture. With a comma culture, 12.5 would otherwise render as 12,5 and split
                 // into two items of the SET list.
                 tmpCampi += "idbruciatore=" + Ins.idbruciatore.ToString(MySqlFormat.DoubleFormatInfo) + ",";
-                tmpCampi += "rendimentominimo=" + Ins.rendimentominimo.ToString(MySqlFormat.DoubleFormatInfo) + ",";
+                tmpCampi += "rendimentominimo=" + (Ins.rendimentominimo?.ToString(MySqlFormat.DoubleFormatInfo) ?? "rendimentominimo") + ",";
                 tmpCampi += "condensazione=" + Ins.condensazione.ToString() + ",";
 
                 tmpCampi += "PotTermCentraleUtile=" + Ins.PotTermCentraleUtile.ToString(MySqlFormat.DoubleFormatInfo) + ",";
@@ -835,12 +836,12 @@ namespace App.Garvedor.mysql
                 tmpCampi += "ClimaMotoreElettrico=" + Ins.ClimaMotoreElettrico.ToString() + ",";
                 tmpCampi += "ClimaNrCircuiti=" + Ins.ClimaNrCircuiti.ToString() + ",";
                 tmpCampi += "FunzionamentoStagno=" + Ins.FunzionamentoStagno.ToString() + ",";
-                tmpCampi += "Installazione=" + Ins.Installazione.ToString() + ",";
+                tmpCampi += "Installazione=" + (Ins.Installazione?.ToString() ?? "Installazione") + ",";
                 tmpCampi += "CaricamentoCombustibile=" + Ins.CaricamentoCombustibile.ToString() + ",";
                 tmpCampi += "ConsumoCombustibile=" + Ins.ConsumoCombustibile.ToString() + ",";
-                tmpCampi += "CompilazioneLibretto=" + Ins.CompilazioneLibretto.ToString() + ",";
-                tmpCampi += "CompilazioneRegistroFgas=" + Ins.CompilazioneRegistroFgas.ToString() + ",";
-                tmpCampi += "ApparecchioFgas=" + Ins.ApparecchioFgas.ToString() + ",";
+                tmpCampi += "CompilazioneLibretto=" + (Ins.CompilazioneLibretto?.ToString() ?? "CompilazioneLibretto") + ",";
+                tmpCampi += "CompilazioneRegistroFgas=" + (Ins.CompilazioneRegistroFgas?.ToString() ?? "CompilazioneRegistroFgas") + ",";
+                tmpCampi += "ApparecchioFgas=" + (Ins.ApparecchioFgas?.ToString() ?? "ApparecchioFgas") + ",";
 
                 tmpCampi += "FunzionamentoStagno=" + Ins.FunzionamentoStagno.ToString() + ",";
                 tmpCampi += "tipo_B=" + Ins.tipo_B.ToString() + ",";
@@ -873,8 +874,8 @@ namespace App.Garvedor.mysql
 
         /// <summary>
         /// Builds and runs an UPDATE on t_RappContr for the row with Ins.idRapporto. It follows the
-        /// same rules as UpdateMacchine: null strings are skipped, value types are always written,
-        /// and exceptions return false.
+        /// same rules as UpdateMacchine: null strings are skipped, value types are always written
+        /// (a null nullable int keeps the server's value), and exceptions return false.
         /// </summary>
         public bool UpdateRapporto(ref ImpiantoDAL Ins)
         {
@@ -1418,12 +1419,12 @@ namespace App.Garvedor.mysql
                 {
                     tmpCampi += "TULMacchina=NULL,";
                 }
-                tmpCampi += "IsolamentoReteDistribuzione=" + Ins.IsolamentoReteDistribuzione.ToString() + ",";
-                tmpCampi += "IstruzioniManutenzione=" + Ins.IstruzioniManutenzione.ToString() + ",";
-                tmpCampi += "Scia=" + Ins.Scia.ToString() + ",";
-                tmpCampi += "DocArt284=" + Ins.DocArt284.ToString() + ",";
+                tmpCampi += "IsolamentoReteDistribuzione=" + (Ins.IsolamentoReteDistribuzione?.ToString() ?? "IsolamentoReteDistribuzione") + ",";
+                tmpCampi += "IstruzioniManutenzione=" + (Ins.IstruzioniManutenzione?.ToString() ?? "IstruzioniManutenzione") + ",";
+                tmpCampi += "Scia=" + (Ins.Scia?.ToString() ?? "Scia") + ",";
+                tmpCampi += "DocArt284=" + (Ins.DocArt284?.ToString() ?? "DocArt284") + ",";
                 // This is the last assignment and has no trailing comma. New fields go before it.
-                tmpCampi += "PraticaInail=" + Ins.PraticaInail.ToString() + " ";
+                tmpCampi += "PraticaInail=" + (Ins.PraticaInail?.ToString() ?? "PraticaInail") + " ";
 
                 string tmpSql = " Update  t_RappContr SET ";
                 tmpSql += tmpCampi;
@@ -1946,7 +1947,7 @@ namespace App.Garvedor.mysql
             i.Altro = r.Altro == "True" ? true : false;
             i.descr_altro = r.descr_altro;
             i.idbruciatore = r.idbruciatore.ParseDoubleOrDefault();
-            i.rendimentominimo = r.RendimentoMinimo.ParseDoubleOrDefault();
+            i.rendimentominimo = r.RendimentoMinimo.ParseNullableDoubleOrDefault();
             i.condensazione = r.condensazione.ParseInt32(0);
             i.Int_fuoriGar = r.Int_FuoriGar == "True" ? true : false;
             i.DurezzaAcqua = r.DurezzaAcqua;

@@ -578,6 +578,9 @@ namespace App.Garvedor.mysql
             if (macchina["prdAcquaCalda"] != null)
                 rapport.PrdAcquaCalda = macchina["prdAcquaCalda"].ToString();
 
+            if (macchina["Destinazione"] != null)
+                rapport.Destinazione = macchina["Destinazione"].ToString();
+
             if (macchina["IndirizzoUbicazione"] != null)
                 rapport.IndirizzoUbicazione = macchina["IndirizzoUbicazione"].ToString();
 
@@ -794,8 +797,8 @@ namespace App.Garvedor.mysql
             if (macchina["Int_garanzia"] != null)
                 rapport.Int_garanzia = macchina["Int_garanzia"].ToString();
 
-            if (macchina["Int_fuoriGar"] != null)
-                rapport.Int_FuoriGar = macchina["Int_fuoriGar"].ToString();
+            if (macchina["Int_FuoriGar"] != null)
+                rapport.Int_FuoriGar = macchina["Int_FuoriGar"].ToString();
 
             if (macchina["Analisi_Comb"] != null)
                 rapport.Analisi_Comb = macchina["Analisi_Comb"].ToString();
@@ -911,8 +914,8 @@ namespace App.Garvedor.mysql
             if (macchina["TrattamentoDurezzainRiscaldamento"] != null)
                 rapport.TrattamentoDurezzainRiscaldamento = macchina["TrattamentoDurezzainRiscaldamento"].ToString();
 
-            if (macchina["TrattamentodurezzaACS"] != null)
-                rapport.TrattamentodurezzaACS = macchina["TrattamentodurezzaACS"].ToString();
+            if (macchina["TrattamentoDurezzaAcs"] != null)
+                rapport.TrattamentodurezzaACS = macchina["TrattamentoDurezzaAcs"].ToString();
 
             if (macchina["ModuloTermico"] != null)
                 rapport.ModuloTermico = macchina["ModuloTermico"].ToString();
@@ -1370,6 +1373,12 @@ namespace App.Garvedor.mysql
                     if (j["tiraggioFor"] != null)
                         rapport.tiraggioFor = j["tiraggioFor"].ToString();
 
+                    if (j["tipo_B"] != null)
+                        rapport.tipo_B = j["tipo_B"].ToString();
+
+                    if (j["tipo_C"] != null)
+                        rapport.tipo_C = j["tipo_C"].ToString();
+
                     if (j["PotTerm"] != null)
                         rapport.PotTerm = j["PotTerm"].ToString();
 
@@ -1558,8 +1567,8 @@ namespace App.Garvedor.mysql
                     if (j["Int_garanzia"] != null)
                         rapport.Int_garanzia = j["Int_garanzia"].ToString();
 
-                    if (j["Int_fuoriGar"] != null)
-                        rapport.Int_FuoriGar = j["Int_fuoriGar"].ToString();
+                    if (j["Int_FuoriGar"] != null)
+                        rapport.Int_FuoriGar = j["Int_FuoriGar"].ToString();
 
                     if (j["Analisi_Comb"] != null)
                         rapport.Analisi_Comb = j["Analisi_Comb"].ToString();
@@ -1657,8 +1666,8 @@ namespace App.Garvedor.mysql
                     if (j["TrattamentoDurezzainRiscaldamento"] != null)
                         rapport.TrattamentoDurezzainRiscaldamento = j["TrattamentoDurezzainRiscaldamento"].ToString();
 
-                    if (j["TrattamentodurezzaACS"] != null)
-                        rapport.TrattamentodurezzaACS = j["TrattamentodurezzaACS"].ToString();
+                    if (j["TrattamentoDurezzaAcs"] != null)
+                        rapport.TrattamentodurezzaACS = j["TrattamentoDurezzaAcs"].ToString();
 
                     // B1_4, B2_4 and B6_4 are assigned separately from the other B fields but
                     // follow the same rule: the columns must be present in the SELECT.
@@ -1669,17 +1678,17 @@ namespace App.Garvedor.mysql
                     if (j["ModuloTermico"] != null)
                         rapport.ModuloTermico = j["ModuloTermico"].ToString();
 
-                    if (j["check1"] != null)
-                        rapport.Check1 = j["check1"].ToString();
+                    if (j["Check1"] != null)
+                        rapport.Check1 = j["Check1"].ToString();
 
-                    if (j["check2"] != null)
-                        rapport.Check2 = j["check2"].ToString();
+                    if (j["Check2"] != null)
+                        rapport.Check2 = j["Check2"].ToString();
 
-                    if (j["check3"] != null)
-                        rapport.Check3 = j["check3"].ToString();
+                    if (j["Check3"] != null)
+                        rapport.Check3 = j["Check3"].ToString();
 
-                    if (j["check4"] != null)
-                        rapport.Check4 = j["check4"].ToString();
+                    if (j["Check4"] != null)
+                        rapport.Check4 = j["Check4"].ToString();
 
                     if (j["DataProssimaManutenzione"] != null)
                         rapport.DataProssimaManutenzione = j["DataProssimaManutenzione"].ToString();
@@ -1735,23 +1744,23 @@ namespace App.Garvedor.mysql
                     if (j["TermoregolazioneFunzionamento"] != null)
                         rapport.TermoregolazioneFunzionamento = j["TermoregolazioneFunzionamento"].ToString();
 
-                    if (j["TrattamentoDurezzainRiscaldamentoFiltraz"] != null)
-                        rapport.TrattamentoDurezzainRiscaldamentoFiltraz = j["TrattamentoDurezzainRiscaldamentoFiltraz"].ToString();
+                    if (j["TrattamentoDurezzaInRiscaldamentoFiltraz"] != null)
+                        rapport.TrattamentoDurezzainRiscaldamentoFiltraz = j["TrattamentoDurezzaInRiscaldamentoFiltraz"].ToString();
 
-                    if (j["TrattamentoDurezzainRiscaldamentoAddolc"] != null)
-                        rapport.TrattamentoDurezzainRiscaldamentoAddolc = j["TrattamentoDurezzainRiscaldamentoAddolc"].ToString();
+                    if (j["TrattamentoDurezzaInRiscaldamentoAddolc"] != null)
+                        rapport.TrattamentoDurezzainRiscaldamentoAddolc = j["TrattamentoDurezzaInRiscaldamentoAddolc"].ToString();
 
-                    if (j["TrattamentoDurezzainRiscaldamentoCondiz"] != null)
-                        rapport.TrattamentoDurezzainRiscaldamentoCondiz = j["TrattamentoDurezzainRiscaldamentoCondiz"].ToString();
+                    if (j["TrattamentoDurezzaInRiscaldamentoCondiz"] != null)
+                        rapport.TrattamentoDurezzainRiscaldamentoCondiz = j["TrattamentoDurezzaInRiscaldamentoCondiz"].ToString();
 
-                    if (j["TrattamentodurezzaACSFiltr"] != null)
-                        rapport.TrattamentodurezzaACSFiltr = j["TrattamentodurezzaACSFiltr"].ToString();
+                    if (j["TrattamentoDurezzaAcsFiltr"] != null)
+                        rapport.TrattamentodurezzaACSFiltr = j["TrattamentoDurezzaAcsFiltr"].ToString();
 
-                    if (j["TrattamentodurezzaACSAddolc"] != null)
-                        rapport.TrattamentodurezzaACSAddolc = j["TrattamentodurezzaACSAddolc"].ToString();
+                    if (j["TrattamentoDurezzaAcsAddolc"] != null)
+                        rapport.TrattamentodurezzaACSAddolc = j["TrattamentoDurezzaAcsAddolc"].ToString();
 
-                    if (j["TrattamentodurezzaACSCondiz"] != null)
-                        rapport.TrattamentodurezzaACSCondiz = j["TrattamentodurezzaACSCondiz"].ToString();
+                    if (j["TrattamentoDurezzaAcsCondiz"] != null)
+                        rapport.TrattamentodurezzaACSCondiz = j["TrattamentoDurezzaAcsCondiz"].ToString();
 
                     if (j["TipoPortataCombustibile"] != null)
                         rapport.TipoPortataCombustibile = j["TipoPortataCombustibile"].ToString();

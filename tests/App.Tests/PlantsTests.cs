@@ -260,7 +260,8 @@ namespace App.Tests
         public void A_report_syncs_to_the_company_database_and_a_newer_server_plant_is_only_overwritten_when_confirmed()
         {
             var inserita = DateTime.Today.AddYears(-1);
-            ActivatedFixture.Rows("UPDATE t_rappcontr SET DataInserimento = @inserita WHERE idRapporto = 1", new { inserita });
+            ActivatedFixture.Rows("UPDATE t_rappcontr SET DataInserimento = @inserita, Scia = 1, PraticaInail = 1 WHERE idRapporto = 1", new { inserita });
+            ActivatedFixture.Rows("UPDATE macchine SET DestDuso = 2, ApparecchioFgas = 1, rendimentominimo = 90, Destinazione = 1");
             using var device = Device.Boot(fixture.Home);
             FillAndSignRct1(device);
 
@@ -270,6 +271,8 @@ namespace App.Tests
             Assert.Equal((1, "BNCLCU70A01F205X", 24.5), (Convert.ToInt32(macchina["TipoAnagrafica"]), (string)macchina["ResponsabileCodFis"], (double)macchina["PotTermCentraleUtile"]));
             var rapporto = ActivatedFixture.Rows("SELECT DalleOre, TrattamentoDurezzaAcs, TermoregolazioneDistribuzione, DataInserimento FROM t_rappcontr WHERE idRapporto = @idRapporto", new { idRapporto = 1 }).Single();
             Assert.Equal(("09:00", 1, 2, inserita), ((string)rapporto["DalleOre"], Convert.ToInt32(rapporto["TrattamentoDurezzaAcs"]), Convert.ToInt32(rapporto["TermoregolazioneDistribuzione"]), (DateTime)rapporto["DataInserimento"]));
+            // What the device doesn't carry keeps the server's value.
+            Assert.Equal("1,1,2,1,90,1", string.Join(",", ActivatedFixture.Rows("SELECT Scia, PraticaInail, DestDuso, ApparecchioFgas + 0, rendimentominimo, Destinazione + 0 FROM t_rappcontr JOIN macchine ON idApparecchio = IdMacchine").Single().Values));
             Assert.Single(ActivatedFixture.Rows("SELECT id FROM tb_firme WHERE IdRapporto = @idRapporto AND FirmaCliente IS NOT NULL AND FirmaTecnico IS NOT NULL", new { idRapporto = 1 }));
 
             // Synced again with nothing changed on the server: no question asked.
@@ -301,17 +304,26 @@ namespace App.Tests
         }
 
         [Fact]
-        public void A_customer_plants_download_adds_the_new_plants_and_keeps_those_already_on_the_device()
+        public void A_customer_plants_download_adds_the_new_plants_with_their_report_and_keeps_those_already_on_the_device()
         {
+            ActivatedFixture.Rows("UPDATE t_rappcontr SET Int_FuoriGar = 1, TrattamentoDurezzaAcs = 1 WHERE idRapporto = 1");
             using var device = Device.Boot(fixture.Home);
             device.Nav("nav_appuntamenti1");
-            ActivatedFixture.Insert("macchine", new { IdMacchine = 2, IdCliente = ActivatedFixture.CustomerId, Modello = "M2", StatoImpianto = "VALIDO" });
+            ActivatedFixture.Insert("macchine", new { IdMacchine = 2, IdCliente = ActivatedFixture.CustomerId, Modello = "M2", StatoImpianto = "VALIDO", tipo_B = true });
+            ActivatedFixture.Insert("t_rappcontr", new
+            {
+                idRapporto = 2, idApparecchio = 2, Check1 = true, Int_FuoriGar = true, TrattamentoDurezzaAcs = 1,
+                TrattamentoDurezzainRiscaldamentoFiltraz = 1, TrattamentodurezzaACSCondiz = 1,
+            });
             var boiler = Boiler();
+            Assert.Equal(("True", "1"), (boiler.Int_FuoriGar, boiler.TrattamentodurezzaACS));
 
             new LeggiImpianto().LeggiImpiantoCliente(ActivatedFixture.CustomerId);
 
             Assert.Equal((boiler.Id, "LUNA 24"), (Boiler().Id, Boiler().Modello));
-            Assert.Equal("M2", new LeggiImpianto().GetByIdMacchina(2).Modello);
+            var m2 = new LeggiImpianto().GetByIdMacchina(2);
+            Assert.Equal(("M2", "True", "True", "True", "1", "1", "1"), (m2.Modello, m2.tipo_B, m2.Check1, m2.Int_FuoriGar,
+                m2.TrattamentodurezzaACS, m2.TrattamentoDurezzainRiscaldamentoFiltraz, m2.TrattamentodurezzaACSCondiz));
         }
 
         [Fact]
