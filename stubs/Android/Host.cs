@@ -193,7 +193,7 @@ namespace AndroidStandIn
             var result = Result.Canceled;
             if (intent.Action == Android.Provider.MediaStore.ActionImageCapture
                 && intent.Extras?.Raw(Android.Provider.MediaStore.ExtraOutput) is Android.Net.Uri output
-                && (output.LocalPath ?? (output.Scheme == "content" ? System.Uri.UnescapeDataString(output.Path) : null)) is string file)
+                && output.Scheme is "file" or "content" && output.Path is string file)
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(file)!);
                 using (var stream = File.Create(file))

@@ -103,7 +103,7 @@ namespace Android.Net
             }
         }
 
-        public string Path => LocalPath ?? (System.Uri.TryCreate(text, UriKind.Absolute, out var u) ? u.AbsolutePath : text);
+        public string Path => LocalPath ?? (System.Uri.TryCreate(text, UriKind.Absolute, out var u) ? System.Uri.UnescapeDataString(u.AbsolutePath) : text);
 
         /// <summary>The file a file: uri points at.</summary>
         internal string LocalPath => text.StartsWith("file://") ? System.Uri.UnescapeDataString(text.Substring(7)) : null;
